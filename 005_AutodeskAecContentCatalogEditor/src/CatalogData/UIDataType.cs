@@ -1,0 +1,16 @@
+namespace Autodesk.Aec.Content.CatalogEditor.CatalogData
+{
+    /// <summary>
+    /// Column data types. Batch import parses INT and DOUBLE values, matches LIST values to select
+    /// options, and passes the others through as text.
+    /// </summary>
+    public enum UIDataType
+    {
+        DATA_BOOLEAN,
+        DATA_INT,
+        DATA_DOUBLE,
+        DATA_STRING,
+        DATA_LIST,
+        DATA_NONE,
+    }
+}

@@ -1,0 +1,11 @@
+using Autodesk.Aec.Content.CatalogEditor.AddPartWizard.Model;
+using Autodesk.Aec.Content.CatalogEditor.CatalogData;
+using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
+
+namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
+{
+    /// <summary>
+    /// Raised after data validation; the outcome travels in DataValidationArgs.
+    /// </summary>
+    public delegate void DataValidationed(object sender, DataValidationArgs e);
+}

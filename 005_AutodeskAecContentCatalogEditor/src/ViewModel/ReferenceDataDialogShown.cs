@@ -1,0 +1,10 @@
+using Autodesk.Aec.Content.CatalogEditor.CatalogData;
+using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
+
+namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
+{
+    /// <summary>
+    /// Raised to request the reference data dialog.
+    /// </summary>
+    public delegate void ReferenceDataDialogShown(object sender, ReferenceDataDialogShowArgs e);
+}

@@ -1,0 +1,91 @@
+using Autodesk.AutoCAD.ApplicationServices.Core;
+using Autodesk.CS.AutoCAD.Geometry;
+using Autodesk.Civil.ApplicationServices;
+using Autodesk.Civil.DatabaseServices;
+using System.Collections.Generic;
+
+namespace AeccSetFeatureElevCorridor.Domain
+{
+	public class CorridorItem : BaseCivilItem
+	{
+		public Corridor pCorridor { get; set; }
+		public List<TinSurface> pSurfacesFromCorridor { get; set; }
+		public List<TinSurface> pSurfacesWithPastedCorridorSurface { get; set; }
+		public bool pIsCorridorProcessed { get; set; }
+
+		public CorridorItem() { }
+
+		public CorridorItem(Corridor corridor, Autodesk.AutoCAD.DatabaseServices.Database db) : base(db)
+		{
+			pCorridor = corridor;
+		}
+
+		/// <summary>
+		/// Collects the TIN surfaces that have a "created from corridor" operation pointing at
+		/// pCorridor. Returns true if at least one is found. The list is rebuilt on every call.
+		/// </summary>
+		public bool GetSurfacesFromCorridor()
+		{
+			bool bGot = false;
+			try
+			{
+				pSurfacesFromCorridor = new List<TinSurface>();
+
+				var acDoc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+				var acDocLck = acDoc.LockDocument();
+				// The surface ids come from the active Civil document, not from the database given
+				// to the constructor.
+				this.pCvDoc = CivilApplication.ActiveDocument;
+
+				using (acDocLck)
+				{
+					var acDb = acDoc.Database;
+
+					using (acDb)
+					{
+						using (var acTr = acDb.TransactionManager.StartTransaction())
+						{
+							foreach (Autodesk.AutoCAD.DatabaseServices.ObjectId objId in this.pCvDoc.GetSurfaceIds())
+							{
+								Surface surface = (Surface)objId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
+
+								if (surface is TinSurface)
+								{
+									TinSurface objTIN = (TinSurface)surface;
+
+									// Data-referenced surfaces are skipped, so only surfaces
+									// defined in this drawing are returned.
+									if (!objTIN.IsReferenceObject)
+									{
+										// A surface can hold several corridor operations. If more
+										// than one points at the same corridor, that surface is
+										// added once per matching operation.
+										for (int i = 0; i < objTIN.Operations.Count; i++)
+										{
+											SurfaceOperation sfOpteration = objTIN.Operations[i];
+											if (sfOpteration is SurfaceOperationCreatedFromCorridor)
+											{
+												var surfOperationCreatedFromCorridor = (SurfaceOperationCreatedFromCorridor)sfOpteration;
+												if (this.pCorridor.Id == surfOperationCreatedFromCorridor.CorridorId) // is the newly created corridor
+												{
+													this.pSurfacesFromCorridor.Add(objTIN);
+													bGot = true;
+												}
+											}
+										}
+									}
+								}
+							}	 // foreach
+						} // Transaction acTr
+					}  // Database acDb
+				} // LockDocument
+			}
+			catch (System.Exception ex)
+			{
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ex.ToString());
+			}
+
+			return bGot;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace Lanvitec.Core.CodeDom;
+
+/// <summary>
+/// Description for CodeDom
+/// </summary>
+internal class NamespaceDoc
+{
+}

@@ -1,0 +1,8 @@
+namespace Lanvitec.Core.Configuration;
+
+/// <summary>
+/// Description for Configuration
+/// </summary>
+internal class NamespaceDoc
+{
+}

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
+{
+    /// <summary>
+    /// Observable list behind the item TextBoxes, declared as the dataSource resource.
+    /// </summary>
+    internal class OffsetLinkCollection : ObservableCollection<OffsetLinkItem>
+    {
+    }
+}

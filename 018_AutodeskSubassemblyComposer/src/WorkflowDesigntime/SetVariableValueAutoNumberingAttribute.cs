@@ -1,0 +1,23 @@
+using System.Activities.Presentation.Model;
+using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
+
+namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
+{
+    /// <summary>
+    /// User defined attriute for automatic numbering of set variable value activities.
+    /// Automatic values are set for:
+    /// Activity ID, Error Info Center, Run Mode, DisplayName.
+    /// </summary>
+    class SetVariableValueAutoNumberingAttribute : CustomActivityAutoNumberingAttribute
+    {
+        /// <summary>
+        /// Only the display name is added to the base setup.
+        /// </summary>
+        public override void SetActivityProperties(ModelItem modelItem)
+        {
+            base.SetActivityProperties(modelItem);
+
+            SetDisplayName(modelItem, Resource.DisplayName_SetVariableValue);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
+{
+    /// <summary>
+    /// Marker attribute with no members. Its presence alone carries meaning.
+    /// </summary>
+    internal class VariableDependAttribute : Attribute
+    {
+        public VariableDependAttribute()
+        {
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Text.RegularExpressions;
+
+namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.KayJayToKayLu
+{
+    /// <summary>
+    /// Upgrade preview parameters for elevation targets.
+    /// </summary>
+    internal class UpgradePreviewElevationTargetParameters : IXamlMigrator
+    {
+        public string UpgradeXaml(string xamlContent)
+        {
+            string xaml = xamlContent;
+
+            // fp captures the first quoted identifier and its comma, e.g. &quot;Elev1&quot;, which
+            // then gets " True," appended.
+            var pattern = "new PreviewElevationTarget\\((?<fp>&quot;[a-z]\\w*&quot;,)";
+            Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
+
+            var matches = regex.Matches(xaml);
+            foreach (Match match in matches)
+            {
+                string appId = match.Groups["fp"].Value;
+                var replaceStr = appId + " True,";
+
+                // Replaces every occurrence of the captured text across the document.
+                xaml = xaml.Replace(appId, replaceStr);
+            }
+
+            return xaml;
+        }
+
+        public string DowngradeXaml(string xamlContent)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

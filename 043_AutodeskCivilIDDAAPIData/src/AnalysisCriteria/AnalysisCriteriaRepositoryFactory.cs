@@ -1,0 +1,15 @@
+namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
+{
+    public static class AnalysisCriteriaRepositoryFactory
+    {
+        /// <summary>
+        /// Wires the repository to the storage built from the shared storage keys.
+        /// </summary>
+        public static AnalysisCriteriaRepository Create()
+        {
+            var storage = AnalysisCriteriaStorageFactory.Create();
+            var repository = new AnalysisCriteriaRepository(storage);
+            return repository;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Dtos;
+using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
+
+namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
+{
+    /// <summary>
+    /// Response body for the outfall read; it wraps the stored outfall data unchanged.
+    /// </summary>
+    public record OutfallOutput
+    {
+        public required OutfallData outfallData { get; set; }
+    }
+}

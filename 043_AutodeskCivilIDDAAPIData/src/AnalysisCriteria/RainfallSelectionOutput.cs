@@ -1,0 +1,17 @@
+using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Dtos;
+using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
+using Autodesk.Civil.IDDA.API.Data.RainfallManagement.Dtos;
+using System.Collections.Generic;
+
+namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
+{
+    /// <summary>
+    /// Response body for the rainfall-selection read; isDynamic and the selection list are both
+    /// required at construction.
+    /// </summary>
+    public record RainfallSelectionOutput
+    {
+        public required bool isDynamic { get; set; }
+        public required IEnumerable<AnalysisRainfallsSelection> rainfallSelection { get; set; }
+    }
+}

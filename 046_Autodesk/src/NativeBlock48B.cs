@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+
+
+/// <summary>
+/// Opaque block of 48 bytes; the size comes from Size, not the long field.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size=0x30), NativeCppClass]
+internal struct NativeBlock48B
+{
+    private long data;
+}

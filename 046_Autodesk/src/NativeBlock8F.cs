@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+
+
+/// <summary>
+/// Opaque 8-byte block, the same size as its single long field.
+/// </summary>
+[NativeCppClass, StructLayout(LayoutKind.Sequential, Size=8)]
+internal struct NativeBlock8F
+{
+    private long data;
+}

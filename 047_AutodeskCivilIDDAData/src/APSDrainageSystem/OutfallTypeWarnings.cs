@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria;
+
+namespace Autodesk.Civil.IDDA.Data.APSDrainageSystem;
+/// <summary>
+/// Process-wide list of outfalls recorded for outfall type warnings; it is kept until Clear is
+/// called.
+/// </summary>
+public static class OutfallTypeWarnings
+{
+    public static List<(string name, int partsListCode, OutfallType outfallType)> Outfalls { get; set; } = [];
+
+    public static void Clear()
+    {
+        Outfalls.Clear();
+    }
+}

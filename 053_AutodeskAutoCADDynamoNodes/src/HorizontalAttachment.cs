@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using Autodesk.AutoCAD.DynamoNodes;
+using CoreNodeModels;
+using Dynamo.Graph.Nodes;
+using Newtonsoft.Json;
+using ProtoCore.AST.AssociativeAST;
+
+namespace Autodesk.AutoCAD.DynamoNodes
+{
+    /// <summary>
+    /// Kept so existing graphs still load; new graphs are directed elsewhere by the warning.
+    /// </summary>
+    [NodeDeprecated]
+    [NodeName("MText Horizontal Attachment")]
+    [NodeCategory("AutoCADNodes.Autodesk.AutoCAD.DynamoNodes.MText")]
+    [NodeDescription("NODE_DESCRIPTION_MTEXT_ATTACHMENT_HORIZONTAL", typeof(Resources.Resources))]
+    [OutPortTypes("string")]
+    [IsDesignScriptCompatible]
+    public class HorizontalAttachment : MTextJustifyAttachments
+    {
+        /// <summary>
+        /// Also used as the output port name passed to the base class.
+        /// </summary>
+        private const string outputName = "Horizontal Attachment";
+
+        public HorizontalAttachment() : base(outputName)
+        {
+            // The same deprecation warning is raised in both constructors so it shows for new
+            // nodes and for nodes loaded from a file.
+            Warning(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_MULTI_AND, "MText.ByContentsPoint", "Choose MText Justification"), true);
+        }
+
+        /// <inheritdoc/>
+        [JsonConstructor]
+        public HorizontalAttachment(IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts) :
+            base(outputName, inPorts, outPorts)
+        {
+            // Loaded graphs go through this constructor, so the warning is repeated here.
+            Warning(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_MULTI_AND, "MText.ByContentsPoint", "Choose MText Justification"), true);
+        }
+
+        protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
+        {
+            Items.Clear();
+
+            // Item order sets the default: with no selection the base class outputs the first
+            // item, Left.
+            var text = Autodesk.AutoCAD.DynamoNodes.Resources.Resources.TEXT_HORIZONTAL_MODES_LEFT;
+            var value = AutoCADUtility.HorizontalModes.Left;
+            // The value is a HorizontalModes member, so the output string is its ToString text,
+            // not the localized label.
+            Items.Add(new DynamoDropDownItem(text, value));
+
+            text = Autodesk.AutoCAD.DynamoNodes.Resources.Resources.TEXT_HORIZONTAL_MODES_CENTER;
+            value = AutoCADUtility.HorizontalModes.Center;
+            Items.Add(new DynamoDropDownItem(text, value));
+
+            text = Autodesk.AutoCAD.DynamoNodes.Resources.Resources.TEXT_HORIZONTAL_MODES_RIGHT;
+            value = AutoCADUtility.HorizontalModes.Right;
+            Items.Add(new DynamoDropDownItem(text, value));
+            
+            return SelectionState.Done;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+
+using Autodesk.AutoCAD.DynamoNodes.Resources;
+
+using CoreNodeModels;
+
+using Dynamo.Graph.Nodes;
+
+using Newtonsoft.Json;
+
+namespace Autodesk.AutoCAD.DynamoNodes
+{
+    /// <summary>
+    /// Node Model for Displaying List of Linetype in DropDown
+    /// </summary>
+    [NodeName("Choose Linetype")]
+    [NodeCategory("AutoCADNodes.Autodesk.AutoCAD.DynamoNodes.Layer")]
+    [NodeDescription("NODE_DESCRIPTION_LINETYPE", typeof(Resources.Resources))]
+    [IsDesignScriptCompatible]
+    public class ListLinetype : ListBase
+    {
+        #region private constants
+
+        /// <summary>
+        /// Output port name, passed to ListBase.
+        /// </summary>
+        private const string OutputName = "Linetype";
+
+        #endregion
+
+        #region public constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public ListLinetype() : base(OutputName) { }
+
+        /// <summary>
+        /// Json constructor
+        /// </summary>
+        /// <param name="inPorts">IEnumerable for Input <see cref="PortModel"/> </param>
+        /// <param name="outPorts">IEnumerable for Output <see cref="PortModel"/> </param>
+        [JsonConstructor]
+        public ListLinetype(IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts) : base(OutputName, inPorts, outPorts) { }
+
+        #endregion
+
+        #region overridden methods
+
+        /// <summary>
+        /// List of items that populate the dropdown node UI
+        /// </summary>
+        protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
+        {
+            // ItemList is assigned the document's list itself, not a copy made here.
+            ItemList = Document.Current.Linetypes;
+
+            // Sorted before the base call so that selection matching works on the displayed order.
+            ItemList.Sort();
+            return base.PopulateItemsCore(currentSelection);
+        }
+
+        #endregion
+    }
+}

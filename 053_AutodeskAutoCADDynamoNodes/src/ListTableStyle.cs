@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+
+using Autodesk.AutoCAD.DynamoNodes.Resources;
+
+using CoreNodeModels;
+
+using Dynamo.Graph.Nodes;
+
+using Newtonsoft.Json;
+
+namespace Autodesk.AutoCAD.DynamoNodes
+{
+    /// <summary>
+    /// Node Model for Displaying List of Table Styles in DropDown
+    /// </summary>
+    [NodeName("Choose Table Style")]
+    [NodeCategory("AutoCADNodes.Autodesk.AutoCAD.DynamoNodes.Table")]
+    [NodeDescription("NODE_DESCRIPTION_TABLE_STYLE_NAME", typeof(Resources.Resources))]
+    [IsDesignScriptCompatible]
+    public class ListTableStyle : ListBase
+    {
+        #region private constants
+
+        /// <summary>
+        /// Output port name, passed to ListBase.
+        /// </summary>
+        private const string OutputName = "Table Style";
+
+        #endregion
+
+        #region public constructors
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public ListTableStyle() : base(OutputName) { }
+
+        /// <summary>
+        /// Json constructor
+        /// </summary>
+        /// <param name="inPorts">IEnumerable for Input <see cref="PortModel"/> </param>
+        /// <param name="outPorts">IEnumerable for Output <see cref="PortModel"/> </param>
+        [JsonConstructor]
+        public ListTableStyle(IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts) : base(OutputName, inPorts, outPorts) { }
+
+        #endregion
+
+        #region overridden methods
+
+        /// <summary>
+        /// List of items that populate the dropdown node UI
+        /// </summary>
+        protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
+        {
+            // ItemList is assigned the current document's list directly, not a copy made here.
+            ItemList = Document.Current.TableStyles;
+
+            // Sorted before the base call so that selection matching works on the displayed order.
+            ItemList.Sort();
+            return base.PopulateItemsCore(currentSelection);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace ObreRel.C3D.ProjectExplorer.EditableParams
+{
+    /// <summary>
+    /// No field can be edited yet, so only None exists.
+    /// </summary>
+    internal enum SurfaceCellParams
+    {
+        None = 0,
+    }
+}

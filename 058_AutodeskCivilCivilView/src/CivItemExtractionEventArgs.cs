@@ -1,0 +1,17 @@
+using System;
+
+namespace Autodesk.Civil.CivilView{
+	/// <summary>
+	/// Progress report of one extraction step, with its message and percentage.
+	/// </summary>
+	public sealed class CivItemExtractionEventArgs : System.EventArgs {
+
+		public CivItemExtractionEventArgs(string message, int percentage) {
+			Message = message;
+			Percentage = percentage;
+		}
+
+        public string Message { get; private set; }
+        public int Percentage { get; private set; }
+	}
+}
