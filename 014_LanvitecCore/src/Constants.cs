@@ -1,5 +1,8 @@
 namespace Lanvitec.Core;
 
+// Lanvitec.Math builds into this assembly too, so the plain name Math would find that namespace first.
+using Math = System.Math;
+
 public static class Constants
 {
     /// <summary>
