@@ -5,7 +5,6 @@ using System.Windows;
 
 using Autodesk.Aec.Content.CatalogEditor.Common;
 using Autodesk.Aec.Content.CatalogEditor.ViewModel;
-using Autodesk.Aec.Content.CatalogEditor.Factory;
 
 namespace Autodesk.Aec.Content.CatalogEditor
 {

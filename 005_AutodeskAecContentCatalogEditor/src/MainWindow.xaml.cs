@@ -141,7 +141,7 @@ namespace Autodesk.Aec.Content.CatalogEditor
             // metric or imperial catalog, or nothing.
             switch (catalogViewModel.StartupOptViewModel.StartupBehaviorOption)
             {
-                case StartupBehaviorOption.LastCatalogOpenedOption:
+                case StartupBehaviorOption.OpenLatestOption:
                     // The first recent entry is taken as the last catalog opened. Nothing is dirty
                     // yet, so the save prompt cannot appear.
                     if (recentMenuItem != null && recentMenuItem.Items.Count >= 1)

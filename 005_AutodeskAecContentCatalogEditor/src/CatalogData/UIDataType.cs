@@ -12,5 +12,10 @@ namespace Autodesk.Aec.Content.CatalogEditor.CatalogData
         DATA_STRING,
         DATA_LIST,
         DATA_NONE,
+        // Names the column builders use for the same types: text box columns for text and numbers.
+        DATA_TEXTBOX = DATA_STRING,
+        TEXT = DATA_STRING,
+        INTEGER = DATA_INT,
+        REAL = DATA_DOUBLE,
     }
 }

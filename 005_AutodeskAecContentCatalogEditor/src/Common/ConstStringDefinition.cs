@@ -67,7 +67,7 @@ namespace Autodesk.Aec.Content.CatalogEditor.Common
 
                 Controls.TextBlock textBlock = new Controls.TextBlock();
                 // The "*" argument is passed to the attribute's ToString to build the label text.
-                textBlock.Text = attr.ToString("*");
+                textBlock.Text = attr.ToString("*", null);
                 textBlock.Margin = new Thickness(3);
                 gridView.Children.Add(textBlock);
                 textBlock.TextWrapping = TextWrapping.Wrap;

@@ -18,8 +18,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.DataValidation
             this._upperLimit = upperLimit;
 
             // The message is formatted once with the limits, so changing the limits after
-            // construction would leave it stale.
-            this._outOfRangeError = string.Format(Resources.MsgOutOfRangeErrorFormat ,this._lowerLimit, this._upperLimit);
+            // construction would leave it stale. Its {0}, the entered value, is kept for Validate to fill.
+            this._outOfRangeError = string.Format(Resources.MsgOutOfRangeErrorFormat, "{0}", this._lowerLimit, this._upperLimit);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Autodesk.Aec.Content.CatalogEditor.DataValidation
             // succeeded on a non-empty value.
             if (_validVal < _lowerLimit || _validVal > _upperLimit)
             {
-                this._lastError = _outOfRangeError;
+                this._lastError = string.Format(_outOfRangeError, value);
                 // On failure the value is clamped to the nearer limit, so a caller can offer it as
                 // a correction.
                 if (_validVal < _lowerLimit)

@@ -1026,5 +1026,23 @@ namespace Autodesk.Aec.Content.CatalogEditor.Properties {
                 return ResourceManager.GetString("WizardTitle", resourceCulture);
             }
         }
+        
+        public static string TransDelete {
+            get {
+                return ResourceManager.GetString("TransDelete", resourceCulture);
+            }
+        }
+        
+        public static string TransInsert {
+            get {
+                return ResourceManager.GetString("TransInsert", resourceCulture);
+            }
+        }
+        
+        public static string TransUpdate {
+            get {
+                return ResourceManager.GetString("TransUpdate", resourceCulture);
+            }
+        }
     }
 }

@@ -1,6 +1,5 @@
 using Autodesk.Aec.Content.CatalogEditor.AddPartWizard.Model;
 using Autodesk.Aec.Content.CatalogEditor.CatalogData;
-using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
 
 namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
 {

@@ -1,5 +1,4 @@
 using Autodesk.Aec.Content.CatalogEditor.CatalogData;
-using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
 
 namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
 {

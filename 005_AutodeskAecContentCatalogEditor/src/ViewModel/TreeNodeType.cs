@@ -1,12 +1,10 @@
 using System.Windows;
 
 using Autodesk.Aec.Content.CatalogEditor.AddPartWizard;
-using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
 
 using Autodesk.Aec.Content.CatalogEditor.CatalogData;
 using Autodesk.Aec.Content.CatalogEditor.Command;
 using Autodesk.Aec.Content.CatalogEditor.Common;
-using Autodesk.Aec.Content.CatalogEditor.View;
 
 using Autodesk.Aec.Content.WizardFramework.Command;
 using Autodesk.Aec.Content.WizardFramework.ViewModel;

@@ -4,7 +4,6 @@ using System.Windows;
 
 using Autodesk.Aec.Content.CatalogEditor.Common;
 using Autodesk.Aec.Content.CatalogEditor.CatalogData;
-using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
 using Autodesk.Aec.Content.CatalogEditor.ViewModel;
 
 namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.BatchImport

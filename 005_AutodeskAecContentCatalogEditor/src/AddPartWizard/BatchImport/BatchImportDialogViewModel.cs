@@ -10,7 +10,6 @@ using System.Windows.Input;
 
 using Autodesk.Aec.Content.CatalogEditor.CatalogData;
 using Autodesk.Aec.Content.CatalogEditor.Common;
-using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
 using Autodesk.Aec.Content.CatalogEditor.ViewModel;
 
 using Autodesk.Aec.Content.WizardFramework.Command;

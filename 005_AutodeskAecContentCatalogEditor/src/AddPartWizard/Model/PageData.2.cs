@@ -1,10 +1,7 @@
-using Autodesk.Aec.Content.CatalogEditor.AddPartWizard.Strategy;
 using Autodesk.Aec.Content.CatalogEditor.CatalogData;
 using Autodesk.Aec.Content.CatalogEditor.Common;
-using Autodesk.Aec.Content.CatalogEditor.Resources.Language;
 using Autodesk.Aec.Content.CatalogEditor.ViewModel;
 using Autodesk.Aec.Content.WizardFramework.ViewModel;
-using Autodesk.Aec.Content.WizardFramework.Wizard;
 
 namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.Model
 {

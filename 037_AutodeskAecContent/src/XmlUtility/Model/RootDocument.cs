@@ -14,7 +14,7 @@ namespace Autodesk.Aec.Content.XmlUtility.Model
 		{
 			// Lists are created here because the serializer calls this constructor, so a missing
 			// element reads back as an empty list rather than null.
-			Properties = new List<Config.Property>();
+			Properties = new List<Property>();
 		}
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace Autodesk.Aec.Content.XmlUtility.Model
 		{
 			Location = origin;
 			Direction = dirVector;
-			Properties = new List<Config.Property>();
+			Properties = new List<Property>();
 		}
 
 		/// <summary>
@@ -48,7 +48,7 @@ namespace Autodesk.Aec.Content.XmlUtility.Model
 		/// <summary>
 		/// All the Properties (name, value)
 		/// </summary>
-		public List<Config.Property> Properties { get; set; }
+		public List<Property> Properties { get; set; }
 	}
 
 	[Serializable]
@@ -60,7 +60,7 @@ namespace Autodesk.Aec.Content.XmlUtility.Model
 		public Part()
 		{
 			ConnectionPoints = new List<ConnectionPoint>();
-			ModelProperties = new List<Config.Property>();
+			ModelProperties = new List<Property>();
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace Autodesk.Aec.Content.XmlUtility.Model
 		/// Model Properties (name, value)
 		/// </summary>
 		[XmlArray("ModelProperties")]
-		public List<Config.Property> ModelProperties { get; set; }
+		public List<Property> ModelProperties { get; set; }
 	}
 
 	[Serializable]

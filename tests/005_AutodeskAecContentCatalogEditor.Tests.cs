@@ -1,0 +1,80 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using Autodesk.Aec.Content.CatalogEditor.Common;
+using Autodesk.Aec.Content.CatalogEditor.ViewModel;
+using Xunit;
+
+namespace Tests
+{
+    // The editor's windows and its document view model (CatalogViewModel) hold WPF types, which do
+    // not load under Mono; these tests go through the catalog mediator and the part view models the
+    // document view model builds on, and save the way its Save does.
+    public class CatalogEditorTests
+    {
+        static string NewCatalog()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sqlite");
+            using (var c = new CaMgdCatalog(path, false))
+            {
+                c.SetInfo("UnitSystem", "Metric");
+                c.AddTerm("WATER", null, "Water");
+                c.AddTerm("WATER", "Valve", "Valve");
+                c.AddAttributeDefinition("Part", "WATER", "Valve", new CaMgdPartAttributeDefinition { ColumnName = CaMgdSchemaConstants.PId, AttributeType = CaMgdContentAttributeType.String, IsRequired = true });
+                c.AddAttributeDefinition("Part", "WATER", "Valve", new CaMgdPartAttributeDefinition { ColumnName = CaMgdSchemaConstants.PartFamilyName, AttributeType = CaMgdContentAttributeType.String, IsRequired = true });
+                c.AddAttributeDefinition("Part", "WATER", "Valve", new CaMgdPartAttributeDefinition { ColumnName = "OD", AttributeType = CaMgdContentAttributeType.Real, DefaultValue = new CaMgdContentValue(1.0) });
+                c.AddAttributeDefinition("ConnectionPoint", "WATER", "", new CaMgdPartAttributeDefinition { ColumnName = CaMgdSchemaConstants.PositionX, AttributeType = CaMgdContentAttributeType.Real, UnitType = CaMgdMeasuringUnitType.kCaMgdLength });
+            }
+            return path;
+        }
+
+        [Fact]
+        public void PartAddedToCatalogIsSavedAndReadBack()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var path = NewCatalog();
+            var catalog = CaMgdCatalogService.Instance.LoadCatalog(path, false);
+            var mediator = new CatalogMediator(catalog);
+
+            var part = new PartViewModel(mediator.CreateNewPart("WATER", "Valve", 2), mediator) { Status = EditStatus.Insert };
+            part.Properties[CaMgdSchemaConstants.PId] = "P-1";
+            part.Properties[CaMgdSchemaConstants.PartFamilyName] = "Gate";
+            part.Properties["OD"] = "12.5";
+            part.ConnectionPoints[1].Properties[CaMgdSchemaConstants.PositionX] = "-3";
+
+            catalog.StartNewChange("transaction");
+            CaMgdPart data = part.Part;
+            Assert.True(catalog.InsertPart(ref data, Path.GetTempPath()));
+            catalog.CommitChanges("transaction");
+            CaMgdCatalogService.Instance.ReleaseCatalog(catalog);
+
+            var reopened = new CatalogMediator(CaMgdCatalogService.Instance.LoadCatalog(path, false));
+            var saved = new PartViewModel(reopened.GetPartsByPartFamilyName("WATER", "Valve", "Gate").Parts[0], reopened);
+            Assert.Equal("P-1", saved.PID);
+            Assert.Equal("12.5", saved.Properties["OD"]);
+            Assert.Equal(2, saved.ConnectionPoints.Count);
+            Assert.Equal("-3", saved.ConnectionPoints[1].Properties[CaMgdSchemaConstants.PositionX]);
+        }
+
+        [Fact]
+        public void InvalidValueIsRolledBackAndRaisesNoChange()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var mediator = new CatalogMediator(CaMgdCatalogService.Instance.LoadCatalog(NewCatalog(), false));
+            var part = new PartViewModel(mediator.CreateNewPart("WATER", "Valve", 1), mediator) { IsShowValidateDialog = false };
+            int changes = 0;
+            part.PropertyDataChangedEvent += (s, e) => changes++;
+
+            part.Properties["OD"] = "-2";
+            Assert.Equal("1", part.Properties["OD"]);
+            part.Properties["OD"] = "abc";
+            Assert.Equal("1", part.Properties["OD"]);
+            Assert.Equal(0, changes);
+
+            part.ConnectionPoints[0].Properties[CaMgdSchemaConstants.PositionX] = "-2";
+            Assert.Equal("-2", part.ConnectionPoints[0].Properties[CaMgdSchemaConstants.PositionX]);
+            Assert.Equal(1, changes);
+        }
+    }
+}
