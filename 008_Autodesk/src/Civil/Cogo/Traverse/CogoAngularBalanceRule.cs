@@ -62,8 +62,11 @@ namespace Autodesk.Civil.Cogo.Traverse
             Point2d p = points[points.Count - 2];
             Vector2d vec1 = points.Last() - p;
             Vector2d vec2 = points.First() - p;
-            // Raw difference of direction angles; it is not wrapped, so it can exceed ±π.
+            // Difference of direction angles, wrapped to (-π, π] so a closing leg running near
+            // the 0/2π seam (due east) gives a small misclosure instead of nearly a full turn.
             double result = vec1.Angle - vec2.Angle;
+            result += result <= -Math.PI ? 2 * Math.PI : 0;
+            result -= result > Math.PI ? 2 * Math.PI : 0;
             //if is the points is CW instead of CCW, vec1 and vec2 will swap.
             return result * ((CheckIsCCW(points)) ? -1 : 1);
         }

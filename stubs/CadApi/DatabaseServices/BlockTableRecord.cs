@@ -1,0 +1,67 @@
+// Stand-in for the host CAD program's API: a block definition (model space, paper space or a named block) and its entities.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.AutoCAD.Runtime;
+using Exception = Autodesk.AutoCAD.Runtime.Exception;
+
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
+    {
+        public const string ModelSpace = "*Model_Space";
+        public const string PaperSpace = "*Paper_Space";
+
+        [DrawingField] internal List<ObjectId> entities = new List<ObjectId>();
+
+        public BlockTableRecord() { }
+
+        public string Comments { get; set; } = string.Empty;
+        public string PathName { get; set; } = string.Empty;
+        public bool Explodable { get; set; } = true;
+        public UnitsValue Units { get; set; } = UnitsValue.Undefined;
+        public ObjectId LayoutId { get; set; }
+
+        public bool IsLayout => Name.StartsWith(ModelSpace, StringComparison.OrdinalIgnoreCase)
+            || Name.StartsWith(PaperSpace, StringComparison.OrdinalIgnoreCase);
+
+        public bool IsAnonymous => Name.StartsWith("*", StringComparison.Ordinal) && !IsLayout;
+        public bool IsFromExternalReference => !string.IsNullOrEmpty(PathName);
+        public bool IsFromOverlayReference => false;
+
+        public bool HasAttributeDefinitions => Entities().Any(e => e.GetType().Name == "AttributeDefinition");
+
+        public ObjectId AppendEntity(Entity entity)
+        {
+            if (entity == null)
+                throw new Exception(ErrorStatus.NullPointer);
+            if (database == null)
+                throw new Exception(ErrorStatus.NoDatabase);
+            database.TransactionManager.TopTransaction?.Keep(this);
+            var id = database.AddObject(entity, ObjectId);
+            entities.Add(id);
+            return id;
+        }
+
+        internal IEnumerable<Entity> Entities()
+        {
+            if (database == null)
+                yield break;
+            foreach (var id in entities)
+                if (database.Find(id.OldId) is Entity e && !e.IsErased)
+                    yield return e;
+        }
+
+        public BlockTableRecord IncludingErased => this;
+
+        public IEnumerator<ObjectId> GetEnumerator() => Entities().Select(e => e.ObjectId).ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        protected override void AfterClone()
+        {
+            entities = new List<ObjectId>();
+        }
+    }
+}

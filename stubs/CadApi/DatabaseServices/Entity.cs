@@ -1,0 +1,122 @@
+// Stand-in for the host CAD program's API: a drawable object kept in a block (layer, colour, linetype, ...).
+using System;
+using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+using Exception = Autodesk.AutoCAD.Runtime.Exception;
+
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public abstract class Entity : DBObject
+    {
+        protected Entity() { }
+
+        public string Layer { get; set; } = "0";
+        public string Linetype { get; set; } = "ByLayer";
+        public double LinetypeScale { get; set; } = 1.0;
+        public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
+        public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
+        public bool Visible { get; set; } = true;
+        public string Material { get; set; } = "ByLayer";
+        public string PlotStyleName { get; set; } = "ByLayer";
+
+        public int ColorIndex
+        {
+            get => Color.ColorIndex;
+            set => Color = Color.FromColorIndex(ColorMethod.ByAci, (short)value);
+        }
+
+        /// <summary>The layer record named by <see cref="Layer"/> in the entity's database.</summary>
+        public ObjectId LayerId
+        {
+            get => LookupIn(database?.LayerTableId ?? ObjectId.Null, Layer);
+            set => Layer = NameOf(value) ?? Layer;
+        }
+
+        public ObjectId LinetypeId
+        {
+            get => LookupIn(database?.LinetypeTableId ?? ObjectId.Null, Linetype);
+            set => Linetype = NameOf(value) ?? Linetype;
+        }
+
+        public ObjectId BlockId => OwnerId;
+
+        public string BlockName => OwnerId.IsNull ? string.Empty : NameOf(OwnerId) ?? string.Empty;
+
+        private ObjectId LookupIn(ObjectId tableId, string name)
+        {
+            if (database == null || tableId.IsNull)
+                return ObjectId.Null;
+            return (database.Find(tableId.OldId) as SymbolTable)?.Lookup(name) ?? ObjectId.Null;
+        }
+
+        private static string NameOf(ObjectId id)
+        {
+            if (id.IsNull)
+                return null;
+            return (id.Database.Find(id.OldId) as SymbolTableRecord)?.Name;
+        }
+
+        /// <summary>Takes layer, linetype and colour from the current settings of a database.</summary>
+        public void SetDatabaseDefaults(Database db)
+        {
+            if (db == null)
+                return;
+            Layer = NameOf(db.Clayer) ?? "0";
+            Linetype = NameOf(db.Celtype) ?? "ByLayer";
+            Color = db.Cecolor;
+            LinetypeScale = db.Celtscale;
+        }
+
+        public void SetDatabaseDefaults() => SetDatabaseDefaults(database ?? HostApplicationServices.WorkingDatabase);
+
+        public void SetPropertiesFrom(Entity other)
+        {
+            Layer = other.Layer;
+            Linetype = other.Linetype;
+            LinetypeScale = other.LinetypeScale;
+            LineWeight = other.LineWeight;
+            Color = other.Color;
+            Visible = other.Visible;
+        }
+
+        /// <summary>Box around the entity; an entity without geometry has none.</summary>
+        public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.NullExtents);
+
+        public Extents3d? Bounds
+        {
+            get
+            {
+                try
+                {
+                    return GeometricExtents;
+                }
+                catch (Exception)
+                {
+                    return null;
+                }
+            }
+        }
+
+        public virtual void TransformBy(Matrix3d transform)
+        {
+            throw new Exception(ErrorStatus.NotApplicable);
+        }
+
+        public virtual Entity GetTransformedCopy(Matrix3d transform)
+        {
+            var copy = (Entity)Clone();
+            copy.TransformBy(transform);
+            return copy;
+        }
+
+        public virtual void Explode(DBObjectCollection entitySet)
+        {
+            throw new Exception(ErrorStatus.NotApplicable);
+        }
+
+        public void Highlight() { }
+
+        public void Unhighlight() { }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the host CAD program's API: a linetype.
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public class LinetypeTableRecord : SymbolTableRecord
+    {
+        public LinetypeTableRecord() { }
+
+        public string AsciiDescription { get; set; } = string.Empty;
+        public string Comments { get; set; } = string.Empty;
+        public double PatternLength { get; set; }
+        public int NumDashes { get; set; }
+        public bool IsScaledToFit { get; set; }
+    }
+}

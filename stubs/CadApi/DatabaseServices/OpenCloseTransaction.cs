@@ -1,0 +1,8 @@
+// Stand-in for the host CAD program's API: a transaction that opens objects one by one (same undo rules here).
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public class OpenCloseTransaction : Transaction
+    {
+        internal OpenCloseTransaction(TransactionManager manager, Transaction outer) : base(manager, outer) { }
+    }
+}
