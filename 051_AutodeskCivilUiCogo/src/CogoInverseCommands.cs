@@ -6,8 +6,6 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.UiCogo.Properties;
 using Autodesk.Civil.Cogo;
-using Autodesk.AutoCAD.Interop.Common;
-using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;

@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.DatabaseServices.Filters;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.Runtime;
@@ -9,7 +8,6 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.UiCogo.ViewModel;
 using System.Windows;
 using Autodesk.Civil.DatabaseServices;
-using Autodesk.Civil.DatabaseServices.Styles;
 
 namespace Autodesk.Civil.UiCogo.ApplicationServices
 {

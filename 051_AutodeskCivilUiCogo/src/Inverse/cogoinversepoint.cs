@@ -1,6 +1,5 @@
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.GraphicsSystem;
 
 namespace Autodesk.Civil.UiCogo.Inverse
 {

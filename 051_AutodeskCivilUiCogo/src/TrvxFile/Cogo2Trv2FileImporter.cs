@@ -81,7 +81,7 @@ namespace Autodesk.Civil.UiCogo.TrvxFile
             SettingsUnitZone unitZoneSettings = doc.Settings.DrawingSettings.UnitZoneSettings;
             var unit = unitZoneSettings.DrawingUnits;
 
-            return unit == DrawingUnitType.Meter;
+            return unit == DrawingUnitType.Meters;
         }
 
         /// <summary>

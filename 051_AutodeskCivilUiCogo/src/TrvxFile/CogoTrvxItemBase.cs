@@ -1,3 +1,4 @@
+using System;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.Cogo;
 using System.Collections.Generic;

@@ -208,7 +208,7 @@ namespace Autodesk.Civil.UiCogo.ViewModel
             uint pointNumber = 0;
             // A Location that parses as a point number is used as-is. Otherwise the text is
             // "Easting,Northing", for example "5000.00,2000.00".
-            if (!string.IsNullOrEmpty(Location) && AeccCogoOpUtils.ParsePointNumber(Location, out pointNumber))
+            if (!string.IsNullOrEmpty(Location) && AeccCogoOpUtils.ParsePointNumber(Location, ref pointNumber))
                 _EndingPoint = Location;
             else
                 _EndingPoint = Easting + comma + Northing;
@@ -325,8 +325,8 @@ namespace Autodesk.Civil.UiCogo.ViewModel
                 }
 
                 string loc = bPOB ? this.Location : this.EndingPoint;
-                uint locPointNum;
-                if ( AeccCogoOpUtils.ParsePointNumber( loc, out locPointNum ) )
+                uint locPointNum = 0;
+                if ( AeccCogoOpUtils.ParsePointNumber( loc, ref locPointNum ) )
                     content[3] = loc;
                 else
                     content[3] = GetStr_UserinputAndValue( PointExtensionClass.ExportToUIString( this.LocationPoint2d ), PointExtensionClass.ExportToRawString( this.LocationPoint2d ) );
@@ -344,8 +344,8 @@ namespace Autodesk.Civil.UiCogo.ViewModel
                 }
                 else
                 {
-                    uint pointNum;
-                    if ( AeccCogoOpUtils.ParsePointNumber( this.Location, out pointNum ) )
+                    uint pointNum = 0;
+                    if ( AeccCogoOpUtils.ParsePointNumber( this.Location, ref pointNum ) )
                         content[3] = this.Location;
                     else
                         content[3] = GetStr_UserinputAndValue( PointExtensionClass.ExportToUIString( this.LocationPoint2d ), PointExtensionClass.ExportToRawString( this.LocationPoint2d ) );
@@ -365,12 +365,12 @@ namespace Autodesk.Civil.UiCogo.ViewModel
         private double ExportBearingAndDistance( ref string[] content )
         {
             double nonUIBearing = 0.0;
-            DoubleExtensionClass.ACADBearingToAngle( this.Bearing, out nonUIBearing );
+            DoubleExtensionClass.ACADBearingToAngle( this.Bearing, ref nonUIBearing );
             content[1] = GetStr_UserinputAndValue( this.Bearing, PointExtensionClass.ExportToRawString( nonUIBearing ) );
 
             double nonUIDistance = 0.0;
             // If the distance text does not parse, it is written unchanged and 0.0 is returned.
-            if ( AeccCogoOpUtils.ParseDistance( this.Distance, out nonUIDistance ) )
+            if ( AeccCogoOpUtils.ParseDistance( this.Distance, ref nonUIDistance ) )
                 content[2] = GetStr_UserinputAndValue( PointExtensionClass.ExportToUIString( nonUIDistance ), PointExtensionClass.ExportToRawString( nonUIDistance ) );
             else
                 content[2] = this.Distance;
@@ -381,11 +381,11 @@ namespace Autodesk.Civil.UiCogo.ViewModel
         internal Vector2d GetVectorByBearingDistance()
         {
             double nonUIBearing = double.NaN;
-            bool parsed = DoubleExtensionClass.ACADBearingToAngle( this.Bearing, out nonUIBearing );
+            bool parsed = DoubleExtensionClass.ACADBearingToAngle( this.Bearing, ref nonUIBearing );
 
 
             double nonUIDistance = double.NaN;
-            parsed = AeccCogoOpUtils.ParseDistance( this.Distance, out nonUIDistance );
+            parsed = AeccCogoOpUtils.ParseDistance( this.Distance, ref nonUIDistance );
 
             // Builds a vector with length equal to the distance and turns it by the bearing angle.
             // Example: distance 100 at an angle of pi/2 gives (0, 100).

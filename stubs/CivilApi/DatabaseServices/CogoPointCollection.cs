@@ -1,0 +1,46 @@
+// Stand-in for the civil layer: the COGO points of a drawing.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.AutoCAD.DatabaseServices;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    /// <summary>The COGO points in the model space of a drawing, by their ids.</summary>
+    public sealed class CogoPointCollection : IEnumerable<ObjectId>
+    {
+        private readonly Database database;
+
+        internal CogoPointCollection(Database database)
+        {
+            this.database = database;
+        }
+
+        public int Count => Points().Count();
+
+        public bool Contains(uint pointNumber) => Points().Any(p => p.PointNumber == pointNumber);
+
+        /// <summary>The id of the point with the number, or the null id.</summary>
+        public ObjectId GetPointByPointNumber(uint pointNumber)
+        {
+            var point = Points().FirstOrDefault(p => p.PointNumber == pointNumber);
+            return point == null ? ObjectId.Null : point.ObjectId;
+        }
+
+        public IEnumerator<ObjectId> GetEnumerator() => Points().Select(p => p.ObjectId).ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        private IEnumerable<CogoPoint> Points()
+        {
+            if (database.BlockTableId.IsNull)
+                return Enumerable.Empty<CogoPoint>();
+            var blockTable = (BlockTable)database.BlockTableId.GetObject(OpenMode.ForRead);
+            var modelSpace = (BlockTableRecord)blockTable[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead);
+            return modelSpace.Cast<ObjectId>()
+                .Select(id => id.GetObject(OpenMode.ForRead) as CogoPoint)
+                .Where(p => p != null && !p.IsErased)
+                .ToList();
+        }
+    }
+}

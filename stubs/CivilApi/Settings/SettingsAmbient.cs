@@ -1,0 +1,16 @@
+// Stand-in for the civil layer: the ambient settings, how each kind of value is shown.
+namespace Autodesk.Civil.Settings
+{
+    /// <summary>Precisions as a new drawing has them: places of decimals, or of angle parts.</summary>
+    public sealed class SettingsAmbient
+    {
+        internal SettingsAmbient() { }
+
+        public SettingsAmbientFormat Distance { get; } = new SettingsAmbientFormat(3);
+        public SettingsAmbientFormat Area { get; } = new SettingsAmbientFormat(2);
+        public SettingsAmbientFormat Coordinate { get; } = new SettingsAmbientFormat(3);
+        public SettingsAmbientFormat Station { get; } = new SettingsAmbientFormat(2);
+        public SettingsAmbientFormat Angle { get; } = new SettingsAmbientFormat(4);
+        public SettingsAmbientFormat Direction { get; } = new SettingsAmbientFormat(4);
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the civil layer: the units and zone settings of a drawing.
+using Autodesk.AutoCAD.DatabaseServices;
+
+namespace Autodesk.Civil.Settings
+{
+    /// <summary>The drawing units follow the drawing's insertion units (INSUNITS).</summary>
+    public sealed class SettingsUnitZone
+    {
+        private readonly Database database;
+
+        internal SettingsUnitZone(Database database)
+        {
+            this.database = database;
+        }
+
+        public DrawingUnitType DrawingUnits
+        {
+            get { return database.Insunits == UnitsValue.Feet ? DrawingUnitType.Feet : DrawingUnitType.Meters; }
+            set { database.Insunits = value == DrawingUnitType.Feet ? UnitsValue.Feet : UnitsValue.Meters; }
+        }
+    }
+}
