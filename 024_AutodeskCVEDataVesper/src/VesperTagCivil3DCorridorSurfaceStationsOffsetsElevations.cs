@@ -1,4 +1,3 @@
-using Autodesk.CVE.Core;
 using Lanvitec.Math.Core;
 using System;
 using System.Collections.Generic;

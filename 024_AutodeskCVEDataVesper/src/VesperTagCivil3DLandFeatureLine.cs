@@ -1,4 +1,3 @@
-using Autodesk.CVE.Core;
 using System;
 using System.Globalization;
 using System.IO;

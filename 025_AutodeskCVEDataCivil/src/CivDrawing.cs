@@ -1142,7 +1142,12 @@ namespace Autodesk.CVE.Data.Civil
 			});
 		}
 
-		public VesperData WriteToVesperContainer(bool doublePrecision, bool doShift)
+		/// <summary>
+		/// Builds the scene container. The exporter's newer call names only writeToFile and
+		/// writeDetailedMessages; this version writes no file and no messages here (the caller writes
+		/// the container), and takes double precision and the shift by default.
+		/// </summary>
+		public VesperData WriteToVesperContainer(bool doublePrecision = true, bool doShift = true, bool writeToFile = false, bool writeDetailedMessages = false)
 		{
 			var container = new VesperData(1, doublePrecision);
 

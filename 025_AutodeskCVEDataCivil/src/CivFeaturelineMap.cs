@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Linq;
 using System.IO;
-using Lanvitec.Math.CoordSystems;
 using Lanvitec.Math.Core;
-using Lanvitec.Math.Analysis;
 using Lanvitec.Math.Geometry3D;
 
 namespace Autodesk.CVE.Data.Civil

@@ -1,5 +1,3 @@
-using CVE.Data.Vesper.Exceptions;
-using CVE.Data.Vesper.Interfaces;
 using System.IO;
 
 namespace Autodesk.CVE.Data.Civil
@@ -36,6 +34,15 @@ namespace Autodesk.CVE.Data.Civil
 		ZeroTriangles,
 		ZeroPoints,
 		ZeroEntities,
-		ZeroLength
+		ZeroLength,
+		AlignmentOfZeroEntities,
+		CouldntGetTriangles,
+		DataError,
+		InvalidObject,
+		InvalidSurfaceObject,
+		NoPointsInGroup,
+		OperationFailed,
+		UnsupportedSurfaceType,
+		ZeroLengthAlignment
 	}
 }

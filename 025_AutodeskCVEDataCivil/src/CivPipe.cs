@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using Lanvitec.Math.Core;
-using Lanvitec.Math.Analysis;
 using Lanvitec.Math.Geometry3D;
 
 namespace Autodesk.CVE.Data.Civil

@@ -286,20 +286,20 @@ namespace Autodesk.CVE.Data.Civil
 			resultShape.Splines.Add(spline);
 
 			resultShape.AddElement(new VesperTagCivil3DLandFeatureLine(
-				handle:               Head.UniqueHandleAsHexString,
-                additionalInfo:       Head.Description,
-                layer:                Head.LayerName,
-                description:          Head.Name, 
-                surfaceName:          Parent.Head.Name, 
-                surfaceHandle:        Parent.Head.UniqueHandleAsHexString,
-                elevationPointsCount: ElevationPointsCount,
-                piPointsCount:        PiPointsCount,
-                length2d:             Length2D,
-                length3d:             Length3D,
-                maxElevation:         MaxElevation,
-                minElevation:         MinElevation,
-                maxGrade:             MaxGrade,
-                minGrade:             MinGrade));
+				Head.UniqueHandleAsHexString,
+                Head.Description,
+                Head.LayerName,
+                Head.Name, 
+                Parent.Head.Name, 
+                Parent.Head.UniqueHandleAsHexString,
+                ElevationPointsCount,
+                PiPointsCount,
+                Length2D,
+                Length3D,
+                MaxElevation,
+                MinElevation,
+                MaxGrade,
+                MinGrade));
 
 			return resultShape;
 		}

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Lanvitec.Core;
-using Lanvitec.Core.Extension;
 using Lanvitec.Math;
 using Lanvitec.Math.Core;
 

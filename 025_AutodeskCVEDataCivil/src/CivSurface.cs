@@ -341,15 +341,15 @@ namespace Autodesk.CVE.Data.Civil
 
             var vesperTagCivil3DLandSurface =
                   new VesperTagCivil3DSurface(
-                      handle:             Head.UniqueHandleAsHexString,
-                      additionalInfo:     Head.Description,
-                      layer:              Head.LayerName,
-                      material:           Material,
-                      materialId:         materialIdCopy,
-                      uMapRepeat:         UMapRepeat,
-                      vMapRepeat:         VMapRepeat,
-                      originalPointCount: OriginalPointCount,
-                      originalFaceCount:  OriginalFaceCount);
+                      Head.UniqueHandleAsHexString,
+                      Head.Description,
+                      Head.LayerName,
+                      Material,
+                      materialIdCopy,
+                      UMapRepeat,
+                      VMapRepeat,
+                      OriginalPointCount,
+                      OriginalFaceCount);
 
             resultTriangleMesh.AddElement(vesperTagCivil3DLandSurface);
 

@@ -137,7 +137,7 @@ namespace Autodesk.CVE.Data.Civil
 			{
 				// Only the sixth field is kept; text after any further ';' is lost because split
 				// discards it.
-				comment = data[5];
+				comment = data[5].Trim();
 			}
 
 			var mask = new MaterialMask(data[0].Trim(), matchType, matId, uMapRepeat, vMapRepeat, comment);
