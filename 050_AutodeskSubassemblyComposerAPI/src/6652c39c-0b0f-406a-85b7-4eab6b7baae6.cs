@@ -1,6 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using System.Text.Json.Serialization;
-using System.Text.Json;
 using System.Runtime.CompilerServices;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 namespace Autodesk.SubassemblyComposer.API

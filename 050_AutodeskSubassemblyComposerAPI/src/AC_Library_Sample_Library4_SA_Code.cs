@@ -1,6 +1,5 @@
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using System.Numerics;
-using static Autodesk.SubassemblyComposer.WorkflowEngine.HelperFunctions;
 
 namespace Autodesk.SubassemblyComposer.API {
     /// <summary>

@@ -316,38 +316,4 @@ namespace Autodesk.SubassemblyComposer.API
         static public bool IsValid { get { var point = new SAPoint("AP899"); return point.IsValid; } }
         static public double DistanceToSurface(SurfaceTarget surface) { var point = new SAPoint("AP899"); return point.DistanceToSurface(surface); }
     }
-    /// <summary>
-    /// Unlike the public classes above, this one has no access modifier, so it is internal. Each
-    /// member builds a new SAPoint for "AP998" on every call.
-    /// </summary>
-    static class AP998
-    {
-        static public double X { get { var point = new SAPoint("AP998"); return point.X; } }
-        static public double Y { get { var point = new SAPoint("AP998"); return point.Y; } }
-        static public double Offset { get { var point = new SAPoint("AP998"); return point.Offset; } }
-        static public double Elevation { get { var point = new SAPoint("AP998"); return point.Elevation; } }
-        static public double DistanceTo(string otherPointId) { var point = new SAPoint("AP998"); return point.DistanceTo(otherPointId); }
-        static public double SlopeTo(string otherPointId) { var point = new SAPoint("AP998"); return point.SlopeTo(otherPointId); }
-        static public double DistanceTo(SAPoint otherPoint) { var point = new SAPoint("AP998"); return point.DistanceTo(otherPoint); }
-        static public double SlopeTo(SAPoint otherPoint) { var point = new SAPoint("AP998"); return point.SlopeTo(otherPoint); }
-        static public bool IsValid { get { var point = new SAPoint("AP998"); return point.IsValid; } }
-        static public double DistanceToSurface(SurfaceTarget surface) { var point = new SAPoint("AP998"); return point.DistanceToSurface(surface); }
-    }
-    /// <summary>
-    /// This class is also internal because it has no access modifier. Each member builds a new
-    /// SAPoint for "AP999", and the literal must match the class name.
-    /// </summary>
-    static class AP999
-    {
-        static public double X { get { var point = new SAPoint("AP999"); return point.X; } }
-        static public double Y { get { var point = new SAPoint("AP999"); return point.Y; } }
-        static public double Offset { get { var point = new SAPoint("AP999"); return point.Offset; } }
-        static public double Elevation { get { var point = new SAPoint("AP999"); return point.Elevation; } }
-        static public double DistanceTo(string otherPointId) { var point = new SAPoint("AP999"); return point.DistanceTo(otherPointId); }
-        static public double SlopeTo(string otherPointId) { var point = new SAPoint("AP999"); return point.SlopeTo(otherPointId); }
-        static public double DistanceTo(SAPoint otherPoint) { var point = new SAPoint("AP999"); return point.DistanceTo(otherPoint); }
-        static public double SlopeTo(SAPoint otherPoint) { var point = new SAPoint("AP999"); return point.SlopeTo(otherPoint); }
-        static public bool IsValid { get { var point = new SAPoint("AP999"); return point.IsValid; } }
-        static public double DistanceToSurface(SurfaceTarget surface) { var point = new SAPoint("AP999"); return point.DistanceToSurface(surface); }
-    }
 }

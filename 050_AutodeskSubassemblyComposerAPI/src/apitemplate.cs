@@ -43,11 +43,11 @@ public static class AL769{
 	/// dSlope is passed through unchanged; this wrapper adds no range check.
 	/// </summary>
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL769").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL769").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL769").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL769").MinInterceptY(slope: dSlope);
 	}
 
 	/// <summary>
@@ -118,11 +118,11 @@ public static class AL770{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL770").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL770").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL770").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL770").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -182,11 +182,11 @@ public static class AL771{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL771").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL771").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL771").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL771").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -246,11 +246,11 @@ public static class AL772{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL772").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL772").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL772").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL772").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -310,11 +310,11 @@ public static class AL773{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL773").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL773").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL773").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL773").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -374,11 +374,11 @@ public static class AL774{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL774").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL774").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL774").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL774").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -438,11 +438,11 @@ public static class AL775{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL775").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL775").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL775").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL775").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -502,11 +502,11 @@ public static class AL776{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL776").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL776").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL776").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL776").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -566,11 +566,11 @@ public static class AL777{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL777").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL777").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL777").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL777").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -630,11 +630,11 @@ public static class AL778{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL778").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL778").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL778").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL778").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{
@@ -694,11 +694,11 @@ public static class AL779{
 	}}
 
 	public static double MaxInterceptY(double dSlope){
-		return new SALink("AL779").MaxInterceptY(dSlope: dSlope);
+		return new SALink("AL779").MaxInterceptY(slope: dSlope);
 	}
 
 	public static double MinInterceptY(double dSlope){
-		return new SALink("AL779").MinInterceptY(dSlope: dSlope);
+		return new SALink("AL779").MinInterceptY(slope: dSlope);
 	}
 
 	public static double LinearRegressionSlope{get{

@@ -19,7 +19,7 @@ namespace Autodesk.SubassemblyComposer.API
             {
                 try
                 {
-                    return WorkflowHost.RunningWorkflowHost.RunMode == SubassemblyBuilderApiRunMode.Preview;
+                    return WorkflowHost.RunningWorkflowHost.RunMode == SubassemblyRunMode.LayoutMode;
                 }
                 catch (Exception oEx)
                 {

@@ -178,7 +178,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 // one-point link gives 0 instead of throwing, unlike the other properties.
                 for (int i = 1; i < this.Points.Count; i++)
                 {
-                    double length = Autodesk.SubassemblyComposer.GeomMath.Point.DistanceBetween(this.Points[i - 1], this.Points[i]);
+                    double length = Point.DistanceBetween(this.Points[i - 1], this.Points[i]);
                     sum += length;
                 }
                 return sum;

@@ -1,4 +1,4 @@
-using Autodesk.Subassembly.Geometry;
+
 
 namespace Autodesk.SubassemblyComposer.WorkflowEngine
 {

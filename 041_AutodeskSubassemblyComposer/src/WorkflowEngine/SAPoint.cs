@@ -1,4 +1,4 @@
-using Autodesk.Subassembly.Geometry;
+
 using System;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEngine

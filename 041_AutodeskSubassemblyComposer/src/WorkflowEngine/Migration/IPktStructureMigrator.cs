@@ -1,6 +1,6 @@
 using Autodesk.SubassemblyComposer;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
-using Autodesk.SubassemblyComposer.WorkflowEngine.Packaging;
+
 
 namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration
 {

@@ -1,0 +1,26 @@
+namespace Autodesk.SubassemblyComposer.WorkflowEngine
+{
+    /// <summary>
+    /// Elevation target of the preview: a fixed elevation given by the target parameter. Made
+    /// while a workflow runs, it is listed in the running geometry so the preview can draw it.
+    /// </summary>
+    public class PreviewElevationTarget : ElevationTarget
+    {
+        private readonly double _elevation;
+
+        public PreviewElevationTarget(string name, bool isValid, double elevation)
+        {
+            Name = name;
+            IsValid = isValid;
+            _elevation = elevation;
+            var host = WorkflowHost.RunningWorkflowHost;
+            if (host != null && host.SubassemblyGeometry != null && name != null)
+                host.SubassemblyGeometry.elevationTargets[name] = this;
+        }
+
+        public override double Value
+        {
+            get { return _elevation; }
+        }
+    }
+}
