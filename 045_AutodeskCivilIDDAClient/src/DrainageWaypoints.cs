@@ -1,10 +1,9 @@
 using Autodesk.Civil.Internal;
 using System.Collections.Generic;
-using static Autodesk.Civil.IDDA.Client.DrainageWaypoints;
 
 namespace Autodesk.Civil.IDDA.Client
 {
-    public class DrainageWaypoints
+    namespace DrainageWaypoints
     {
         /// <summary>
         /// Sends a bare open event with no attributes.
@@ -55,6 +54,12 @@ namespace Autodesk.Civil.IDDA.Client
                 public int idfCount { get; set; }
                 public int idfReturnPeriodsCount { get; set; }
                 public int idfDurationIntensityCount { get; set; }
+                public int baseFlowCount { get; set; }
+                public int catchmentCount { get; set; }
+                /// <summary>
+                /// Connections per cross-section class name.
+                /// </summary>
+                public Dictionary<string, int> crossSectionShapesCount { get; set; } = new Dictionary<string, int>();
             }
 
             public void Reached()
@@ -81,6 +86,12 @@ namespace Autodesk.Civil.IDDA.Client
                 waypoint.addAttribute("Inflows.Swmm.Count", _analysisObjectCounts.swmmCount);
                 waypoint.addAttribute("Inflows.Rational.Count", _analysisObjectCounts.rationalCount);
                 waypoint.addAttribute("Inflows.ModifiedRational.Count", _analysisObjectCounts.modifiedRationalCount);
+                waypoint.addAttribute("Inflows.BaseFlow.Count", _analysisObjectCounts.baseFlowCount);
+                waypoint.addAttribute("Inflows.Catchment.Count", _analysisObjectCounts.catchmentCount);
+                foreach (KeyValuePair<string, int> shape in _analysisObjectCounts.crossSectionShapesCount)
+                {
+                    waypoint.addAttribute($"CrossSections.{shape.Key}.Count", shape.Value);
+                }
 
                 waypoint.reached();
             }
@@ -88,6 +99,20 @@ namespace Autodesk.Civil.IDDA.Client
 
         public class AnalysisStatus : IWaypoint
         {
+            public AnalysisStatus() { }
+
+            /// <summary>
+            /// Takes the values by property name ("Result", "ValidationTime", "AnalysisTime",
+            /// "TotalAnalysisTime"); names not given keep their defaults.
+            /// </summary>
+            public AnalysisStatus(Dictionary<string, object> values)
+            {
+                if (values.TryGetValue(nameof(Result), out var result)) Result = Convert.ToString(result, System.Globalization.CultureInfo.InvariantCulture);
+                if (values.TryGetValue(nameof(ValidationTime), out var validation)) ValidationTime = Convert.ToInt32(validation);
+                if (values.TryGetValue(nameof(AnalysisTime), out var analysis)) AnalysisTime = Convert.ToInt32(analysis);
+                if (values.TryGetValue(nameof(TotalAnalysisTime), out var total)) TotalAnalysisTime = Convert.ToInt32(total);
+            }
+
             /// <summary>
             /// Defaults to an empty string so the AnalysisResult attribute always has a string
             /// value, even if no result was set.
@@ -139,8 +164,8 @@ namespace Autodesk.Civil.IDDA.Client
         }
 
         /// <summary>
-        /// Nested with no access modifier, so it is private to DrainageWaypoints and code outside
-        /// sees only the public Reached methods.
+        /// With no access modifier it is internal, so code outside sees only the public Reached
+        /// methods.
         /// </summary>
         interface IWaypoint
         {

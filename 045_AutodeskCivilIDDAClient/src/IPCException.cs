@@ -12,7 +12,7 @@ public class IPCException : Exception
   public string DebugInfo { get; }
 
 
-  public IPCException(DataApi.IPCCode errorCode, string message, string debugInfo) : base(message)
+  public IPCException(DataApi.IPCCode errorCode, string message = null, string debugInfo = null) : base(message)
   {
     ErrorCode = errorCode;
     DebugInfo = debugInfo;

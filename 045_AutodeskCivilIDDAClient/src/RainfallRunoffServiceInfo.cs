@@ -20,6 +20,8 @@ internal static class RainfallRunoffServiceInfo
       EnvironmentType.Dev => "https://developer-dev.api.autodesk.com",
       _ => "https://developer.api.autodesk.com",
     };
+    // IDDA_SERVICE_HOST, when set, replaces the host of every environment (a local service).
+    _host = Environment.GetEnvironmentVariable("IDDA_SERVICE_HOST") ?? _host;
   }
 
   public static string GetBaseEndpoint()

@@ -37,6 +37,9 @@ public static class ServiceInfo
         Logger.LogError($"Invalid Environment Type: {environmentType}");
         break;
     }
+
+    // IDDA_SERVICE_HOST, when set, replaces the host of every environment (a local service).
+    host = Environment.GetEnvironmentVariable("IDDA_SERVICE_HOST") ?? host;
   }
 
   public static string GetBaseEndpoint()

@@ -1,4 +1,3 @@
-using Autodesk.Civil.IDDA.API.Converters;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 

@@ -1,6 +1,3 @@
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Dtos;
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
-using Autodesk.Civil.IDDA.API.Data.RainfallManagement.Dtos;
 using Autodesk.Civil.IDDA.API.Data.Utils;
 using System.Collections.Generic;
 using static Autodesk.Civil.IDDA.API.Data.Utils.DatabaseUtils;

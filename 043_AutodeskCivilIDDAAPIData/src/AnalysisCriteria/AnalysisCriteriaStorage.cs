@@ -1,7 +1,3 @@
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Dtos;
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
-using Autodesk.Civil.IDDA.API.Data.DataApi.Entity;
-using Autodesk.Civil.IDDA.API.Data.RainfallManagement.Dtos;
 using Autodesk.Civil.IDDA.API.Data.Utils;
 using System;
 using System.Collections;

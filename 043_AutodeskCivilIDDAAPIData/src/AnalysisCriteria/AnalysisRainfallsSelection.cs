@@ -1,6 +1,5 @@
 using Autodesk.Civil.IDDA.API.Data.RainfallManagement;
 using System.Collections.Generic;
-using Autodesk.Civil.IDDA.API.Converters;
 using System.Text.Json.Serialization;
 
 namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria;

@@ -1,5 +1,3 @@
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
-using Autodesk.Civil.IDDA.API.Data.DataApi.Entity;
 using Autodesk.Civil.IDDA.API.Data.DataApi;
 
 namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria

@@ -1,5 +1,4 @@
 using Autodesk.Civil.IDDA.API.Data.DataApi;
-using Autodesk.Civil.IDDA.API.Data.DataApi.Entity;
 using Autodesk.Civil.IDDA.API.Data.RainfallManagement.Repository;
 using System.Linq;
 

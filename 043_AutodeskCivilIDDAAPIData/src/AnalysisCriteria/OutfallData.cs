@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Autodesk.Civil.IDDA.API.Converters;
 using System.Text.Json.Serialization;
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
 

@@ -1,5 +1,3 @@
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Dtos;
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
 
 namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
 {

@@ -1,6 +1,3 @@
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Dtos;
-using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria.Schemas;
-using Autodesk.Civil.IDDA.API.Data.RainfallManagement.Dtos;
 using System.Collections.Generic;
 
 namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria

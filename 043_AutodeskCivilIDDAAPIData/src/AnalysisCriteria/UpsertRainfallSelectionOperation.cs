@@ -1,4 +1,3 @@
-using Autodesk.Civil.IDDA.API.Data.DataApi.Entity;
 using Autodesk.Civil.IDDA.API.Data.DataApi;
 using System.Collections.Generic;
 

@@ -389,7 +389,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
     {
         [Newtonsoft.Json.JsonProperty("$typeid", Required = Newtonsoft.Json.Required.Always)]
         [System.ComponentModel.DataAnnotations.Required(AllowEmptyStrings = true)]
-        public string Typeid {
+        public override string Typeid {
             get; }
           =
         "autodesk.aec.water:rainfall.idf-1.0.0";
@@ -408,7 +408,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
     {
         [Newtonsoft.Json.JsonProperty("$typeid", Required = Newtonsoft.Json.Required.Always)]
         [System.ComponentModel.DataAnnotations.Required(AllowEmptyStrings = true)]
-        public string Typeid {
+        public override string Typeid {
             get; }
           =
         "autodesk.aec.water:rainfall.knownRainfall-1.0.0";
@@ -427,7 +427,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
     {
         [Newtonsoft.Json.JsonProperty("$typeid", Required = Newtonsoft.Json.Required.Always)]
         [System.ComponentModel.DataAnnotations.Required(AllowEmptyStrings = true)]
-        public string Typeid {
+        public override string Typeid {
             get; }
           =
         "autodesk.aec.water:rainfall.knownRainfall.rainfall-1.0.0";

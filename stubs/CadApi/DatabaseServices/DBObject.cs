@@ -198,6 +198,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public event EventHandler Modified;
         public event ObjectErasedEventHandler Erased;
+        public event ObjectClosedEventHandler ObjectClosed;
 
         internal void RaiseModified() => Modified?.Invoke(this, EventArgs.Empty);
 

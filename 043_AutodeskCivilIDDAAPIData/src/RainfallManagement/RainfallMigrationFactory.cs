@@ -1,0 +1,45 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Autodesk.Civil.IDDA.API.Data.RainfallManagement;
+
+public static class RainfallMigrationFactory
+{
+    public static IRainfallMigration Create()
+    {
+        return new RainfallMigration();
+    }
+}
+
+public interface IRainfallMigration
+{
+    /// <summary>
+    /// Brings an export to the current layout (2025-06-13).
+    /// </summary>
+    string MigrateRainfallData(string rainfallData);
+}
+
+/// <summary>
+/// The current layout is the only one known: an export that has it passes unchanged, anything else
+/// cannot be imported.
+/// </summary>
+internal class RainfallMigration : IRainfallMigration
+{
+    public string MigrateRainfallData(string rainfallData)
+    {
+        JObject root;
+        try
+        {
+            root = JObject.Parse(rainfallData);
+        }
+        catch (JsonException)
+        {
+            throw new RainfallImportException();
+        }
+        if (root["rainfalls"] is not JArray || root["metadata"] is not JObject)
+        {
+            throw new RainfallImportException();
+        }
+        return rainfallData;
+    }
+}

@@ -1,0 +1,18 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using Microsoft.Win32;
+
+namespace Autodesk.Civil.IDDA.Data.Utils;
+
+public static class Utils
+{
+    /// <summary>
+    /// Reads the service region saved by the drainage analysis settings (value IDDAServiceRegion
+    /// under the user's FixedProfile\General key); null when it was never saved.
+    /// </summary>
+    public static string? ReadServiceRegionFromRegistry()
+    {
+        var subKeyPath = HostApplicationServices.Current.UserRegistryProductRootKey + @"\FixedProfile\General";
+        using var generalRootRegistryKey = Registry.CurrentUser.OpenSubKey(subKeyPath, false);
+        return generalRootRegistryKey?.GetValue("IDDAServiceRegion") as string;
+    }
+}

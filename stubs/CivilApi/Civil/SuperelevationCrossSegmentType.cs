@@ -1,0 +1,15 @@
+// Stand-in for the civil layer: the cross slope segments of an alignment's superelevation.
+namespace Autodesk.Civil
+{
+    public enum SuperelevationCrossSegmentType
+    {
+        LeftOutShoulderCrossSlope,
+        LeftOutLaneCrossSlope,
+        LeftInLaneCrossSlope,
+        LeftInShoulderCrossSlope,
+        RightInShoulderCrossSlope,
+        RightInLaneCrossSlope,
+        RightOutLaneCrossSlope,
+        RightOutShoulderCrossSlope,
+    }
+}
