@@ -18,7 +18,9 @@ namespace Autodesk.AutoCAD.ApplicationServices
             remove => CoreApp.Idle -= value;
         }
 
-        public static event EventHandler BeginQuit
+        public static Windows.Data.UIBindings UIBindings => CoreApp.UIBindings;
+
+        public static event BeginQuitEventHandler BeginQuit
         {
             add => CoreApp.BeginQuit += value;
             remove => CoreApp.BeginQuit -= value;

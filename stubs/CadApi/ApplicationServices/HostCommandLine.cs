@@ -62,6 +62,16 @@ namespace Autodesk.AutoCAD.ApplicationServices
 
         public static bool HasPending => pending.Count > 0;
 
+        /// <summary>Set by the host: runs one command by name (used when a command runs another).</summary>
+        public static Action<string> CommandRunner { get; set; }
+
+        public static void RunCommand(string name)
+        {
+            if (CommandRunner == null)
+                throw new InvalidOperationException("No host is running commands.");
+            CommandRunner(name);
+        }
+
         /// <summary>Writes the prompt and reads the next typed line; null once input has ended.</summary>
         public static string ReadLine(string prompt)
         {
@@ -108,11 +118,15 @@ namespace Autodesk.AutoCAD.ApplicationServices
             atLineStart = true;
         }
 
-        /// <summary>Messages start on a new line as on the host's command line.</summary>
+        /// <summary>A message's leading "\n" starts a new line; at the start of a line it adds none.</summary>
         public static void WriteMessage(string text)
         {
             if (string.IsNullOrEmpty(text))
                 return;
+            if (atLineStart && text[0] == '\n')
+                text = text.Substring(1);
+            else if (atLineStart && text.StartsWith("\r\n", StringComparison.Ordinal))
+                text = text.Substring(2);
             Write(text);
         }
 

@@ -39,7 +39,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
             ["TEXTSTYLE"] = "Standard",
             ["CVPORT"] = (short)2,
             ["COLORTHEME"] = (short)0,
-            ["SCREENSIZE"] = new double[] { 1024.0, 768.0 },
+            ["SCREENSIZE"] = new Geometry.Point2d(1024.0, 768.0),
             ["ONLINEUSERID"] = string.Empty,
             ["DGNMAPPINGPATH"] = string.Empty,
             ["CGEOCS"] = string.Empty,
@@ -53,9 +53,19 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
             ["DIMZIN"] = (short)0,
         };
 
+        private static readonly HashSet<string> readOnlyVariables = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "ACADVER", "PRODUCT", "PLATFORM", "LOCALE", "SCREENSIZE", "ACADPREFIX", "LOCALROOTPREFIX",
+            "DBMOD", "ONLINEUSERID", "DWGNAME", "DWGPREFIX", "DWGTITLED",
+        };
+
+        private static readonly string[] drawingVariables = { "DWGNAME", "DWGPREFIX", "DWGTITLED", "INSUNITS", "CLAYER" };
+
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
 
         public static Windows.Window MainWindow { get; } = new Windows.Window();
+
+        public static Windows.Data.UIBindings UIBindings { get; } = new Windows.Data.UIBindings();
 
         public static Version Version => typeof(Application).Assembly.GetName().Version;
 
@@ -63,7 +73,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         public static object AcadApplication => null;
 
         public static event EventHandler Idle;
-        public static event EventHandler BeginQuit;
+        public static event BeginQuitEventHandler BeginQuit;
         public static event EventHandler QuitWillStart;
         public static event SystemVariableChangedEventHandler SystemVariableChanged;
         public static event SystemVariableChangingEventHandler SystemVariableChanging;
@@ -75,12 +85,25 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         public static void RaiseQuit()
         {
             QuitWillStart?.Invoke(null, EventArgs.Empty);
-            BeginQuit?.Invoke(null, EventArgs.Empty);
+            BeginQuit?.Invoke(null, new BeginQuitEventArgs());
         }
 
         public static bool IsSystemVariable(string name) => name != null && (systemVariables.ContainsKey(name) || DrawingVariable(name) != null);
 
-        public static IEnumerable<string> SystemVariableNames => systemVariables.Keys;
+        /// <summary>Names of all system variables, those of the active drawing included.</summary>
+        public static IEnumerable<string> SystemVariableNames
+        {
+            get
+            {
+                var names = new List<string>(systemVariables.Keys);
+                if (DocumentManager.MdiActiveDocument != null)
+                    names.AddRange(drawingVariables);
+                names.Sort(StringComparer.OrdinalIgnoreCase);
+                return names;
+            }
+        }
+
+        public static bool IsReadOnlySystemVariable(string name) => name != null && readOnlyVariables.Contains(name);
 
         public static object GetSystemVariable(string name)
         {
@@ -106,6 +129,8 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         {
             if (!IsSystemVariable(name))
                 throw new Exception(ErrorStatus.InvalidInput, "Unknown system variable: " + name);
+            if (IsReadOnlySystemVariable(name))
+                throw new Exception(ErrorStatus.InvalidInput, name.ToUpperInvariant() + " is read-only.");
             var current = TryGetSystemVariable(name);
             object converted = value;
             if (current != null && value != null && current.GetType() != value.GetType() && value is IConvertible)
@@ -150,10 +175,6 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
                     var lt = (LayerTable)db.LayerTableId.GetObject(OpenMode.ForRead);
                     db.Clayer = lt[Convert.ToString(value, CultureInfo.InvariantCulture)];
                     return true;
-                case "DWGNAME":
-                case "DWGPREFIX":
-                case "DWGTITLED":
-                    throw new Exception(ErrorStatus.InvalidInput, name + " is read-only.");
             }
             return false;
         }

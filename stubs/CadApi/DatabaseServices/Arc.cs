@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Arc : Entity
+    public class Arc : Curve
     {
         public Arc() { }
 
@@ -34,8 +34,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public double Length => Radius * TotalAngle;
 
-        public Point3d StartPoint => PointAt(StartAngle);
-        public Point3d EndPoint => PointAt(EndAngle);
+        /// <summary>Parameters are angles: the start angle to the start angle plus the total angle.</summary>
+        public override double StartParam => StartAngle;
+        public override double EndParam => StartAngle + TotalAngle;
+
+        public override Point3d GetPointAtParameter(double value) => PointAt(value);
+
+        public override Point3d StartPoint => PointAt(StartAngle);
+        public override Point3d EndPoint => PointAt(EndAngle);
 
         private Point3d PointAt(double angle) =>
             new Point3d(Center.X + Radius * Math.Cos(angle), Center.Y + Radius * Math.Sin(angle), Center.Z);

@@ -12,5 +12,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
         BottomLeft = 7,
         BottomCenter = 8,
         BottomRight = 9,
+        BaseLeft = 10,
+        BaseCenter = 11,
+        BaseRight = 12,
+        BaseAlign = 13,
+        BaseFit = 17,
+        BaseMid = 21,
     }
 }

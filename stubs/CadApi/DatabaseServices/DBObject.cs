@@ -163,14 +163,41 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return result;
         }
 
+        /// <summary>This object takes the other's id (and its place in owners' lists), the other takes this one's.</summary>
         public virtual void SwapIdWith(ObjectId otherId, bool swapXdata, bool swapExtDictionary)
         {
-            throw new Exception(ErrorStatus.NotApplicable);
+            if (database == null || otherId.Database != database)
+                throw new Exception(ErrorStatus.WrongDatabase);
+            var other = database.Find(otherId.OldId);
+            if (other == null)
+                throw new Exception(ErrorStatus.NullObjectId);
+            var tr = database.TransactionManager.TopTransaction;
+            tr?.Keep(this);
+            tr?.Keep(other);
+            database.SwapIds(this, other);
+            if (!swapXdata)
+            {
+                var x = xdata;
+                xdata = other.xdata;
+                other.xdata = x;
+            }
+            if (!swapExtDictionary)
+            {
+                var d = extensionDictionary;
+                extensionDictionary = other.extensionDictionary;
+                other.extensionDictionary = d;
+            }
         }
+
+        /// <summary>The object's COM automation object; null, as this host has no COM server.</summary>
+        public object AcadObject => null;
 
         public override object Clone()
         {
             var copy = (DBObject)MemberwiseClone();
+            // Lists and arrays of the copy are its own.
+            foreach (var field in ObjectState.Fields(GetType()))
+                field.SetValue(copy, ObjectState.CopyValue(field.GetValue(this)));
             copy.database = null;
             copy.handle = 0;
             copy.ownerId = ObjectId.Null;

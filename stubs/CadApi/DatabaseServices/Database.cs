@@ -57,12 +57,240 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public DateTime Tdcreate { get; set; } = DateTime.Now;
         public DateTime Tdupdate { get; set; } = DateTime.Now;
 
+        private DatabaseSummaryInfo summaryInfo = new DatabaseSummaryInfo();
+
+        /// <summary>The drawing's summary; a copy is handed out and setting it replaces the summary.</summary>
+        public DatabaseSummaryInfo SummaryInfo
+        {
+            get => summaryInfo.Copy();
+            set => summaryInfo = value?.Copy() ?? new DatabaseSummaryInfo();
+        }
+
+        public bool PlotStyleMode { get; set; } = true;
+        public double MsLtScale { get; set; } = 1.0;
+        public double Elevation { get; set; }
+
         public string Filename { get; internal set; } = string.Empty;
         public string OriginalFileName { get; internal set; } = string.Empty;
         public DwgVersion OriginalFileVersion { get; internal set; } = DwgVersion.Current;
         public DwgVersion LastSavedAsVersion { get; internal set; } = DwgVersion.Current;
         public bool IsPartiallyOpened => false;
         public bool Readonly { get; internal set; }
+
+        // Dictionaries the named-objects dictionary holds under the host's keys.
+        public ObjectId LayoutDictionaryId => NamedDictionary("ACAD_LAYOUT");
+        public ObjectId GroupDictionaryId => NamedDictionary("ACAD_GROUP");
+        public ObjectId TableStyleDictionaryId => NamedDictionary("ACAD_TABLESTYLE");
+        public ObjectId MLeaderStyleDictionaryId => NamedDictionary("ACAD_MLEADERSTYLE");
+        public ObjectId MLStyleDictionaryId => NamedDictionary("ACAD_MLINESTYLE");
+        public ObjectId PlotSettingsDictionaryId => NamedDictionary("ACAD_PLOTSETTINGS");
+        public ObjectId PlotStyleNameDictionaryId => NamedDictionary("ACAD_PLOTSTYLENAME");
+        public ObjectId MaterialDictionaryId => NamedDictionary("ACAD_MATERIAL");
+        public ObjectId VisualStyleDictionaryId => NamedDictionary("ACAD_VISUALSTYLE");
+
+        internal static readonly string[] NamedDictionaryKeys =
+        {
+            "ACAD_LAYOUT", "ACAD_GROUP", "ACAD_TABLESTYLE", "ACAD_MLEADERSTYLE", "ACAD_MLINESTYLE",
+            "ACAD_PLOTSETTINGS", "ACAD_PLOTSTYLENAME", "ACAD_MATERIAL", "ACAD_VISUALSTYLE",
+        };
+
+        private ObjectId NamedDictionary(string key)
+        {
+            var nod = Find(NamedObjectsDictionaryId.OldId) as DBDictionary;
+            return nod != null && nod.Contains(key) ? nod.GetAt(key) : ObjectId.Null;
+        }
+
+        /// <summary>Makes the dictionaries every drawing has under the named-objects dictionary.</summary>
+        internal void EnsureNamedDictionaries()
+        {
+            var nod = Find(NamedObjectsDictionaryId.OldId) as DBDictionary;
+            if (nod == null)
+                return;
+            foreach (var key in NamedDictionaryKeys)
+            {
+                if (nod.Contains(key))
+                    continue;
+                var id = AddObject(new DBDictionary(), nod.ObjectId);
+                nod.keys.Add(key);
+                nod.values.Add(id);
+            }
+        }
+
+        /// <summary>Corners of the model-space entities' extents; (1e20..-1e20) for an empty drawing, as the host gives.</summary>
+        public Geometry.Point3d Extmin => ModelExtents()?.MinPoint ?? new Geometry.Point3d(1e20, 1e20, 1e20);
+
+        public Geometry.Point3d Extmax => ModelExtents()?.MaxPoint ?? new Geometry.Point3d(-1e20, -1e20, -1e20);
+
+        private Extents3d? ModelExtents()
+        {
+            var ms = Find(CurrentSpaceId.OldId) as BlockTableRecord;
+            if (ms == null)
+                return null;
+            Extents3d? result = null;
+            foreach (var e in ms.Entities())
+            {
+                var b = e.Bounds;
+                if (b == null)
+                    continue;
+                if (result == null)
+                {
+                    result = b;
+                }
+                else
+                {
+                    var r = result.Value;
+                    r.AddExtents(b.Value);
+                    result = r;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>Copies entities (and the layers they name) into another database's model space.</summary>
+        public void Wblock(Database outputDb, ObjectIdCollection outObjIds, Geometry.Point3d basePoint, DuplicateRecordCloning cloning)
+        {
+            var ms = outputDb.CurrentSpaceId;
+            WblockCloneObjects(outObjIds, ms, new IdMapping(), cloning, false, outputDb);
+        }
+
+        public Database Wblock(ObjectIdCollection outObjIds, Geometry.Point3d basePoint)
+        {
+            var db = new Database(true, true);
+            Wblock(db, outObjIds, basePoint, DuplicateRecordCloning.Ignore);
+            return db;
+        }
+
+        public void WblockCloneObjects(ObjectIdCollection identifiers, ObjectId id, IdMapping mapping, DuplicateRecordCloning cloning, bool deferTranslation)
+        {
+            WblockCloneObjects(identifiers, id, mapping, cloning, deferTranslation, id.Database);
+        }
+
+        public void DeepCloneObjects(ObjectIdCollection identifiers, ObjectId id, IdMapping mapping, bool deferXlation)
+        {
+            WblockCloneObjects(identifiers, id, mapping, DuplicateRecordCloning.Ignore, deferXlation, this);
+        }
+
+        /// <summary>Clones each object under the owner: entities into a block, records into a table, others into a dictionary.</summary>
+        private void WblockCloneObjects(ObjectIdCollection identifiers, ObjectId ownerId, IdMapping mapping, DuplicateRecordCloning cloning, bool deferTranslation, Database destination)
+        {
+            mapping.OriginalDatabase = this;
+            mapping.DestinationDatabase = destination;
+            mapping.DuplicateRecordCloning = cloning;
+            var owner = destination.Find(ownerId.OldId);
+            if (owner == null)
+                throw new Exception(ErrorStatus.InvalidOwnerObject);
+            foreach (var sourceId in identifiers)
+            {
+                var source = Find(sourceId.OldId);
+                if (source == null || source.IsErased)
+                    continue;
+                ObjectId cloneId;
+                switch (owner)
+                {
+                    case BlockTableRecord btr when source is Entity entity:
+                        var copy = (Entity)entity.Clone();
+                        if (destination != this)
+                            CopyLayer(entity.Layer, destination);
+                        cloneId = btr.AppendEntity(copy);
+                        break;
+                    case SymbolTable table when source is SymbolTableRecord record:
+                        var existing = table.Lookup(record.Name);
+                        if (!existing.IsNull && cloning != DuplicateRecordCloning.Replace)
+                        {
+                            mapping.Add(new IdPair(sourceId, existing, false, true, true));
+                            continue;
+                        }
+                        if (!existing.IsNull)
+                            destination.Find(existing.OldId).isErased = true;
+                        cloneId = table.Add((SymbolTableRecord)record.Clone());
+                        break;
+                    case DBDictionary dict:
+                        var sourceDict = Find(source.OwnerId.OldId) as DBDictionary;
+                        string key = sourceDict != null && sourceDict.values.Contains(sourceId) ? sourceDict.NameAt(sourceId) : source.Handle.ToString();
+                        if (dict.Contains(key) && cloning != DuplicateRecordCloning.Replace)
+                        {
+                            mapping.Add(new IdPair(sourceId, dict.GetAt(key), false, true, true));
+                            continue;
+                        }
+                        cloneId = dict.SetAt(key, (DBObject)source.Clone());
+                        break;
+                    default:
+                        throw new Exception(ErrorStatus.InvalidOwnerObject);
+                }
+                mapping.Add(new IdPair(sourceId, cloneId, true, true, true));
+            }
+        }
+
+        private void CopyLayer(string name, Database destination)
+        {
+            var target = destination.Find(destination.LayerTableId.OldId) as LayerTable;
+            var source = Find(LayerTableId.OldId) as LayerTable;
+            if (target == null || source == null || target.Has(name))
+                return;
+            var rec = Find(source.Lookup(name).OldId) as LayerTableRecord;
+            var copy = rec != null ? (LayerTableRecord)rec.Clone() : new LayerTableRecord { Name = name };
+            if (rec != null)
+                copy.LinetypeObjectId = SymbolUtilityServices.GetLinetypeContinuousId(destination);
+            target.Add(copy);
+        }
+
+        /// <summary>Leaves in the collection only the ids no other object refers to (by id, or by layer/linetype name).</summary>
+        public void Purge(ObjectIdCollection ids)
+        {
+            var used = new HashSet<ObjectId>();
+            var usedNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var obj in objects.Values)
+            {
+                if (obj.IsErased)
+                    continue;
+                if (obj is Entity e)
+                {
+                    usedNames.Add(e.Layer);
+                    usedNames.Add(e.Linetype);
+                }
+                foreach (var p in obj.GetType().GetProperties())
+                {
+                    if (p.PropertyType != typeof(ObjectId) || p.GetIndexParameters().Length > 0 || p.Name == nameof(DBObject.ObjectId) || p.Name == nameof(DBObject.OwnerId) || p.Name == "BlockId")
+                        continue;
+                    try
+                    {
+                        used.Add((ObjectId)p.GetValue(obj));
+                    }
+                    catch (System.Reflection.TargetInvocationException)
+                    {
+                    }
+                }
+            }
+            used.Add(Clayer);
+            used.Add(Celtype);
+            used.Add(Textstyle);
+            used.Add(Dimstyle);
+            for (int i = ids.Count - 1; i >= 0; i--)
+            {
+                var obj = Find(ids[i].OldId);
+                bool inUse = used.Contains(ids[i])
+                    || obj is SymbolTableRecord rec && (usedNames.Contains(rec.Name) || rec is BlockTableRecord btr && btr.IsLayout || rec.Name == "0"
+                        || rec is LinetypeTableRecord && (rec.Name == "ByLayer" || rec.Name == "ByBlock" || rec.Name == "Continuous"));
+                if (inUse)
+                    ids.RemoveAt(i);
+            }
+        }
+
+        /// <summary>The paper-space viewport entity; this host keeps none.</summary>
+        public ObjectId PaperSpaceVportId => ObjectId.Null;
+
+        /// <summary>Gives two objects of this database each other's ids (and handles).</summary>
+        internal void SwapIds(DBObject a, DBObject b)
+        {
+            long ha = a.handle, hb = b.handle;
+            objects[ha] = b;
+            objects[hb] = a;
+            a.handle = hb;
+            b.handle = ha;
+            var owner = a.ownerId;
+            a.ownerId = b.ownerId;
+            b.ownerId = owner;
+        }
 
         public ObjectId CurrentSpaceId
         {
@@ -229,11 +457,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
             DimStyleTableId = AddObject(dst, ObjectId.Null);
             Dimstyle = dst.Add(new DimStyleTableRecord { Name = "Standard" });
 
-            ViewportTableId = AddObject(new ViewportTable(), ObjectId.Null);
+            var vpt = new ViewportTable();
+            ViewportTableId = AddObject(vpt, ObjectId.Null);
+            vpt.Add(new ViewportTableRecord { Name = "*Active" });
             ViewTableId = AddObject(new ViewTable(), ObjectId.Null);
             UcsTableId = AddObject(new UcsTable(), ObjectId.Null);
 
             NamedObjectsDictionaryId = AddObject(new DBDictionary(), ObjectId.Null);
+            EnsureNamedDictionaries();
+            LayoutManager.EnsureLayouts(this);
 
             foreach (var obj in objects.Values)
                 obj.openMode = OpenMode.ForRead;

@@ -140,13 +140,34 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 var obj = kv.Key;
                 foreach (var p in SavedProperties(obj.GetType()))
                     if (data[p.Name] != null)
-                        p.SetValue(obj, FromToken(data[p.Name], p.PropertyType, db));
+                        SetSaved(p, obj, FromToken(data[p.Name], p.PropertyType, db));
                 foreach (var f in SavedFields(obj.GetType()))
                     if (data[f.Name] != null)
                         f.SetValue(obj, FromToken(data[f.Name], f.FieldType, db));
             }
 
             CompleteTables(db, read.Select(kv => kv.Key).ToList());
+        }
+
+        /// <summary>Sets a kept property unless it already has the value; a value the object refuses (a setter
+        /// that does not apply to this kind of object) is left as the object has it.</summary>
+        private static void SetSaved(PropertyInfo p, object obj, object value)
+        {
+            try
+            {
+                if (Equals(p.GetValue(obj), value))
+                    return;
+            }
+            catch (TargetInvocationException)
+            {
+            }
+            try
+            {
+                p.SetValue(obj, value);
+            }
+            catch (TargetInvocationException)
+            {
+            }
         }
 
         /// <summary>Makes the tables a hand-written drawing leaves out and files each object with its owner.</summary>
@@ -176,7 +197,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var tst = Table<TextStyleTable>(() => db.TextStyleTableId, v => db.TextStyleTableId = v);
             var rat = Table<RegAppTable>(() => db.RegAppTableId, v => db.RegAppTableId = v);
             var dst = Table<DimStyleTable>(() => db.DimStyleTableId, v => db.DimStyleTableId = v);
-            Table<ViewportTable>(() => db.ViewportTableId, v => db.ViewportTableId = v);
+            var vpt = Table<ViewportTable>(() => db.ViewportTableId, v => db.ViewportTableId = v);
             Table<ViewTable>(() => db.ViewTableId, v => db.ViewTableId = v);
             Table<UcsTable>(() => db.UcsTableId, v => db.UcsTableId = v);
             if (db.NamedObjectsDictionaryId.IsNull || !(db.Find(db.NamedObjectsDictionaryId.OldId) is DBDictionary))
@@ -184,6 +205,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 var nod = read.OfType<DBDictionary>().FirstOrDefault(d => d.OwnerId.IsNull);
                 db.NamedObjectsDictionaryId = nod != null ? nod.ObjectId : db.AddObject(new DBDictionary(), ObjectId.Null);
             }
+
+            db.EnsureNamedDictionaries();
 
             // Records and entities are listed in their owner, in file order, when the owner does not list them.
             foreach (var obj in read)
@@ -219,10 +242,16 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var standard = Ensure(tst, new TextStyleTableRecord { Name = "Standard", FileName = "txt" });
             Ensure(rat, new RegAppTableRecord { Name = "ACAD" });
             var dimStandard = Ensure(dst, new DimStyleTableRecord { Name = "Standard" });
+            Ensure(vpt, new ViewportTableRecord { Name = "*Active" });
+            foreach (var layer in read.OfType<LayerTableRecord>())
+                if (layer.LinetypeObjectId.IsNull)
+                    layer.LinetypeObjectId = continuous;
             if (db.Clayer.IsNull || !db.Clayer.IsValid) db.Clayer = layer0;
             if (db.Celtype.IsNull || !db.Celtype.IsValid) db.Celtype = ltt.Lookup("ByLayer");
             if (db.Textstyle.IsNull || !db.Textstyle.IsValid) db.Textstyle = standard;
             if (db.Dimstyle.IsNull || !db.Dimstyle.IsValid) db.Dimstyle = dimStandard;
+
+            LayoutManager.EnsureLayouts(db);
 
             foreach (var obj in read)
             {
@@ -359,6 +388,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 case ObjectId id: return new JValue(id.IsNull ? "0" : id.Handle.ToString());
                 case Handle h: return new JValue(h.ToString());
                 case Color c: return new JValue(c.ToString());
+                case Transparency t: return new JValue(t.ToString());
                 case DateTime d: return new JValue(d.ToString("o", CultureInfo.InvariantCulture));
                 case Guid g: return new JValue(g.ToString());
                 case TypedValue tv: return TypedValueToken(tv, depth);
@@ -496,6 +526,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 return new Handle(ParseHandle((string)token));
             if (type == typeof(Color))
                 return ParseColor((string)token);
+            if (type == typeof(Transparency))
+            {
+                string text = (string)token;
+                return byte.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out byte alpha)
+                    ? new Transparency(alpha) : new Transparency((TransparencyMethod)Enum.Parse(typeof(TransparencyMethod), text, true));
+            }
             if (type == typeof(DateTime))
                 return DateTime.Parse((string)token, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             if (type == typeof(Guid))

@@ -17,6 +17,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public LineWeight LineWeight { get; set; } = LineWeight.ByLayer;
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByLayer, 256);
         public bool Visible { get; set; } = true;
+        public Transparency Transparency { get; set; } = new Transparency(TransparencyMethod.ByLayer);
         public string Material { get; set; } = "ByLayer";
         public string PlotStyleName { get; set; } = "ByLayer";
 
@@ -83,7 +84,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         /// <summary>Box around the entity; an entity without geometry has none.</summary>
         public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.NullExtents);
 
-        public Extents3d? Bounds
+        public override Extents3d? Bounds
         {
             get
             {
@@ -109,6 +110,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
             copy.TransformBy(transform);
             return copy;
         }
+
+        /// <summary>Adds to points where this entity and the other cross in plan (straight pieces only).</summary>
+        public void IntersectWith(Entity entityPointer, Intersect intersectType, Point3dCollection points, IntPtr thisGraphicSystemMarker, IntPtr otherGraphicSystemMarker)
+            => EntityIntersection.Find(this, entityPointer, intersectType, points);
+
+        /// <summary>The straight pieces IntersectWith works on; an entity of another shape gives its own.</summary>
+        protected internal virtual System.Collections.Generic.IEnumerable<LineSegment3d> IntersectionSegments() => EntityIntersection.SegmentsOf(this);
 
         public virtual void Explode(DBObjectCollection entitySet)
         {

@@ -10,6 +10,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByAci, 7);
         public ObjectId LinetypeObjectId { get; set; }
         public LineWeight LineWeight { get; set; } = LineWeight.ByLineWeightDefault;
+        public Transparency Transparency { get; set; } = new Transparency((byte)255);
         public bool IsFrozen { get; set; }
         public bool IsOff { get; set; }
         public bool IsLocked { get; set; }

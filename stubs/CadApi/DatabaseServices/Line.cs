@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Line : Entity
+    public class Line : Curve
     {
         public Line() { }
 
@@ -13,8 +13,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             EndPoint = pointer2;
         }
 
-        public Point3d StartPoint { get; set; }
-        public Point3d EndPoint { get; set; }
+        public override Point3d StartPoint { get; set; }
+        public override Point3d EndPoint { get; set; }
 
         public Vector3d Delta => EndPoint - StartPoint;
 
@@ -22,5 +22,26 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         /// <summary>Direction of the line in the XY plane, 0 to 2π counterclockwise from the X axis.</summary>
         public double Angle => new Vector2d(EndPoint.X - StartPoint.X, EndPoint.Y - StartPoint.Y).Angle;
+
+        /// <summary>A line's parameter is the distance from its start point.</summary>
+        public override double EndParam => Length;
+
+        public override Point3d GetPointAtParameter(double value)
+            => Length == 0 ? StartPoint : StartPoint + Delta * (value / Length);
+
+        public override Curve3d GetGeCurve() => new LineSegment3d(StartPoint, EndPoint);
+
+        public override void TransformBy(Matrix3d transform)
+        {
+            StartPoint = StartPoint.TransformBy(transform);
+            EndPoint = EndPoint.TransformBy(transform);
+        }
+
+        public override void ReverseCurve()
+        {
+            var s = StartPoint;
+            StartPoint = EndPoint;
+            EndPoint = s;
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         /// <summary>Collections are copied one level deep so later edits of the live object leave the saved state alone.</summary>
-        private static object CopyValue(object value)
+        internal static object CopyValue(object value)
         {
             if (value == null || value is string || value.GetType().IsValueType)
                 return value;

@@ -24,5 +24,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d ArcPoint { get; set; }
         public string DimensionText { get; set; } = string.Empty;
         public ObjectId DimensionStyle { get; set; }
+        public double Dimscale { get; set; } = 1.0;
+        public double Dimtxt { get; set; } = 0.18;
+        public int Dimaunit { get; set; }
+        public int Dimadec { get; set; }
+        public bool Dimse1 { get; set; }
+        public bool Dimse2 { get; set; }
+
+        /// <summary>The angle at the center point between the two extension lines, 0 to π.</summary>
+        public double Measurement => (XLine1Point - CenterPoint).GetAngleTo(XLine2Point - CenterPoint);
     }
 }

@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Polyline : Entity
+    public class Polyline : Curve
     {
         [DrawingField]
         private List<Point2d> points = new List<Point2d>();
@@ -18,7 +18,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public Polyline() { }
 
-        public bool Closed { get; set; }
+        public override bool Closed { get; set; }
 
         public void AddVertexAt(int index, Point2d pt, double bulge, double startWidth, double endWidth)
         {
@@ -59,6 +59,80 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 }
                 return Math.Abs(twiceArea / 2.0 + arcs);
             }
+        }
+
+        public int NumberOfVertices => points.Count;
+
+        /// <summary>Width of every segment; setting it sets all start and end widths.</summary>
+        public double ConstantWidth
+        {
+            get => startWidths.Count == 0 ? 0.0 : startWidths[0];
+            set
+            {
+                for (int i = 0; i < points.Count; i++)
+                {
+                    startWidths[i] = value;
+                    endWidths[i] = value;
+                }
+            }
+        }
+
+        public override Point3d StartPoint => points.Count == 0 ? Point3d.Origin : new Point3d(points[0].X, points[0].Y, 0);
+
+        public override Point3d EndPoint
+        {
+            get
+            {
+                if (points.Count == 0)
+                    return Point3d.Origin;
+                var last = Closed ? points[0] : points[points.Count - 1];
+                return new Point3d(last.X, last.Y, 0);
+            }
+        }
+
+        public Point2d GetPoint2dAt(int index) => points[index];
+
+        /// <summary>Parameter i is vertex i; segments between vertices are straight or arcs by their bulge.</summary>
+        public override double EndParam => points.Count == 0 ? 0 : (Closed ? points.Count : points.Count - 1);
+
+        public override Point3d GetPointAtParameter(double value)
+            => PolylineSegments.PointAt(points.ConvertAll(p => new Point3d(p.X, p.Y, 0)), bulges, Closed, value);
+
+        public Point3d GetPoint3dAt(int index) => new Point3d(points[index].X, points[index].Y, 0);
+
+        public void SetPointAt(int index, Point2d point) => points[index] = point;
+
+        public double GetBulgeAt(int index) => bulges[index];
+
+        public void SetBulgeAt(int index, double bulge) => bulges[index] = bulge;
+
+        public void RemoveVertexAt(int index)
+        {
+            points.RemoveAt(index);
+            bulges.RemoveAt(index);
+            startWidths.RemoveAt(index);
+            endWidths.RemoveAt(index);
+        }
+
+        /// <summary>The straight segment from vertex index to the next (the first, past the last).</summary>
+        public LineSegment2d GetLineSegment2dAt(int index) => new LineSegment2d(points[index], points[(index + 1) % points.Count]);
+
+        /// <summary>The arc segment from vertex index to the next, by its bulge.</summary>
+        public CircularArc2d GetArcSegment2dAt(int index) => new CircularArc2d(points[index], points[(index + 1) % points.Count], bulges[index], false);
+
+        /// <summary>Takes the vertices, bulges and closure of a 2D polyline.</summary>
+        public void ConvertFrom(Entity entity, bool transferId)
+        {
+            if (!(entity is Polyline2d source))
+                throw new Runtime.Exception(Runtime.ErrorStatus.NotApplicable);
+            points.Clear();
+            bulges.Clear();
+            startWidths.Clear();
+            endWidths.Clear();
+            for (int i = 0; i < source.Vertices.Count; i++)
+                AddVertexAt(i, new Point2d(source.Vertices[i].X, source.Vertices[i].Y), source.Bulges[i], 0.0, 0.0);
+            Closed = source.Closed;
+            SetPropertiesFrom(source);
         }
 
         protected override void AfterClone()

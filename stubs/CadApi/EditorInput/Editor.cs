@@ -62,6 +62,18 @@ namespace Autodesk.AutoCAD.EditorInput
 
         public void TurnForcedPickOff() { }
 
+        /// <summary>Maps a pixel of the drawing window (SCREENSIZE, y down) to the world through the current view.</summary>
+        public Point3d PointToWorld(System.Windows.Point pt, int vportNum)
+        {
+            var view = GetCurrentView();
+            var screen = (Point2d)Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable("SCREENSIZE");
+            double x = view.CenterPoint.X - view.Width / 2 + pt.X / screen.X * view.Width;
+            double y = view.CenterPoint.Y + view.Height / 2 - pt.Y / screen.Y * view.Height;
+            return new Point3d(x, y, 0);
+        }
+
+        public Point3d PointToWorld(System.Windows.Point pt) => PointToWorld(pt, 0);
+
         public ViewTableRecord GetCurrentView() => currentView ?? (currentView = new ViewTableRecord());
 
         public void SetCurrentView(ViewTableRecord value) => currentView = value;
@@ -409,6 +421,66 @@ namespace Autodesk.AutoCAD.EditorInput
         public void SetImpliedSelection(SelectionSet selectionSet) => implied = selectionSet?.GetObjectIds() ?? new ObjectId[0];
 
         public PromptSelectionResult SelectPrevious() => SelectImplied();
+
+        public PromptSelectionResult SelectCrossingWindow(Point3d pt1, Point3d pt2) => SelectCrossingWindow(pt1, pt2, null);
+
+        /// <summary>Entities whose extents touch the window (in plan).</summary>
+        public PromptSelectionResult SelectCrossingWindow(Point3d pt1, Point3d pt2, SelectionFilter filter) => SelectByWindow(pt1, pt2, filter, true);
+
+        public PromptSelectionResult SelectWindow(Point3d pt1, Point3d pt2) => SelectWindow(pt1, pt2, null);
+
+        /// <summary>Entities whose extents lie inside the window (in plan).</summary>
+        public PromptSelectionResult SelectWindow(Point3d pt1, Point3d pt2, SelectionFilter filter) => SelectByWindow(pt1, pt2, filter, false);
+
+        private PromptSelectionResult SelectByWindow(Point3d pt1, Point3d pt2, SelectionFilter filter, bool crossing)
+        {
+            double minX = Math.Min(pt1.X, pt2.X), maxX = Math.Max(pt1.X, pt2.X);
+            double minY = Math.Min(pt1.Y, pt2.Y), maxY = Math.Max(pt1.Y, pt2.Y);
+            var ids = new List<ObjectId>();
+            foreach (var e in AllEntities())
+            {
+                var b = e.Bounds;
+                if (b == null || filter != null && !filter.Matches(e))
+                    continue;
+                var lo = b.Value.MinPoint;
+                var hi = b.Value.MaxPoint;
+                bool inside = lo.X >= minX && hi.X <= maxX && lo.Y >= minY && hi.Y <= maxY;
+                bool touches = lo.X <= maxX && hi.X >= minX && lo.Y <= maxY && hi.Y >= minY;
+                if (crossing ? touches : inside)
+                    ids.Add(e.ObjectId);
+            }
+            if (ids.Count == 0)
+                return new PromptSelectionResult(PromptStatus.Error, string.Empty, null);
+            return new PromptSelectionResult(PromptStatus.OK, string.Empty, new SelectionSet(ids, crossing ? SelectionMethod.Crossing : SelectionMethod.Window));
+        }
+
+        /// <summary>The active viewport record of the drawing.</summary>
+        public ObjectId CurrentViewportObjectId
+        {
+            get
+            {
+                var db = Document.Database;
+                return (db.Find(db.ViewportTableId.OldId) as SymbolTable)?.Lookup("*Active") ?? ObjectId.Null;
+            }
+        }
+
+        /// <summary>Runs a command as if typed: the first argument names it, the others answer its prompts in turn.</summary>
+        public void Command(params object[] parameter)
+        {
+            if (parameter == null || parameter.Length == 0)
+                return;
+            var lines = new System.Text.StringBuilder();
+            for (int i = 1; i < parameter.Length; i++)
+            {
+                var value = parameter[i];
+                string text = value is Point3d p ? p.X.ToString(CultureInfo.InvariantCulture) + "," + p.Y.ToString(CultureInfo.InvariantCulture) + "," + p.Z.ToString(CultureInfo.InvariantCulture)
+                    : value is ObjectId id ? id.Handle.ToString()
+                    : Convert.ToString(value, CultureInfo.InvariantCulture);
+                lines.Append(text).Append('\n');
+            }
+            HostCommandLine.Post(lines.ToString());
+            HostCommandLine.RunCommand(Convert.ToString(parameter[0], CultureInfo.InvariantCulture));
+        }
 
         /// <summary>Entities of model space and every layout, in drawing order.</summary>
         private IEnumerable<Entity> AllEntities()

@@ -51,7 +51,7 @@ namespace Autodesk.AutoCAD.EditorInput
             string text = Message ?? string.Empty;
             text = text.TrimStart('\n', '\r');
             string suffix = string.Empty;
-            if (AppendKeywordsToMessage && Keywords.Count > 0)
+            if (AppendKeywordsToMessage && Keywords.Count > 0 && text.IndexOf('[') < 0)
                 suffix += " " + Keywords.GetDisplayString(true);
             var def = DefaultText;
             if (def == null && !string.IsNullOrEmpty(Keywords.Default))

@@ -11,5 +11,8 @@ namespace Autodesk.AutoCAD.GraphicsInterface
         public virtual ObjectId Id => ObjectId.Null;
 
         public virtual bool IsPersistent => false;
+
+        /// <summary>The extents of what is drawn, or null where there are none.</summary>
+        public virtual Extents3d? Bounds => null;
     }
 }

@@ -25,6 +25,9 @@ namespace Autodesk.AutoCAD.GraphicsInterface
             return true;
         }
 
+        /// <summary>Redraws a drawable already shown; there is no screen to redraw here.</summary>
+        public void UpdateTransient(Drawable drawable, IntegerCollection viewportNumbers) { }
+
         public bool EraseTransient(Drawable drawable, IntegerCollection viewportNumbers)
         {
             return transients.RemoveAll(t => ReferenceEquals(t.Key, drawable)) > 0;

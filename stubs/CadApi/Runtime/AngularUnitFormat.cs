@@ -8,5 +8,7 @@ namespace Autodesk.AutoCAD.Runtime
         Grads = 2,
         Radians = 3,
         Surveyors = 4,
+        DecimalDegrees = Degrees,
+        Bearings = Surveyors,
     }
 }

@@ -10,19 +10,55 @@ namespace Autodesk.AutoCAD.Runtime
     /// such as "N 45d30'15\" E", or a single "N", "E", "S" or "W" on a cardinal direction; degrees
     /// minutes seconds text is "45d30'15\"". Precision 0 shows degrees, 1 and 2 add minutes, 3 and
     /// 4 add seconds, and higher precisions add decimals of seconds. Parsing takes 'd' or '°' after
-    /// the degrees.
+    /// the degrees and a sign before them, and gives angles in [0, 2π).
     /// </summary>
     public sealed class Converter
     {
         private static readonly Regex DmsPattern = new Regex(
-            @"^\s*(?<d>[0-9]+(\.[0-9]*)?)\s*([dD°]\s*((?<m>[0-9]+(\.[0-9]*)?)\s*'\s*((?<s>[0-9]+(\.[0-9]*)?)\s*""\s*)?)?)?$",
+            @"^\s*(?<sign>[-+])?\s*(?<d>[0-9]+(\.[0-9]*)?)\s*([dD°]\s*((?<m>[0-9]+(\.[0-9]*)?)\s*'\s*((?<s>[0-9]+(\.[0-9]*)?)\s*""\s*)?)?)?$",
             RegexOptions.CultureInvariant);
 
         private static readonly Regex BearingPattern = new Regex(
             @"^\s*(?<ns>[NSns])\s*(?<dms>[^EWew]*?)\s*(?<ew>[EWew])\s*$",
             RegexOptions.CultureInvariant);
 
+        // Feet and inches: 5'  5'6"  5'-6"  5'6-1/2"  6"  6-1/2"  1/2" (architectural, in inches).
+        private static readonly Regex FeetInchesPattern = new Regex(
+            @"^\s*(?<neg>-)?\s*(?:(?<ft>[0-9]+(\.[0-9]*)?)\s*'\s*-?\s*)?(?:(?<in>[0-9]+(\.[0-9]*)?)?\s*(?:-?\s*(?<num>[0-9]+)\s*/\s*(?<den>[0-9]+))?\s*"")?\s*$",
+            RegexOptions.CultureInvariant);
+
         private Converter() { }
+
+        /// <summary>
+        /// Reads a distance. Architectural and engineering text is feet and inches (5'6-1/2"),
+        /// read as inches; the other formats read a plain number. Text of no such form throws.
+        /// </summary>
+        public static double StringToDistance(string value, DistanceUnitFormat unitType)
+        {
+            if (value == null)
+                throw new ArgumentNullException(nameof(value));
+            if (unitType == DistanceUnitFormat.Architectural || unitType == DistanceUnitFormat.Engineering)
+            {
+                var match = FeetInchesPattern.Match(value);
+                bool any = match.Success && (match.Groups["ft"].Success || match.Groups["in"].Success || match.Groups["num"].Success);
+                if (!any)
+                    throw new FormatException("Not a distance: " + value);
+                double inches = 0.0;
+                if (match.Groups["ft"].Success)
+                    inches += 12.0 * double.Parse(match.Groups["ft"].Value, CultureInfo.InvariantCulture);
+                if (match.Groups["in"].Success)
+                    inches += double.Parse(match.Groups["in"].Value, CultureInfo.InvariantCulture);
+                if (match.Groups["num"].Success)
+                {
+                    double den = double.Parse(match.Groups["den"].Value, CultureInfo.InvariantCulture);
+                    if (den == 0)
+                        throw new FormatException("Not a distance: " + value);
+                    inches += double.Parse(match.Groups["num"].Value, CultureInfo.InvariantCulture) / den;
+                }
+                return match.Groups["neg"].Success ? -inches : inches;
+            }
+            return double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture);
+        }
 
         public static double StringToAngle(string value, AngularUnitFormat unitType)
         {
@@ -33,13 +69,13 @@ namespace Autodesk.AutoCAD.Runtime
                 case AngularUnitFormat.Surveyors:
                     return ParseBearing(value);
                 case AngularUnitFormat.DegreesMinutesSeconds:
-                    return ParseDms(value) * Math.PI / 180.0;
+                    return Normalize(ParseDms(value) * Math.PI / 180.0);
                 case AngularUnitFormat.Degrees:
-                    return double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture) * Math.PI / 180.0;
+                    return Normalize(double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture) * Math.PI / 180.0);
                 case AngularUnitFormat.Grads:
-                    return double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture) * Math.PI / 200.0;
+                    return Normalize(double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture) * Math.PI / 200.0);
                 default:
-                    return double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture);
+                    return Normalize(double.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture));
             }
         }
 
@@ -72,7 +108,7 @@ namespace Autodesk.AutoCAD.Runtime
                 degrees += double.Parse(match.Groups["m"].Value, CultureInfo.InvariantCulture) / 60.0;
             if (match.Groups["s"].Success)
                 degrees += double.Parse(match.Groups["s"].Value, CultureInfo.InvariantCulture) / 3600.0;
-            return degrees;
+            return match.Groups["sign"].Value == "-" ? -degrees : degrees;
         }
 
         private static double ParseBearing(string text)
@@ -89,7 +125,14 @@ namespace Autodesk.AutoCAD.Runtime
             var match = BearingPattern.Match(text);
             if (!match.Success)
                 throw new FormatException("Not a bearing: " + text);
-            double degrees = ParseDms(match.Groups["dms"].Value);
+            string dms = match.Groups["dms"].Value;
+            // The angle of a bearing is degrees, minutes and seconds: a fraction of a degree
+            // needs its degree mark ("N30.5dE"); a bare "N30.5E" is not read.
+            if (dms.Contains(".") && dms.IndexOfAny(new[] { 'd', 'D', '°', '\'', '"' }) < 0)
+                throw new FormatException("Not a bearing: " + text);
+            if (dms.TrimStart().StartsWith("-") || dms.TrimStart().StartsWith("+"))
+                throw new FormatException("Not a bearing: " + text);
+            double degrees = ParseDms(dms);
             if (degrees > 90.0)
                 throw new FormatException("Bearing over 90 degrees: " + text);
             bool north = char.ToUpperInvariant(match.Groups["ns"].Value[0]) == 'N';

@@ -1,0 +1,22 @@
+// Stand-in for the host CAD program's API: plot settings (base of a layout).
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public class PlotSettings : DBObject
+    {
+        public PlotSettings() { }
+
+        public PlotSettings(bool modelType)
+        {
+            ModelType = modelType;
+        }
+
+        public string PlotSettingsName { get; set; } = string.Empty;
+
+        /// <summary>True for the model tab's settings.</summary>
+        public bool ModelType { get; set; }
+
+        public string CurrentStyleSheet { get; set; } = string.Empty;
+        public string PlotConfigurationName { get; set; } = "None";
+        public string CanonicalMediaName { get; set; } = string.Empty;
+    }
+}
