@@ -224,7 +224,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
                     return;
                 }
 
-                DynamicLinkHelper.BeginFindCurrent(ItemType.Activity, "");
+                DynamicLinkHelper.BeginFindCurrent(ItemType.Code, "");
                 CorrectCodeReferenceHelper.Execute(kvp.Key, kvp.Value, type);
                 if (DynamicLinkHelper.Proceed())
                 {
@@ -254,7 +254,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
                 if (saveDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // Stops without a message if the target file cannot be opened for writing.
-                    if (Utils.fileInUse(saveDlg.FileName, FileMode.Create, FileAccess.Write))
+                    if (Utils.fileInUse(saveDlg.FileName, FileMode.Create, System.IO.FileAccess.Write))
                     {
                         return;
                     }

@@ -42,10 +42,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         public static int TypeSelectedIndex { get; set; }
         private static Dictionary<string, FindType> _findTypeMap = new Dictionary<string, FindType>()
         {
-            {Resource.Type_Property_Loc, FindType.PropertyAndLoc },
+            {Resource.Type_Property_Loc, FindType.Property },
             {Resource.Type_Parameter, FindType.Parameter },
             {Resource.Type_Code, FindType.Code },
-            {Resource.Type_Enum, FindType.Enumeration }
+            {Resource.Type_Enum, FindType.Enum }
         };
         public static FindType FindType
         {
@@ -605,7 +605,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         {
             if (editingScope == null)
             {
-                if (SearchControl.FindType == FindType.PropertyAndLoc)
+                if (SearchControl.FindType == FindType.Property)
                 {
                     var _modelItem = ActivityDesigntime.Instance.Context.Services.GetService<ModelService>().Root;
                     editingScope = _modelItem.BeginEdit();
@@ -619,7 +619,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         {
             if (editingScope != null)
             {
-                if (SearchControl.FindType == FindType.PropertyAndLoc)
+                if (SearchControl.FindType == FindType.Property)
                 {
                     editingScope.Complete();
                     editingScope = null;

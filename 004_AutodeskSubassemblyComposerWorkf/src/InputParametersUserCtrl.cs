@@ -13,6 +13,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
+using Resource = Autodesk.SubassemblyComposer.WorkflowEditorUI.Resources.Resource;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
 {

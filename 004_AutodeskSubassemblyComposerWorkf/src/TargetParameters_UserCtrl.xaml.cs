@@ -7,6 +7,7 @@ using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEditor;
 using Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel;
 using Autodesk.SubassemblyComposer.WorkflowEditorUI.Resources;
+using Resource = Autodesk.SubassemblyComposer.WorkflowEditorUI.Resources.Resource;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
 {

@@ -6,7 +6,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
     /// <summary>
     /// Carries the designer's current selection to handlers of a selection change.
     /// </summary>
-    internal class SelectionChangedEventArgs : EventArgs
+    public class SelectionChangedEventArgs : EventArgs
     {
         public System.Activities.Presentation.View.Selection Selection { get; set; }
         public SelectionChangedEventArgs(System.Activities.Presentation.View.Selection selection)
@@ -19,7 +19,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
     /// <summary>
     /// Carries the model item of the geometry that was selected in the designer.
     /// </summary>
-    internal class GeometrySelectedEventArgs : EventArgs
+    public class GeometrySelectedEventArgs : EventArgs
     {
         public System.Activities.Presentation.Model.ModelItem ModelItem { get; set; }
         public GeometrySelectedEventArgs(System.Activities.Presentation.Model.ModelItem modelItem)
@@ -35,7 +35,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
     /// Reports parameters added and removed in one change; both lists start empty and non-null, so
     /// handlers can read Count without null checks.
     /// </summary>
-    internal class ParameterEventArgs : EventArgs
+    public class ParameterEventArgs : EventArgs
     {
         public ParameterEventArgs()
         {

@@ -17,7 +17,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
     /// <summary>
     /// The settings of a packet, which includes subassembly and catalog information.
     /// </summary>
-    internal class PacketSettings
+    public class PacketSettings
     {
         private const string CATEGORY1 = "Category";
         private const string CATEGORY2 = "Subassembly";

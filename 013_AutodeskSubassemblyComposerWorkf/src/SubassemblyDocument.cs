@@ -15,7 +15,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
     using WorkflowEngine;
     using FileAccess;
 
-    partial class SubassemblyDocument
+    public partial class SubassemblyDocument
     {
         private string _guid;
         private string _originalSAName;
@@ -51,7 +51,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
 
                 Point.SetOrigin(0.0, 0.0);
 
-                RunMode = WorkflowEngine.SubassemblyRunMode.REGULAR;
+                RunMode = WorkflowEngine.SubassemblyRunMode.LayoutMode;
 
                 // Each side file is optional in a package; when absent an empty collection or
                 // default preview values are used, so these properties are never null after an
@@ -114,7 +114,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
                 Settings = new PacketSettings(Workflow, saName, categoryName);
                 Point.SetOrigin(0.0, 0.0);
 
-                RunMode = WorkflowEngine.SubassemblyRunMode.REGULAR;
+                RunMode = WorkflowEngine.SubassemblyRunMode.LayoutMode;
                 EnumDatas = new EnumTypeData();
 
                 // A made-up name with no folder, so File.Exists fails and the first Save goes
@@ -259,7 +259,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
             {
                 // The error centre is taken from the host only on an ERROR status; on success it
                 // is set by the completion callback.
-                if ( workflowHost.Execute(this.workflowApp_Completed) == ExecutedStatus.ERROR )
+                if ( workflowHost.Execute(this.workflowApp_Completed) == ExecutedStatus.Failed )
                 {
                     ErrorInfoCenter = workflowHost.ErrorInfoCenter;
                 }
@@ -295,7 +295,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
             // centre and cleared so they do not appear in the next run.
             foreach (var error in ApiErrorCollection.GetAllErrors())
             {
-                ErrorInfoCenter.mErrorInfoList.Add( new SubassemblyErrorInfo(ErrorLevel.ERROR, Resource.ErrorHandling_APIError, error, true) );
+                ErrorInfoCenter.mErrorInfoList.Add( new SubassemblyErrorInfo(ErrorLevel.Error, Resource.ErrorHandling_APIError, error, true) );
             }
             ApiErrorCollection.Clear();
 
@@ -506,7 +506,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
             var outputFilePath = Path.Combine(outputFolder, outputFileName);
             var cfg = new Configuration();
             cfg.CreatedWith.ProductName = "Autodesk Subassembly Composer";
-            cfg.CreatedWith.Version = WorkflowEngine.Version.LATEST.ToString();
+            cfg.CreatedWith.Version = WorkflowEngine.Version.LatestVersion.ToString();
             cfg.CreatedWith.VersionNumber = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             CfgFileAccess.SaveConfiguration(outputFilePath, cfg);
             return outputFilePath;
@@ -531,7 +531,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
 
             var codeData = new CodeData();
             // Saves the codes held by CodeManager, not CodeItemList.
-            codeData.CodeItems = CodeManager.GetCodes(CodeType.NATIVE);
+            codeData.CodeItems = CodeManager.GetCodes(CodeType.All);
 
             CodeDataFileAccess.Save(outputFilePath, codeData);
             return outputFilePath;

@@ -24,7 +24,7 @@ using Autodesk.SubassemblyComposer.API;
 namespace Autodesk.SubassemblyComposer.WorkflowEditor
 {
 
-    class WorkflowInDesign
+    public class WorkflowInDesign
     {
         string _xamlFile;
         private bool _modelChanged;
@@ -679,7 +679,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
                 // Proceed, and the model property changes only after Proceed succeeds. If Proceed
                 // fails, the old name is written back onto newItem through reflection and the
                 // method returns false.
-                if (DynamicLinkHelper.BeginFindCurrent(ItemType.IOArgument, oldParameterName))
+                if (DynamicLinkHelper.BeginFindCurrent(ItemType.Parameter, oldParameterName))
                 {
                     CorrectParameterReferenceHelper.Execute(oldParameterName, ((IParameterForC3D)newItem).Name);
                     bool ret = DynamicLinkHelper.Proceed();
@@ -975,7 +975,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
             _undoEngine.Redo();
         }
 
-        public ActivityDesigntime ActivityDesigntime { get;private set; }
+        internal ActivityDesigntime ActivityDesigntime { get;private set; }
 
         public bool Save()
         {

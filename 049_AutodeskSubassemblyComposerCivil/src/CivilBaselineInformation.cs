@@ -37,7 +37,7 @@ namespace Autodesk.SubassemblyComposer.CivilRuntime
 
             this._elevation = 0;
             this._grade = 0;
-            this._turnDirection = TurnDirection.Left;
+            this._turnDirection = TurnDirection.TurnLeft;
 
             this._elevationHasCalculated = false;
             this._gradeHasCalculated = false;

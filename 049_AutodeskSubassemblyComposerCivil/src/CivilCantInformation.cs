@@ -62,13 +62,13 @@ namespace Autodesk.SubassemblyComposer.CivilRuntime
 				switch (oRailCantInfo.Pivot)
 				{
 					case RailAlignmentPivotType.Center:
-						this.PivotType = CantPivotType.Center;
+						this.PivotType = CantPivotType.CenterLine;
 						break;
 					case RailAlignmentPivotType.LeftSide:
-						this.PivotType = CantPivotType.LeftSide;
+						this.PivotType = CantPivotType.LeftRail;
                         break;
 					case RailAlignmentPivotType.RightSide:
-						this.PivotType = CantPivotType.RightSide;
+						this.PivotType = CantPivotType.RightRail;
 						break;
 					default:
 						throw new ArgumentNullException("Cannot not get cant pivot type");                        

@@ -40,7 +40,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI.View
                 {
                     // Opening with FileShare.None fails while any other handle is open on the
                     // file, so a locked file leaves the current filename and preview unchanged.
-                    if (Utils.fileInUse(ofd.FileName, FileMode.Open, FileAccess.Read))
+                    if (Utils.fileInUse(ofd.FileName, FileMode.Open, System.IO.FileAccess.Read))
                     {
                         return;
                     }
@@ -204,7 +204,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI.View
 
     static class Utils
     {
-    public static bool fileInUse(string filename, FileMode mode, FileAccess access)
+    public static bool fileInUse(string filename, FileMode mode, System.IO.FileAccess access)
     {
         try
         {

@@ -9,7 +9,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
     /// <summary>
     /// Canvas that hosts Entity2D visuals itself and adds middle-button pan and wheel zoom.
     /// </summary>
-    class DrawingCanvas : Canvas
+    public class DrawingCanvas : Canvas
     {
         #region Field region
         VisualCollection graphicsList;

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Point = System.Windows.Point;
 using GeometryElement = Autodesk.SubassemblyComposer.WorkflowEngine.GeometryElement;
 
 

@@ -9,7 +9,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
   /// Base for preview shapes. Each is its own DrawingVisual whose content is rebuilt from scratch
   /// by RefreshDrawing, so every property that affects appearance re-renders when set.
   /// </summary>
-  internal abstract class Entity2D : DrawingVisual
+  public abstract class Entity2D : DrawingVisual
   {
     #region public_fields_items
 

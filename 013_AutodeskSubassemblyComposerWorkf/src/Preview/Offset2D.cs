@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Media;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Point = System.Windows.Point;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
     /// <summary>
@@ -72,6 +73,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
         }
 
         #region override
+
+        /// <summary>The bounds of the filled figures.</summary>
+        protected override Rect HitRegion {
+            get { return Geometry.Bounds; }
+        }
 
         public override bool Contains(Point point) {
             return Geometry.FillContains(point, 0.0005, ToleranceType.Relative);

@@ -1,7 +1,6 @@
 using Autodesk.SubassemblyComposer.ActivityLibrary;
 using Autodesk.SubassemblyComposer.ActivityLibrary.UserControls;
 using Autodesk.SubassemblyComposer.GeomMath;
-using Autodesk.SubassemblyComposer.ProjectSystem;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEditor.Style;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
@@ -18,7 +17,7 @@ using Point = System.Windows.Point;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
 {
-    internal class PreviewControl : DrawingCanvas
+    public class PreviewControl : DrawingCanvas
     {
         #region Constants
 
@@ -143,14 +142,14 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
             }
 
             // Superelevation is applied unless both rail points exist and the run mode is
-            // Component. It changes the Y of non-auxiliary points in the live geometry, not the
+            // LayoutMode. It changes the Y of non-auxiliary points in the live geometry, not the
             // clones.
-            if (lPoint == null || rPoint == null || Subassembly.RunMode != SubassemblyRunMode.Component)
+            if (lPoint == null || rPoint == null || Subassembly.RunMode != SubassemblyRunMode.LayoutMode)
             {
                 var configAOR = false;
                 var superslope = 0.0;
                 var towardcrown = false;
-                var calcMethod = (Subassembly.RunMode == SubassemblyRunMode.Assembly) ? 1 : 2;
+                var calcMethod = (Subassembly.RunMode == SubassemblyRunMode.RoadwayMode) ? 1 : 2;
 
                 var supportAor = Resource.EnumItem_Unsupported;
                 if (WorkflowHost.RunningWorkflowHost.InputParameters.ContainsKey(Resource.Superelevation_SupportAOR))
@@ -244,10 +243,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
             DrawShapes();
             DrawLinks();
 
-            // Only component runs draw targets. The target anchor positions come from the current
+            // Only layout runs draw targets. The target anchor positions come from the current
             // pan and CenterPoint, so the arrows stay inside the inner globalScale_ForTarget (0.7)
             // part of the view.
-            if (Subassembly.RunMode == SubassemblyRunMode.Component)
+            if (Subassembly.RunMode == SubassemblyRunMode.LayoutMode)
             {
                 offsetTargetY_ForTarget = ActualHeight / 2 * globalScale_ForTarget + (Entity2D.OriginTranslate.Value.OffsetY - CenterPoint.Y);
                 elevationTargetX_ForTarget = ActualWidth / 2 * globalScale_ForTarget - (Entity2D.OriginTranslate.Value.OffsetX - CenterPoint.X);
@@ -1346,7 +1345,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
                 if (!string.IsNullOrEmpty(id))
                 {
                     int activityId = ActivityHelpers.GetActivityId(ActivityDesigntime.Instance.Selection.SelectedModelItem);
-                    List<string> validGeomNames = ValidGeometryNamesHelper.GetLinkNames(ActivityDesigntime.Instance.CodePathTree, activityId);
+                    var validGeomNames = ValidGeometryNamesHelper.GetLinkNames(ActivityDesigntime.Instance.CodePathTree, activityId);
 
                     if (validGeomNames.Contains(id))
                     {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Point = System.Windows.Point;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
     /// <summary>
@@ -83,6 +84,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
         }
 
         #region override
+
+        /// <summary>The bounds of the filled figures.</summary>
+        protected override Rect HitRegion {
+            get { return Geometry.Bounds; }
+        }
 
         public override bool Contains(Point point) {
             // The tolerance is relative to the geometry size, so hit testing scales with the

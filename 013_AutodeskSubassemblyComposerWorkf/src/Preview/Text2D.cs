@@ -2,6 +2,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Media;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Point = System.Windows.Point;
 
 namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
     /// <summary>

@@ -24,7 +24,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                 {
                     return Resource.ErrorHandlingType_Error;
                 }
-                else if (_errorInfo.mErrorLevel == ErrorLevel.Information)
+                else if (_errorInfo.mErrorLevel == ErrorLevel.Informational)
                 {
                     return Resource.ErrorHandlingType_Information;
                 }

@@ -245,7 +245,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                     // Point, link and shape references are corrected inside a DynamicLinkHelper
                     // session before the name changes. The rename is applied only if Proceed
                     // accepts it.
-                    if (DynamicLinkHelper.BeginFindCurrent(ItemType.CodeMappingRules, ""))
+                    if (DynamicLinkHelper.BeginFindCurrent(ItemType.Code, ""))
                     {
                         if (code.Point)
                         {

@@ -61,7 +61,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                 // workflow has none.
                 if (sideParameter == null)
                 {
-                    sideParameter = ParameterTypeRegister.CreateDefaultParameter("Side", "Side", ParameterDirection.In, null);
+                    sideParameter = ParameterTypeRegister.CreateDefaultParameter("Side", "Side", ParameterDirection.Input, null);
                     ParameterDatas.Insert(0, sideParameter);
                     ParamViewModelBase._paramList.Insert(0, sideParameter);
                 }

@@ -18,7 +18,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
             _crossSlopes = new Collection<CrossSlopeViewModel>();
             foreach (var slope in superelevationPreviewData.CrossSlopes)
             {
-                if (slope.CrossSegmentType != CrossSegmentType.QueryMain)
+                if (slope.CrossSegmentType != CrossSegmentType.All)
                 {
                     _crossSlopes.Add(new CrossSlopeViewModel(slope));
                 }

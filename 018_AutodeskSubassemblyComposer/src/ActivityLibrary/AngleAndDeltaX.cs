@@ -106,13 +106,13 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
         public new Point LayoutExecute(CodeActivityContext context, Geometry geom, Point fromPoint, int side, IRecordError recordError)
         {
-            return InternalExecute(context, geom, fromPoint, side, recordError, SubassemblyRunMode.LAYOUT);
+            return InternalExecute(context, geom, fromPoint, side, recordError, WorkflowEngine.SubassemblyRunMode.LayoutMode);
 
         }
         public new Point RoadwayExecute(CodeActivityContext context, Geometry geom, Point fromPoint, int side, IRecordError recordError)
         {
 
-            return InternalExecute(context, geom, fromPoint, side, recordError, SubassemblyRunMode.ROADWAY);
+            return InternalExecute(context, geom, fromPoint, side, recordError, WorkflowEngine.SubassemblyRunMode.RoadwayMode);
 
         }
 
@@ -141,7 +141,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             }
             // Only in roadway mode can a valid offset target override DeltaX, as target offset
             // minus start offset; e.g. target 12 from offset 5 gives dx 7.
-            if (runMode == SubassemblyRunMode.ROADWAY)
+            if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                 try
                 {
                     OffsetTarget target = context.GetValue<OffsetTarget>(OffsetTarget6);

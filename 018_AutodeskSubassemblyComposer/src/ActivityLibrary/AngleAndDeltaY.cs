@@ -75,12 +75,12 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
         public Point LayoutExecute(CodeActivityContext context, Geometry geom, Point fromPoint, int side, IRecordError recordError)
         {
-            return InternalExecute(context, geom, fromPoint, side, recordError, SubassemblyRunMode.Layout);
+            return InternalExecute(context, geom, fromPoint, side, recordError, WorkflowEngine.SubassemblyRunMode.LayoutMode);
         }
 
         public Point RoadwayExecute(CodeActivityContext context, Geometry geom, Point fromPoint, int side, IRecordError recordError)
         {
-            return InternalExecute(context, geom, fromPoint, side, recordError, SubassemblyRunMode.Roadway);
+            return InternalExecute(context, geom, fromPoint, side, recordError, WorkflowEngine.SubassemblyRunMode.RoadwayMode);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             }
 
             // A layout run never reads the target, so DeltaY always comes from the property there.
-            if (runMode == SubassemblyRunMode.Roadway)
+            if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
             {
                 try
                 {

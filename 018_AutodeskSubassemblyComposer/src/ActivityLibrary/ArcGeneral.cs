@@ -46,7 +46,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             Point center = geometry.GetPoint(context.GetValue(CenterPoint));
             if(center is null)
             {
-                recordError.RecordErrorInfo(context, ErrorLevel.Critical, string.Format(Resource.ErrorHandling_ArcGeneral_CenterPoint, context.GetValue(CenterPoint)));
+                recordError.RecordErrorInfo(context, ErrorLevel.Error, string.Format(Resource.ErrorHandling_ArcGeneral_CenterPoint, context.GetValue(CenterPoint)));
                 return null;
             }
             // Side 1 keeps start and end in the given order; any other side swaps them so the arc

@@ -130,7 +130,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             {
                 foreach (var err in ApiErrorCollection.GetAllErrors())
                 {
-                    RecordErrorInfo(context, ErrorLevel.fatal, err);
+                    RecordErrorInfo(context, ErrorLevel.Error, err);
                 }
                 ApiErrorCollection.Clear();
                 return false;

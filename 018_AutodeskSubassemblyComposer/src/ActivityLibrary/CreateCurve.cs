@@ -342,13 +342,13 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             if (noIncrements > 100)
             {
                 noIncrements = 100;
-                RecordErrorInfo(context, ErrorLevel.Warn,
+                RecordErrorInfo(context, ErrorLevel.Warning,
                     string.Format(Resource.ErrorHandling_TesselationTooLarge, 100));
             }
             else if (noIncrements < 2)
             {
                 noIncrements = 2;
-                RecordErrorInfo(context, ErrorLevel.Warn,
+                RecordErrorInfo(context, ErrorLevel.Warning,
                     string.Format(Resource.ErrorHandling_TesselationTooSmall, 2));
             }
             // Inverts the side: a value of 1 gives -1, and any other value, including 0, gives 1.

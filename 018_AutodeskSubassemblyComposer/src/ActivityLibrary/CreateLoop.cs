@@ -11,7 +11,6 @@ using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
 using Autodesk.SubassemblyComposer.ActivityLibrary;
 using System.ComponentModel;
 using System.Activities.Validation;
-using SubassemblyComposerSDK;
 
 namespace Autodesk.SubassemblyComposer.ActivityLibrary
 {
@@ -179,12 +178,12 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
         /// </summary>
         protected override void LayoutExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Layout);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.LayoutMode);
         }
 
         protected override void RoadwayExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Roadway);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.RoadwayMode);
         }
 
         protected void ComputeLoopInExecutetime(CodeActivityContext context)
@@ -536,7 +535,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
                 double dx_delta = endpoint.X - startpoint.X;
                 bool bTowardRight = dx_delta > 0;
-                if (WorkflowHost.RunningWorkflowHost.Side != SASide.Undefined)
+                if (WorkflowHost.RunningWorkflowHost.Side != SASide.None)
                 {
                     // When the side is known, the step always runs outward whatever way the link
                     // was drawn. For example, a link from (0,0) to (2,-1) on the left side steps
@@ -637,7 +636,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                     // With no side set, direction comes from the order of the links in the
                     // subassembly geometry. Otherwise the chain is flipped when it runs toward the
                     // baseline, so the copies always grow outward.
-                    if (WorkflowHost.RunningWorkflowHost != null && WorkflowHost.RunningWorkflowHost.Side == SASide.Undefined)
+                    if (WorkflowHost.RunningWorkflowHost != null && WorkflowHost.RunningWorkflowHost.Side == SASide.None)
                     {
                         var subassemblyGeomLinks = WorkflowHost.RunningWorkflowHost.SubassemblyGeometry.Links;
                         isReverse = subassemblyGeomLinks.IndexOf(sortedLinks.First()) > subassemblyGeomLinks.IndexOf(sortedLinks.Last());
@@ -661,7 +660,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                     double dx_delta = first_loop_endPoint.X - first_loop_startPoint.X;
                     bool bTowardRight = dx_delta > 0;
 
-                    if (WorkflowHost.RunningWorkflowHost.Side != SASide.Undefined)
+                    if (WorkflowHost.RunningWorkflowHost.Side != SASide.None)
                     {
                         dx_delta = side * Math.Abs(dx_delta);
                         bTowardRight = (WorkflowHost.RunningWorkflowHost.Side == SASide.Right);

@@ -1110,12 +1110,12 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
         protected override void LayoutExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Layout);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.LayoutMode);
         }
 
         protected override void RoadwayExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Roadway);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.RoadwayMode);
         }
 
         /// <summary>
@@ -1213,7 +1213,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                         // In Roadway runs, a valid offset target replaces the
                                         // delta X with the horizontal distance from the from
                                         // point.
-                                        if (runMode == SubassemblyRunMode.Roadway)
+                                        if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                                         {
                                             try
                                             {
@@ -1222,7 +1222,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             }
                                             catch
                                             {
-                                                feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
+                                                feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
                                             }
                                         }
 
@@ -1279,7 +1279,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                         {
                                             feRecorder.RecordErrorInfo(context, ErrorLevel.Warning, string.Format(Resource.ErrorHandling_AngleCannotZero, Resource.PointGeometryType_DisplayName_AngleAndDeltaY, oldAngle));
                                         }
-                                        if (runMode == SubassemblyRunMode.Roadway)
+                                        if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                                         {
                                             try
                                             {
@@ -1288,7 +1288,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             }
                                             catch
                                             {
-                                                feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetElevationFromElevationTarget);
+                                                feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetElevationFromElevationTarget);
                                             }
                                         }
 
@@ -1370,7 +1370,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
                                         // Layout runs have no surface, so a fixed delta Y stands
                                         // in for the surface elevation.
-                                        if (runMode == SubassemblyRunMode.Layout)
+                                        if (runMode == WorkflowEngine.SubassemblyRunMode.LayoutMode)
                                         {
                                             var layoutDeltaX = side * deltaX;
                                             var layoutDeltaY = deltaYForLayout;
@@ -1379,7 +1379,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             offsetPt.X = newP.X;
                                             offsetPt.Y = newP.Y;
                                         }
-                                        else if (runMode == SubassemblyRunMode.Roadway)
+                                        else if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                                         {
                                             var exportDeltaX = side * deltaX;
                                             var exportTargetSurface = surfaceTarget;
@@ -1395,7 +1395,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
                                                 catch
                                                 {
-                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
+                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
                                                 }
                                             }
 
@@ -1465,9 +1465,9 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                         var deltaX = (arguments["DeltaX2"].Expression as Literal<double>).Value;
                                         OffsetTarget OffsetTarget = (arguments["OffsetTarget2"].Expression as Literal<OffsetTarget>) == null ? null : (arguments["OffsetTarget2"].Expression as Literal<OffsetTarget>).Value;
                                         ElevationTarget ElevationTarget = (arguments["ElevationTarget2"].Expression as Literal<ElevationTarget>) == null ? null : (arguments["ElevationTarget2"].Expression as Literal<ElevationTarget>).Value;
-                                        CrossSegmentType superelevation2 = (arguments["Superelevation2"].Expression as Literal<CrossSegmentType>) == null ? CrossSegmentType.Design : (arguments["Superelevation2"].Expression as Literal<CrossSegmentType>).Value;
+                                        CrossSegmentType superelevation2 = (arguments["Superelevation2"].Expression as Literal<CrossSegmentType>) == null ? CrossSegmentType.None : (arguments["Superelevation2"].Expression as Literal<CrossSegmentType>).Value;
 
-                                        if (runMode == SubassemblyRunMode.Layout)
+                                        if (runMode == WorkflowEngine.SubassemblyRunMode.LayoutMode)
                                         {
                                             var layoutSlope2 = slope;
                                             var layoutDeltaX2 = deltaX;
@@ -1489,7 +1489,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             offsetPt.Y = layoutPoint2.Y;
 
                                         }
-                                        else if (runMode == SubassemblyRunMode.Roadway)
+                                        else if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                                         {
                                             var exportSlope = slope;
                                             var exportDeltaX = deltaX;
@@ -1497,10 +1497,10 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             var exportElevationTarget = ElevationTarget;
                                             var exportSuperelevation = superelevation2;
 
-                                            // Any superelevation choice other than Design replaces
+                                            // Any superelevation choice other than None replaces
                                             // the slope with the cross slope for that segment,
                                             // when one is defined.
-                                            if (exportSuperelevation != CrossSegmentType.Design)
+                                            if (exportSuperelevation != CrossSegmentType.None)
                                             {
                                                 var crossSlope = Superelevation.Data.GetSlopeAt(exportSuperelevation);
                                                 if (crossSlope.IsDefined)
@@ -1527,7 +1527,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                                 }
                                                 catch
                                                 {
-                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
+                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
                                                     exportPoint2DispX = side * exportDeltaX;
                                                 }
                                             }
@@ -1540,7 +1540,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                                 }
                                                 catch
                                                 {
-                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetElevationFromElevationTarget);
+                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetElevationFromElevationTarget);
                                                     exportPoint2DispY = Math.Abs(exportPoint2DispX) * exportSlope;
                                                 }
                                             }
@@ -1558,10 +1558,10 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                         var deltaY = (arguments["DeltaY5"].Expression as Literal<double>).Value;
                                         OffsetTarget OffsetTarget = (arguments["OffsetTarget5"].Expression as Literal<OffsetTarget>) == null ? null : (arguments["OffsetTarget5"].Expression as Literal<OffsetTarget>).Value;
                                         ElevationTarget ElevationTarget = (arguments["ElevationTarget5"].Expression as Literal<ElevationTarget>) == null ? null : (arguments["ElevationTarget5"].Expression as Literal<ElevationTarget>).Value;
-                                        CrossSegmentType superelevation5 = (arguments["Superelevation5"].Expression as Literal<CrossSegmentType>) == null ? CrossSegmentType.Design : (arguments["Superelevation5"].Expression as Literal<CrossSegmentType>).Value;
+                                        CrossSegmentType superelevation5 = (arguments["Superelevation5"].Expression as Literal<CrossSegmentType>) == null ? CrossSegmentType.None : (arguments["Superelevation5"].Expression as Literal<CrossSegmentType>).Value;
                                         var reverseSlopeDirection = (arguments["ReverseSlopeDirection5"].Expression as Literal<Boolean>).Value;
 
-                                        if (runMode == SubassemblyRunMode.Layout)
+                                        if (runMode == WorkflowEngine.SubassemblyRunMode.LayoutMode)
                                         {
                                             var layoutSlope3 = slope;
                                             var layoutDeltaY3 = deltaY;
@@ -1589,7 +1589,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             offsetPt.Y = layoutPoint3.Y;
 
                                         }
-                                        else if (runMode == SubassemblyRunMode.Roadway)
+                                        else if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                                         {
                                             var exportSlope = slope;
                                             var exportDeltaY5 = deltaY;
@@ -1598,7 +1598,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             var exportSuperelevation = superelevation5;
                                             var exportSlopeReverse = reverseSlopeDirection;
 
-                                            if (exportSuperelevation != CrossSegmentType.Design)
+                                            if (exportSuperelevation != CrossSegmentType.None)
                                             {
                                                 var crossSlope = Superelevation.Data.GetSlopeAt(exportSuperelevation);
                                                 if (crossSlope.IsDefined)
@@ -1619,7 +1619,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                                 }
                                                 catch
                                                 {
-                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetElevationFromElevationTarget);
+                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetElevationFromElevationTarget);
                                                     exportDeltaY = exportDeltaY5;
                                                 }
                                             }
@@ -1635,7 +1635,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                                 }
                                                 catch
                                                 {
-                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Notice, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
+                                                    feRecorder.RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_CannotGetOffsetFromOffsetTarget);
                                                 }
                                             }
 
@@ -1663,7 +1663,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                         var deltaXForLayout = (arguments["DeltaXForLayout3"].Expression as Literal<double>).Value;
                                         var showErrors = (arguments["ShowErrors"].Expression as Literal<Boolean>).Value;
 
-                                        if (runMode == SubassemblyRunMode.Layout)
+                                        if (runMode == WorkflowEngine.SubassemblyRunMode.LayoutMode)
                                         {
                                             var layoutSlope3 = slope;
                                             var layoutReverse = reverseSlopeDirection;
@@ -1685,7 +1685,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                                             offsetPt.X = newP.X;
                                             offsetPt.Y = newP.Y;
                                         }
-                                        else if (runMode == SubassemblyRunMode.Roadway)
+                                        else if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
                                         {
                                             var exportSlope = slope;
                                             var exportReverse = reverseSlopeDirection;

@@ -438,12 +438,12 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
         protected override void LayoutExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Design);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.LayoutMode);
         }
 
         protected override void RoadwayExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Runtime);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.RoadwayMode);
         }
 
         private void InternalExecute(CodeActivityContext context, SubassemblyRunMode runMode)
@@ -466,7 +466,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                 if (!String.IsNullOrEmpty(fromPointName))
                 {
                     String error = String.Format(Resource.ErrorHandling_CreatePoint_FromPointNotFound, fromPointName);
-                    RecordErrorInfo(context, ErrorLevel.fatal, error);
+                    RecordErrorInfo(context, ErrorLevel.Error, error);
                     return;
                 }
                 else
@@ -482,7 +482,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
             Point thisPoint = null;
             // Calculate the new point position
-            if (runMode == SubassemblyRunMode.Design)
+            if (runMode == WorkflowEngine.SubassemblyRunMode.LayoutMode)
             {
                 thisPoint = _currentRule.LayoutExecute(context, geomContext, fromPoint, side, this);
             }

@@ -171,7 +171,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 			{
 				CheckAPIErrors(context);
 				SubassemblyRunMode mode = context.GetValue(this.SubassemblyRunMode);
-				if (mode == SubassemblyRunMode.LAYOUT)
+				if (mode == WorkflowEngine.SubassemblyRunMode.LayoutMode)
 				{
 					LayoutExecute(context);
 				}

@@ -21,7 +21,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
         /// </summary>
         public CustomErrorReportActivity()
         {
-            ErrorLevel = ErrorLevel.warning;
+            ErrorLevel = ErrorLevel.Warning;
         }
 
         /// <summary>

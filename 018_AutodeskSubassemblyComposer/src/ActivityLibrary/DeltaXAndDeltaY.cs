@@ -90,7 +90,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             var errorList = new List<ValidationError>();
             Collection<string> validPointNamesUppCase = null;
             Collection<string> validLinkNamesUppCase = null;
-            geometryNamesUppCase(validPointNames, validLinkNames, out validPointNamesUppCase, out validLinkNamesUppCase);
+            geometryNamesUppCase(validPointNames, validLinkNames, ref validPointNamesUppCase, ref validLinkNamesUppCase);
             validateGeometryNameInExpression(validate, validPointNamesUppCase, validLinkNamesUppCase, DeltaX1, Resource.DisplayName_DeltaXAndDeltaY_DeltaX, errorList);
             validateGeometryNameInExpression(validate, validPointNamesUppCase, validLinkNamesUppCase, DeltaY1, Resource.DisplayName_DeltaXAndDeltaY_DeltaY, errorList);
             return errorList;

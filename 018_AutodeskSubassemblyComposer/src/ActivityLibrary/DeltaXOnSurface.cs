@@ -137,13 +137,13 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                 }
                 catch
                 {
-                    recordError.RecordErrorInfo(context, ErrorLevel.Critical, Resource.ErrorHandling_CannotGetElevationFromSurfaceTarget);
+                    recordError.RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_CannotGetElevationFromSurfaceTarget);
                     return null;
                 }
             }
             else
             {
-                recordError.RecordErrorInfo(context, ErrorLevel.Critical, Resource.ErrorHandling_NoSpecifiedSurfaceTarget);
+                recordError.RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_NoSpecifiedSurfaceTarget);
                 return null;
             }
 
@@ -151,7 +151,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             // critical error.
             if (endPoint is null && !(fromPoint is null))
             {
-                recordError.RecordErrorInfo(context, ErrorLevel.Critical, Resource.ErrorHandling_CannotGetElevationFromSurfaceTarget);
+                recordError.RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_CannotGetElevationFromSurfaceTarget);
                 return null;
             }
 
@@ -169,7 +169,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
             Collection<string> validPointNamesUppCase = null;
             Collection<string> validLinkNamesUppCase = null;
-            geometryNamesUppCase(validPointNames, validLinkNames, out validPointNamesUppCase, out validLinkNamesUppCase);
+            geometryNamesUppCase(validPointNames, validLinkNames, ref validPointNamesUppCase, ref validLinkNamesUppCase);
             validateGeometryNameInExpression(validate, validPointNamesUppCase, validLinkNamesUppCase, DeltaX4, Resource.DisplayName_DeltaXOnSurface_DeltaX, errorList);
             validateGeometryNameInExpression(validate, validPointNamesUppCase, validLinkNamesUppCase, DeltaYForLayout4, Resource.DisplayName_DeltaXOnSurface_DeltaYForLayout, errorList);
             return errorList;

@@ -508,26 +508,26 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
       // The arc is asked for tessellation + 1 points because N segments need N + 1 points. With
       // the default of 8, the new link gets 9 points, from the first tangent point to the second.
       var r = GeometryUtility.GetRoundingArc(vertex, pt1, pt2, byLength, parameter, tessellation + 1, ref points);
-      // Failed and InvalidParameter stop the activity before any link or point is added, so the
-      // geometry is left unchanged. The two Adjusted results still build the arc, after a warning
+      // Failed and InvalidParam stop the activity before any link or point is added, so the
+      // geometry is left unchanged. The two AdaptToPoint results still build the arc, after a warning
       // names the link the arc was fitted to.
       if (r == GeometryUtility.RoundResult.Failed)
       {
         RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_FilletArc_FilletFailed);
         return;
       }
-      else if (r == GeometryUtility.RoundResult.InvalidParameter)
+      else if (r == GeometryUtility.RoundResult.InvalidParam)
       {
         RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_RoundDaylight_InvalidParameter);
         return;
       }
 
-      if (r == GeometryUtility.RoundResult.AdjustedToArrayOne)
+      if (r == GeometryUtility.RoundResult.AdaptToPoint1)
       {
         var message = string.Format(Resource.ErrorHandling_FilletArc_AdaptToLink, str_link_one);
         RecordErrorInfo(context, ErrorLevel.Warning, message);
       }
-      else if (r == GeometryUtility.RoundResult.AdjustedToArrayTwo)
+      else if (r == GeometryUtility.RoundResult.AdaptToPoint2)
       {
         var message = string.Format(Resource.ErrorHandling_FilletArc_AdaptToLink, str_link_two);
         RecordErrorInfo(context, ErrorLevel.Warning, message);

@@ -34,9 +34,8 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                 validationErrors.Add(new ValidationError(Resource.Message_Validate_Duplicate_Name, false, nameof(PointNumber)));
             }
 
-            // excludeCurrent is false, so names this activity itself defines can also be chosen as
-            // the preview start point.
-            var availablePoints = ValidGeometryNamesHelper.GetAllValidPointNames(ActivityDesigntime.Instance.CodePathTree, activityId, excludeCurrent: false);
+            // The origin is not offered as the preview start point.
+            var availablePoints = ValidGeometryNamesHelper.GetAllValidPointNames(ActivityDesigntime.Instance.CodePathTree, activityId, includeOrigin: false);
 
             // 2. validate the point argument to make sure it is valid
             if (!this.PointArgumentValidate(PrevFromPoint, availablePoints))
@@ -211,7 +210,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             // run still adds a point.
             if (point is null)
             {
-                RecordErrorInfo(context, ErrorLevel.Warn, Resource.ErrorHandling_GetMarkPoint_NotExist);
+                RecordErrorInfo(context, ErrorLevel.Warning, Resource.ErrorHandling_GetMarkPoint_NotExist);
                 point = GetPreviewPoint(context);
             }
 
@@ -255,7 +254,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             // A missing argument or expression counts as zero rather than being evaluated.
             if (PrevOffset is not null && PrevOffset.Expression is not null)
             {
-                var offsetSign = context.GetValue(Side) == (int)GeometryStation.Station.Left ? -1 : 1;
+                var offsetSign = context.GetValue(Side) == (int)SASide.Left ? -1 : 1;
                 offsetVal = context.GetValue(PrevOffset) * offsetSign;
             }
 

@@ -1,7 +1,6 @@
 using Autodesk.SubassemblyComposer.ActivityLibrary.ActivityDesigner;
 using Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor;
 using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Utilities;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using System.Activities;

@@ -1,7 +1,6 @@
 using Autodesk.SubassemblyComposer.ActivityLibrary.ActivityDesigner;
 using Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor;
 using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Utilities;
 using Autodesk.SubassemblyComposer.GeomMath;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
@@ -91,9 +90,8 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                 return;
             }
 
-            // Only one intersection is requested because the condition needs existence alone; any
-            // non-empty result counts as true.
-            bool hasIntersection = GeometryFactory.LinkIntersection(firstLink, secondLink, isExtendedFirstLink, isExtendedSecondLink, (int)CountOfIntersection.One).Count > 0;
+            // The condition needs existence alone; any non-empty result counts as true.
+            bool hasIntersection = GeometryFactory.LinkIntersection(firstLink, secondLink, isExtendedFirstLink, isExtendedSecondLink).Count > 0;
             context.SetValue(this.Result, hasIntersection);
         }
     }

@@ -1,4 +1,3 @@
-using Autodesk.SubassemblyComposer.Properties;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
@@ -112,14 +111,14 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             // No intersection is only a warning; no point is added and execution goes on.
             if (p == null || p.Count == 0)
             {
-                RecordErrorInfo(context, ErrorLevel.warning, Resource.ErrorHandling_LinkIntersect_NotIntersected);
+                RecordErrorInfo(context, ErrorLevel.Warning, Resource.ErrorHandling_LinkIntersect_NotIntersected);
                 return;
             }
             // For example, with 2 candidate points only Index 0 or 1 is accepted; anything else
             // warns and adds no point.
             if (index > p.Count - 1 || index < 0)
             {
-                RecordErrorInfo(context, ErrorLevel.warning, Resource.ErrorHandling_LinkIntersect_OutOfRange);
+                RecordErrorInfo(context, ErrorLevel.Warning, Resource.ErrorHandling_LinkIntersect_OutOfRange);
                 return;
             }
             Point point = p[index];

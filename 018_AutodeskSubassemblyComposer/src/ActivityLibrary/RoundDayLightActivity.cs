@@ -8,7 +8,6 @@ using System.Activities;
 using System.Activities.Expressions;
 using Autodesk.SubassemblyComposer.ActivityLibrary.ActivityDesigner;
 using System.Drawing;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Commands;
 using System.Activities.Validation;
 using System.ComponentModel;
 using System.Activities.Presentation.PropertyEditing;
@@ -163,12 +162,12 @@ return res;
 
         protected override void LayoutExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Layout);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.LayoutMode);
         }
 
         protected override void RoadwayExecute(CodeActivityContext context)
         {
-            InternalExecute(context, SubassemblyRunMode.Roadway);
+            InternalExecute(context, WorkflowEngine.SubassemblyRunMode.RoadwayMode);
         }
 
         private void InternalExecute(CodeActivityContext context, SubassemblyRunMode runMode)
@@ -184,7 +183,7 @@ return res;
             }
             // Get Surface
             SurfaceTarget surface = null;
-            if (runMode == SubassemblyRunMode.Roadway)
+            if (runMode == WorkflowEngine.SubassemblyRunMode.RoadwayMode)
             {
                 surface = context.GetValue(Surface);
             }
@@ -226,7 +225,7 @@ return res;
             }
             else if (ptStartOn && ptEndOn)
             {
-                RecordErrorInfo(context, ErrorLevel.Info, Resource.ErrorHandling_RoundDaylight_BothOnSurface);
+                RecordErrorInfo(context, ErrorLevel.Informational, Resource.ErrorHandling_RoundDaylight_BothOnSurface);
 
                 var ptOutofSurface = referenceLink.EndPoint;
                 var ptOnSurface = referenceLink.StartPoint;
@@ -275,29 +274,29 @@ return res;
                 segments = 2;
                 RecordErrorInfo(context, ErrorLevel.Warning, string.Format(Resource.ErrorHandling_TesselationTooSmall, 2));
             }
-            GeometryUtility.RoundResult roundResult = GeometryUtility.RoundResult.Failure;
+            GeometryUtility.RoundResult roundResult = GeometryUtility.RoundResult.Failed;
             // The rule is given a point count, not a segment count. For example, 8 segments give 9
-            // points. roundResult starts as Failure, so a rule that never sets it is reported as
+            // points. roundResult starts as Failed, so a rule that never sets it is reported as
             // an unexpected error.
             var ruleProduct = _currentRule.Execute(context, ptOutSurface, ptOnSurface, surface, segments + 1, ref roundResult);
-            // Failure and InvalidRetValNullable are errors. AdaptToDaylink and AdaptToSurface are
+            // Failed and InvalidParam are errors. AdaptToPoint1 (daylight link) and AdaptToPoint2 (surface) are
             // only warnings. Every branch hands back the rule's product unchanged.
-            if (roundResult == GeometryUtility.RoundResult.Failure)
+            if (roundResult == GeometryUtility.RoundResult.Failed)
             {
                 RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_RoundDaylight_UnexpectedError);
                 return ruleProduct;
             }
-            else if (roundResult == GeometryUtility.RoundResult.InvalidRetValNullable)
+            else if (roundResult == GeometryUtility.RoundResult.InvalidParam)
             {
                 RecordErrorInfo(context, ErrorLevel.Error, Resource.ErrorHandling_RoundDaylight_InvalidParameter);
                 return ruleProduct;
             }
-            else if (roundResult == GeometryUtility.RoundResult.AdaptToDaylink)
+            else if (roundResult == GeometryUtility.RoundResult.AdaptToPoint1)
             {
                 RecordErrorInfo(context, ErrorLevel.Warning, Resource.ErrorHandling_RoundDaylight_AdaptToLink);
                 return ruleProduct;
             }
-            else if (roundResult == GeometryUtility.RoundResult.AdaptToSurface)
+            else if (roundResult == GeometryUtility.RoundResult.AdaptToPoint2)
             {
                 RecordErrorInfo(context, ErrorLevel.Warning, Resource.ErrorHandling_RoundDaylight_AdaptToSurface);
             }
@@ -351,7 +350,7 @@ return res;
             // The inspector shows the fixed properties first, then whatever the current rounding
             // rule adds. Switching the rule changes this list.
             var propertyCollection = CreationRuleHelper.GetProperties(this, this);
-            foreach (var item in _currentRule.GetProperties(this))
+            foreach (PropertyDescriptor item in _currentRule.GetProperties(this))
             {
                 propertyCollection.Add(item);
             }

@@ -197,7 +197,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             List<System.Activities.Validation.ValidationError> list = new List<System.Activities.Validation.ValidationError>();
             System.Collections.ObjectModel.Collection<string> validPointNamesUppCase = null;
             System.Collections.ObjectModel.Collection<string> validLinkNamesUppCase = null;
-            geometryNamesUppCase(validPointNames, validLinkNames, out validPointNamesUppCase, out validLinkNamesUppCase);
+            geometryNamesUppCase(validPointNames, validLinkNames, ref validPointNamesUppCase, ref validLinkNamesUppCase);
             validateGeometryNameInExpression(validate, validPointNamesUppCase, validLinkNamesUppCase, this.Slope3, Resource.DisplayName_SlopeToSurface_Slope, list);
             validateGeometryNameInExpression(validate, validPointNamesUppCase, validLinkNamesUppCase, this.DeltaXForLayout3, Resource.DisplayName_SlopeToSurface_DeltaXForLayout, list);
             return list;

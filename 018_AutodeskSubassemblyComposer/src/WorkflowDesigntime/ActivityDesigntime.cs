@@ -180,7 +180,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
             {
                 UpdateObservableCollection(_surfaceTargetNames, oldValue, newValue);
             }
-            else if(direction == ParameterDirection.Out || direction == ParameterDirection.InOut)
+            else if(direction == ParameterDirection.Output || direction == ParameterDirection.InAndOut)
             {
                 UpdateObservableCollection(_outputParameternames, oldValue, newValue);
             }

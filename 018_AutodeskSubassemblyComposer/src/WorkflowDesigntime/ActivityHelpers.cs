@@ -8,13 +8,13 @@ using Autodesk.SubassemblyComposer.ActivityLibrary;
 
 namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
 {
-    internal class ActivityHelpers 
+    internal static class ActivityHelpers
     {        
         /// <summary>
         /// Returns 0 when the item, the property or a literal id is missing, so 0 cannot be told
         /// apart from a real id of 0.
         /// </summary>
-        public static int GetActivityId(ModelItem modelItem)
+        public static int GetActivityId(this ModelItem modelItem)
         {
             if (modelItem != null)
             {
@@ -46,7 +46,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
         /// through ModelItem properties. Returns null when nothing is found or the argument holds a
         /// non-literal expression.
         /// </summary>
-        public static string GetStringPropertyValue(ModelItem modelItem, string propertyName)
+        public static string GetStringPropertyValue(this ModelItem modelItem, string propertyName)
         {
             if (modelItem != null)
             {
@@ -100,7 +100,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
         /// <summary>
         /// Throws NotSupportedException rather than returning a default when no value can be found.
         /// </summary>
-        public static bool GetBooleanPropertyValue(ModelItem modelItem, string propertyName)
+        public static bool GetBooleanPropertyValue(this ModelItem modelItem, string propertyName)
         {
             if (modelItem != null)
             {
@@ -191,7 +191,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
             return null;
         }
 
-        public static void SetProperty(ModelItem modelItem, string propertyName, object propertyValue)
+        public static void SetProperty(this ModelItem modelItem, string propertyName, object propertyValue)
         {
             if (modelItem == null)
             {

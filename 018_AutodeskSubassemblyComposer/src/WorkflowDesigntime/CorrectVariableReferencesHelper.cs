@@ -59,7 +59,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                     {
                         // The argument is rebuilt from the type name so that its type matches the
                         // renamed variable; the "dummy" parameter name is discarded.
-                        OutArgument computed = ParameterTypeRegister.CreateDefaultParameter("dummy", VariableTypeName, ParameterDirection.Out, NewVariableName).ArgumentValue as OutArgument;
+                        OutArgument computed = ParameterTypeRegister.CreateDefaultParameter("dummy", VariableTypeName, ParameterDirection.Output, NewVariableName).ArgumentValue as OutArgument;
                         property.SetValue(computed);
                     }
                     property = item.Properties["VariableValue"];
@@ -95,7 +95,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                 var property = item.Properties["VariableName"];
                 if (property != null)
                 {
-                    OutArgument computed = ParameterTypeRegister.CreateDefaultParameter("dummy",VariableTypeName, ParameterDirection.Out, NewVariableName).ArgumentValue  as OutArgument;
+                    OutArgument computed = ParameterTypeRegister.CreateDefaultParameter("dummy",VariableTypeName, ParameterDirection.Output, NewVariableName).ArgumentValue  as OutArgument;
                     property.SetValue(computed);
                 }
                 property = item.Properties["VariableValue"];

@@ -17,10 +17,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
             // Set after the base sets shared bindings and the ID.
             SetDisplayName(modelItem, Resource.DisplayName_IsSuperelevationDefined);
 
-            //Default value set to RightBreakPointToRightTop.
+            //Default value set to the right inside lane.
             SetCrossSlopeToCheck(
                 modelItem,
-                CrossSegmentType.RightBreakPointToRightTop);
+                CrossSegmentType.RightInsideLane);
         }
 
         private void SetCrossSlopeToCheck(ModelItem modelItem, CrossSegmentType defaultCrossSegment)

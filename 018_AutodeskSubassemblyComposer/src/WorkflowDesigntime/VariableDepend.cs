@@ -217,7 +217,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
         {
             // Builds an Out argument that refers to the variable by name; "dummy" is only the
             // parameter's own name.
-            IParameter param = ParameterTypeRegister.CreateDefaultParameter("dummy", typeString, ParameterDirection.Out, valueString);
+            IParameter param = ParameterTypeRegister.CreateDefaultParameter("dummy", typeString, ParameterDirection.Output, valueString);
             param.ParamValue = valueString;
             OutArgument varArg = param.ArgumentValue as OutArgument;
 

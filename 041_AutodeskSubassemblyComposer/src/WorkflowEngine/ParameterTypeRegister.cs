@@ -48,7 +48,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         /// Returns the fixed in/out names until the first enum update; after that it returns the
         /// list that also holds the enum group names.
         /// </summary>
-        public static Array InoutDisplayTypeNames()
+        public static string[] InoutDisplayTypeNames()
         {
             return (Instance.InoutUINames == null ? Instance._inoutOriginNames : Instance.InoutUINames).ToArray();
         }

@@ -6,7 +6,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
     /// </summary>
     public class PreviewElevationTarget : ElevationTarget
     {
-        private readonly double _elevation;
+        private double _elevation;
 
         public PreviewElevationTarget(string name, bool isValid, double elevation)
         {
@@ -16,6 +16,12 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
             var host = WorkflowHost.RunningWorkflowHost;
             if (host != null && host.SubassemblyGeometry != null && name != null)
                 host.SubassemblyGeometry.elevationTargets[name] = this;
+        }
+
+        /// <summary>Moves the target (the preview scales its targets with the drawing).</summary>
+        public void SetElevation(double value)
+        {
+            _elevation = value;
         }
 
         public override double Value

@@ -6,7 +6,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
     /// </summary>
     public class PreviewOffsetTarget : OffsetTarget
     {
-        private readonly double _offset;
+        private double _offset;
 
         public PreviewOffsetTarget(string name, bool isValid, double offset)
         {
@@ -16,6 +16,12 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
             var host = WorkflowHost.RunningWorkflowHost;
             if (host != null && host.SubassemblyGeometry != null && name != null)
                 host.SubassemblyGeometry.offsetTargets[name] = this;
+        }
+
+        /// <summary>Moves the target (the preview scales its targets with the drawing).</summary>
+        public void SetOffset(double value)
+        {
+            _offset = value;
         }
 
         public override double Value

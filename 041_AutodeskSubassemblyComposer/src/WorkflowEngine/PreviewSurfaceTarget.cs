@@ -31,12 +31,29 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         }
 
         /// <summary>
+        /// A copy of a surface from points relative to the subassembly origin (as SurfacePoints
+        /// gives them); such a copy is not listed in the running geometry.
+        /// </summary>
+        public PreviewSurfaceTarget(string name, List<Point> surfacePoints)
+        {
+            Name = name;
+            IsValid = true;
+            SurfacePoints = surfacePoints;
+        }
+
+        /// <summary>
         /// The surface's points in the order given, relative to the subassembly origin (so their
-        /// Offset and Elevation are the absolute values).
+        /// Offset and Elevation are the absolute values). Setting replaces them.
         /// </summary>
         public List<Point> SurfacePoints
         {
             get { return _points.Select(p => new Point(p.X - Point.Origin.Offset, p.Y - Point.Origin.Elevation)).ToList(); }
+            set
+            {
+                _points.Clear();
+                if (value != null)
+                    _points.AddRange(value.Select(p => new GeomPoint(p.Offset, p.Elevation)));
+            }
         }
 
         /// <summary>

@@ -153,13 +153,14 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         /// Runs the workflow to its end on the calling thread, with this host as the running one.
         /// completed gets the workflow's outputs (Geometry, SubassemblyErrorCenter and the output
         /// parameters). Failed when the workflow ends in an exception, which is recorded in
-        /// ErrorInfoCenter.
+        /// ErrorInfoCenter. parameterValues, by parameter name, take the place of the workflow's
+        /// defaults (the corridor passes its own values); without them the defaults apply.
         /// </summary>
-        public ExecutedStatus Execute(Action<WorkflowApplicationCompletedEventArgs> completed)
+        public ExecutedStatus Execute(Action<WorkflowApplicationCompletedEventArgs> completed, IDictionary<string, object> parameterValues = null)
         {
             RunningWorkflowHost = this;
 
-            var inputs = new Dictionary<string, object>();
+            var inputs = parameterValues == null ? new Dictionary<string, object>() : new Dictionary<string, object>(parameterValues);
             foreach (var property in RootActivity.Properties)
             {
                 if (property.Name == "Geometry")

@@ -70,7 +70,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         public static Version Version => typeof(Application).Assembly.GetName().Version;
 
         /// <summary>The host's COM automation object; this host has none.</summary>
-        public static object AcadApplication => null;
+        public static object AcadApplication => Autodesk.AutoCAD.DatabaseServices.ComObjects.Application;
 
         public static event EventHandler Idle;
         public static event BeginQuitEventHandler BeginQuit;

@@ -21,6 +21,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double StartAngle { get; set; }
         public double EndAngle { get; set; }
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
+        public double Thickness { get; set; }
 
         /// <summary>Angle swept from start to end, counterclockwise, in [0, 2π).</summary>
         public double TotalAngle

@@ -12,5 +12,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string Key { get; }
         public ObjectId Value { get; }
         public ObjectId m_value => Value;
+        public string m_key => Key;
     }
 }

@@ -190,7 +190,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         /// <summary>The object's COM automation object; null, as this host has no COM server.</summary>
-        public object AcadObject => null;
+        public object AcadObject => ComObjects.Wrap(this);
 
         public override object Clone()
         {

@@ -16,6 +16,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override Point3d StartPoint { get; set; }
         public override Point3d EndPoint { get; set; }
 
+        public Vector3d Normal { get; set; } = Vector3d.ZAxis;
+        public double Thickness { get; set; }
+
         public Vector3d Delta => EndPoint - StartPoint;
 
         public double Length => StartPoint.DistanceTo(EndPoint);

@@ -18,6 +18,52 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Rotation { get; set; }
         public AttachmentPoint Attachment { get; set; } = AttachmentPoint.TopLeft;
 
+        /// <summary>Defined width and height of the text frame (0: as wide and high as the text).</summary>
+        public double Width { get; set; }
+        public double Height { get; set; }
+        public double LineSpacingFactor { get; set; } = 1.0;
+        public bool BackgroundFill { get; set; }
+        public Colors.Color BackgroundFillColor { get; set; } = Colors.Color.FromColorIndex(Colors.ColorMethod.ByAci, 1);
+        public double BackgroundScaleFactor { get; set; } = 1.5;
+        public bool UseBackgroundColor { get; set; }
+        public bool ShowBorders { get; set; }
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
+        public ColumnType ColumnType { get; set; } = ColumnType.NoColumns;
+        public int ColumnCount { get; set; } = 1;
+        public double ColumnWidth { get; set; }
+        public double ColumnGutterWidth { get; set; }
+
+        [DrawingField]
+        private ObjectId textStyleId;
+
+        public ObjectId TextStyleId
+        {
+            get => textStyleId.IsNull && database != null ? database.Textstyle : textStyleId;
+            set => textStyleId = value;
+        }
+
+        public string TextStyleName => (TextStyleId.IsNull ? null : (TextStyleId.Database.Find(TextStyleId.OldId) as SymbolTableRecord)?.Name) ?? string.Empty;
+
+        /// <summary>Distance between baselines: 5/3 of the text height times the spacing factor.</summary>
+        public double LineSpaceDistance
+        {
+            get => TextHeight * 5.0 / 3.0 * LineSpacingFactor;
+            set => LineSpacingFactor = TextHeight == 0 ? 1.0 : value / (TextHeight * 5.0 / 3.0);
+        }
+
+        /// <summary>The contents without formatting codes: paragraphs as line breaks, {\codes;} and braces dropped.</summary>
+        public string Text
+        {
+            get
+            {
+                var s = System.Text.RegularExpressions.Regex.Replace(Contents ?? string.Empty, @"\\[A-OQ-Za-z][^;\\{}]*;", string.Empty);
+                return s.Replace("\\P", "\r\n").Replace("{", string.Empty).Replace("}", string.Empty);
+            }
+        }
+
+        /// <summary>The contents as a minimal rich-text document.</summary>
+        public string ContentsRTF => "{\\rtf1\\ansi " + Text.Replace("\\", "\\\\").Replace("\r\n", "\\par ") + "}";
+
         /// <summary>Text lines, split at "\n" and at the "\P" paragraph code.</summary>
         private string[] Lines => (Contents ?? string.Empty).Replace("\\P", "\n").Split('\n');
 

@@ -12,5 +12,18 @@ namespace Autodesk.AutoCAD.Internal
             var value = ApplicationServices.Core.Application.TryGetSystemVariable("INTERNETACCESS");
             return value != null && Convert.ToInt32(value, CultureInfo.InvariantCulture) != 0;
         }
-    }
+    
+        /// <summary>True when a CAD manager has limited the commands (no such limits are set here).</summary>
+        public static bool HasCADManagerSubsetCmds()
+        {
+            var value = ApplicationServices.Core.Application.TryGetSystemVariable("CADMANAGERSUBSET");
+            return value != null && Convert.ToInt32(value, CultureInfo.InvariantCulture) != 0;
+        }
+
+        /// <summary>True when the CAD manager allows the named feature; without a subset every feature is allowed.</summary>
+        public static bool IsCADManagerAllowed(string feature)
+        {
+            return !HasCADManagerSubsetCmds();
+        }
+}
 }

@@ -1,4 +1,5 @@
 // Stand-in for the civil layer: the civil side of a drawing (its COGO points and settings).
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
@@ -28,5 +29,38 @@ namespace Autodesk.Civil.ApplicationServices
         public CogoPointCollection CogoPoints { get; }
 
         public SettingsRoot Settings { get; }
-    }
+
+        /// <summary>The ids of the alignments in the model space of the drawing.</summary>
+        public ObjectIdCollection GetAlignmentIds()
+        {
+            var ids = new ObjectIdCollection();
+            var blockTable = (BlockTable)Database.BlockTableId.GetObject(OpenMode.ForRead);
+            var modelSpace = (BlockTableRecord)blockTable[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead);
+            foreach (ObjectId id in modelSpace)
+                if (id.GetObject(OpenMode.ForRead) is Alignment alignment && !alignment.IsErased)
+                    ids.Add(id);
+            return ids;
+        }
+
+        /// <summary>The ids of all COGO points of the drawing.</summary>
+        public ObjectIdCollection GetAllPointIds()
+        {
+            var ids = new ObjectIdCollection();
+            foreach (ObjectId id in CogoPoints)
+                ids.Add(id);
+            return ids;
+        }
+
+        /// <summary>What the corridor engine hands the subassembly it is running.</summary>
+        public Autodesk.Civil.Runtime.CorridorState CorridorState { get; set; } = new Autodesk.Civil.Runtime.CorridorState();
+    
+        /// <summary>The ids of the channels of the drawing.</summary>
+        public ObjectIdCollection GetChannelIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Channel>(Database).ToArray());
+
+        /// <summary>The ids of the ponds and underground storage of the drawing.</summary>
+        public ObjectIdCollection GetStormWaterControlIds() => new ObjectIdCollection(DrawingObjects.IdsOf<StormWaterControl>(Database).ToArray());
+
+        /// <summary>The ids of the pipe networks of the drawing.</summary>
+        public ObjectIdCollection GetPipeNetworkIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Network>(Database).ToArray());
+}
 }

@@ -10,7 +10,7 @@ namespace Autodesk.Civil.DatabaseServices
     /// Stations run along the vertices from the starting station; offsets are positive to the
     /// right of the direction of travel.
     /// </summary>
-    public class Alignment : Entity
+    public partial class Alignment : Entity
     {
         [DrawingField]
         private List<Point2d> vertices = new List<Point2d>();
@@ -18,6 +18,38 @@ namespace Autodesk.Civil.DatabaseServices
         public Alignment() { }
 
         public double StartingStation { get; set; }
+
+        public AlignmentType AlignmentType { get; set; } = AlignmentType.Centerline;
+
+        /// <summary>Track width and cants; used where the alignment is a rail alignment.</summary>
+        public RailAlignmentInfo RailAlignmentInfo { get; set; } = new RailAlignmentInfo();
+
+        /// <summary>Superelevation: cross slopes given at stations.</summary>
+        public List<SuperelevationCrossSlope> SuperelevationCrossSlopes { get; set; } = new List<SuperelevationCrossSlope>();
+
+        /// <summary>
+        /// The segment's cross slope at the station, read between the stations that give it
+        /// (interpolated or held from the one before); throws InvalidOperationException where the
+        /// superelevation gives none.
+        /// </summary>
+        public double GetCrossSlopeAtStation(double station, SuperelevationCrossSegmentType segment, bool interpolate)
+        {
+            SuperelevationCrossSlope before = null, after = null;
+            foreach (var slope in SuperelevationCrossSlopes)
+            {
+                if (slope.Segment != segment)
+                    continue;
+                if (slope.Station <= station && (before == null || slope.Station > before.Station))
+                    before = slope;
+                if (slope.Station >= station && (after == null || slope.Station < after.Station))
+                    after = slope;
+            }
+            if (before == null || after == null)
+                throw new InvalidOperationException("No superelevation is defined for this segment at this station.");
+            if (!interpolate || after.Station == before.Station)
+                return before.Slope;
+            return before.Slope + (after.Slope - before.Slope) * (station - before.Station) / (after.Station - before.Station);
+        }
 
         /// <summary>Station and offset of a point; throws when it lies beyond either end.</summary>
         public void StationOffset(double easting, double northing, ref double station, ref double offset)

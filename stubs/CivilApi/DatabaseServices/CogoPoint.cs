@@ -17,5 +17,28 @@ namespace Autodesk.Civil.DatabaseServices
 
         /// <summary>X is the easting, Y the northing and Z the elevation.</summary>
         public Point3d Location => new Point3d(Easting, Northing, Elevation);
+
+        public ObjectId StyleId { get; set; }
+        public ObjectId LabelStyleId { get; set; }
+
+        /// <summary>The stand-in keeps no graphics of its own: nothing to regenerate.</summary>
+        public void RecordGraphicsModified(bool setModified) { }
+
+        /// <summary>The drawing holds no description key sets, so no key matches and the point keeps its styles.</summary>
+        public void ApplyDescriptionKeys() { }
+
+        /// <summary>
+        /// Gives the point a new number. Where another point of the drawing has it, this point
+        /// takes the next higher number no point has.
+        /// </summary>
+        public void Renumber(uint newPointNumber, PointNumberResolveType resolveType)
+        {
+            var db = Database ?? HostApplicationServices.WorkingDatabase;
+            var points = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(db).CogoPoints;
+            uint number = newPointNumber;
+            while (points.GetPointByPointNumber(number) is ObjectId other && !other.IsNull && other != ObjectId)
+                number++;
+            PointNumber = number;
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
@@ -25,6 +26,35 @@ namespace Autodesk.Civil.DatabaseServices
         {
             var point = Points().FirstOrDefault(p => p.PointNumber == pointNumber);
             return point == null ? ObjectId.Null : point.ObjectId;
+        }
+
+        /// <summary>
+        /// Adds a point at the location to model space. With useNextPointNumSetting it takes the
+        /// number after the highest one in the drawing (1 in a drawing without points).
+        /// </summary>
+        public ObjectId Add(Point3d location, bool useNextPointNumSetting)
+        {
+            var existing = Points().ToList();
+            uint number = existing.Count == 0 ? 1 : existing.Max(p => p.PointNumber) + 1;
+            var point = new CogoPoint
+            {
+                PointNumber = number,
+                Easting = location.X,
+                Northing = location.Y,
+                Elevation = location.Z,
+            };
+            var blockTable = (BlockTable)database.BlockTableId.GetObject(OpenMode.ForRead);
+            var modelSpace = (BlockTableRecord)blockTable[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForWrite);
+            var id = modelSpace.AppendEntity(point);
+            database.TransactionManager.TopTransaction?.AddNewlyCreatedDBObject(point, true);
+            return id;
+        }
+
+        /// <summary>Erases the point from the drawing.</summary>
+        public void Remove(ObjectId pointId)
+        {
+            var point = pointId.GetObject(OpenMode.ForWrite) as CogoPoint;
+            point?.Erase();
         }
 
         public IEnumerator<ObjectId> GetEnumerator() => Points().Select(p => p.ObjectId).ToList().GetEnumerator();

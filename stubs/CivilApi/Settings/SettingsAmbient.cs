@@ -6,11 +6,11 @@ namespace Autodesk.Civil.Settings
     {
         internal SettingsAmbient() { }
 
-        public SettingsAmbientFormat Distance { get; } = new SettingsAmbientFormat(3);
+        public SettingsAmbientDistance Distance { get; } = new SettingsAmbientDistance(3, LinearUnitType.Meter);
         public SettingsAmbientFormat Area { get; } = new SettingsAmbientFormat(2);
         public SettingsAmbientFormat Coordinate { get; } = new SettingsAmbientFormat(3);
         public SettingsAmbientFormat Station { get; } = new SettingsAmbientFormat(2);
         public SettingsAmbientFormat Angle { get; } = new SettingsAmbientFormat(4);
-        public SettingsAmbientFormat Direction { get; } = new SettingsAmbientFormat(4);
+        public SettingsAmbientDirection Direction { get; } = new SettingsAmbientDirection(4, AngleUnitType.Degree);
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: the format of one kind of value in the ambient settings.
 namespace Autodesk.Civil.Settings
 {
-    public sealed class SettingsAmbientFormat
+    public class SettingsAmbientFormat
     {
         internal SettingsAmbientFormat(int precision)
         {

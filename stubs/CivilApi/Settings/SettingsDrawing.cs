@@ -14,5 +14,7 @@ namespace Autodesk.Civil.Settings
         public SettingsAmbient AmbientSettings { get; }
 
         public SettingsUnitZone UnitZoneSettings { get; }
+
+        public SettingsAbbreviation AbbreviationsSettings { get; } = new SettingsAbbreviation();
     }
 }

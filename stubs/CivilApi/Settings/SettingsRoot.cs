@@ -11,5 +11,15 @@ namespace Autodesk.Civil.Settings
         }
 
         public SettingsDrawing DrawingSettings { get; }
+
+        private readonly SettingsPoint pointSettings = new SettingsPoint();
+
+        /// <summary>The settings object of the given kind (point settings).</summary>
+        public T GetSettings<T>() where T : class
+        {
+            if (typeof(T) == typeof(SettingsPoint))
+                return (T)(object)pointSettings;
+            throw new System.ArgumentException("No settings of type " + typeof(T).Name);
+        }
     }
 }

@@ -13,6 +13,8 @@ namespace Autodesk.Civil.Settings
             this.database = database;
         }
 
+        public ImperialToMetricConversionType ImperialToMetricConversion { get; set; } = ImperialToMetricConversionType.InternationalFoot;
+
         public DrawingUnitType DrawingUnits
         {
             get { return database.Insunits == UnitsValue.Feet ? DrawingUnitType.Feet : DrawingUnitType.Meters; }

@@ -40,19 +40,19 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor
 
     internal class PointCodeComboBox : CodeComboBoxEditor
     {
-        public PointCodeComboBox() : base(new DefaultCodesArgumentConverter(), CodeType.PointCode)
+        public PointCodeComboBox() : base(new DefaultCodesArgumentConverter(), CodeType.Point)
         { }
     }
 
     internal class LinkCodeComboBox : CodeComboBoxEditor
     {
-        public LinkCodeComboBox() : base(new DefaultCodesArgumentConverter(), CodeType.LinkCode)
+        public LinkCodeComboBox() : base(new DefaultCodesArgumentConverter(), CodeType.Link)
         { }
     }
 
     internal class ShapeCodeComboBox : CodeComboBoxEditor
     {
-        public ShapeCodeComboBox() : base(new DefaultCodesArgumentConverter(), CodeType.ShapeCode)
+        public ShapeCodeComboBox() : base(new DefaultCodesArgumentConverter(), CodeType.Shape)
         { }
     }
 }

@@ -5,7 +5,6 @@ using System.Activities.Presentation.Model;
 using System.Activities.Presentation.PropertyEditing;
 using System.Windows;
 using System.Windows.Controls;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Point;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 
 namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor

@@ -10,7 +10,6 @@ using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using Microsoft.VisualBasic.Activities;
 using Autodesk.SubassemblyComposer.ActivityLibrary.UserControls;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.FlowControl;
 
 namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor
 {

@@ -1,5 +1,3 @@
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Point;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Line;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using System;
 using System.Activities;

@@ -1,4 +1,3 @@
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Variables;
 using Autodesk.SubassemblyComposer.ActivityLibrary.UserControls;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using System;

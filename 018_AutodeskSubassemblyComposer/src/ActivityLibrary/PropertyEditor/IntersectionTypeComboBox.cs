@@ -1,7 +1,6 @@
 using System.Activities.Presentation;
 using System.Activities.Presentation.PropertyEditing;
 using System.Windows.Controls;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Line;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 
 namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor

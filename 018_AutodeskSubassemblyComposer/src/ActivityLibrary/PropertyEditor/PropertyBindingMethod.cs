@@ -3,8 +3,6 @@ using System.Activities.Presentation;
 using System.Activities.Presentation.PropertyEditing;
 using System.Windows;
 using System.Windows.Data;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Link;
-using Autodesk.SubassemblyComposer.ActivityLibrary.Activities.Point;
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 
 namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor

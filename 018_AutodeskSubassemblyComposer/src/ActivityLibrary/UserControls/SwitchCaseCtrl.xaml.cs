@@ -2,6 +2,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
 {
     using System;
     using System.Activities;
+    using System.Activities.Presentation;
     using System.Activities.Presentation.Model;
     using System.Activities.Presentation.Services;
     using System.Activities.Presentation.View;
@@ -12,7 +13,6 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
 
     using Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor;
     using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
-    using Autodesk.SubassemblyComposer.ActivityLibrary.ViewModel;
     using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 
     /// <summary>

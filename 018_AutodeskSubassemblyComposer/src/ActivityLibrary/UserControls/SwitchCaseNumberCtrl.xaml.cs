@@ -2,6 +2,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
 {
     using System;
     using System.Activities;
+    using System.Activities.Presentation;
     using System.Activities.Presentation.Model;
     using System.Activities.Presentation.Services;
     using System.Collections.Generic;
@@ -10,7 +11,6 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
 
     using Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor;
     using Autodesk.SubassemblyComposer.ActivityLibrary.Resources;
-    using Autodesk.SubassemblyComposer.ActivityLibrary.ViewModel;
     using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 
     /// <summary>

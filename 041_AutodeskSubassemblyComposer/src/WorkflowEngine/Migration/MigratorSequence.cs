@@ -48,8 +48,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration
                 // xaml update
                 if (migrator is IXamlMigrator) { xamlContent = (migrator as IXamlMigrator).UpgradeXaml(xamlContent); SerializerManager.SerializeAsText(pktStructure.XamlFile, xamlContent); }
 
-                // pvd update
-                if (migrator is IPvdMigrator) { pvdContent = (migrator as IPvdMigrator).UpgradePvd(pvdContent); SerializerManager.SerializeAsText(pktStructure.PreviewDataFile, pvdContent); }
+                // pvd update; the preview data file is optional in a package
+                if (migrator is IPvdMigrator && pvdContent != null) { pvdContent = (migrator as IPvdMigrator).UpgradePvd(pvdContent); SerializerManager.SerializeAsText(pktStructure.PreviewDataFile, pvdContent); }
             }
         }
 

@@ -65,7 +65,7 @@ namespace Autodesk.Civil.DatabaseServices
 
     public enum OutfallDetailOutfallType : int
     {
-        BaseOutfall = 0,
+        FreeDischarge = 0,
         FixedSurchargedElevation = 1,
         VariableSurchargedElevation = 2,
     }

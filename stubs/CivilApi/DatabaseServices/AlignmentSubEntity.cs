@@ -1,0 +1,16 @@
+// Stand-in for the civil layer: a part of an alignment element (a line, an arc or a spiral).
+using System;
+using Autodesk.AutoCAD.Geometry;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public abstract class AlignmentSubEntity
+    {
+        public abstract AlignmentSubEntityType SubEntityType { get; }
+        public double StartStation { get; internal set; }
+        public double EndStation => StartStation + Length;
+        public Point2d StartPoint { get; internal set; }
+        public Point2d EndPoint { get; internal set; }
+        public abstract double Length { get; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the civil layer: what one subassembly drew at one corridor station.
+using System.Collections.Generic;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public class AppliedSubassembly
+    {
+        public List<CalculatedPoint> Points { get; } = new List<CalculatedPoint>();
+        public List<CalculatedLink> Links { get; } = new List<CalculatedLink>();
+        public List<CalculatedShape> Shapes { get; } = new List<CalculatedShape>();
+    }
+}

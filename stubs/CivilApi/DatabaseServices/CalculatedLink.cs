@@ -1,0 +1,12 @@
+// Stand-in for the civil layer: a link a subassembly drew in a corridor section, through its points.
+using System.Collections.Generic;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public class CalculatedLink
+    {
+        public string Name { get; set; }
+        public List<CalculatedPoint> CalculatedPoints { get; set; } = new List<CalculatedPoint>();
+        public List<string> CorridorCodes { get; set; } = new List<string>();
+    }
+}

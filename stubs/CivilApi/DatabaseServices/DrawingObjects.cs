@@ -1,0 +1,37 @@
+// Stand-in for the civil layer: finds civil objects of a drawing (the layer's own object index).
+using System.Collections.Generic;
+using Autodesk.AutoCAD.DatabaseServices;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    internal static class DrawingObjects
+    {
+        /// <summary>The ids of the model-space objects of type T, in drawing order.</summary>
+        public static IEnumerable<ObjectId> IdsOf<T>(Database db) where T : DBObject
+        {
+            var result = new List<ObjectId>();
+            if (db == null)
+                return result;
+            var space = db.CurrentSpaceId.GetObject(OpenMode.ForRead) as BlockTableRecord;
+            if (space == null)
+                return result;
+            foreach (ObjectId id in space)
+            {
+                if (!id.IsErased && id.GetObject(OpenMode.ForRead) is T)
+                    result.Add(id);
+            }
+            return result;
+        }
+
+        /// <summary>The objects of type T of the drawing that satisfy the test.</summary>
+        public static IEnumerable<T> Where<T>(Database db, System.Func<T, bool> test) where T : DBObject
+        {
+            foreach (var id in IdsOf<T>(db))
+            {
+                var obj = (T)id.GetObject(OpenMode.ForRead);
+                if (test(obj))
+                    yield return obj;
+            }
+        }
+    }
+}

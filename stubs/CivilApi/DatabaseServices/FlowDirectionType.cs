@@ -1,0 +1,12 @@
+// Stand-in for the civil layer: the flow direction of a pipe.
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum FlowDirectionType
+    {
+        Undefined,
+        StartToEnd,
+        EndToStart,
+        AutoDetect,
+        Indeterminate,
+    }
+}

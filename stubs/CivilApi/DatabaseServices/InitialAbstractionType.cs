@@ -1,0 +1,9 @@
+// Stand-in for the civil layer: how a catchment's initial abstraction is given.
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum InitialAbstractionType
+    {
+        Ratio,
+        Volume,
+    }
+}

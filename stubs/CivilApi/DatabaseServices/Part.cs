@@ -1,0 +1,14 @@
+// Stand-in for the civil layer: a pipe-network part (pipe or structure).
+using Autodesk.AutoCAD.DatabaseServices;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public abstract class Part : Entity
+    {
+        public string Name { get; set; } = string.Empty;
+        public string Description { get; set; } = string.Empty;
+        /// <summary>The pipe network the part belongs to.</summary>
+        public ObjectId NetworkId { get; set; }
+        public PartType PartType { get; set; } = PartType.Junction;
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the civil layer: the domain of a pipe-network part.
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum PartType
+    {
+        Null = 0,
+        Junction = 1,
+        InletOutlet = 2,
+        Inlet = 3,
+        FreeStanding = 4,
+    }
+}

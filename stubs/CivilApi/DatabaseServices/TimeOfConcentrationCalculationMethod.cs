@@ -1,0 +1,10 @@
+// Stand-in for the civil layer: how a catchment's time of concentration is found.
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum TimeOfConcentrationCalculationMethod
+    {
+        UserDefined,
+        TR55,
+        Kirpich,
+    }
+}
