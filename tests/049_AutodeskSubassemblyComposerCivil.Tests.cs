@@ -20,7 +20,8 @@ namespace Tests
         // corridor at station 50 of it.
         private static CorridorState CorridorOnNewDrawing(AlignmentType type, out ObjectId alignmentId)
         {
-            var db = new Database(true, true);
+            // The runtime reads the active document's corridor state, so the drawing is opened as the active one.
+            var db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.Add(null).Database;
             HostApplicationServices.WorkingDatabase = db;
             var document = CivilDocument.GetCivilDocument(db);
             alignmentId = Alignment.Create(document, "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);

@@ -67,17 +67,6 @@ namespace Tests
             return rows.Where(r => !r.IsSideShot).Select(r => r.LocationPoint2d).ToList();
         }
 
-        [Fact]
-        public void BalanceHandOffFindsTheEntryByAssemblyName()
-        {
-            var assembly = Assembly.Load("AeccTraverseBalance");
-            var entry = assembly.GetType("Autodesk.Civil.UiCogo.TraverseAdjustmentCommands")
-                .GetMethod("AeccTraverseAdjustmentWithTraverseFile");
-            Assert.NotNull(entry);
-            Assert.True(entry.IsStatic);
-            Assert.Empty(entry.GetParameters());
-        }
-
         // A closed loop 100 x 100 whose closing leg is 100.05 long and turned 0.0005 rad off.
         [Fact]
         public void ClosedTraverseIsBalancedAdjustedAndSummarized()

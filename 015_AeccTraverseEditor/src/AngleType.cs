@@ -10,6 +10,8 @@ namespace AeccTraverseEditor
         eCourseAngleLeft=2,
         eDeflectionAngleRight=3,
         eDeflectionAngleLeft=4,
-        eUnknown=5
+        eAzimuth=5,
+        eInternalAngle=6,
+        eUnknown=7
     }
 }

@@ -68,7 +68,7 @@ namespace AeccTraverseEditor
             // Guards against re-entry while a load is in progress, and does nothing while the
             // editor pick is quiescent.
             if (_running) return;
-            if (Autodesk.Civil.ApplicationServices.EditorPick.IsQuiescent) return;
+            if (EditorPick.IsQuiescent) return;
             _running = true;
             try
             {
@@ -521,7 +521,7 @@ namespace AeccTraverseEditor
 
         private void ButtonRefresh_Click(object sender, EventArgs e)
         {
-            if (Autodesk.Civil.ApplicationServices.EditorPick.IsQuiescent) return;
+            if (EditorPick.IsQuiescent) return;
             RefreshTraverse();
         }
 

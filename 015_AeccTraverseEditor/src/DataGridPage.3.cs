@@ -558,6 +558,9 @@ namespace AeccTraverseEditor
         {
             b_traverseChanged = true;
             m_TraverseSideMgr.DeleteRow(e.RowIndex);
+            // Every row keeps its side: a new row a clear leaves in place gets its side back.
+            if (dataEntryGrid.Rows.Count > m_TraverseSideMgr.TraverseSideList.Count)
+                dataEntryGrid_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(dataEntryGrid.Rows.Count - 1, 1));
         }
 
         // ----------------------
@@ -612,7 +615,7 @@ namespace AeccTraverseEditor
                     rect.Width = colRec.Width;
                     // Only the top band of the header, 20 pixels scaled by PixelFix, is overdrawn.
                     // The ordinary per-column header text below it stays visible.
-                    rect.Height = PixelFix(20, bVertical: true);
+                    rect.Height = PixelFix(20, vertical: true);
                 }
                 else if (dataEntryGrid.Columns[i].Visible)
                 {

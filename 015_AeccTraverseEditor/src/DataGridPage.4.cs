@@ -14,7 +14,7 @@ using System.Linq;
 using System.Windows.Forms;
 using WForms = System.Windows.Forms;
 
-using EditorPick = AeccTraverseEditor.TraverseCommands.EditorPick;
+using EditorPick = AeccTraverseEditor.EditorPick;
 
 using static AeccTraverseEditor.Utilities;
 

@@ -15,7 +15,7 @@ namespace AeccTraverseEditor
 		{
 			bLockFocus = true;
 			int rowIndex = dataEntryGrid.CurrentRow.Index;
-			Utils.SetFocusToDwgView();
+			Autodesk.AutoCAD.Internal.Utils.SetFocusToDwgView();
 			Document doc = AcApplication.DocumentManager.MdiActiveDocument;
 			Editor ed = doc.Editor;
 			PromptPointOptions pointOptions = new PromptPointOptions("\n" + Properties.Resources.AECCCGP_STR_SELECT_POINT);
@@ -73,7 +73,7 @@ namespace AeccTraverseEditor
 		{
 			bLockFocus = true;
 			int rowIndex = dataEntryGrid.CurrentRow.Index;
-			Utils.SetFocusToDwgView();
+			Autodesk.AutoCAD.Internal.Utils.SetFocusToDwgView();
 			Document doc = AcApplication.DocumentManager.MdiActiveDocument;
 			Editor ed = doc.Editor;
 			Point2d firstPoint, secondPoint;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using AeccTraverseEditor.Properties;
 using Autodesk.AutoCAD.GraphicsInterface;
-using Autodesk.AutoCAD.UI;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Internal;
 
@@ -192,6 +191,13 @@ namespace AeccTraverseEditor
 
             // The item order must follow the side type order, with point first and side shot last.
             DataGridViewComboBoxColumn sideCol = (DataGridViewComboBoxColumn)dataEntryGrid.Columns[0];
+            // An editor left open on the side cell keeps a selection while the side names are
+            // added, so re-filling it from the column finds its item.
+            if (dataEntryGrid.EditingControl is ComboBox sideEditor && sideEditor.SelectedItem == null)
+            {
+                sideEditor.Items.Add(SIDE_POINT);
+                sideEditor.SelectedIndex = 0;
+            }
             sideCol.Items.Add(SIDE_POINT);
             sideCol.Items.Add(SIDE_LINE);
             sideCol.Items.Add(SIDE_CHORD_ARC);
@@ -374,7 +380,7 @@ namespace AeccTraverseEditor
         private void PaletteReleaseFocus(object sender, EventArgs e)
         {
             if (!bLockFocus)
-                Utils.SetFocusToDwgView();
+                Autodesk.AutoCAD.Internal.Utils.SetFocusToDwgView();
         }
 
         private void ExitAndNewTraverse(bool shouldEraseEntities)

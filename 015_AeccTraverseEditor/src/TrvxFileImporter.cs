@@ -87,7 +87,7 @@ namespace AeccTraverseEditor
                         switch (sTypes[(int)TrvxColIndex.eSide])
                         {
                             case "L":
-                                sNewline[0] = "Line";
+                                sNewline[0] = "Line".ToLocalSide();
                                 sNewline[2] = sTypes[1];
                                 sNewline[3] = sTypes[2];
 
@@ -111,7 +111,7 @@ namespace AeccTraverseEditor
                                 trvXLastSide = "";
                                 break;
                             case "S":
-                                sNewline[0] = "Side Shot";
+                                sNewline[0] = "Side Shot".ToLocalSide();
                                 sNewline[2] = sTypes[1];
                                 sNewline[3] = sTypes[2];
 
@@ -167,7 +167,7 @@ namespace AeccTraverseEditor
 
         private void TrvxImportTangentCurve(string[] sLine, ref string[] sNewline)
         {
-            sNewline[(int)TrvxColIndex.eSide] = "Radial Arc";
+            sNewline[(int)TrvxColIndex.eSide] = "Radial Arc".ToLocalSide();
             var trvxRadius = sLine[(int)TrvxColIndex.eRadius];
             var trvxDelta = sLine[(int)TrvxColIndex.eIncludedAngle];
             // The delta is made non-negative before the sign rule below is applied.
@@ -240,7 +240,7 @@ namespace AeccTraverseEditor
 
         private void TrvxImportChordCurve(string[] sLine, ref string[] sNewline)
         {
-            sNewline[(int)TrvxColIndex.eSide] = "Chord Arc";
+            sNewline[(int)TrvxColIndex.eSide] = "Chord Arc".ToLocalSide();
             sNewline[2] = sLine[(int)TrvxColIndex.eAngle];
             sNewline[3] = sLine[(int)TrvxColIndex.eDistance];
             sNewline[5] = sLine[(int)TrvxColIndex.eRadius];
@@ -248,7 +248,7 @@ namespace AeccTraverseEditor
 
         private void TrvxImportRadialCurve(string[] sLine, ref string[] sNewline)
         {
-            sNewline[(int)TrvxColIndex.eSide] = "Radial Arc";
+            sNewline[(int)TrvxColIndex.eSide] = "Radial Arc".ToLocalSide();
             sNewline[4] = sLine[(int)TrvxColIndex.eAngle];
             sNewline[5] = sLine[(int)TrvxColIndex.eRadius];
             HandleDeltaAngle(sNewline, sLine[(int)TrvxColIndex.eIncludedAngle]);

@@ -729,14 +729,6 @@ namespace AeccTraverseEditor
     {
       AngleType aType = AngleType.eUnknown;
       var b_ok = GetAngleFromString(strValue, ref dDelta, ref aType);
-      // A delta must be a plain signed angle. Bearings and deflection angles are rejected even
-      // when they parse, and so are bare compass letters.
-      if (aType == AngleType.eBearing ||
-          aType == AngleType.eDeflectionAngleLeft ||
-          aType == AngleType.eDeflectionAngleRight)
-      {
-        b_ok = false;
-      }
       return b_ok;
     }
 

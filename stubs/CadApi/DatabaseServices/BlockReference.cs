@@ -53,6 +53,18 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 });
                 return Matrix3d.Displacement(Position.GetAsVector()) * Matrix3d.Rotation(Rotation, Normal, Point3d.Origin) * scale;
             }
+            set
+            {
+                // Position from the origin's image, scales from the axis lengths, rotation from the X axis in the plane.
+                var cs = value.CoordinateSystem3d;
+                Position = cs.Origin;
+                Normal = cs.Zaxis.GetNormal();
+                ScaleFactors = new Scale3d(cs.Xaxis.Length, cs.Yaxis.Length, cs.Zaxis.Length);
+                var x = cs.Xaxis.GetNormal();
+                var refX = new Plane(Point3d.Origin, Normal).UAxis.GetNormal();
+                var refY = Normal.CrossProduct(refX);
+                Rotation = Math.Atan2(x.DotProduct(refY), x.DotProduct(refX));
+            }
         }
 
         /// <summary>Sets every dynamic property back to the value the definition gives it.</summary>

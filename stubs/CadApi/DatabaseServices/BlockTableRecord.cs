@@ -22,6 +22,24 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool Explodable { get; set; } = true;
         public UnitsValue Units { get; set; } = UnitsValue.Undefined;
         public ObjectId LayoutId { get; set; }
+        public BlockScaling BlockScaling { get; set; } = BlockScaling.Any;
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
+        public bool IsDynamicBlock { get; set; }
+
+        /// <summary>The inserts of this block in its database.</summary>
+        public ObjectIdCollection GetBlockReferenceIds(bool directOnly, bool forceValidity)
+        {
+            var ids = new ObjectIdCollection();
+            if (database == null)
+                return ids;
+            foreach (var obj in database.Objects)
+                if (obj is BlockReference br && !br.IsErased && br.BlockTableRecord == ObjectId)
+                    ids.Add(br.ObjectId);
+            return ids;
+        }
+
+        /// <summary>Anonymous copies made for dynamic inserts; this host edits dynamic properties on the insert itself, so there are none.</summary>
+        public ObjectIdCollection GetAnonymousBlockIds() => new ObjectIdCollection();
 
         public bool IsLayout => Name.StartsWith(ModelSpace, StringComparison.OrdinalIgnoreCase)
             || Name.StartsWith(PaperSpace, StringComparison.OrdinalIgnoreCase);

@@ -21,7 +21,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public TextVerticalMode VerticalMode { get; set; } = TextVerticalMode.TextBase;
         public bool IsMirroredInX { get; set; }
         public bool IsMirroredInY { get; set; }
-        public bool Annotative { get; set; }
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
 
         [DrawingField]
         private ObjectId textStyleId;

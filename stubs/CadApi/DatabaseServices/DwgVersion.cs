@@ -12,7 +12,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         AC1024 = 29,
         AC1027 = 31,
         AC1032 = 33,
-        Current = 33,
+        // The version this program writes, kept apart from the numbered versions so a switch can tell "not yet saved" from a read file's version.
+        Current = -1,
         Newest = 33,
         MC0To0 = 0,
     }

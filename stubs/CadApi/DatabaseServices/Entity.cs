@@ -21,6 +21,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string Material { get; set; } = "ByLayer";
         public string PlotStyleName { get; set; } = "ByLayer";
 
+        public HyperLinkCollection Hyperlinks { get; } = new HyperLinkCollection();
+
         public int ColorIndex
         {
             get => Color.ColorIndex;

@@ -38,6 +38,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
             AddPoint(extents.MaxPoint);
         }
 
+        /// <summary>Adds the boxes of every entity in the block.</summary>
+        public void AddBlockExtents(BlockTableRecord btr)
+        {
+            foreach (var e in btr.Entities())
+            {
+                var b = e.Bounds;
+                if (b.HasValue)
+                    AddExtents(b.Value);
+            }
+        }
+
         /// <summary>Transforms the eight corners and keeps the box around them.</summary>
         public void TransformBy(Matrix3d matrix)
         {

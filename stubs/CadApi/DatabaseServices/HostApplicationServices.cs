@@ -24,6 +24,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string MachineRegistryProductRootKey => @"Software\CivilHost\Product";
         public string UserRegistryProductRootKey => @"Software\CivilHost\Product";
 
+        /// <summary>The release of the host shown in help addresses.</summary>
+        public string releaseMarketVersion => "2026";
+
         /// <summary>Per-user settings folder of the host (created under the user's application data).</summary>
         public string RoamableRootFolder => Folder(Environment.SpecialFolder.ApplicationData);
         public string LocalRootFolder => Folder(Environment.SpecialFolder.LocalApplicationData);

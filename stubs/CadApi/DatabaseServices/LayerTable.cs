@@ -4,5 +4,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public sealed class LayerTable : SymbolTable
     {
         public LayerTable() { }
+
+        /// <summary>Brings each record's IsUsed up to date; here IsUsed is always worked out when read.</summary>
+        public void GenerateUsageData() { }
     }
 }

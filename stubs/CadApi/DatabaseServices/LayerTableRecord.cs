@@ -19,6 +19,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsReconciled { get; set; } = true;
         public string Description { get; set; } = string.Empty;
         public bool ViewportVisibilityDefault { get; set; }
+        public string PlotStyleName { get; set; } = "Color_7";
+
+        /// <summary>Viewport overrides of this layer's properties; this host keeps none.</summary>
+        public bool HasOverrides => false;
 
         public bool IsUsed
         {

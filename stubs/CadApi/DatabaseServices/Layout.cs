@@ -11,5 +11,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool TabSelected { get; set; }
 
         public void Initialize() { }
+
+        /// <summary>The viewports on the layout, in the order they were added (the first is the sheet's own).</summary>
+        public ObjectIdCollection GetViewports()
+        {
+            var btr = BlockTableRecordId.IsNull ? null : Database?.Find(BlockTableRecordId.OldId) as BlockTableRecord;
+            var ids = new ObjectIdCollection();
+            if (btr != null)
+                foreach (var e in btr.Entities())
+                    if (e is Viewport)
+                        ids.Add(e.ObjectId);
+            return ids;
+        }
     }
 }

@@ -62,7 +62,19 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         /// <summary>The contents as a minimal rich-text document.</summary>
-        public string ContentsRTF => "{\\rtf1\\ansi " + Text.Replace("\\", "\\\\").Replace("\r\n", "\\par ") + "}";
+        public string ContentsRTF
+        {
+            get => "{\\rtf1\\ansi " + Text.Replace("\\", "\\\\").Replace("\r\n", "\\par ") + "}";
+            set
+            {
+                // Paragraphs become \P, control words and groups are dropped, escaped characters kept.
+                var s = value ?? string.Empty;
+                s = s.Replace("\\par ", "\n").Replace("\\par", "\n");
+                s = System.Text.RegularExpressions.Regex.Replace(s, @"\\[a-z]+-?\d* ?", string.Empty);
+                s = s.Replace("{", string.Empty).Replace("}", string.Empty).Replace("\\\\", "\\");
+                Contents = s.Trim().Replace("\n", "\\P");
+            }
+        }
 
         /// <summary>Text lines, split at "\n" and at the "\P" paragraph code.</summary>
         private string[] Lines => (Contents ?? string.Empty).Replace("\\P", "\n").Split('\n');

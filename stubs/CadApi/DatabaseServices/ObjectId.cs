@@ -18,6 +18,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
             this.handle = handle;
         }
 
+        /// <summary>The id of the object with this handle in the working database.</summary>
+        public ObjectId(IntPtr oldId)
+        {
+            database = HostApplicationServices.WorkingDatabase;
+            handle = oldId.ToInt64();
+        }
+
         public static ObjectId Null => default(ObjectId);
 
         public Database Database => database;

@@ -18,5 +18,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public string CurrentStyleSheet { get; set; } = string.Empty;
         public string PlotConfigurationName { get; set; } = "None";
         public string CanonicalMediaName { get; set; } = string.Empty;
+
+        /// <summary>Takes the page setup of another: its name, device, media and style sheet.</summary>
+        public void CopyFrom(PlotSettings other)
+        {
+            PlotSettingsName = other.PlotSettingsName;
+            PlotConfigurationName = other.PlotConfigurationName;
+            CanonicalMediaName = other.CanonicalMediaName;
+            CurrentStyleSheet = other.CurrentStyleSheet;
+        }
     }
 }

@@ -19,6 +19,28 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Polyline() { }
 
         public override bool Closed { get; set; }
+        public Vector3d Normal { get; set; } = Vector3d.ZAxis;
+        public double Thickness { get; set; }
+        public double Elevation { get; set; }
+        public bool Plinegen { get; set; }
+
+        public bool HasWidth => startWidths.Exists(w => w != 0) || endWidths.Exists(w => w != 0);
+
+        public double Length => GetDistanceAtParameter(EndParam);
+
+        public double GetStartWidthAt(int index) => startWidths[index];
+
+        public double GetEndWidthAt(int index) => endWidths[index];
+
+        public void SetStartWidthAt(int index, double startWidth) => startWidths[index] = startWidth;
+
+        public void SetEndWidthAt(int index, double endWidth) => endWidths[index] = endWidth;
+
+        public LineSegment3d GetLineSegmentAt(int index)
+            => new LineSegment3d(GetPoint3dAt(index), GetPoint3dAt((index + 1) % points.Count));
+
+        public CircularArc3d GetArcSegmentAt(int index)
+            => new CircularArc3d(GetPoint3dAt(index), GetPointAtParameter(index + 0.5), GetPoint3dAt((index + 1) % points.Count));
 
         public void AddVertexAt(int index, Point2d pt, double bulge, double startWidth, double endWidth)
         {

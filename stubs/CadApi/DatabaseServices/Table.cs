@@ -27,9 +27,29 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public CellRange Cells => new CellRange(this);
 
-        public double Width => columns.Sum(c => c.Width);
+        /// <summary>Total width; setting it scales every column alike.</summary>
+        public double Width
+        {
+            get => columns.Sum(c => c.Width);
+            set
+            {
+                double w = Width;
+                if (w > 0)
+                    columns.ForEach(c => c.Width *= value / w);
+            }
+        }
 
-        public double Height => rows.Sum(r => r.Height);
+        /// <summary>Total height; setting it scales every row alike.</summary>
+        public double Height
+        {
+            get => rows.Sum(r => r.Height);
+            set
+            {
+                double h = Height;
+                if (h > 0)
+                    rows.ForEach(r => r.Height *= value / h);
+            }
+        }
 
         internal Cell CellAt(int row, int column)
         {

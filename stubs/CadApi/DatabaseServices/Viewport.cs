@@ -28,6 +28,31 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool NonRectClipOn { get; set; }
         public ObjectId NonRectClipEntityId { get; set; }
         public bool LinkedToSheetView { get; set; }
+        public Point3d UcsOrigin { get; set; }
+        public Vector3d UcsXAxis { get; set; } = Vector3d.XAxis;
+        public Vector3d UcsYAxis { get; set; } = Vector3d.YAxis;
+
+        /// <summary>1 for the first viewport on its layout (the sheet's own), then 2, 3, ... in the order they were added.</summary>
+        public int Number
+        {
+            get
+            {
+                var btr = OwnerId.IsNull ? null : database?.Find(OwnerId.OldId) as BlockTableRecord;
+                if (btr == null)
+                    return 0;
+                var list = btr.Entities().OfType<Viewport>().ToList();
+                return list.IndexOf(this) + 1;
+            }
+        }
+
+        public void SetUcs(Point3d origin, Vector3d xAxis, Vector3d yAxis)
+        {
+            UcsOrigin = origin;
+            UcsXAxis = xAxis;
+            UcsYAxis = yAxis;
+        }
+
+        public void SetUcsToWorld() => SetUcs(Point3d.Origin, Vector3d.XAxis, Vector3d.YAxis);
 
         /// <summary>Paper units per model unit; setting it sets the model height the viewport shows.</summary>
         public double CustomScale

@@ -16,7 +16,7 @@ namespace Autodesk.AutoCAD.Runtime
         /// <summary>The managed type this class describes.</summary>
         public Type Type { get; }
 
-        public string Name => Type.Name;
+        public string Name => ((RXClassNameAttribute)Attribute.GetCustomAttribute(Type, typeof(RXClassNameAttribute), false))?.Name ?? Type.Name;
 
         /// <summary>Entity types of the host carry their upper-case name; civil ones the AECC_ prefix.</summary>
         public string DxfName

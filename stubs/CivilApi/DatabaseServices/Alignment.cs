@@ -10,6 +10,7 @@ namespace Autodesk.Civil.DatabaseServices
     /// Stations run along the vertices from the starting station; offsets are positive to the
     /// right of the direction of travel.
     /// </summary>
+    [Autodesk.AutoCAD.Runtime.RXClassName("AeccDbAlignment")]
     public partial class Alignment : Entity
     {
         [DrawingField]

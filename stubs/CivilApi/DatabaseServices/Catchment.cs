@@ -15,6 +15,19 @@ namespace Autodesk.Civil.DatabaseServices
 
         public Catchment() { }
 
+        public override Extents3d GeometricExtents
+        {
+            get
+            {
+                if (boundary.Count == 0)
+                    return base.GeometricExtents;
+                var extents = new Extents3d(boundary[0], boundary[0]);
+                foreach (var p in boundary)
+                    extents.AddPoint(p);
+                return extents;
+            }
+        }
+
         public string Name { get; set; } = string.Empty;
 
         /// <summary>The structure (or other object) the catchment discharges to.</summary>

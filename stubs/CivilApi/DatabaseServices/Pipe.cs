@@ -8,6 +8,16 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public Pipe() { PartType = PartType.Junction; }
 
+        public override Extents3d GeometricExtents
+        {
+            get
+            {
+                var extents = new Extents3d(StartPoint, StartPoint);
+                extents.AddPoint(EndPoint);
+                return extents;
+            }
+        }
+
         public Point3d StartPoint { get; set; }
         public Point3d EndPoint { get; set; }
         public ObjectId StartStructureId { get; set; }

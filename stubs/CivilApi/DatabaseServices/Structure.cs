@@ -9,6 +9,8 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public Structure() { }
 
+        public override Extents3d GeometricExtents => new Extents3d(Position, Position);
+
         public Point3d Position { get; set; }
         public PipeNetworkStructureType StructureType { get; set; } = PipeNetworkStructureType.Manhole;
         public BoundingShapeType BoundingShape { get; set; } = BoundingShapeType.Cylinder;

@@ -6,7 +6,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Surface : Entity
+    public partial class Surface : Entity
     {
         [DrawingField]
         private List<Point3d> corners = new List<Point3d>();

@@ -17,8 +17,19 @@ namespace Autodesk.Aec.DatabaseServices
 
         public string Name { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
+        public bool AllowToVary { get; set; }
+        public bool IsLocked { get; set; }
+        public string LocalizedName => Name;
 
-        /// <summary>The kinds of property the list serves (a copy; change it through SetAppliesToFilter).</summary>
+        public void SetToStandard(Database database)
+        {
+            AllowToVary = false;
+            IsLocked = false;
+        }
+
+        public void SubSetDatabaseDefaults(Database database) { }
+
+        /// <summary>The kinds of property the list serves (reading gives a copy; setting replaces them).</summary>
         public StringCollection AppliesToFilter
         {
             get
@@ -27,13 +38,12 @@ namespace Autodesk.Aec.DatabaseServices
                 c.AddRange(appliesTo.ToArray());
                 return c;
             }
-        }
-
-        public void SetAppliesToFilter(StringCollection filter)
-        {
-            appliesTo = new List<string>();
-            foreach (var s in filter)
-                appliesTo.Add(s);
+            set
+            {
+                appliesTo = new List<string>();
+                foreach (var s in value)
+                    appliesTo.Add(s);
+            }
         }
 
         public ObjectIdCollection GetListItems() => new ObjectIdCollection(items.FindAll(id => !id.IsErased).ToArray());

@@ -8,5 +8,6 @@ namespace Autodesk.Aec.DatabaseServices
         public ListItem() { }
 
         public string Name { get; set; } = string.Empty;
+        public string Description { get; set; } = string.Empty;
     }
 }

@@ -11,5 +11,7 @@ namespace Autodesk.Aec.DatabaseServices
 
         public string FilePath { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
+
+        public string FileFullPath => string.IsNullOrEmpty(FilePath) ? string.Empty : System.IO.Path.GetFullPath(FilePath);
     }
 }

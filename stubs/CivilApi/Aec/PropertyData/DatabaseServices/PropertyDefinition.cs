@@ -21,6 +21,28 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         public ObjectId FormatId { get; set; }
         public ObjectId ListDefinitionId { get; set; }
         public string LocalizedName => Name;
+        public bool IsLocked { get; set; }
+
+        /// <summary>The database of the set definition that holds this property, once it is in one.</summary>
+        public Database Database { get; internal set; }
+
+        /// <summary>How values are shown, from the format: "Standard" shows them as they are.</summary>
+        public string FormatString => "Standard";
+
+        public string ExampleString
+        {
+            get
+            {
+                switch (DataType)
+                {
+                    case DataType.Integer:
+                    case DataType.AutoIncrement: return "1";
+                    case DataType.Real: return "1.000";
+                    case DataType.TrueFalse: return "True";
+                    default: return "Text";
+                }
+            }
+        }
 
         /// <summary>For an automatic property: the class and the property of it whose value it shows.</summary>
         public string AutomaticSourceClass { get; private set; } = string.Empty;

@@ -20,7 +20,7 @@ namespace Autodesk.Aec.PropertyData.DatabaseServices
         public bool IsVisible { get; set; } = true;
 
         /// <summary>True when the set applies to objects of every class (no filter).</summary>
-        public bool AppliesToAll { get; private set; } = true;
+        public bool AppliesToAll { get; set; } = true;
 
         public bool AppliesToObjects { get; private set; } = true;
 

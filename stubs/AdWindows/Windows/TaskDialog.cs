@@ -1,0 +1,75 @@
+// Stand-in for the host program's ribbon library: a task dialog, shown as a plain modal form.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Autodesk.Windows
+{
+    /// <summary>
+    /// A title, a main instruction, content and one button per entry of Buttons (stacked when
+    /// UseCommandLinks). A click tells Callback; unless it returns true the dialog closes.
+    /// </summary>
+    public class TaskDialog
+    {
+        public string WindowTitle { get; set; }
+        public string MainInstruction { get; set; }
+        public string ContentText { get; set; }
+        public int Width { get; set; }
+        public bool UseCommandLinks { get; set; }
+        public TaskDialogIcon MainIcon { get; set; }
+        public bool AllowDialogCancellation { get; set; }
+        public List<TaskDialogButton> Buttons { get; } = new List<TaskDialogButton>();
+        public TaskDialogCallback Callback { get; set; }
+        public object CallbackData { get; set; }
+
+        public void Show(IntPtr hWndOwner)
+        {
+            using (var form = new Form())
+            {
+                form.Text = WindowTitle ?? string.Empty;
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.StartPosition = FormStartPosition.CenterScreen;
+                form.MinimizeBox = false;
+                form.MaximizeBox = false;
+                form.ControlBox = AllowDialogCancellation;
+                int width = Math.Max(Width, 360);
+                var active = new ActiveTaskDialog(form);
+                var label = new Label
+                {
+                    Text = MainInstruction + (string.IsNullOrEmpty(ContentText) ? string.Empty : Environment.NewLine + ContentText),
+                    Location = new Point(12, 12),
+                    Size = new Size(width - 24, 48),
+                };
+                form.Controls.Add(label);
+                int y = 68;
+                int x = 12;
+                foreach (var entry in Buttons)
+                {
+                    var button = new Button { Text = entry.Text, Tag = entry.Id, AutoSize = true };
+                    if (UseCommandLinks)
+                    {
+                        button.Location = new Point(12, y);
+                        button.Width = width - 24;
+                        y += 34;
+                    }
+                    else
+                    {
+                        button.Location = new Point(x, y);
+                        x += 100;
+                    }
+                    int id = entry.Id;
+                    button.Click += (s, e) =>
+                    {
+                        bool keepOpen = Callback != null && Callback(active, new TaskDialogCallbackArgs(TaskDialogNotification.ButtonClicked, id), CallbackData);
+                        if (!keepOpen)
+                            form.Close();
+                    };
+                    form.Controls.Add(button);
+                }
+                form.ClientSize = new Size(width, (UseCommandLinks ? y : y + 34) + 12);
+                form.ShowDialog();
+            }
+        }
+    }
+}
