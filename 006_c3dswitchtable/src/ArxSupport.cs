@@ -39,7 +39,7 @@ namespace c3d_switchtable
             return str;
         }
         /// <summary>
-        /// Returns the folder of this assembly with a trailing backslash; imodule is not used.
+        /// Returns the folder of this assembly with a trailing separator; imodule is not used.
         /// </summary>
         public static string getARXSupportDir(int imodule)
         {
@@ -49,7 +49,7 @@ namespace c3d_switchtable
             //get the path to Support Dir. files
 
             cmdStr = System.Reflection.Assembly.GetAssembly(typeof(ArxSupport)).Location;
-            zSupDir = cmdStr.Substring(0, cmdStr.LastIndexOf('\\') + 1);
+            zSupDir = cmdStr.Substring(0, cmdStr.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 
             return zSupDir;
         }

@@ -9,15 +9,11 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 
 using Autodesk.Gis.Map;
-using Autodesk.Gis.Map.ObjectData;
 using Autodesk.Gis.Map.Settings;
 
 using Autodesk.Gis.Map.Survey.Resources;
-using Autodesk.Gis.Map.Survey.Exceptions;
 using Autodesk.Gis.Map.Survey.UI.Utils;
 
-using ACAD = Autodesk.AutoCAD.Interop;
-using ACCOMMON = Autodesk.AutoCAD.Interop.Common;
 
 namespace Autodesk.Gis.Map.Survey.UI.Utils
 {

@@ -4,7 +4,6 @@ using Autodesk.Gis.Map;
 using Autodesk.Gis.Map.Settings;
 using System.Reflection;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Interop;
 using System.Collections;
 
 

@@ -1,16 +1,10 @@
 using System;
 using Autodesk.Gis.Map.Survey.Resources;
-using Autodesk.Gis.Map.Survey.Exceptions;
-using Autodesk.Gis.Map.Shared.Common;
 using Autodesk.Gis.Map.Shared.AsciiImport;
 using Autodesk.Gis.Map.Settings;
-using Autodesk.Gis.Map.UI.CustomComponent;
-using Autodesk.AutoCAD.Interop.Common;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Windows;
 using System.Windows.Forms;
-using Autodesk.Gis.Map.Survey.ImportExport;
 
 
 namespace Autodesk.Gis.Map.Survey.UI.Utils

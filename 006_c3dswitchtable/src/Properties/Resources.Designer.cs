@@ -50,6 +50,16 @@ namespace c3d_switchtable.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap ALTAVAN_erase {
+            get {
+                object obj = ResourceManager.GetObject("ALTAVAN_erase", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap CGSA_erase {
             get {
                 object obj = ResourceManager.GetObject("CGSA_erase", resourceCulture);

@@ -16,7 +16,6 @@ using Autodesk.Gis.Map.Workflow.TypeConverters;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Gis.Map.Platform;
-using Autodesk.Gis.Map.Workflow.ComponentModel.Design;
 
 namespace Autodesk.Gis.Map.Workflow.Activities
 {

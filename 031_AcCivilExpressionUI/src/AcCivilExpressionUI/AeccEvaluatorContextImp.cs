@@ -4,14 +4,7 @@ using System.Data.OleDb;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.Gis.UI.ExpressionEditor;
 using AcCivilExpressionUI.AutoCAD;
-using AcCivilExpressionUI.FDO;
-using DataType = Autodesk.Gis.UI.ExpressionEditor.DataType;
-using NFdoDataType = OSGeo.FDO.Schema.DataType;
-using NFdoProperty = OSGeo.FDO.Schema.PropertyDefinition;
-using NFdoFilter = OSGeo.FDO.Filter.Filter;
-using NFdoPropertyValue = OSGeo.FDO.Filter.PropertyValue;
 using SpatialOperations = OSGeo.FDO.Filter.SpatialOperations;
-using OSGeo.FDO.Geometry;
 
 namespace AcCivilExpressionUI
 {

@@ -34,11 +34,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public override double Area => Math.PI * Radius * Radius;
 
-        public override bool Closed
-        {
-            get => true;
-            set { }
-        }
+        public override bool Closed => true;
 
         /// <summary>Parameters are angles from 0 to 2π, measured in the circle's plane.</summary>
         public override double EndParam => 2 * Math.PI;

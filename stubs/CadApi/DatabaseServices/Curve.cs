@@ -28,11 +28,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set => throw new Exception(ErrorStatus.NotApplicable);
         }
 
-        public virtual bool Closed
-        {
-            get => StartPoint.IsEqualTo(EndPoint);
-            set => throw new Exception(ErrorStatus.NotApplicable);
-        }
+        /// <summary>Whether the curve ends where it starts; kinds that can be opened and closed give their own setter.</summary>
+        public virtual bool Closed => StartPoint.IsEqualTo(EndPoint);
 
         public virtual bool IsPeriodic => false;
 

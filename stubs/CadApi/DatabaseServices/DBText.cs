@@ -8,8 +8,43 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         public DBText() { }
 
-        public Point3d Position { get; set; }
+        [DrawingField]
+        private Point3d position;
+
+        /// <summary>
+        /// The start of the baseline. For text justified other than base-left the alignment point
+        /// places the text, and the position follows from it, the text's width and height.
+        /// </summary>
+        public Point3d Position
+        {
+            get => IsBaseLeft ? position : AlignmentPoint - JustificationOffset();
+            set
+            {
+                position = value;
+                if (!IsBaseLeft)
+                    AlignmentPoint = value + JustificationOffset();
+            }
+        }
+
         public Point3d AlignmentPoint { get; set; }
+
+        private bool IsBaseLeft => HorizontalMode == TextHorizontalMode.TextLeft && VerticalMode == TextVerticalMode.TextBase
+                                   || HorizontalMode == TextHorizontalMode.TextAlign || HorizontalMode == TextHorizontalMode.TextFit;
+
+        /// <summary>From the baseline start to the justification point, along and across the text direction.</summary>
+        private Vector3d JustificationOffset()
+        {
+            double w = (TextString?.Length ?? 0) * Height * 0.6 * WidthFactor;
+            double along = HorizontalMode == TextHorizontalMode.TextRight ? w
+                : HorizontalMode == TextHorizontalMode.TextCenter || HorizontalMode == TextHorizontalMode.TextMid ? w / 2 : 0;
+            double up = HorizontalMode == TextHorizontalMode.TextMid ? Height / 2
+                : VerticalMode == TextVerticalMode.TextTop ? Height
+                : VerticalMode == TextVerticalMode.TextVerticalMid ? Height / 2
+                : VerticalMode == TextVerticalMode.TextBottom ? -Height / 3 : 0;
+            var dir = new Vector3d(Math.Cos(Rotation), Math.Sin(Rotation), 0);
+            var perp = new Vector3d(-Math.Sin(Rotation), Math.Cos(Rotation), 0);
+            return dir * along + perp * up;
+        }
         public string TextString { get; set; } = string.Empty;
         public double Height { get; set; } = 0.2;
         public double Rotation { get; set; }
@@ -91,7 +126,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             var dir = transform * new Vector3d(Math.Cos(Rotation), Math.Sin(Rotation), 0);
             var scale = dir.Length;
-            Position = Position.TransformBy(transform);
+            position = position.TransformBy(transform);
             AlignmentPoint = AlignmentPoint.TransformBy(transform);
             Rotation = Math.Atan2(dir.Y, dir.X);
             Height *= scale;

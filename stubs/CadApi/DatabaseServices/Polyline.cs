@@ -18,7 +18,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public Polyline() { }
 
-        public override bool Closed { get; set; }
+        public new bool Closed { get; set; }
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public double Thickness { get; set; }
         public double Elevation { get; set; }

@@ -23,7 +23,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Closed = closed;
         }
 
-        public override bool Closed { get; set; }
+        public new bool Closed { get; set; }
 
         internal IList<Point3d> Vertices => vertices;
 

@@ -17,7 +17,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public Poly3dType PolyType { get; set; } = Poly3dType.SimplePoly;
 
-        public override bool Closed { get; set; }
+        public new bool Closed { get; set; }
 
         public double Length => GetDistanceAtParameter(EndParam);
 

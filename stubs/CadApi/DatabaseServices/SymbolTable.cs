@@ -56,9 +56,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 throw new Exception(ErrorStatus.NullPointer);
             if (database == null)
                 throw new Exception(ErrorStatus.NoDatabase);
-            if (string.IsNullOrEmpty(value.Name))
-                throw new Exception(ErrorStatus.InvalidInput, "A record needs a name.");
-            if (Has(value.Name))
+            // A record may be added before it is named; it is found by the name it has when looked up.
+            if (!string.IsNullOrEmpty(value.Name) && Has(value.Name))
                 throw new Exception(ErrorStatus.DuplicateRecordName, value.Name);
             database.TransactionManager.TopTransaction?.Keep(this);
             var id = database.AddObject(value, ObjectId);

@@ -7,6 +7,11 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public static class DatabaseUtils
     {
+        /// <summary>Ids of the civil layer's attribute table that the stand-in objects answer.</summary>
+        private const uint PipeStartInvertElevation = 0x0205A142;
+        private const uint PipeEndInvertElevation = 0x0205A144;
+        private const uint StormWaterControlConnectedParts = 420122888;
+
         /// <summary>
         /// The value of one attribute of a civil object: a pipe's invert elevations (boxed
         /// doubles, in drawing units) or the parts a storm-water control is connected to through
@@ -16,11 +21,11 @@ namespace Autodesk.Civil.DatabaseServices
         {
             switch (attributeId)
             {
-                case C3dEntityPipeAttributesIds.StartInvertElevation:
+                case PipeStartInvertElevation:
                     return ((Pipe)obj).StartInvertElevation;
-                case C3dEntityPipeAttributesIds.EndInvertElevation:
+                case PipeEndInvertElevation:
                     return ((Pipe)obj).EndInvertElevation;
-                case C3dEntitySwcAttributesIds.SwcConnectedParts:
+                case StormWaterControlConnectedParts:
                     var swc = (StormWaterControl)obj;
                     var ids = new List<ObjectId>();
                     foreach (var inlet in swc.GetInletDetails())

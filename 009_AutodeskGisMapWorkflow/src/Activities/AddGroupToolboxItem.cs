@@ -1,0 +1,21 @@
+using System;
+
+namespace Autodesk.Gis.Map.Workflow.Activities
+{
+    /// <summary>
+    /// Gives the toolbox entry the same localized name as the activity's DisplayName.
+    /// </summary>
+    public class AddGroupToolboxItem : System.Workflow.ComponentModel.Design.ActivityToolboxItem
+    {
+        public AddGroupToolboxItem(Type type)
+            : base(type)
+        {
+            this.DisplayName = Autodesk.Gis.Map.Workflow.Resource.LocalizedStrings.GetString("AddGroup");
+        }
+
+        public AddGroupToolboxItem(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+    }
+}

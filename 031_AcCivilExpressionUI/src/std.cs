@@ -1,0 +1,25 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace std
+{
+    /// <summary>
+    /// Native list of coordinate system names; only held by pointer and never built here.
+    /// </summary>
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct ar
+    {
+        private long data;
+    }
+
+    /// <summary>
+    /// Native name of the target coordinate system; only held by pointer and never built here.
+    /// </summary>
+    [NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    internal struct aq
+    {
+        private long data;
+    }
+}
