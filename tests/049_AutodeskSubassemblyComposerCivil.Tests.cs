@@ -5,6 +5,7 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Runtime;
 using Autodesk.SubassemblyComposer.API;
+using Baseline = Autodesk.SubassemblyComposer.API.Baseline;
 using Autodesk.SubassemblyComposer.CivilRuntime;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using Xunit;

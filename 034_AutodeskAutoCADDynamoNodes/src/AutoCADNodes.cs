@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.DesignScript.Runtime;
 using Autodesk.AutoCAD.DynamoApp.Services;
-using Autodesk.AutoCAD.DynamoApp.Services.TraceData;
+using static Autodesk.AutoCAD.DynamoApp.Services.TraceData;
 using Autodesk.AutoCAD.DynamoNodes.Resources;
 
 namespace Autodesk.AutoCAD.DynamoNodes
@@ -80,7 +80,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // call must stay inside this using block.
             using (var doc = new DocumentContext(objectBinding.BindingDocument))
             {
-                List<ObjectId> idList = TraceDataInDwg.GetObjectIdsByBindingNodeId(objectBinding.BindingDocument, objectBinding.BindingNodeId);
+                IList<ObjectId> idList = TraceDataInDwg.GetObjectIdsByBindingNodeId(objectBinding.BindingDocument, objectBinding.BindingNodeId);
                 foreach (var objId in idList)
                 {
                     // Currently we only bind Entities. 
@@ -239,7 +239,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 // script, so every erase happens inside the same transaction.
                 foreach (var guid in BindingData.TraceDataIds)
                 {
-                    List<ObjectId> idList = TraceDataInDwg.GetObjectIdsByBindingNodeId(AcadDocument, guid);
+                    IList<ObjectId> idList = TraceDataInDwg.GetObjectIdsByBindingNodeId(AcadDocument, guid);
                     foreach (var objId in idList)
                     {
                         // Same guard as in ObjectBinding.DeleteObjects: stale ids recorded in

@@ -38,18 +38,18 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         /*-----------POINT------------*/
         //Point
-        public static Point ToPoint(DBPoint acadPoint)
+        public static Autodesk.DesignScript.Geometry.Point ToPoint(DBPoint acadPoint)
         {
             return acadPoint.Position.ToDyn();
         }
 
         /*-----------MESH------------*/
         //Mesh
-        public static Mesh ToMesh(SubDMesh mesh)
+        public static Autodesk.DesignScript.Geometry.Mesh ToMesh(this SubDMesh mesh)
         {
-            Mesh solution = null;
+            Autodesk.DesignScript.Geometry.Mesh solution = null;
             Point3dCollection vertices = mesh.Vertices;
-            List<Point> vertexList = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> vertexList = new List<Autodesk.DesignScript.Geometry.Point>();
             List<IndexGroup> indexgroups = new List<IndexGroup>();
             foreach (Point3d vertex in vertices)
             {
@@ -94,7 +94,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
                     indexgroups.Add(indexgroup);
                 }
-                solution = Mesh.ByPointsIndexGroups(vertexList.ToArray(), indexgroups.ToArray());
+                solution = Autodesk.DesignScript.Geometry.Mesh.ByPointsIndexGroups(vertexList.ToArray(), indexgroups.ToArray());
                 return solution;
             }
             catch (Exception e)
@@ -107,7 +107,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         
         /*-----------SOLID------------*/
         //Solid
-        public static Solid ToSolid(Solid3d acadSolid)
+        public static Autodesk.DesignScript.Geometry.Solid ToSolid(Solid3d acadSolid)
         {
             // Export it out to some temporary file
             string tempFile = Path.Combine(
@@ -133,7 +133,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 // else, in case
                 if (geos != null && geos.Length == 1)
                 {
-                    return geos[0] as Solid; // We got our solid
+                    return geos[0] as Autodesk.DesignScript.Geometry.Solid; // We got our solid
                 }
                 else
                 {
@@ -171,9 +171,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
         
         /*-----------CURVE------------*/
         // Curve
-        public static Curve ToCurve(Autodesk.AutoCAD.Geometry.Curve2d acadCurve)
+        public static Autodesk.DesignScript.Geometry.Curve ToCurve(Autodesk.AutoCAD.Geometry.Curve2d acadCurve)
         {
-            Curve solution = null;
+            Autodesk.DesignScript.Geometry.Curve solution = null;
             // Types are tested in order, with the most specific first; SplineEntity2d is the
             // common base of the spline types.
             if (acadCurve is Autodesk.AutoCAD.Geometry.Line2d)
@@ -201,9 +201,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Curve ToCurve(Autodesk.AutoCAD.DatabaseServices.Curve acadCurve)
+        public static Autodesk.DesignScript.Geometry.Curve ToCurve(Autodesk.AutoCAD.DatabaseServices.Curve acadCurve)
         {
-            Curve solution = null;
+            Autodesk.DesignScript.Geometry.Curve solution = null;
             if (acadCurve is Autodesk.AutoCAD.DatabaseServices.Line)
             {
                 solution = ToLine((Autodesk.AutoCAD.DatabaseServices.Line)acadCurve);
@@ -282,9 +282,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Line ToLine(Autodesk.AutoCAD.DatabaseServices.Line acadLine)
+        public static Autodesk.DesignScript.Geometry.Line ToLine(Autodesk.AutoCAD.DatabaseServices.Line acadLine)
         {
-            Line solution = null;
+            Autodesk.DesignScript.Geometry.Line solution = null;
 
             using (var p1 = acadLine.StartPoint.ToDyn())
             using (var p2 = acadLine.EndPoint.ToDyn())
@@ -306,9 +306,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Line ToLine(Autodesk.AutoCAD.Geometry.Line2d acadLine)
+        public static Autodesk.DesignScript.Geometry.Line ToLine(Autodesk.AutoCAD.Geometry.Line2d acadLine)
         {
-            Line solution = null;
+            Autodesk.DesignScript.Geometry.Line solution = null;
 
             using (var p1 = acadLine.StartPoint.ToDyn())
             using (var p2 = acadLine.EndPoint.ToDyn())
@@ -331,9 +331,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Line ToLine(Autodesk.AutoCAD.Geometry.Line3d acadLine)
+        public static Autodesk.DesignScript.Geometry.Line ToLine(Autodesk.AutoCAD.Geometry.Line3d acadLine)
         {
-            Line solution = null;
+            Autodesk.DesignScript.Geometry.Line solution = null;
 
             using (var p1 = acadLine.StartPoint.ToDyn())
             using (var p2 = acadLine.EndPoint.ToDyn())
@@ -354,9 +354,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Line ToLine(Autodesk.AutoCAD.Geometry.LineSegment2d acadLine)
+        public static Autodesk.DesignScript.Geometry.Line ToLine(Autodesk.AutoCAD.Geometry.LineSegment2d acadLine)
         {
-            Line solution = null;
+            Autodesk.DesignScript.Geometry.Line solution = null;
 
             using (var p1 = acadLine.StartPoint.ToDyn())
             using (var p2 = acadLine.EndPoint.ToDyn())
@@ -376,9 +376,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Line ToLine(Autodesk.AutoCAD.Geometry.LineSegment3d acadLine)
+        public static Autodesk.DesignScript.Geometry.Line ToLine(Autodesk.AutoCAD.Geometry.LineSegment3d acadLine)
         {
-            Line solution = null;
+            Autodesk.DesignScript.Geometry.Line solution = null;
 
             using (var p1 = acadLine.StartPoint.ToDyn())
             using (var p2 = acadLine.EndPoint.ToDyn())
@@ -393,55 +393,55 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Arc ToArc(Autodesk.AutoCAD.DatabaseServices.Arc acadArc)
+        public static Autodesk.DesignScript.Geometry.Arc ToArc(Autodesk.AutoCAD.DatabaseServices.Arc acadArc)
         {
-            Arc solution = null;
+            Autodesk.DesignScript.Geometry.Arc solution = null;
             using (var p1 = acadArc.StartPoint.ToDyn())
             using (var p2 = acadArc.GetPointAtDist(acadArc.Length / 2.00).ToDyn())
             using (var p3 = acadArc.EndPoint.ToDyn())
             {
-                solution = Arc.ByThreePoints(p1, p2, p3);
+                solution = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(p1, p2, p3);
             }
 
 
             return solution;
         }
 
-        public static Arc ToArc(Autodesk.AutoCAD.Geometry.CircularArc2d acadArc)
+        public static Autodesk.DesignScript.Geometry.Arc ToArc(this Autodesk.AutoCAD.Geometry.CircularArc2d acadArc)
         {
-            Arc solution = null;
+            Autodesk.DesignScript.Geometry.Arc solution = null;
             using (var p1 = acadArc.StartPoint.ToDyn())
             using (var dparam = acadArc.GetInterval())
             using (var p2 = acadArc.EvaluatePoint(dparam.Length / 2.00).ToDyn())
             using (var p3 = acadArc.EndPoint.ToDyn())
             {
-                solution = Arc.ByThreePoints(p1, p2, p3);
+                solution = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(p1, p2, p3);
             }
 
             return solution;
         }
 
-        public static Arc ToArc(Autodesk.AutoCAD.Geometry.CircularArc3d acadArc)
+        public static Autodesk.DesignScript.Geometry.Arc ToArc(Autodesk.AutoCAD.Geometry.CircularArc3d acadArc)
         {
-            Arc solution = null;
+            Autodesk.DesignScript.Geometry.Arc solution = null;
             using (var p1 = acadArc.StartPoint.ToDyn())
             using (var dparam = acadArc.GetInterval())
             using (var p2 = acadArc.EvaluatePoint(dparam.Length / 2.00).ToDyn())
             using (var p3 = acadArc.EndPoint.ToDyn())
             {
-                solution = Arc.ByThreePoints(p1, p2, p3);
+                solution = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(p1, p2, p3);
             }
 
             return solution;
         }
 
-        public static Circle ToCircle(Autodesk.AutoCAD.DatabaseServices.Circle acadCircle)
+        public static Autodesk.DesignScript.Geometry.Circle ToCircle(Autodesk.AutoCAD.DatabaseServices.Circle acadCircle)
         {
-            Circle solution = null;
+            Autodesk.DesignScript.Geometry.Circle solution = null;
             using (var p1 = acadCircle.Center.ToDyn())
             using (var p2 = acadCircle.Normal.ToDyn())
             {
-                solution = Circle.ByCenterPointRadiusNormal(p1, acadCircle.Radius, p2);
+                solution = Autodesk.DesignScript.Geometry.Circle.ByCenterPointRadiusNormal(p1, acadCircle.Radius, p2);
             }
 
             return solution;
@@ -451,7 +451,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         public static PolyCurve ToPolyCurve(Autodesk.AutoCAD.DatabaseServices.Polyline acadPolyline)
         {
             PolyCurve polyCurve = null;
-            List<Curve> curves = new List<Curve>();
+            List<Autodesk.DesignScript.Geometry.Curve> curves = new List<Autodesk.DesignScript.Geometry.Curve>();
 
             // An open polyline with n vertices has n-1 segments, and a closed one has n because of
             // the segment back to the first vertex; e.g. 4 vertices give 3 or 4 segments.
@@ -503,7 +503,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
                 // The individual segments are disposed whether or not the join succeeded, because
                 // the joined polycurve does not need them.
-                foreach (Curve curve in curves)
+                foreach (Autodesk.DesignScript.Geometry.Curve curve in curves)
                 {
                     curve?.Dispose();
                 }
@@ -512,10 +512,10 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return polyCurve;
         }
 
-        public static IList<Curve> ToPolyCurveOrCurves(Autodesk.AutoCAD.DatabaseServices.Polyline acadPolyline)
+        public static IList<Autodesk.DesignScript.Geometry.Curve> ToPolyCurveOrCurves(Autodesk.AutoCAD.DatabaseServices.Polyline acadPolyline)
         {
-            List<Curve> polyCurve = new List<Curve>();
-            List<Curve> curves = new List<Curve>();
+            List<Autodesk.DesignScript.Geometry.Curve> polyCurve = new List<Autodesk.DesignScript.Geometry.Curve>();
+            List<Autodesk.DesignScript.Geometry.Curve> curves = new List<Autodesk.DesignScript.Geometry.Curve>();
 
             var num = acadPolyline.Closed ? acadPolyline.NumberOfVertices : acadPolyline.NumberOfVertices - 1;
 
@@ -563,7 +563,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     polyCurve.AddRange(curves); //Keep original curves
                 }
 
-                foreach (Curve curve in curves)
+                foreach (Autodesk.DesignScript.Geometry.Curve curve in curves)
                 {
                     curve?.Dispose();
                 }
@@ -575,7 +575,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         public static PolyCurve ToPolyCurve(Autodesk.AutoCAD.DatabaseServices.Polyline2d acadPolyline)
         {
             PolyCurve polyCurve = null;
-            using (Polyline newTempPoly = new Polyline())
+            using (Autodesk.AutoCAD.DatabaseServices.Polyline newTempPoly = new Autodesk.AutoCAD.DatabaseServices.Polyline())
             {
                 // The 2D polyline is converted to a lightweight Polyline so that the bulge-based
                 // segment logic can be reused; the temporary is disposed afterwards.
@@ -588,7 +588,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         public static PolyCurve ToPolyCurve(Autodesk.AutoCAD.DatabaseServices.Polyline3d acadPolyline)
         {
             PolyCurve solution = null;
-            List<Point> vertices = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> vertices = new List<Autodesk.DesignScript.Geometry.Point>();
             // The DocumentContext has to stay open while the vertices are read, so the positions
             // are copied to Dynamo points inside the using block.
             using (var documentContext = new DocumentContext(Document.Current.AcDocument.Database))
@@ -650,7 +650,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 .Select(g => g.First()).ToList();
             // PruneDuplicates runs after the rounding pass to remove points that are still
             // near-equal by Dynamo's own tolerance.
-            vertices = Point.PruneDuplicates(vertices).ToList();
+            vertices = Autodesk.DesignScript.Geometry.Point.PruneDuplicates(vertices).ToList();
             // A polycurve needs at least two distinct points; with zero or one left after pruning,
             // null is returned.
             if (vertices.Count > 1)
@@ -659,7 +659,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             }
 
             // Dispose points
-            foreach (Point p in vertices)
+            foreach (Autodesk.DesignScript.Geometry.Point p in vertices)
             {
                 p?.Dispose();
             }
@@ -669,7 +669,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(CubicSplineCurve2d spline)
         {
-            List<Point> fitPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> fitPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < spline.NumFitPoints; i++)
             {
                 fitPoints.Add(spline.GetFitPointAt(i).ToDyn());
@@ -677,7 +677,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByPoints(fitPoints, spline.Degree);
             // Dispose points
-            foreach (Point p in fitPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in fitPoints)
             {
                 p?.Dispose();
             }
@@ -687,7 +687,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(CubicSplineCurve3d spline)
         {
-            List<Point> fitPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> fitPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < spline.NumberOfFitPoints; i++)
             {
                 fitPoints.Add(spline.FitPointAt(i).ToDyn());
@@ -695,7 +695,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByPoints(fitPoints, spline.Degree);
             // Dispose points
-            foreach (Point p in fitPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in fitPoints)
             {
                 p?.Dispose();
             }
@@ -705,7 +705,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(SplineEntity2d spline)
         {
-            List<Point> controlPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> controlPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < spline.NumControlPoints; i++)
             {
                 controlPoints.Add(spline.GetControlPointAt(i).ToDyn());
@@ -713,7 +713,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByControlPoints(controlPoints, spline.Degree, spline.IsClosed());
             // Dispose points
-            foreach (Point p in controlPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in controlPoints)
             {
                 p?.Dispose();
             }
@@ -723,7 +723,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(SplineEntity3d spline)
         {
-            List<Point> controlPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> controlPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < spline.NumberOfControlPoints; i++)
             {
                 controlPoints.Add(spline.ControlPointAt(i).ToDyn());
@@ -731,7 +731,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByControlPoints(controlPoints, spline.Degree, spline.IsClosed());
             // Dispose points
-            foreach (Point p in controlPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in controlPoints)
             {
                 p?.Dispose();
             }
@@ -741,7 +741,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(Autodesk.AutoCAD.Geometry.NurbCurve2d curve)
         {
-            List<Point> fitPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> fitPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < curve.NumFitPoints; i++)
             {
                 fitPoints.Add(curve.GetFitPointAt(i).ToDyn());
@@ -749,7 +749,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByPoints(fitPoints, curve.Degree);
             // Dispose points
-            foreach (Point p in fitPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in fitPoints)
             {
                 p?.Dispose();
             }
@@ -759,7 +759,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(NurbCurve3d curve)
         {
-            List<Point> fitPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> fitPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < curve.NumFitPoints; i++)
             {
                 fitPoints.Add(curve.GetFitPointAt(i).ToDyn());
@@ -767,7 +767,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByPoints(fitPoints, curve.Degree);
             // Dispose points
-            foreach (Point p in fitPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in fitPoints)
             {
                 p?.Dispose();
             }
@@ -777,7 +777,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
         public static NurbsCurve ToNurbsCurve(Autodesk.AutoCAD.DatabaseServices.Spline spline)
         {
-            List<Point> controlPoints = new List<Point>();
+            List<Autodesk.DesignScript.Geometry.Point> controlPoints = new List<Autodesk.DesignScript.Geometry.Point>();
             for (int i = 0; i < spline.NumControlPoints; i++)
             {
                 controlPoints.Add(spline.GetControlPointAt(i).ToDyn());
@@ -785,7 +785,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             NurbsCurve solution = NurbsCurve.ByControlPoints(controlPoints, spline.Degree, spline.Closed);
             // Dispose points
-            foreach (Point p in controlPoints)
+            foreach (Autodesk.DesignScript.Geometry.Point p in controlPoints)
             {
                 p?.Dispose();
             }
@@ -812,7 +812,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             // The array is sized by the U count, so if the flat list holds fewer rows than that,
             // the trailing entries stay null.
-            var controlPoints = new Point[surface.NumControlPointsInU][];
+            var controlPoints = new Autodesk.DesignScript.Geometry.Point[surface.NumControlPointsInU][];
             for (int i = 0; i < points.Length; i++) {
                 controlPoints[i] = points[i].ToArray();
             }
@@ -856,9 +856,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Curve ToEllipseArc(Autodesk.AutoCAD.Geometry.EllipticalArc2d arc)
+        public static Autodesk.DesignScript.Geometry.Curve ToEllipseArc(Autodesk.AutoCAD.Geometry.EllipticalArc2d arc)
         {
-            Curve circle = null;
+            Autodesk.DesignScript.Geometry.Curve circle = null;
          
             using (var center = arc.Center.ToDyn())
             using (var cs2 = CoordinateSystem.ByOriginVectors(center, arc.MajorAxis.ToDyn(), arc.MinorAxis.ToDyn()))
@@ -867,8 +867,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 // a point's X over MajorRadius gives the cosine of its angle.
                 var cs1 = CoordinateSystem.Identity();
 
-                var pnt2 = arc.EndPoint.ToDyn().Transform(cs2, cs1) as Point;
-                var pnt1 = arc.StartPoint.ToDyn().Transform(cs2, cs1) as Point;
+                var pnt2 = arc.EndPoint.ToDyn().Transform(cs2, cs1) as Autodesk.DesignScript.Geometry.Point;
+                var pnt1 = arc.StartPoint.ToDyn().Transform(cs2, cs1) as Autodesk.DesignScript.Geometry.Point;
                 // Clamping to [-1,1] keeps rounding error from sending Math.Acos out of its
                 // domain, e.g. 1.0000001 would otherwise give NaN.
                 var val = pnt2.X / arc.MajorRadius;
@@ -928,16 +928,16 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return circle;
         }
 
-        public static Curve ToEllipseArc(Autodesk.AutoCAD.Geometry.EllipticalArc3d arc)
+        public static Autodesk.DesignScript.Geometry.Curve ToEllipseArc(Autodesk.AutoCAD.Geometry.EllipticalArc3d arc)
         {
-            Curve circle = null;
+            Autodesk.DesignScript.Geometry.Curve circle = null;
             using (var center = arc.Center.ToDyn())
             using (var cs2 = CoordinateSystem.ByOriginVectors(center, arc.MajorAxis.ToDyn(), arc.MinorAxis.ToDyn()))
             {
                 var cs1 = CoordinateSystem.Identity();
 
-                var pnt2 = arc.EndPoint.ToDyn().Transform(cs2, cs1) as Point;
-                var pnt1 = arc.StartPoint.ToDyn().Transform(cs2, cs1) as Point;
+                var pnt2 = arc.EndPoint.ToDyn().Transform(cs2, cs1) as Autodesk.DesignScript.Geometry.Point;
+                var pnt1 = arc.StartPoint.ToDyn().Transform(cs2, cs1) as Autodesk.DesignScript.Geometry.Point;
                 var val = pnt2.X / arc.MajorRadius;
 
                 if (val < -1)
@@ -995,9 +995,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return circle;
         }
 
-        public static Curve ToEllipse(Autodesk.AutoCAD.DatabaseServices.Ellipse arc)
+        public static Autodesk.DesignScript.Geometry.Curve ToEllipse(Autodesk.AutoCAD.DatabaseServices.Ellipse arc)
         {
-            Curve circle = null;
+            Autodesk.DesignScript.Geometry.Curve circle = null;
 
             using (var center = arc.Center.ToDyn())
             {
@@ -1011,8 +1011,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 {
                     var cs1 = CoordinateSystem.Identity();
 
-                    var pnt2 = arc.EndPoint.ToDyn().Transform(cs2, cs1) as Point;
-                    var pnt1 = arc.StartPoint.ToDyn().Transform(cs2, cs1) as Point;
+                    var pnt2 = arc.EndPoint.ToDyn().Transform(cs2, cs1) as Autodesk.DesignScript.Geometry.Point;
+                    var pnt1 = arc.StartPoint.ToDyn().Transform(cs2, cs1) as Autodesk.DesignScript.Geometry.Point;
                     var val = pnt2.X / arc.MajorRadius;
 
                     if (val < -1)

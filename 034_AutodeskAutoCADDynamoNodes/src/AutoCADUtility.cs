@@ -192,7 +192,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// result wins. Entities without an id, or with no matching descriptor, fall back to a
         /// generic wrapper.
         /// </summary>
-        public static Object CreateDynamoObject(Entity entity, bool dynamoOwned)
+        public static Object CreateDynamoObject(Entity entity, bool dynamoOwned = false)
         {
             // Check if entity has a valid ID
             if (!entity.Id.IsNull)
@@ -425,7 +425,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <summary>
         /// Checks if two Points are nearly identical.
         /// </summary>
-        private static bool DuplicatePoints(Point p1, Point p2, double tolerance)
+        private static bool DuplicatePoints(Autodesk.DesignScript.Geometry.Point p1, Autodesk.DesignScript.Geometry.Point p2, double tolerance)
         {
             // The tolerance is applied to each axis separately, so the region tested is a box, not
             // a sphere.
@@ -437,17 +437,17 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// with the first, as in a closed loop. The points are copied into new instances. The input
         /// needs at least one point.
         /// </summary>
-        public static IList<Point> RemoveDuplicationPoints(IList<Point> points, double tolerance = 0.001)
+        public static IList<Autodesk.DesignScript.Geometry.Point> RemoveDuplicationPoints(IList<Autodesk.DesignScript.Geometry.Point> points, double tolerance = 0.001)
         {
             //Dyanmo's geometry lib will respond to equality with tolerance 1.0-16, which is too high a resolution for many ACAD ops. Use of this function
             //is only recommended when node confidence is solid.
-            IList<Point> ptDecreases = new List<Point>();
+            IList<Autodesk.DesignScript.Geometry.Point> ptDecreases = new List<Autodesk.DesignScript.Geometry.Point>();
 
             var firstPt = points.FirstOrDefault();
             var lastPt = points.LastOrDefault();
 
             // Add the first point
-            ptDecreases.Add(Point.ByCoordinates(firstPt.X, firstPt.Y, firstPt.Z));
+            ptDecreases.Add(Autodesk.DesignScript.Geometry.Point.ByCoordinates(firstPt.X, firstPt.Y, firstPt.Z));
 
             // Limiting the loop to Count - 1 drops the closing point. For example, A, B, C, A
             // becomes A, B, C.
@@ -460,7 +460,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 // kept, so a slow drift below the tolerance can still be removed step by step.
                 if (!DuplicatePoints(second, first, tolerance))
                 {
-                    ptDecreases.Add(Point.ByCoordinates(second.X, second.Y, second.Z));
+                    ptDecreases.Add(Autodesk.DesignScript.Geometry.Point.ByCoordinates(second.X, second.Y, second.Z));
                 }
             }
             return ptDecreases;

@@ -137,7 +137,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 var idMap = new IdMapping();
                 // Replace resolves name clashes for nested blocks, layers and styles brought along
                 // with the definition in favour of the source drawing.
-                dc.Database.WblockCloneObjects(objectIds, dc.Database.BlockTableId, idMap,
+                db.WblockCloneObjects(objectIds, dc.Database.BlockTableId, idMap,
                     DuplicateRecordCloning.Replace, false);
 
                 // The block is looked up by name after cloning rather than through idMap, so the
@@ -269,8 +269,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     return null;
                 }
 
-                var minPoint = Point.ByCoordinates(theExtents.MinPoint.X, theExtents.MinPoint.Y, theExtents.MinPoint.Z);
-                var maxPoint = Point.ByCoordinates(theExtents.MaxPoint.X, theExtents.MaxPoint.Y, theExtents.MaxPoint.Z);
+                var minPoint = Autodesk.DesignScript.Geometry.Point.ByCoordinates(theExtents.MinPoint.X, theExtents.MinPoint.Y, theExtents.MinPoint.Z);
+                var maxPoint = Autodesk.DesignScript.Geometry.Point.ByCoordinates(theExtents.MaxPoint.X, theExtents.MaxPoint.Y, theExtents.MaxPoint.Z);
                 return BoundingBox.ByCorners(minPoint, maxPoint);
             }
         }

@@ -81,7 +81,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // The constructor places the reference at the origin of the coordinate system, and the
             // update callback then overwrites the full transform. On a rerun, only the update
             // callback touches an existing reference.
-            return CommonConstruct(layerName, block.Id, ctx => new Autodesk.AutoCAD.DatabaseServices.BlockReference(
+            return CommonConstruct<BlockReference, Autodesk.AutoCAD.DatabaseServices.BlockReference>(layerName, block.Id, ctx => new Autodesk.AutoCAD.DatabaseServices.BlockReference(
                 new Autodesk.AutoCAD.Geometry.Point3d(
                     coordinateSystem.Origin.X,
                     coordinateSystem.Origin.Y,
@@ -140,7 +140,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 normal = DSGeometry.Vector.ZAxis();
             }
 
-            return CommonConstruct(layerName, block.Id, ctx => new Autodesk.AutoCAD.DatabaseServices.BlockReference(
+            return CommonConstruct<BlockReference, Autodesk.AutoCAD.DatabaseServices.BlockReference>(layerName, block.Id, ctx => new Autodesk.AutoCAD.DatabaseServices.BlockReference(
                 insertionPoint.ToAc(),
                 sourceBlock.Id), (ctx, blockRef, existing) =>
                 {
@@ -223,7 +223,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 throw new InvalidOperationException(Autodesk.AutoCAD.DynamoNodes.Resources.Resources.EXCEPTION_MESSAGE_BLOCK_REQUIRE_UNIFORM_SCALING);
             }
 
-            return CommonConstruct(layerName, block.Id, ctx => new Autodesk.AutoCAD.DatabaseServices.BlockReference(
+            return CommonConstruct<BlockReference, Autodesk.AutoCAD.DatabaseServices.BlockReference>(layerName, block.Id, ctx => new Autodesk.AutoCAD.DatabaseServices.BlockReference(
                 new Autodesk.AutoCAD.Geometry.Point3d(
                     insertionPoint.X,
                     insertionPoint.Y,

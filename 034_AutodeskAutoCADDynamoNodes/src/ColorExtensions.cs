@@ -29,7 +29,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// (255-127)*100/255 = 50.2, which truncates to 50. ByBlock and ByLayer return strings, and
         /// any other method returns null.
         /// </summary>
-        internal static object GetTransparency(Transparency t)
+        internal static object GetTransparency(this Transparency t)
         {
             if (t.IsByAlpha)
                 //0-90 (clear-opaque)
@@ -48,7 +48,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// Accepts "ByLayer" or "ByBlock" in any case, or a number taken as a percentage. The
         /// percentage is clamped to 0-90 and stored as alpha.
         /// </summary>
-        public static Transparency SetTransparency(object value)
+        public static Transparency SetTransparency(this object value)
         {
             if (value is string stringValue)
             {

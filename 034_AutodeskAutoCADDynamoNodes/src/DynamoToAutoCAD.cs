@@ -24,7 +24,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="dynPoint"></param>
         /// <returns></returns>
-        public static Point2d ToPoint2d(Point dynPoint)
+        public static Point2d ToPoint2d(Autodesk.DesignScript.Geometry.Point dynPoint)
         {
             return new Point2d(dynPoint.X, dynPoint.Y);
         }
@@ -54,7 +54,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="dynLine"></param>
         /// <returns></returns>
-        public static LineSegment2d ToLineSegment2d(Line dynLine)
+        public static LineSegment2d ToLineSegment2d(Autodesk.DesignScript.Geometry.Line dynLine)
         {
             // Z is dropped, so a 3D line is projected onto the XY plane.
             return new LineSegment2d(
@@ -67,7 +67,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="dynLine"></param>
         /// <returns></returns>
-        public static LineSegment3d ToLineSegment3d(Line dynLine)
+        public static LineSegment3d ToLineSegment3d(Autodesk.DesignScript.Geometry.Line dynLine)
         {
             return new LineSegment3d(
               dynLine.StartPoint.ToAc(),
@@ -79,7 +79,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="dynArc"></param>
         /// <returns></returns>
-        public static CircularArc2d ToCircularArc2d(Arc dynArc)
+        public static CircularArc2d ToCircularArc2d(Autodesk.DesignScript.Geometry.Arc dynArc)
         {
             // The three-point constructor needs a point on the arc; parameter 0.5 gives its
             // midpoint, so the arc's direction is kept.
@@ -94,7 +94,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="dynArc"></param>
         /// <returns></returns>
-        public static CircularArc3d ToCircularArc3d(Arc dynArc)
+        public static CircularArc3d ToCircularArc3d(Autodesk.DesignScript.Geometry.Arc dynArc)
         {
             return new CircularArc3d(
               dynArc.StartPoint.ToAc(),
@@ -107,7 +107,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="dynPolyCurve"></param>
         /// <returns></returns>
-        public static Polyline ToPolyline(PolyCurve dynPolyCurve)
+        public static Autodesk.AutoCAD.DatabaseServices.Polyline ToPolyline(PolyCurve dynPolyCurve)
         {
             // polycurve must be planar.
             var curves = dynPolyCurve.Curves().ToList();
@@ -176,7 +176,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                             {
                                 // An arc's start and end differ; a closed curve with no distance
                                 // between them falls through to the circle case.
-                                var dyn_arc = Arc.ByThreePoints(start_cs.Origin, center_cs.Origin, end_cs.Origin);
+                                var dyn_arc = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(start_cs.Origin, center_cs.Origin, end_cs.Origin);
                                 var sweep = dyn_arc.SweepAngle;
                                 sweep *= Math.PI / 180.0;
                                 if (sweep < 0)
@@ -205,9 +205,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
                                 // into two half-circles through the points at 0.25 and 0.5.
                                 start_cs = crv.CoordinateSystemAtParameter(0);
                                 center_cs = crv.CoordinateSystemAtParameter(0.5);
-                                Point center_point = center_cs.Origin;
+                                Autodesk.DesignScript.Geometry.Point center_point = center_cs.Origin;
                                 var center_point_1of4 = crv.CoordinateSystemAtParameter(0.25).Origin;
-                                var dyn_arc = Arc.ByThreePoints(start_cs.Origin, center_point_1of4, center_point);
+                                var dyn_arc = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(start_cs.Origin, center_point_1of4, center_point);
                                 var sweep = dyn_arc.SweepAngle;
                                 sweep *= Math.PI / 180.0;
                                 if (sweep < 0)

@@ -14,10 +14,10 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="face"></param>
         /// <returns></returns>
-        public static Polyline ToPolyline(this Face face)
+        public static Autodesk.AutoCAD.DatabaseServices.Polyline ToPolyline(this Autodesk.AutoCAD.DatabaseServices.Face face)
         {
             // Outline of a face drawn in the XY plane; Z values are dropped.
-            var polyline = new Polyline();
+            var polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
             for (short i = 0; i < 4; i++)
             {
                 var ver = face.GetVertexAt(i);

@@ -142,7 +142,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
   [IsVisibleInDynamoLibrary(false)]
   public static class LineSegExtensions
   {
-    public static LineSegment3d ToAc(this Line line)
+    public static LineSegment3d ToAc(this Autodesk.DesignScript.Geometry.Line line)
     {
       return new LineSegment3d(
         line.StartPoint.ToAc(),

@@ -60,7 +60,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// Get the 'MODEL SPACE' to 'DCS OF CURRENT VIEWPORT'
         /// </summary>
 
-        public static Matrix3d DCS2WCS(this Viewport vp)
+        public static Matrix3d DCS2WCS(this Autodesk.AutoCAD.DatabaseServices.Viewport vp)
         {
             return (Matrix3d.Rotation(              -vp.TwistAngle,
                                                      vp.ViewDirection,
@@ -72,7 +72,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <summary>
         /// This is the inverse of DCS2WCS, with the same three steps reversed and negated.
         /// </summary>
-        public static Matrix3d WCS2DCS(this Viewport vp)
+        public static Matrix3d WCS2DCS(this Autodesk.AutoCAD.DatabaseServices.Viewport vp)
         {
             return (Matrix3d.WorldToPlane(vp.ViewDirection) *
                     Matrix3d.Displacement(vp.ViewTarget.GetAsVector().Negate()) *
@@ -82,7 +82,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// Get the 'DCS of current viewport' to 'DCS of PaperSpace'
         /// </summary>
 
-        public static Matrix3d DCS2PSDCS(this Viewport vp)
+        public static Matrix3d DCS2PSDCS(this Autodesk.AutoCAD.DatabaseServices.Viewport vp)
         {
             return (Matrix3d.Scaling(        vp.CustomScale,
                                                     vp.CenterPoint) *
@@ -94,7 +94,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// Get the 'DCS of PaperSpace' to 'DCS of current viewport'
         /// </summary>
 
-        public static Matrix3d PSDCS2DCS(this Viewport vp)
+        public static Matrix3d PSDCS2DCS(this Autodesk.AutoCAD.DatabaseServices.Viewport vp)
         {
             return (Matrix3d.Displacement(vp.CenterPoint.GetVectorTo(
                                                             vp.ViewCenter.To2d())) *

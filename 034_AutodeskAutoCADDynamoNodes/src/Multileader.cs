@@ -5,6 +5,7 @@ using Autodesk.AutoCAD.DynamoNodes.Resources;
 using Autodesk.DesignScript.Geometry;
 using Autodesk.DesignScript.Runtime;
 using DynamoServices;
+using System;
 using System.Collections.Generic;
 
 namespace Autodesk.AutoCAD.DynamoNodes
@@ -63,7 +64,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     throw new System.InvalidOperationException(string.Format(Resources.Resources.EXCEPTION_MULTILEADER_STYLE_NOT_FOR_TEXT, style));
                 }
 
-                return CommonConstruct(
+                return CommonConstruct<Multileader, MLeader>(
                     layerName,
                     block,
                     ctx => new MLeader(),
@@ -71,7 +72,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         mleader.MLeaderStyle = mleaderStyle.Id;
 
                         mleader.ContentType = Autodesk.AutoCAD.DatabaseServices.ContentType.MTextContent;
-                        MText mtext;
+                        Autodesk.AutoCAD.DatabaseServices.MText mtext;
                         // If reading MText from the new multileader throws, a fresh MText is built
                         // instead, so the contents and location below always have an object to go
                         // on.
@@ -81,7 +82,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         }
                         catch (System.Exception)
                         {
-                            mtext = new MText();
+                            mtext = new Autodesk.AutoCAD.DatabaseServices.MText();
                         }
 
                         mtext.Contents = contents;
@@ -154,7 +155,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     throw new System.InvalidOperationException(string.Format(Resources.Resources.EXCEPTION_MULTILEADER_STYLE_NOT_FOR_BLOCK, style));
                 }
 
-                return CommonConstruct(
+                return CommonConstruct<Multileader, MLeader>(
                     layerName,
                     block,
                     ctx => new MLeader(),
@@ -251,7 +252,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 // DowngradeOpen afterwards returns it to read mode for later readers.
                 TheMLeader.UpgradeOpen();
 
-                MText txt = TheMLeader.MText;
+                Autodesk.AutoCAD.DatabaseServices.MText txt = TheMLeader.MText;
                 txt.Contents = contents;
                 // The edited MText is written back through the setter, which is the only way the
                 // new contents take effect.

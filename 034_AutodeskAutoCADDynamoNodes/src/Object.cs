@@ -249,7 +249,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     {
                         foreach (ObjectId id in blockRefIds)
                         {
-                            BlockReference br = t.GetObject(id, OpenMode.ForWrite) as BlockReference;
+                            Autodesk.AutoCAD.DatabaseServices.BlockReference br = t.GetObject(id, OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockReference;
                             if (br != null)
                                 br.RecordGraphicsModified(true);
                         }

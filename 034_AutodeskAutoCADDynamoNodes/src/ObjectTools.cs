@@ -58,7 +58,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
     /// ByLayer and ByBlock are checked before the ACI check because they are also stored as ACI
     /// indexes.
     /// </summary>
-    internal static object GetColor(Color color, bool shortString = false)
+    internal static object GetColor(this Color color, bool shortString = false)
     {
       if (color.IsByLayer)
         return "ByLayer";
@@ -76,7 +76,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
     }
     #endregion
 
-    internal static Color SetColor(object value)
+    internal static Color SetColor(this object value)
     {
       switch (value)
       {

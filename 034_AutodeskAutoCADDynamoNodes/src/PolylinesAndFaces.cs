@@ -73,7 +73,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if (block == null)
                 block = AutoCADUtility.GetCtxModelSpace();
 
-            return Object.CommonConstruct(layerName, block,
+            return Object.CommonConstruct<Polyline, Autodesk.AutoCAD.DatabaseServices.Polyline>(layerName, block,
                 ctx => new Autodesk.AutoCAD.DatabaseServices.Polyline(),
                 (ctx, polyline, existing) =>
                 {
@@ -107,7 +107,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if (block == null)
                 block = AutoCADUtility.GetCtxModelSpace();
 
-            return Object.CommonConstruct(layerName, block,
+            return Object.CommonConstruct<Polyline, Autodesk.AutoCAD.DatabaseServices.Polyline>(layerName, block,
                 ctx => new Autodesk.AutoCAD.DatabaseServices.Polyline(),
                 (ctx, polyline, existing) =>
                 {
@@ -343,7 +343,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if (block == null)
                 block = AutoCADUtility.GetCtxModelSpace();
 
-            return Object.CommonConstruct(layerName, block,
+            return Object.CommonConstruct<Polyline3D, Autodesk.AutoCAD.DatabaseServices.Polyline3d>(layerName, block,
                 ctx => new Autodesk.AutoCAD.DatabaseServices.Polyline3d(),
                 (ctx, polyline3d, existing) =>
                 {
@@ -374,7 +374,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if (block == null)
                 block = AutoCADUtility.GetCtxModelSpace();
 
-            return Object.CommonConstruct(layerName, block,
+            return Object.CommonConstruct<Polyline3D, Autodesk.AutoCAD.DatabaseServices.Polyline3d>(layerName, block,
                 ctx => new Autodesk.AutoCAD.DatabaseServices.Polyline3d(),
                 (ctx, polyline3d, existing) =>
                 {
@@ -476,7 +476,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if (block == null)
                 block = AutoCADUtility.GetCtxModelSpace();
 
-            return Object.CommonConstruct
+            return Object.CommonConstruct<Face, AcFace>
                 (layerName, block,
                 ctx => new AcFace(),
                 (ctx, aFace, existing) =>

@@ -58,7 +58,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="ps">Property set to wrap.</param>
         /// <param name="isDynamoOwned">True if the object is owned by Dynamo.</param>
-        internal PropertySet(Adsk.PropertySet ps, bool isDynamoOwned) : base(ps, isDynamoOwned)
+        internal PropertySet(Adsk.PropertySet ps, bool isDynamoOwned = false) : base(ps, isDynamoOwned)
         {
             if (null == ps)
             {

@@ -126,7 +126,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     var pDef = new PropertyDefinition(pd, psd.ObjectId);
                     PropertyDefinitions.Add(pDef);
                 }
-                catch(Exception e)
+                catch(System.Exception e)
                 {
                     throw new InvalidOperationException(e.Message);
                 }
@@ -457,7 +457,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <summary>
         /// <c>ImmutableDictionary</c> that maps between <c>PropertyDataTypes</c>, and display names of the same.
         /// </summary>
-        public static readonly System.Collections.Immutable.ImmutableDictionary<Object, String> PropertyDataTypes = System.Collections.Immutable.ImmutableDictionary.CreateRange(new KeyValuePair<object, string>[]
+        public static readonly System.Collections.Immutable.ImmutableDictionary<object, String> PropertyDataTypes = System.Collections.Immutable.ImmutableDictionary.CreateRange(new KeyValuePair<object, string>[]
         {
             KeyValuePair.Create((object)DataType.AlphaIncrement, Resources.Resources.PROPERTY_DATA_TYPE_ALPHA_INCREMENT),
             KeyValuePair.Create((object)DataType.AutoIncrement, Resources.Resources.PROPERTY_DATA_TYPE_AUTO_INCREMENT),

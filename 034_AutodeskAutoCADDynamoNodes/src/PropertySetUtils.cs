@@ -28,6 +28,21 @@ namespace Autodesk.AutoCAD.DynamoNodes
     public static class PropertySetUtils
     {
         /// <summary>
+        /// Names of the properties that identify where an exported corridor solid came from; the
+        /// civil nodes filter solids by them.
+        /// </summary>
+        [IsVisibleInDynamoLibrary(false)]
+        public static class CommonProperties
+        {
+            public const string CorridorName = "Corridor Name";
+            public const string BaselineName = "Baseline Name";
+            public const string BaselineRegionName = "Baseline Region Name";
+            public const string AssemblyName = "Assembly Name";
+            public const string SubassemblyCode = "Subassembly Code";
+            public const string Side = "Side";
+        }
+
+        /// <summary>
         /// Returns true only when every requested pair is matched by some property on any attached
         /// property set; an empty request list returns true.
         /// </summary>

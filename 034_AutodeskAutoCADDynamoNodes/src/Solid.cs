@@ -189,7 +189,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return result;
         }
 
-        public Point Centroid => TheSolid.MassProperties.Centroid.ToDyn();
+        public Autodesk.DesignScript.Geometry.Point Centroid => TheSolid.MassProperties.Centroid.ToDyn();
 
         public double SurfaceArea => TheSolid.Area;
 

@@ -49,7 +49,7 @@ public class Table : Object
     /// <param name="layerName">The layer to place the Table on. Omit to use the current setting.</param>
     /// <param name="block">The block to place this object into. Omit to use the current document's model space.</param>
     /// <returns>Table object.</returns>
-    public static Table ByPointContents(Point insertionPoint, List<List<object>> contents, double rowHeight,
+    public static Table ByPointContents(Autodesk.DesignScript.Geometry.Point insertionPoint, List<List<object>> contents, double rowHeight,
         double columnWidth, string tableStyle = "", string firstRowStyle = "_TITLE", string secondRowStyle = "_HEADER",
         string allOtherRowsStyle = "_DATA", string layerName = "", [DefaultArgument("null")] Block block = null)
     {

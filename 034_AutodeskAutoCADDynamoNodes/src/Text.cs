@@ -48,7 +48,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <param name="textStyle"> The text style name.</param>
         /// <param name="layerName">The name of layer to create text in.</param>
         /// <param name="block">The block to create text in. Default value is Model Space.</param>
-        public static Text ByContentsPoint(string contents, Point insertionPoint, double textHeight = 1,
+        public static Text ByContentsPoint(string contents, Autodesk.DesignScript.Geometry.Point insertionPoint, double textHeight = 1,
             double rotation = 0, string justification = "TopLeft", string textStyle = "",
             string layerName = "", [DefaultArgument("null")]Block block = null)
         {
@@ -97,7 +97,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             // The setup lambda always returns true. The justification is set before the point, so
             // the matching point property is the one that gets written.
-            return CommonConstruct(layerName, block, ctx => new DBText(),
+            return CommonConstruct<Text, DBText>(layerName, block, ctx => new DBText(),
                 (ctx, actext, existing) =>
                 {
                     // Input is in degrees and is stored in radians; for example, 90 becomes π/2.
@@ -374,7 +374,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <returns>Text</returns>
         [AcNodeObsolete(nameof(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE),
             typeof(Resources.Resources), "Text.ByContentsPoint")]
-        public static Text Create(string text, Point insertionPoint, double height = 0.5,
+        public static Text Create(string text, Autodesk.DesignScript.Geometry.Point insertionPoint, double height = 0.5,
             [DefaultArgument("null")]Vector rotation = null, string horizontalMode = "Left", string verticalMode = "",
             string layerName = "", [DefaultArgument("null")]Block block = null)
         {
@@ -393,7 +393,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // is created.
             var (hMode, vMode) = GetTextModeEnums(horizontalMode, verticalMode);
 
-            return CommonConstruct(layerName, block, ctx => new DBText(),
+            return CommonConstruct<Text, DBText>(layerName, block, ctx => new DBText(),
                 (ctx, actext, existing) =>
                 {
                     // Only the X and Y of the vector count. A null vector means (1, 0), which

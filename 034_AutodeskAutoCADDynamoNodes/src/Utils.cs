@@ -10,14 +10,14 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         /// <param name="boundingBox"></param>
         /// <returns></returns>
-        public static Point BoundingBoxCenterPoint(BoundingBox boundingBox)
+        public static Autodesk.DesignScript.Geometry.Point BoundingBoxCenterPoint(BoundingBox boundingBox)
         {
             var minPoint = boundingBox.MaxPoint;
             var maxPoint = boundingBox.MinPoint;
 
             // The centre is the mean of the two corners, so swapping min and max makes no
             // difference to the result.
-            return Point.ByCoordinates(
+            return Autodesk.DesignScript.Geometry.Point.ByCoordinates(
               (minPoint.X + maxPoint.X) / 2,
               (minPoint.Y + maxPoint.Y) / 2,
               (minPoint.Z + maxPoint.Z) / 2);

@@ -652,13 +652,13 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 switch (t)
                 {
                     case AcDs.Polyline pl:
-                        return pl.ToPolyCurve();
+                        return AutoCADToDynamo.ToPolyCurve(pl);
                     case AcDs.Polyline2d pl2:
-                        return pl2.ToPolyCurve();
+                        return AutoCADToDynamo.ToPolyCurve(pl2);
                     case AcDs.Polyline3d pl3:
-                        return pl3.ToPolyCurve();
+                        return AutoCADToDynamo.ToPolyCurve(pl3);
                     case AcDs.Circle cir:
-                        return cir.ToCircle();
+                        return AutoCADToDynamo.ToCircle(cir);
                     default:
                         throw new InvalidOperationException(string.Format(Resources.Resources.EXCEPTION_VIEWPORT_GEOMETRY_CONVERSION_NOT_SUPPORTED, t?.GetType().Name ?? "unknown"));
                 }

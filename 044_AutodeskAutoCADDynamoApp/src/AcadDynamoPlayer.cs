@@ -4,6 +4,7 @@ using System.Linq;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
+using Exception = System.Exception;
 using Autodesk.Civil.Internal;
 using Autodesk.AutoCAD.DynamoApp;
 using Dynamo.Models;

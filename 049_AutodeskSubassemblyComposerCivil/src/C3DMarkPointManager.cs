@@ -8,6 +8,7 @@ using Autodesk.Civil.Runtime;
 
 
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Point = Autodesk.SubassemblyComposer.WorkflowEngine.Point;
 
 
 namespace Autodesk.SubassemblyComposer.CivilRuntime

@@ -7,6 +7,7 @@ using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Runtime;
 
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Point = Autodesk.SubassemblyComposer.WorkflowEngine.Point;
 using Autodesk.AutoCAD.Colors;
 
 namespace Autodesk.SubassemblyComposer.CivilRuntime

@@ -68,6 +68,10 @@ namespace Autodesk.AutoCAD.ApplicationServices
                 db = new Database(false, false);
                 db.ReadDwgFile(templateFileName, FileOpenMode.OpenForReadAndAllShare, true, string.Empty);
                 db.Filename = string.Empty;
+                // The host remembers the template of the last new drawing in the user's profile.
+                using (var profile = Core.Application.UserConfigurationManager.OpenCurrentProfile())
+                using (var general = profile.OpenSubsection("General"))
+                    general.WriteProperty("NewTabPageLastTemplate", Path.GetFullPath(templateFileName));
             }
             var doc = new Document(db, NextUntitledName());
             AddDocument(doc);

@@ -63,6 +63,8 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
 
+        public static UserConfigurationManager UserConfigurationManager { get; } = new UserConfigurationManager();
+
         public static Windows.Window MainWindow { get; } = new Windows.Window();
 
         public static Windows.Data.UIBindings UIBindings { get; } = new Windows.Data.UIBindings();
@@ -138,6 +140,14 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
             SystemVariableChanging?.Invoke(null, new SystemVariableChangingEventArgs(name));
             if (!SetDrawingVariable(name, converted))
                 systemVariables[name] = converted;
+            SystemVariableChanged?.Invoke(null, new SystemVariableChangedEventArgs(name, true));
+        }
+
+        /// <summary>Sets a variable the host itself keeps (read-only to users), raising the change events.</summary>
+        internal static void SetHostVariable(string name, object value)
+        {
+            SystemVariableChanging?.Invoke(null, new SystemVariableChangingEventArgs(name));
+            systemVariables[name] = value;
             SystemVariableChanged?.Invoke(null, new SystemVariableChangedEventArgs(name, true));
         }
 

@@ -192,6 +192,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
         /// <summary>The object's COM automation object; null, as this host has no COM server.</summary>
         public object AcadObject => ComObjects.Wrap(this);
 
+        /// <summary>The id of the object a COM wrapper stands for.</summary>
+        public static ObjectId FromAcadObject(object acadObject)
+        {
+            var property = acadObject?.GetType().GetProperty("ObjectId", typeof(ObjectId));
+            return property == null ? ObjectId.Null : (ObjectId)property.GetValue(acadObject);
+        }
+
         public override object Clone()
         {
             var copy = (DBObject)MemberwiseClone();

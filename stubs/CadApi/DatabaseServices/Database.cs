@@ -203,6 +203,16 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         if (!existing.IsNull)
                             destination.Find(existing.OldId).isErased = true;
                         cloneId = table.Add((SymbolTableRecord)record.Clone());
+                        // A block definition brings its entities along.
+                        if (record is BlockTableRecord sourceBlock && destination.Find(cloneId.OldId) is BlockTableRecord targetBlock)
+                        {
+                            foreach (var e in sourceBlock.Entities().ToList())
+                            {
+                                if (destination != this)
+                                    CopyLayer(e.Layer, destination);
+                                targetBlock.AppendEntity((Entity)e.Clone());
+                            }
+                        }
                         break;
                     case DBDictionary dict:
                         var sourceDict = Find(source.OwnerId.OldId) as DBDictionary;
@@ -516,6 +526,34 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Save() => SaveAs(Filename, DwgVersion.Current);
 
         public void UpdateExt(bool bBestFit) { }
+
+        /// <summary>Whether changes are recorded for undo; this database keeps no undo history either way.</summary>
+        public bool UndoRecording { get; private set; } = true;
+
+        public void DisableUndoRecording(bool disable) => UndoRecording = !disable;
+
+        /// <summary>Erases the model-space polylines without vertices and texts without text.</summary>
+        public void EraseEmptyObjects(int flags)
+        {
+            foreach (var obj in objects.Values.ToList())
+            {
+                if (obj.isErased)
+                    continue;
+                if ((obj is Polyline pl && pl.NumberOfVertices == 0) || (obj is DBText t && string.IsNullOrEmpty(t.TextString)))
+                    obj.Erase();
+            }
+        }
+
+        /// <summary>Drops the erased objects named from the database for good.</summary>
+        public void ReclaimMemoryFromErasedObjects(ObjectIdCollection erasedObjects)
+        {
+            foreach (ObjectId id in erasedObjects)
+            {
+                var obj = Find(id.OldId);
+                if (obj != null && obj.isErased)
+                    Remove(obj);
+            }
+        }
 
         protected override void Dispose(bool disposing)
         {

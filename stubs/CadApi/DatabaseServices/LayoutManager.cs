@@ -128,7 +128,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
             var id = db.AddObject(layout, dict.ObjectId);
             dict.keys.Add(name);
             dict.values.Add(id);
-            ((BlockTableRecord)db.Find(btrId.OldId)).LayoutId = id;
+            var btr = (BlockTableRecord)db.Find(btrId.OldId);
+            btr.LayoutId = id;
+            // A paper layout starts with its sheet's own viewport (number 1), as drawn on a letter sheet.
+            if (!model)
+            {
+                var sheet = new Viewport { CenterPoint = new Geometry.Point3d(5.25, 4.0, 0), Width = 10.5, Height = 8.0, On = true };
+                btr.entities.Add(db.AddObject(sheet, btrId));
+            }
         }
     }
 }

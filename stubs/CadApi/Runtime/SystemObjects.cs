@@ -10,6 +10,8 @@ namespace Autodesk.AutoCAD.Runtime
         private static readonly HashSet<string> services = new HashSet<string>();
         private static bool modulesLoaded;
 
+        public static DynamicLinker DynamicLinker { get; } = new DynamicLinker();
+
         /// <summary>
         /// The names of the services registered with the host. The host registers none of its
         /// own; the civil layer's modules, loaded with the host, register theirs.

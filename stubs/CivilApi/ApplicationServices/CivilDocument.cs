@@ -62,5 +62,22 @@ namespace Autodesk.Civil.ApplicationServices
 
         /// <summary>The ids of the pipe networks of the drawing.</summary>
         public ObjectIdCollection GetPipeNetworkIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Network>(Database).ToArray());
+        /// <summary>The ids of the corridors of the drawing.</summary>
+        public ObjectIdCollection CorridorCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Corridor>(Database).ToArray());
+
+        /// <summary>The ids of the assemblies of the drawing.</summary>
+        public ObjectIdCollection AssemblyCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Assembly>(Database).ToArray());
+
+        /// <summary>The ids of the subassemblies of the drawing.</summary>
+        public ObjectIdCollection SubassemblyCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Subassembly>(Database).ToArray());
+
+        /// <summary>The ids of the point groups of the drawing.</summary>
+        public ObjectIdCollection PointGroups => new ObjectIdCollection(DrawingObjects.IdsOf<PointGroup>(Database).ToArray());
+
+        /// <summary>The ids of the sites of the drawing.</summary>
+        public ObjectIdCollection GetSiteIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Site>(Database).ToArray());
+
+        /// <summary>The ids of the surfaces of the drawing.</summary>
+        public ObjectIdCollection GetSurfaceIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Surface>(Database).ToArray());
 }
 }

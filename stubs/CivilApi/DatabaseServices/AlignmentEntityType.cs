@@ -19,5 +19,6 @@ namespace Autodesk.Civil.DatabaseServices
         SpiralCurveSpiralCurveSpiral = 269,
         SpiralCurveSpiralSpiralCurveSpiral = 270,
         SpiralSpiralCurveSpiralSpiral = 271,
+        MultipleSegments = 272,
     }
 }

@@ -8,5 +8,9 @@ namespace Autodesk.Civil.DatabaseServices
         public List<CalculatedPoint> Points { get; } = new List<CalculatedPoint>();
         public List<CalculatedLink> Links { get; } = new List<CalculatedLink>();
         public List<CalculatedShape> Shapes { get; } = new List<CalculatedShape>();
+        public Autodesk.AutoCAD.DatabaseServices.ObjectId SubassemblyId { get; set; }
+        public Autodesk.AutoCAD.DatabaseServices.ObjectId CorridorId { get; set; }
+        public BaseBaseline BaselineHookedTo { get; set; }
+        public Autodesk.AutoCAD.Geometry.Point3d OriginStationOffsetElevationToBaseline { get; set; }
     }
 }

@@ -7,6 +7,8 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public string Name { get; set; }
         public List<CalculatedPoint> CalculatedPoints { get; set; } = new List<CalculatedPoint>();
-        public List<string> CorridorCodes { get; set; } = new List<string>();
+        public CorridorCodeCollection CorridorCodes { get; set; } = new CorridorCodeCollection();
+        public Autodesk.AutoCAD.DatabaseServices.ObjectId CorridorId { get; set; }
+        public AppliedSubassembly SubassemblyBelongedTo { get; set; }
     }
 }

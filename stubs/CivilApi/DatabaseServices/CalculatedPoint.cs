@@ -8,6 +8,12 @@ namespace Autodesk.Civil.DatabaseServices
         public string Name { get; set; }
         public double Offset { get; set; }
         public double Elevation { get; set; }
-        public List<string> CorridorCodes { get; set; } = new List<string>();
+        public CorridorCodeCollection CorridorCodes { get; set; } = new CorridorCodeCollection();
+        public Autodesk.AutoCAD.DatabaseServices.ObjectId CorridorId { get; set; }
+        public AppliedSubassembly SubassemblyBelongedTo { get; set; }
+        public Autodesk.AutoCAD.Geometry.Point3d StationOffsetElevationToSubassembly { get; set; }
+        public Autodesk.AutoCAD.Geometry.Point3d StationOffsetElevationToBaseline { get; set; }
+        public Autodesk.AutoCAD.Geometry.Vector3d NormalToSubassembly { get; set; } = Autodesk.AutoCAD.Geometry.Vector3d.YAxis;
+        public Autodesk.AutoCAD.Geometry.Vector3d NormalToBaseline { get; set; } = Autodesk.AutoCAD.Geometry.Vector3d.YAxis;
     }
 }

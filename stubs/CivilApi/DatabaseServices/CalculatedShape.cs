@@ -7,6 +7,9 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public string Name { get; set; }
         public List<CalculatedLink> CalculatedLinks { get; set; } = new List<CalculatedLink>();
-        public List<string> CorridorCodes { get; set; } = new List<string>();
+        public CorridorCodeCollection CorridorCodes { get; set; } = new CorridorCodeCollection();
+        public Autodesk.AutoCAD.DatabaseServices.ObjectId CorridorId { get; set; }
+        public AppliedSubassembly SubassemblyBelongedTo { get; set; }
+        public double Area { get; set; }
     }
 }

@@ -33,5 +33,19 @@ namespace Autodesk.Civil.DatabaseServices
                     yield return obj;
             }
         }
+            /// <summary>Adds the entity to the model space of the drawing and gives its id.</summary>
+        public static ObjectId AddToModelSpace(Database db, Entity entity)
+        {
+            entity.SetDatabaseDefaults(db);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var blockTable = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+                var modelSpace = (BlockTableRecord)tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+                ObjectId id = modelSpace.AppendEntity(entity);
+                tr.AddNewlyCreatedDBObject(entity, true);
+                tr.Commit();
+                return id;
+            }
+        }
     }
 }

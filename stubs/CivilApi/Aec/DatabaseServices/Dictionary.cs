@@ -45,8 +45,12 @@ namespace Autodesk.Aec.DatabaseServices
             }
         }
 
+        /// <summary>Adds the record under the name, which becomes the record's own name.</summary>
         public void AddNewRecord(string name, DBObject record)
         {
+            var nameProperty = record.GetType().GetProperty("Name", typeof(string));
+            if (nameProperty != null && nameProperty.CanWrite)
+                nameProperty.SetValue(record, name);
             Open(true).SetAt(name, record);
             database.TransactionManager.TopTransaction?.AddNewlyCreatedDBObject(record, true);
         }

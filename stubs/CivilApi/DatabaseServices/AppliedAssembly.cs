@@ -1,0 +1,77 @@
+// Stand-in for the civil layer: an assembly applied at one station of a corridor region.
+using System.Collections.Generic;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    /// <summary>
+    /// Each subassembly's points are placed at the station, at the subassembly's offset from the
+    /// assembly plus the point's own offset, and at the point's elevation above the profile.
+    /// </summary>
+    public class AppliedAssembly
+    {
+        private readonly BaselineRegion region;
+
+        internal AppliedAssembly(BaselineRegion region, double station)
+        {
+            this.region = region;
+            Station = station;
+        }
+
+        public double Station { get; }
+
+        public ObjectId AssemblyId => region.AssemblyId;
+
+        public ObjectId CorridorId => region.CorridorId;
+
+        public IList<AppliedSubassembly> GetAppliedSubassemblies()
+        {
+            var result = new List<AppliedSubassembly>();
+            var assembly = (Assembly)AssemblyId.GetObject(OpenMode.ForRead);
+            foreach (ObjectId subId in assembly.SubassemblyIds)
+            {
+                var sub = (Subassembly)subId.GetObject(OpenMode.ForRead);
+                var applied = new AppliedSubassembly
+                {
+                    SubassemblyId = subId,
+                    CorridorId = CorridorId,
+                    BaselineHookedTo = region.Baseline,
+                    OriginStationOffsetElevationToBaseline = new Point3d(Station, sub.OffsetToAssembly.X, sub.OffsetToAssembly.Y),
+                };
+                var points = new Dictionary<int, CalculatedPoint>();
+                foreach (var p in sub.Points)
+                {
+                    var calculated = Place(applied, sub, p);
+                    points[p.Index] = calculated;
+                    applied.Points.Add(calculated);
+                }
+                foreach (var link in sub.Links)
+                {
+                    var calculated = new CalculatedLink { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
+                    calculated.CorridorCodes.AddRange(link.CodeNames);
+                    foreach (var p in link.Points)
+                        calculated.CalculatedPoints.Add(points.TryGetValue(p.Index, out var known) ? known : Place(applied, sub, p));
+                    applied.Links.Add(calculated);
+                }
+                result.Add(applied);
+            }
+            return result;
+        }
+
+        private CalculatedPoint Place(AppliedSubassembly applied, Subassembly sub, Point p)
+        {
+            var point = new CalculatedPoint
+            {
+                CorridorId = CorridorId,
+                SubassemblyBelongedTo = applied,
+                Offset = sub.OffsetToAssembly.X + p.Offset,
+                Elevation = sub.OffsetToAssembly.Y + p.Elevation,
+                StationOffsetElevationToSubassembly = new Point3d(Station, p.Offset, p.Elevation),
+            };
+            point.StationOffsetElevationToBaseline = new Point3d(Station, point.Offset, point.Elevation);
+            point.CorridorCodes.AddRange(p.CodeNames);
+            return point;
+        }
+    }
+}

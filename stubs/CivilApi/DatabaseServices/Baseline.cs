@@ -1,0 +1,70 @@
+// Stand-in for the civil layer: a corridor baseline along an alignment and profile.
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.AutoCAD.DatabaseServices;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public class Baseline : BaseBaseline
+    {
+        private List<BaselineRegion> regions = new List<BaselineRegion>();
+
+        public Baseline() { }
+
+        /// <summary>The regions in station order.</summary>
+        public List<BaselineRegion> BaselineRegions
+        {
+            get
+            {
+                foreach (var region in regions)
+                    region.Baseline = this;
+                return regions;
+            }
+            set => regions = value ?? new List<BaselineRegion>();
+        }
+
+        public override BaselineType BaselineType => BaselineType.None;
+
+        public override double StartStation => BaselineRegions.Count == 0 ? Alignment.StartingStation : BaselineRegions.Min(r => r.StartStation);
+
+        public override double EndStation => BaselineRegions.Count == 0 ? Alignment.EndingStation : BaselineRegions.Max(r => r.EndStation);
+
+        /// <summary>Regions are processed when the corridor rebuilds; none waits here.</summary>
+        public bool NeedsProcessing => false;
+
+        public override double[] SortedStations() => BaselineRegions.SelectMany(r => r.SortedStations()).Distinct().OrderBy(s => s).ToArray();
+
+        /// <summary>Adds a region applying the assembly between the stations, every frequency along.</summary>
+        public BaselineRegion AddRegion(ObjectId assemblyId, double startStation, double endStation, double frequency)
+        {
+            var region = new BaselineRegion { AssemblyId = assemblyId, StartStation = startStation, EndStation = endStation, Frequency = frequency };
+            BaselineRegions.Add(region);
+            region.Baseline = this;
+            if (Corridor != null)
+                Corridor.IsOutOfDate = true;
+            return region;
+        }
+
+        /// <summary>The applied assembly of the region holding the station.</summary>
+        public AppliedAssembly GetAppliedAssemblyAtStation(double station)
+        {
+            foreach (var region in BaselineRegions)
+                if (region.SortedStations().Contains(station))
+                    return region.AppliedAssemblies.GetItemAt(station);
+            throw new System.ArgumentException("No assembly is applied at station " + station + ".");
+        }
+
+        /// <summary>The feature lines the applied assemblies draw along this baseline, by point code.</summary>
+        public BaselineFeatureLines MainBaselineFeatureLines => new BaselineFeatureLines(this);
+
+        internal IEnumerable<string> PointCodes()
+        {
+            foreach (var region in BaselineRegions)
+                foreach (var station in region.SortedStations())
+                    foreach (var sub in region.AppliedAssemblies.GetItemAt(station).GetAppliedSubassemblies())
+                        foreach (var point in sub.Points)
+                            foreach (var code in point.CorridorCodes)
+                                yield return code;
+        }
+    }
+}

@@ -1,0 +1,100 @@
+// Stand-in for the civil layer: a corridor, built from baselines, regions and the assemblies applied along them.
+using System.Collections.Generic;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.Civil.ApplicationServices;
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    /// <summary>
+    /// A corridor is out of date from the time it is made (or its baselines change) until it is
+    /// rebuilt; rebuilding applies each region's assembly at its start, every frequency step and
+    /// its end, and flags the corridor up to date.
+    /// </summary>
+    public class Corridor : Entity
+    {
+        [DrawingField]
+        private List<Baseline> baselines = new List<Baseline>();
+
+        public Corridor() { }
+
+        public string Name { get; set; } = string.Empty;
+
+        public string Description { get; set; } = string.Empty;
+
+        public string DisplayName => Name;
+
+        public bool IsOutOfDate { get; set; } = true;
+
+        public bool RebuildAutomatic { get; set; }
+
+        public double MaximumTriangleSideLength { get; set; }
+
+        public string CodeSetStyleName { get; set; } = "All Codes";
+
+        public bool IsReferenceObject => false;
+
+        public ObjectId FolderId => ObjectId.Null;
+
+        /// <summary>The baselines, in the order they were added.</summary>
+        public IList<Baseline> Baselines
+        {
+            get
+            {
+                foreach (var baseline in baselines)
+                    baseline.Corridor = this;
+                return baselines;
+            }
+        }
+
+        /// <summary>The codes of the points of the assemblies applied, each once, as feature-line codes.</summary>
+        public IList<FeatureLineCodeInfo> FeatureLineCodeInfos
+        {
+            get
+            {
+                var codes = new List<FeatureLineCodeInfo>();
+                var seen = new HashSet<string>();
+                foreach (var baseline in Baselines)
+                    foreach (var code in baseline.PointCodes())
+                        if (seen.Add(code))
+                            codes.Add(new FeatureLineCodeInfo { CodeName = code, IsConnected = true });
+                return codes;
+            }
+        }
+
+        /// <summary>Adds a baseline along the alignment and profile; the corridor is then out of date.</summary>
+        public Baseline AddBaseline(ObjectId alignmentId, ObjectId profileId)
+        {
+            var baseline = new Baseline { AlignmentId = alignmentId, ProfileId = profileId };
+            baselines.Add(baseline);
+            baseline.Corridor = this;
+            IsOutOfDate = true;
+            return baseline;
+        }
+
+        /// <summary>Applies the regions' assemblies at their stations anew.</summary>
+        public void Rebuild()
+        {
+            foreach (var baseline in Baselines)
+                foreach (var region in baseline.BaselineRegions)
+                    region.Build();
+            IsOutOfDate = false;
+        }
+
+        /// <summary>Creates an empty corridor with the name in the model space of the document's drawing.</summary>
+        public static ObjectId Create(CivilDocument document, string corridorName)
+        {
+            Database db = document.Database;
+            var corridor = new Corridor { Name = corridorName };
+            corridor.SetDatabaseDefaults(db);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var blockTable = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+                var modelSpace = (BlockTableRecord)tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+                ObjectId id = modelSpace.AppendEntity(corridor);
+                tr.AddNewlyCreatedDBObject(corridor, true);
+                tr.Commit();
+                return id;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for the visual-programming host: the port descriptions a node model declares, as text or resource keys.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Dynamo.Graph.Nodes
+{
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
+    public sealed class InPortDescriptionsAttribute : Attribute
+    {
+        private readonly string[] values;
+        private readonly Type resourceType;
+
+        public InPortDescriptionsAttribute(params string[] values)
+        {
+            this.values = values ?? new string[0];
+        }
+
+        public InPortDescriptionsAttribute(Type resourceType, params string[] resourceNames)
+        {
+            this.resourceType = resourceType;
+            values = resourceNames ?? new string[0];
+        }
+
+        /// <summary>The descriptions; resource keys are looked up on the resource type's static properties.</summary>
+        public IEnumerable<string> PortDescriptions => resourceType == null ? values
+            : values.Select(key => resourceType.GetProperty(key, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.GetValue(null) as string ?? key);
+    }
+}
