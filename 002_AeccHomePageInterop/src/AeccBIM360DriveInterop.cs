@@ -350,7 +350,7 @@ namespace AeccHomePageInterop
                 // not point to a broken connector.
                 return ConverterUtils.ToJSONResult(Models.ReturnCode.ResourceNotFound, e.Message);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 return ConverterUtils.ToJSONResult(Models.ReturnCode.InternalError, e.Message);
             }

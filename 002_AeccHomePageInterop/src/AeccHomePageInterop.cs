@@ -19,6 +19,7 @@ using Application = Autodesk.AutoCAD.ApplicationServices.Application;
 using AeccHomePageInterop.Models;
 using AeccHomePageInterop.Resources;
 using AeccHomePageInterop.Utils;
+using AeccHomePageInterop.UI;
 using Autodesk.AutoCAD.Internal;
 
 namespace AeccHomePageInterop

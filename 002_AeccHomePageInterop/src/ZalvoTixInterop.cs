@@ -107,7 +107,7 @@ namespace AeccHomePageInterop
                 retString = ConverterUtils.ToJSONResult(ReturnCode.DesktopConnectorApiRequiresUpdateError, Resource.DesktopConnectorApiRequiresUpdateMessage.ToJSON());
             } catch (ApiException e) {
                 retString = ConverterUtils.ToJSONResult(ReturnCode.DesktopConnectorApiError, Resource.DesktopConnectorApiErrorMessage.ToJSON());
-            } catch (Exception e) {
+            } catch (System.Exception e) {
                 retString = ConverterUtils.ToJSONResult(ReturnCode.InternalError, e.Message);
             }
             return retString;

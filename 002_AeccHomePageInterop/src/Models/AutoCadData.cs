@@ -48,5 +48,6 @@ namespace AeccHomePageInterop.Models
         RegistryOperationError = 2003,
         FailedOpenFileError = 2004,
         ResourceNotFound = 2005,
+        UserCanceled = 2006,
     }
 }

@@ -12,8 +12,8 @@ namespace AeccHomePageInterop.Utils
     {
         #region PInvoke classes and functions
         
-        [DllImport("AcJsCoreStub.crx", EntryPoint = "acjsInvokeAsync", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int acjsInvokeAsync(string name, string jsonArgs);
+        // The host's native web-view bridge is not here; its stand-in delivers to the page.
+        private static int acjsInvokeAsync(string name, string jsonArgs) => Autodesk.Civil.IDDA.Mgd.WebPage.InvokeAsync(name, jsonArgs);
 
         [DllImport("user32.dll", EntryPoint = "LoadString", CharSet = CharSet.Auto, SetLastError = true)]
         private static extern int LoadString(IntPtr hInst, int id, StringBuilder buf, int buflen);
@@ -53,7 +53,7 @@ namespace AeccHomePageInterop.Utils
         /// <param name="libraryName">The name of the library.</param>
         /// <param name="resourceIds">The ids of the string resources</param>
         /// <returns></returns>
-        public static string[] GetStringResources(string libraryName, int[] resourceIds)
+        public static string[] GetStringResources(string libraryName, params int[] resourceIds)
         {
             using (LibraryLoader libLoader = new LibraryLoader(libraryName))
             {

@@ -114,6 +114,19 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 nod.keys.Add(key);
                 nod.values.Add(id);
             }
+            // Every drawing has a "Standard" table style and multileader style.
+            AddStandardStyle("ACAD_TABLESTYLE", new TableStyle { Name = "Standard" });
+            AddStandardStyle("ACAD_MLEADERSTYLE", new MLeaderStyle { Name = "Standard" });
+        }
+
+        private void AddStandardStyle(string dictionaryKey, DBObject style)
+        {
+            var dict = Find(NamedDictionary(dictionaryKey).OldId) as DBDictionary;
+            if (dict == null || dict.Count > 0)
+                return;
+            var id = AddObject(style, dict.ObjectId);
+            dict.keys.Add("Standard");
+            dict.values.Add(id);
         }
 
         /// <summary>Corners of the model-space entities' extents; (1e20..-1e20) for an empty drawing, as the host gives.</summary>

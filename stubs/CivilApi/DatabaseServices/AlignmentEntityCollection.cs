@@ -9,7 +9,7 @@ namespace Autodesk.Civil.DatabaseServices
     /// <summary>One straight element per leg of the alignment; ids run 1, 2, ... in station order.</summary>
     public sealed class AlignmentEntityCollection : IEnumerable<AlignmentEntity>
     {
-        private readonly Alignment alignment;
+        internal readonly Alignment alignment;
         private readonly List<AlignmentEntity> entities = new List<AlignmentEntity>();
 
         internal AlignmentEntityCollection(Alignment alignment, IList<Point2d> vertices, double startingStation)

@@ -11,6 +11,8 @@ namespace Autodesk.Civil.DatabaseServices
         public uint PointNumber { get; set; }
         public string PointName { get; set; } = string.Empty;
         public string RawDescription { get; set; } = string.Empty;
+        /// <summary>Rotation of the point's marker, radians.</summary>
+        public double MarkerRotation { get; set; }
         public double Easting { get; set; }
         public double Northing { get; set; }
         public double Elevation { get; set; }

@@ -8,5 +8,7 @@ namespace Autodesk.Civil.DatabaseServices
         EndToStart,
         AutoDetect,
         Indeterminate,
+        Start_To_End = StartToEnd,
+        End_To_Start = EndToStart,
     }
 }

@@ -5,6 +5,8 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public class Link
     {
+        public int Index { get; set; }
+
         public bool IsHidden { get; set; }
 
         public List<Point> Points { get; set; } = new List<Point>();

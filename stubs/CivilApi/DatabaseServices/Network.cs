@@ -9,6 +9,12 @@ namespace Autodesk.Civil.DatabaseServices
 
         public string Name { get; set; } = string.Empty;
 
+        public string Description { get; set; } = string.Empty;
+
+        public string DisplayName => Name;
+
+        public ObjectId FolderId => ObjectId.Null;
+
         /// <summary>The pipes whose network is this one.</summary>
         public ObjectIdCollection GetPipeIds() => PartsOf<Pipe>();
 

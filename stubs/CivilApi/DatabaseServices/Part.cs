@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public abstract class Part : Entity
+    public abstract partial class Part : Entity
     {
         public string Name { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;

@@ -8,5 +8,6 @@ namespace Autodesk.Civil.DatabaseServices
         InletOutlet = 2,
         Inlet = 3,
         FreeStanding = 4,
+        Structure3D = 5,
     }
 }

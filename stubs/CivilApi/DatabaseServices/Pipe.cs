@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Pipe : Part
+    public partial class Pipe : Part
     {
         public Pipe() { PartType = PartType.Junction; }
 

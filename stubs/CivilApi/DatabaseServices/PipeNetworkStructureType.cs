@@ -12,7 +12,8 @@ namespace Autodesk.Civil.DatabaseServices
         CombinationInlet,
         Pipe,
         Outfall,
-        OutfallStructure,
-        Encasement,
+        /// <summary>The same kind as <see cref="Outfall"/>, under the name the outfall settings use.</summary>
+        OutfallStructure = Outfall,
+        Encasement = Outfall + 1,
     }
 }

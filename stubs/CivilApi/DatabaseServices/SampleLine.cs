@@ -15,6 +15,10 @@ namespace Autodesk.Civil.DatabaseServices
 
         public string Name { get; set; } = string.Empty;
 
+        public string Description { get; set; } = string.Empty;
+
+        public string DisplayName => Name;
+
         public ObjectId GroupId { get; set; }
 
         /// <summary>The station where the line crosses its group's alignment.</summary>

@@ -9,6 +9,10 @@ namespace Autodesk.Civil.DatabaseServices
 
         public string Name { get; set; } = string.Empty;
 
+        public string Description { get; set; } = string.Empty;
+
+        public string DisplayName => Name;
+
         /// <summary>The alignment the sample lines are stationed along.</summary>
         public ObjectId ParentAlignmentId { get; set; }
 

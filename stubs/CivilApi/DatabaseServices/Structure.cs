@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Structure : Part
+    public partial class Structure : Part
     {
         public Structure() { }
 
