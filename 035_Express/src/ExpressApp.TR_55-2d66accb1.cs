@@ -17,7 +17,7 @@ namespace Express
   /// segments: list index 0..2 here maps to segment column 1..3 in those arrays.
   /// </summary>
   [DesignerGenerated]
-  internal class TR55 : Form
+  internal partial class TR55 : Form
   {
     private IContainer components;
     public ToolTip ToolTip1;

@@ -15,7 +15,17 @@ namespace Express
     {
         private void Form_Initialize_Renamed()
         {
-            InitCommonControls();
+            // Systems without comctl32 (Mono on Linux) need no common-controls set-up.
+            try
+            {
+                InitCommonControls();
+            }
+            catch (DllNotFoundException)
+            {
+            }
+            catch (EntryPointNotFoundException)
+            {
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]

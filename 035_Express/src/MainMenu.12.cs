@@ -4,7 +4,6 @@ using Microsoft.VisualBasic.PowerPacks;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static Express.TextFuncs.Text;
 
 namespace Express
 {
@@ -809,7 +808,7 @@ namespace Express
 													{
 														// The increment is stored before the text is set,
 														// and 10 is the default step for a Q vs Depth run.
-														Module1.WeirQINCR[Module1.Sc] = (int)Conversions.ToDecimal(10);
+														Module1.WeirQINCR[Module1.Sc] = (short)Conversions.ToDecimal(10);
 														Grid.Text = Conversions.ToString(10);
 													}
 

@@ -1,7 +1,5 @@
-using Util;
 
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util.Classic;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

@@ -943,6 +943,9 @@ namespace Express
                 }
                 checked { ++num; }
             }
+            // Released here: a Graphics left to the finalizer is freed on another thread, which the
+            // X11 back end of Mono does not survive.
+            graphic.Dispose();
             return str1;
         }
     }

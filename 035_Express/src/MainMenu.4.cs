@@ -2,11 +2,9 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
 
-using C1.Win.C1TrueDBGrid;
 
 namespace Express
 {
-	[DesignerGenerated()]
 	public partial class MainMenu : System.Windows.Forms.UserControl
 	{
 		/// <summary>

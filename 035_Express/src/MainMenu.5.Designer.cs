@@ -6,44 +6,8 @@ using System.Windows.Forms;
 
 namespace Express
 {
-    [DesignerGenerated()]
-    public class MainMenu : System.Windows.Forms.UserControl
+    public partial class MainMenu : System.Windows.Forms.UserControl
     {
-        string GridText;
-
-        int EmbankColor;
-        int PipeOutline;
-        int PCurveIcColor;
-        int PCurveOcColor;
-
-        short GridLineWidth;
-        short IntGridLineWidth;
-        short LineWidth;
-
-        short NPoints;
-
-        float SX1;
-        float SY1;
-        float SX2;
-        float SY2;
-        float H;
-        float K;
-        float YMAXV;
-        float YMINV;
-        float XMAXV;
-        float XMINV;
-        float SCX;
-        float YSCALE;
-        bool ErrorHGL;
-        float InterYScale;
-        short YScaleTicks;
-        float IncV;
-        short LIMIT;
-        float StartY;
-
-        short WeirNPoints;
-
-        public static Printer Printer { get; set; }
 
         public void PrintPCurve()
         {

@@ -9,7 +9,6 @@ namespace Express
 {
     using VB6 = VB6Compatability;
 
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class MainMenu : UserControl
     {
         private void MainMenu_Activated(object eventSender, System.EventArgs eventArgs)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using C1.Win.C1TrueDBGrid;
 using System.IO;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Classic;

@@ -270,7 +270,7 @@ namespace Express
 					if (Microsoft.VisualBasic.Interaction.MsgBox(Module1.Msg, (Microsoft.VisualBasic.MsgBoxStyle)((int)Microsoft.VisualBasic.MsgBoxStyle.YesNo + (int)Microsoft.VisualBasic.MsgBoxStyle.Question), My.Resources.Resources.mainmenu_Switch_to_US_Customary) != Microsoft.VisualBasic.MsgBoxResult.Yes)
 						return;
 					// Now convert data
-					Unit.UnitConvertersManager.IsSI = false;
+					UnitConvertersManager.IsSI = false;
 					
 					Module1.Msg = My.Resources.Resources.mainmenu_System_units_conversion_successful__;
 					Interaction.MsgBox(Module1.Msg, Microsoft.VisualBasic.MsgBoxStyle.Information, My.Resources.Resources.mainmenu_Conversion_Complete);
@@ -281,7 +281,7 @@ namespace Express
 					Microsoft.VisualBasic.Interaction.Beep();
 					if (Microsoft.VisualBasic.Interaction.MsgBox(Module1.Msg, (Microsoft.VisualBasic.MsgBoxStyle)((int)Microsoft.VisualBasic.MsgBoxStyle.YesNo + (int)Microsoft.VisualBasic.MsgBoxStyle.Question), My.Resources.Resources.mainmenu_Switch_to_SI_unit) != Microsoft.VisualBasic.MsgBoxResult.Yes)
 						return;
-					Unit.UnitConvertersManager.IsSI = true;
+					UnitConvertersManager.IsSI = true;
 					Module1.Msg = My.Resources.Resources.mainmenu_System_units_conversion_successful__;
 					Interaction.MsgBox(Module1.Msg, Microsoft.VisualBasic.MsgBoxStyle.Information, My.Resources.Resources.mainmenu_Conversion_Complete);
 				}

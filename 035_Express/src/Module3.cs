@@ -1,6 +1,6 @@
 #pragma warning disable 109
 namespace Express {
-	internal sealed class Module3 {
+	internal sealed partial class Module3 {
 		private static float Eo;
 
 		/// <summary>
