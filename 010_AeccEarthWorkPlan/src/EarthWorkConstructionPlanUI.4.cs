@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
+using ACAD_COLOR = Autodesk.AutoCAD.Interop.Common.AcColor;
 
 namespace AeccEarthWorkPlan
 {

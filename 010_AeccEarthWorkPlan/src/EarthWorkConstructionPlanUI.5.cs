@@ -28,6 +28,8 @@ namespace AeccEarthWorkPlan
             Right,
             Both
         }
+        // Display-class leftover that nothing calls; its captured gridPoints, i, j and volumeSurface exist nowhere.
+#if EARTHWORK_UNUSED_DISPLAY_CLASS
         private sealed partial class d
         {
             /// <summary>
@@ -60,5 +62,6 @@ namespace AeccEarthWorkPlan
                 }
             }
         }
+#endif
     }
 }

@@ -82,7 +82,7 @@ public partial class EarthWorkConstructionPlanUI : Form
         try
         {
             // A failure reading the boundary extents ends the call with false.
-            oContourPl.GetBoundingBox(out oMinPt, out oMaxPt);
+            oContourPl.GetBoundingBox(ref oMinPt, ref oMaxPt);
         }
         catch
         {

@@ -55,7 +55,7 @@ namespace AeccEarthWorkPlan
 			int nIndex = 0;
 			
 			GetAllEarthWorkName();
-			if (m_nNameCount > 0)
+			if (m_nNameCount >= 0)
 			{
 				GetCaptions();
 				

@@ -53,7 +53,7 @@ namespace PipeNetworkRule
                 if (oStructure is not null)
                 {
                     string sumpDepthId = networkState.RuleResourceString("142");
-                    double newSumpDepth = oStructure.SumpDepth;
+                    double newSumpDepth = oStructure.SumpDepth.GetValueOrDefault();
                     networkState.SetDoubleOnCurrentPart(sumpDepthId, newSumpDepth);
                 }
             }

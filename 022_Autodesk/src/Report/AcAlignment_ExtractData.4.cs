@@ -18,9 +18,7 @@ using HWND = System.IntPtr;
 using Autodesk.AutoCAD.Colors; 
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.GraphicsInterface; 
-using Autodesk.AutoCAD.GraphicsSystem; 
 using Autodesk.AutoCAD.Internal;
-using Autodesk.AutoCAD.PlottingServices;
 using Autodesk.AutoCAD.Windows;
 
 

@@ -1,7 +1,7 @@
 global using Autodesk.AECC.Interop.Land;
 global using Autodesk.Civil.ApplicationServices;
 global using Autodesk.Civil.DatabaseServices;
-global using HtmlTextWriter;
+global using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
@@ -23,7 +23,7 @@ namespace Report
 		private static void CheckStationEquations_Html(global::Autodesk.Civil.DatabaseServices.Alignment oAlignment, AlignmentLine line, ReportWriter rw)
 		{
 			StationEquationCollection stationEquations = oAlignment.StationEquations;
-			double elementDirection = GetElementDirection(line, bFudge: true);
+			double elementDirection = GetElementDirection(line, bStart: true);
 			string sLine = "";
 			// Padding between the easting and the station. It matches the other rows written by
 			// this method.

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using global::Autodesk.AECC.Interop.Land;
 using global::Autodesk.AECC.Interop.UiLand;
 using Microsoft.VisualBasic;
@@ -928,9 +929,9 @@ namespace Report
             rw.RenderTd(Report.My.Resources.ProjectResources.AlignSta_Html_TblTitle_Direction, true, "left", null, null, null, null, null, null);
             rw.TrEnd();
 
-            // The loop below reads AlignSta_ExtractData.AlignDataArr, so the extraction for this
+            // The loop below reads AcAlignment_ExtractData.AlignDataArr, so the extraction for this
             // alignment and range has to run first.
-            AlignSta_ExtractData.ExtractData(oAlign, stationStart, stationEnd);
+            AcAlignment_ExtractData.ExtractData(oAlign, stationStart, stationEnd);
 
             var i = 0;
             // Each tuple holds station, northing and easting at indexes 0 to 2, and distance and
@@ -939,7 +940,7 @@ namespace Report
             // it joins. For three points A, B and C the table gets five rows: A, leg to B, B, leg
             // to C, C. The first tuple's distance and direction are never shown. A null entry ends
             // the table.
-            foreach (object[] tuple in AlignSta_ExtractData.AlignDataArr.Values)
+            foreach (object[] tuple in AcAlignment_ExtractData.AlignDataArr.Values)
             {
                 if ((tuple == null))
                     break;

@@ -12,6 +12,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Web.UI;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using AcRes = Report.My.Resources.ProjectResources;
 using Word = Microsoft.Office.Interop.Word;
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Autodesk.Civil.ApplicationServices;
@@ -14,6 +15,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using static Report.ReportUtilities;
 
 namespace Report

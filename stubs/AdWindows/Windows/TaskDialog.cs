@@ -23,8 +23,25 @@ namespace Autodesk.Windows
         public TaskDialogCallback Callback { get; set; }
         public object CallbackData { get; set; }
 
-        public void Show(IntPtr hWndOwner)
+        /// <summary>Text of a check box under the buttons ("do this for all"); none when empty.</summary>
+        public string VerificationText { get; set; }
+
+        /// <summary>A dialog of the given name from a dialogs file: that name as its instruction, with the file's name as title.</summary>
+        public static TaskDialog CreateFromFile(Uri fileUri, string dialogName, object data)
         {
+            return new TaskDialog { WindowTitle = System.IO.Path.GetFileNameWithoutExtension(fileUri.OriginalString), MainInstruction = dialogName, CallbackData = data, AllowDialogCancellation = true };
+        }
+
+        /// <summary>Shows the dialog; gives the id of the button clicked, 0 when closed otherwise.</summary>
+        public int Show(IntPtr hWndOwner)
+        {
+            return Show(hWndOwner, out bool _, out int _);
+        }
+
+        public int Show(IntPtr hWndOwner, out bool verificationChecked, out int radioButtonResult)
+        {
+            int clicked = 0;
+            CheckBox verification = null;
             using (var form = new Form())
             {
                 form.Text = WindowTitle ?? string.Empty;
@@ -61,14 +78,24 @@ namespace Autodesk.Windows
                     int id = entry.Id;
                     button.Click += (s, e) =>
                     {
+                        clicked = id;
                         bool keepOpen = Callback != null && Callback(active, new TaskDialogCallbackArgs(TaskDialogNotification.ButtonClicked, id), CallbackData);
                         if (!keepOpen)
                             form.Close();
                     };
                     form.Controls.Add(button);
                 }
+                if (!string.IsNullOrEmpty(VerificationText))
+                {
+                    verification = new CheckBox { Text = VerificationText, AutoSize = true, Location = new Point(12, UseCommandLinks ? y : y + 34) };
+                    form.Controls.Add(verification);
+                    y += 28;
+                }
                 form.ClientSize = new Size(width, (UseCommandLinks ? y : y + 34) + 12);
                 form.ShowDialog();
+                verificationChecked = verification != null && verification.Checked;
+                radioButtonResult = 0;
+                return clicked;
             }
         }
     }

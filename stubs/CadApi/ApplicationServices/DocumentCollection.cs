@@ -28,7 +28,11 @@ namespace Autodesk.AutoCAD.ApplicationServices
             set => Activate(value);
         }
 
-        public Document CurrentDocument => active;
+        public Document CurrentDocument
+        {
+            get => active;
+            set => Activate(value);
+        }
 
         public event DocumentCollectionEventHandler DocumentCreated;
         public event DocumentCollectionEventHandler DocumentToBeActivated;
@@ -82,12 +86,30 @@ namespace Autodesk.AutoCAD.ApplicationServices
 
         public void ExecuteInApplicationContext(ExecuteInApplicationContextCallback callback, object data) => callback(data);
 
+        /// <summary>Calls each add-in's handler in turn; one that throws is reported and the others still run, as in the host.</summary>
+        private void Raise(DocumentCollectionEventHandler handler, Document doc)
+        {
+            if (handler == null)
+                return;
+            foreach (DocumentCollectionEventHandler each in handler.GetInvocationList())
+            {
+                try
+                {
+                    each(this, new DocumentCollectionEventArgs(doc));
+                }
+                catch (System.Exception e)
+                {
+                    HostCommandLine.Out.WriteLine("Error in a document event handler: " + e.Message);
+                }
+            }
+        }
+
         private string NextUntitledName() => "Drawing" + (++untitled) + ".dwg";
 
         private void AddDocument(Document doc)
         {
             documents.Add(doc);
-            DocumentCreated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            Raise(DocumentCreated, doc);
             Activate(doc);
         }
 
@@ -98,15 +120,15 @@ namespace Autodesk.AutoCAD.ApplicationServices
             if (doc != null && !documents.Contains(doc))
                 throw new Exception(ErrorStatus.InvalidInput, "Document is not open.");
             if (active != null)
-                DocumentToBeDeactivated?.Invoke(this, new DocumentCollectionEventArgs(active));
+                Raise(DocumentToBeDeactivated, active);
             if (doc != null)
-                DocumentToBeActivated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+                Raise(DocumentToBeActivated, doc);
             active = doc;
             HostApplicationServices.WorkingDatabase = doc?.Database;
             if (doc != null)
             {
-                DocumentBecameCurrent?.Invoke(this, new DocumentCollectionEventArgs(doc));
-                DocumentActivated?.Invoke(this, new DocumentCollectionEventArgs(doc));
+                Raise(DocumentBecameCurrent, doc);
+                Raise(DocumentActivated, doc);
             }
         }
 
@@ -114,7 +136,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         {
             if (!documents.Contains(doc))
                 return;
-            DocumentToBeDestroyed?.Invoke(this, new DocumentCollectionEventArgs(doc));
+            Raise(DocumentToBeDestroyed, doc);
             string name = doc.Name;
             documents.Remove(doc);
             if (active == doc)

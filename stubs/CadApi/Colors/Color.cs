@@ -29,6 +29,11 @@ namespace Autodesk.AutoCAD.Colors
         public bool IsByAci => ColorMethod == ColorMethod.ByAci;
         public bool IsByColor => ColorMethod == ColorMethod.ByColor;
         public bool IsNone => ColorMethod == ColorMethod.None;
+
+        // Colours here are by index or by RGB only; none comes from a colour book.
+        public bool HasBookName => !string.IsNullOrEmpty(BookName);
+        public string BookName => string.Empty;
+        public string ColorName => string.Empty;
         public bool IsForeground => ColorMethod == ColorMethod.Foreground;
 
         public System.Drawing.Color ColorValue => System.Drawing.Color.FromArgb(Red, Green, Blue);

@@ -44,7 +44,41 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override Point3d StartPoint => PointAt(StartAngle);
         public override Point3d EndPoint => PointAt(EndAngle);
 
-        private Point3d PointAt(double angle) =>
-            new Point3d(Center.X + Radius * Math.Cos(angle), Center.Y + Radius * Math.Sin(angle), Center.Z);
+        /// <summary>Moves centre and end points; radius, normal and angles follow (a mirror turns the normal over).</summary>
+        public override void TransformBy(Matrix3d transform)
+        {
+            var start = StartPoint.TransformBy(transform);
+            var end = EndPoint.TransformBy(transform);
+            Center = Center.TransformBy(transform);
+            Radius = Center.DistanceTo(start);
+            var n = (transform * Normal).GetNormal();
+            Normal = TransformMath.Mirrors(transform) ? -n : n;
+            StartAngle = AngleOf(start);
+            EndAngle = AngleOf(end);
+        }
+
+        /// <summary>The arc's own X axis for its normal (the host's arbitrary-axis rule); Y is normal × X.</summary>
+        private Vector3d AxisX()
+        {
+            var n = Normal.GetNormal();
+            var ax = Math.Abs(n.X) < 1.0 / 64 && Math.Abs(n.Y) < 1.0 / 64 ? Vector3d.YAxis.CrossProduct(n) : Vector3d.ZAxis.CrossProduct(n);
+            return ax.GetNormal();
+        }
+
+        private double AngleOf(Point3d p)
+        {
+            var x = AxisX();
+            var y = Normal.GetNormal().CrossProduct(x);
+            var v = p - Center;
+            return Math.Atan2(v.DotProduct(y), v.DotProduct(x));
+        }
+
+        /// <summary>The point at an angle measured in the arc's plane from its own X axis, counterclockwise about the normal.</summary>
+        private Point3d PointAt(double angle)
+        {
+            var x = AxisX();
+            var y = Normal.GetNormal().CrossProduct(x);
+            return Center + x * (Radius * Math.Cos(angle)) + y * (Radius * Math.Sin(angle));
+        }
     }
 }

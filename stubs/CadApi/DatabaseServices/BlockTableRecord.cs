@@ -47,6 +47,20 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsAnonymous => Name.StartsWith("*", StringComparison.Ordinal) && !IsLayout;
         public bool IsFromExternalReference => !string.IsNullOrEmpty(PathName);
         public bool IsFromOverlayReference => false;
+        public XrefStatus XrefStatus => DatabaseXrefs.StatusOf(this);
+
+        [DrawingField] internal ObjectId drawOrderTableId;
+
+        /// <summary>The block's draw order table, made on first use.</summary>
+        public ObjectId DrawOrderTableId
+        {
+            get
+            {
+                if (drawOrderTableId.IsNull && database != null)
+                    drawOrderTableId = database.AddObject(new DrawOrderTable { blockId = ObjectId }, ObjectId);
+                return drawOrderTableId;
+            }
+        }
 
         public bool HasAttributeDefinitions => Entities().Any(e => e.GetType().Name == "AttributeDefinition");
 

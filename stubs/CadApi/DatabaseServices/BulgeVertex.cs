@@ -5,6 +5,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class BulgeVertex
     {
+        public BulgeVertex() { }
+
         public BulgeVertex(Point2d vertex, double bulge)
         {
             Vertex = vertex;

@@ -9,7 +9,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         private object value;
 
-        internal Cell() { }
+        public Cell() { }
 
         public string Style { get; set; } = string.Empty;
         public ObjectId BlockTableRecordId { get; set; }
@@ -25,16 +25,16 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
         }
 
-        public object Value
-        {
-            get => value;
-            set => this.value = value;
-        }
-
         /// <summary>The value as shown: numbers and dates in the invariant culture, text as written.</summary>
         public string TextString
         {
             get => value == null ? string.Empty : Convert.ToString(value, CultureInfo.InvariantCulture);
+            set => this.value = value;
+        }
+
+        public object Value
+        {
+            get => value;
             set => this.value = value;
         }
 

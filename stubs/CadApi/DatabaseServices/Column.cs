@@ -3,6 +3,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class Column
     {
+        public Column() { }
+
         internal Column(double width)
         {
             Width = width;

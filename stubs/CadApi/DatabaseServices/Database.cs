@@ -67,7 +67,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         public bool PlotStyleMode { get; set; } = true;
-        public double MsLtScale { get; set; } = 1.0;
+        public bool MsLtScale { get; set; } = true;
         public double Elevation { get; set; }
 
         public string Filename { get; internal set; } = string.Empty;

@@ -9,7 +9,19 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public GeoLocationData() { }
 
         public ObjectId BlockTableRecordId { get; set; }
-        public string CoordinateSystem { get; set; } = string.Empty;
+        private string coordinateSystem = string.Empty;
+
+        /// <summary>The code of the drawing's coordinate system; for the working drawing it is also the CGEOCS variable.</summary>
+        public string CoordinateSystem
+        {
+            get => coordinateSystem;
+            set
+            {
+                coordinateSystem = value ?? string.Empty;
+                if (database != null && database == HostApplicationServices.WorkingDatabase)
+                    ApplicationServices.Core.Application.SetSystemVariable("CGEOCS", coordinateSystem);
+            }
+        }
         public Point3d DesignPoint { get; set; }
         public Point3d ReferencePoint { get; set; }
 

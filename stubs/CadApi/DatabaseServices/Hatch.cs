@@ -11,6 +11,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class Hatch : Entity
     {
+        [DrawingField]
         private List<HatchLoop> loops = new List<HatchLoop>();
 
         public Hatch() { }
@@ -131,6 +132,37 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     ext.AddPoint(new Point3d(p.X, p.Y, Elevation));
                 return ext;
             }
+        }
+
+        /// <summary>Moves the boundary in plan; edge-curve loops are carried as polyline loops through their points.</summary>
+        public override void TransformBy(Matrix3d transform)
+        {
+            bool mirror = TransformMath.Mirrors(transform);
+            var moved = new List<HatchLoop>();
+            foreach (var loop in loops)
+            {
+                var copy = new HatchLoop(loop.LoopType | HatchLoopTypes.Polyline);
+                if (loop.IsPolyline)
+                {
+                    foreach (var v in loop.Polyline)
+                    {
+                        var p = new Point3d(v.Vertex.X, v.Vertex.Y, Elevation).TransformBy(transform);
+                        copy.Polyline.Add(new BulgeVertex(new Point2d(p.X, p.Y), mirror ? -v.Bulge : v.Bulge));
+                    }
+                }
+                else
+                {
+                    foreach (var q in LoopPoints(loop))
+                    {
+                        var p = new Point3d(q.X, q.Y, Elevation).TransformBy(transform);
+                        copy.Polyline.Add(new BulgeVertex(new Point2d(p.X, p.Y), 0));
+                    }
+                }
+                moved.Add(copy);
+            }
+            loops = moved;
+            Elevation = new Point3d(0, 0, Elevation).TransformBy(transform).Z;
+            Normal = (transform * Normal).GetNormal();
         }
 
         protected override void AfterClone()

@@ -5,6 +5,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class HatchLoop
     {
+        public HatchLoop() { }
+
         public HatchLoop(HatchLoopTypes loopType)
         {
             LoopType = loopType;
@@ -14,7 +16,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public bool IsPolyline => (LoopType & HatchLoopTypes.Polyline) != 0;
 
-        public BulgeVertexCollection Polyline { get; } = new BulgeVertexCollection();
+        public BulgeVertexCollection Polyline { get; set; } = new BulgeVertexCollection();
 
         public Curve2dCollection Curves { get; } = new Curve2dCollection();
     }

@@ -76,6 +76,36 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
         }
 
+        /// <summary>Moves the location; the direction of the text turns and its height scales with the transform.</summary>
+        public override void TransformBy(Matrix3d transform)
+        {
+            var dir = transform * new Vector3d(Math.Cos(Rotation), Math.Sin(Rotation), 0);
+            Location = Location.TransformBy(transform);
+            Rotation = Math.Atan2(dir.Y, dir.X);
+            TextHeight *= dir.Length;
+            Width *= dir.Length;
+        }
+
+        /// <summary>The text frame hung from its location by the attachment point, turned by the rotation.</summary>
+        public override Extents3d GeometricExtents
+        {
+            get
+            {
+                double w = Width > 0 ? Width : ActualWidth, h = ActualHeight;
+                int a = (int)Attachment;
+                double left = a >= 1 && a <= 9 ? -((a - 1) % 3) * w / 2 : 0;
+                double top = a >= 1 && a <= 9 ? ((a - 1) / 3) * h / 2 : 0;
+                var x = new Vector3d(Math.Cos(Rotation), Math.Sin(Rotation), 0);
+                var y = new Vector3d(-Math.Sin(Rotation), Math.Cos(Rotation), 0);
+                var corner = Location + x * left + y * top;
+                var ext = new Extents3d(corner, corner);
+                ext.AddPoint(corner + x * w);
+                ext.AddPoint(corner - y * h);
+                ext.AddPoint(corner + x * w - y * h);
+                return ext;
+            }
+        }
+
         /// <summary>Text lines, split at "\n" and at the "\P" paragraph code.</summary>
         private string[] Lines => (Contents ?? string.Empty).Replace("\\P", "\n").Split('\n');
 

@@ -26,6 +26,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 CurrentContext = context;
         }
 
+        /// <summary>Removes a context by name; the current one cannot be removed.</summary>
+        public void RemoveContext(string contextName)
+        {
+            var context = GetContext(contextName);
+            if (context == null)
+                throw new Runtime.Exception(Runtime.ErrorStatus.KeyNotFound);
+            if (ReferenceEquals(context, CurrentContext))
+                throw new Runtime.Exception(Runtime.ErrorStatus.NotApplicable);
+            contexts.Remove(context);
+        }
+
         public bool HasContext(string contextName) => contexts.Any(c => c.Name == contextName);
 
         public ObjectContext GetContext(string contextName) => contexts.FirstOrDefault(c => c.Name == contextName);

@@ -36,6 +36,23 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public void SetEndWidthAt(int index, double endWidth) => endWidths[index] = endWidth;
 
+        /// <summary>Moves every vertex (at the elevation); a mirroring transform turns the arcs the other way.</summary>
+        public override void TransformBy(Matrix3d transform)
+        {
+            bool mirror = TransformMath.Mirrors(transform);
+            double z = Elevation;
+            for (int i = 0; i < points.Count; i++)
+            {
+                var p = new Point3d(points[i].X, points[i].Y, Elevation).TransformBy(transform);
+                points[i] = new Point2d(p.X, p.Y);
+                z = p.Z;
+                if (mirror)
+                    bulges[i] = -bulges[i];
+            }
+            Elevation = z;
+            Normal = (transform * Normal).GetNormal();
+        }
+
         public LineSegment3d GetLineSegmentAt(int index)
             => new LineSegment3d(GetPoint3dAt(index), GetPoint3dAt((index + 1) % points.Count));
 

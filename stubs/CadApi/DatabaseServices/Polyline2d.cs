@@ -35,6 +35,18 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override Point3d GetPointAtParameter(double value)
             => PolylineSegments.PointAt(vertices, bulges, Closed, value);
 
+        /// <summary>Moves every vertex; a mirroring transform turns the arcs the other way.</summary>
+        public override void TransformBy(Matrix3d transform)
+        {
+            bool mirror = TransformMath.Mirrors(transform);
+            for (int i = 0; i < vertices.Count; i++)
+            {
+                vertices[i] = vertices[i].TransformBy(transform);
+                if (mirror)
+                    bulges[i] = -bulges[i];
+            }
+        }
+
         protected override void AfterClone()
         {
             vertices = new List<Point3d>(vertices);

@@ -3,6 +3,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class Row
     {
+        public Row() { }
+
         internal Row(double height)
         {
             Height = height;

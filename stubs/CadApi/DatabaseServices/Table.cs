@@ -10,8 +10,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public class Table : BlockReference
     {
+        [DrawingField]
         private List<Row> rows = new List<Row> { new Row(0.25) };
+        [DrawingField]
         private List<Column> columns = new List<Column> { new Column(2.5) };
+        [DrawingField]
         private List<List<Cell>> cells = new List<List<Cell>> { new List<Cell> { new Cell() } };
 
         public Table() { }

@@ -12,5 +12,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double ObliquingAngle { get; set; }
         public bool IsShapeFile { get; set; }
         public bool IsVertical { get; set; }
+        public GraphicsInterface.FontDescriptor Font { get; set; }
+        public AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
     }
 }

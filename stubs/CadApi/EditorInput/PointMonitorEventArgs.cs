@@ -5,6 +5,13 @@ namespace Autodesk.AutoCAD.EditorInput
 {
     public class PointMonitorEventArgs : EventArgs
     {
+        public PointMonitorEventArgs() { }
+
+        public PointMonitorEventArgs(InputPointContext context) { Context = context; }
+
+        /// <summary>The cursor's point and what lies under it.</summary>
+        public InputPointContext Context { get; }
+
         public void AppendToolTipText(string value) => ToolTipText += value;
 
         public string ToolTipText { get; private set; } = string.Empty;

@@ -21,6 +21,12 @@ namespace Autodesk.AutoCAD.Interop
 
         public AcadUtility Utility => new AcadUtility(Document);
 
+        /// <summary>Writes the drawing to its file.</summary>
+        public void Save()
+        {
+            Document.Database.SaveAs(Document.Name, DatabaseServices.DwgVersion.Current);
+        }
+
         /// <summary>Queues the text on the command line, as typed input.</summary>
         public void SendCommand(string Command)
         {

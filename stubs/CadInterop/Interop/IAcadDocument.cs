@@ -9,5 +9,6 @@ namespace Autodesk.AutoCAD.Interop
         AcadModelSpace ModelSpace { get; }
         AcadUtility Utility { get; }
         void SendCommand(string Command);
+        void Save();
     }
 }

@@ -30,6 +30,8 @@ namespace Autodesk.Civil.ApplicationServices
 
         public SettingsRoot Settings { get; }
 
+        public Autodesk.Civil.DatabaseServices.Styles.StylesRoot Styles { get; } = new Autodesk.Civil.DatabaseServices.Styles.StylesRoot();
+
         /// <summary>The ids of the alignments in the model space of the drawing.</summary>
         public ObjectIdCollection GetAlignmentIds()
         {
@@ -72,7 +74,7 @@ namespace Autodesk.Civil.ApplicationServices
         public ObjectIdCollection SubassemblyCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Subassembly>(Database).ToArray());
 
         /// <summary>The ids of the point groups of the drawing.</summary>
-        public ObjectIdCollection PointGroups => new ObjectIdCollection(DrawingObjects.IdsOf<PointGroup>(Database).ToArray());
+        public PointGroupCollection PointGroups => new PointGroupCollection(Database, DrawingObjects.IdsOf<PointGroup>(Database));
 
         /// <summary>The ids of the sites of the drawing.</summary>
         public ObjectIdCollection GetSiteIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Site>(Database).ToArray());

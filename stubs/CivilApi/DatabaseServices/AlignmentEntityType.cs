@@ -20,5 +20,8 @@ namespace Autodesk.Civil.DatabaseServices
         SpiralCurveSpiralSpiralCurveSpiral = 270,
         SpiralSpiralCurveSpiralSpiral = 271,
         MultipleSegments = 272,
+        SpiralSpiral = 273,
+        SpiralSpiralCurve = 274,
+        CurveSpiralSpiral = 275,
     }
 }

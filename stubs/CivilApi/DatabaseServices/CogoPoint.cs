@@ -42,5 +42,13 @@ namespace Autodesk.Civil.DatabaseServices
                 number++;
             PointNumber = number;
         }
+
+        /// <summary>A point at the location, with this point's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var point = new DBPoint(Location);
+            point.SetPropertiesFrom(this);
+            entitySet.Add(point);
+        }
     }
 }

@@ -32,7 +32,10 @@ namespace Autodesk.Civil.DatabaseServices
         /// Adds a point at the location to model space. With useNextPointNumSetting it takes the
         /// number after the highest one in the drawing (1 in a drawing without points).
         /// </summary>
-        public ObjectId Add(Point3d location, bool useNextPointNumSetting)
+        public ObjectId Add(Point3d location, bool useNextPointNumSetting) => Add(location, string.Empty, useNextPointNumSetting);
+
+        /// <summary>As above, the point carrying the description as its raw description.</summary>
+        public ObjectId Add(Point3d location, string description, bool useNextPointNumSetting)
         {
             var existing = Points().ToList();
             uint number = existing.Count == 0 ? 1 : existing.Max(p => p.PointNumber) + 1;
@@ -42,6 +45,7 @@ namespace Autodesk.Civil.DatabaseServices
                 Easting = location.X,
                 Northing = location.Y,
                 Elevation = location.Z,
+                RawDescription = description ?? string.Empty,
             };
             var blockTable = (BlockTable)database.BlockTableId.GetObject(OpenMode.ForRead);
             var modelSpace = (BlockTableRecord)blockTable[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForWrite);

@@ -54,5 +54,16 @@ namespace Autodesk.Civil.DatabaseServices
         }
 
         private IEnumerable<double> Grades() => Legs().Where(l => l.dx != 0 || l.dy != 0).Select(l => l.dz / Math.Sqrt(l.dx * l.dx + l.dy * l.dy));
+
+        /// <summary>One line a leg, between consecutive PI points, with this feature line's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            for (int i = 1; i < Vertices.Count; i++)
+            {
+                var line = new Line(Vertices[i - 1], Vertices[i]);
+                line.SetPropertiesFrom(this);
+                entitySet.Add(line);
+            }
+        }
     }
 }

@@ -20,6 +20,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public int PointsCount => IncludeNumbers.Distinct().Count();
 
+        /// <summary>The group then includes the numbers the query names.</summary>
+        public void SetQuery(StandardPointGroupQuery query) => IncludeNumbers = query.IncludedNumbers().ToList();
+
         public uint[] GetPointNumbers() => IncludeNumbers.Distinct().OrderBy(n => n).ToArray();
 
         /// <summary>Creates a point group with the name in the model space of the drawing.</summary>

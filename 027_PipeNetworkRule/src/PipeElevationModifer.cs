@@ -1,0 +1,34 @@
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil.DatabaseServices;
+
+namespace PipeNetworkRule
+{
+	/// <summary>
+	/// The centreline elevation of a pipe's ends: each setter moves one end up or down and keeps
+	/// its plan position.
+	/// </summary>
+	public sealed class PipeElevationModifer
+	{
+		public static double get_startElevation(Pipe oPipe)
+		{
+			return oPipe.StartPoint.Z;
+		}
+
+		public static void set_startElevation(Pipe oPipe, double value)
+		{
+			Point3d p = oPipe.StartPoint;
+			oPipe.StartPoint = new Point3d(p.X, p.Y, value);
+		}
+
+		public static double get_endElevation(Pipe oPipe)
+		{
+			return oPipe.EndPoint.Z;
+		}
+
+		public static void set_endElevation(Pipe oPipe, double value)
+		{
+			Point3d p = oPipe.EndPoint;
+			oPipe.EndPoint = new Point3d(p.X, p.Y, value);
+		}
+	}
+}

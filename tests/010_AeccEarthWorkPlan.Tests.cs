@@ -1,0 +1,131 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil.DatabaseServices;
+using Xunit;
+using CoreApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using WinApp = System.Windows.Forms.Application;
+
+namespace Tests
+{
+    /// <summary>AECCADDEARTHWORK from the start, on two surfaces made in the test, then the removal dialog.</summary>
+    public class EarthWork010Tests
+    {
+        /// <summary>
+        /// A drawing with surface EG, flat at 0, and FG, the plane z = 0.1x - 1, both over the square
+        /// (0,0)-(40,40), each two triangles.
+        /// </summary>
+        private static string MakeDrawing()
+        {
+            var db = new Database(true, true);
+            ObjectId eg = TinSurface.Create(db, "EG");
+            ObjectId fg = TinSurface.Create(db, "FG");
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                foreach (var (id, z) in new[] { (eg, (Func<double, double>)(x => 0.0)), (fg, x => 0.1 * x - 1) })
+                {
+                    var s = (TinSurface)tr.GetObject(id, OpenMode.ForWrite);
+                    s.AddTriangle(new Point3d(0, 0, z(0)), new Point3d(40, 0, z(40)), new Point3d(40, 40, z(40)));
+                    s.AddTriangle(new Point3d(0, 0, z(0)), new Point3d(40, 40, z(40)), new Point3d(0, 40, z(0)));
+                }
+                tr.Commit();
+            }
+            string path = Path.Combine(Path.GetTempPath(), "ew010_" + Guid.NewGuid().ToString("N") + ".dwg");
+            db.SaveAs(path, DwgVersion.Current);
+            return path;
+        }
+
+        private static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
+
+        /// <summary>On each idle: drives the part's dialog once, and closes any message box it shows.</summary>
+        private static EventHandler Driver(Action<Form> drive)
+        {
+            bool driven = false;
+            return (s, e) =>
+            {
+                foreach (Form form in WinApp.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible)
+                        continue;
+                    if (form.GetType().Namespace == "AeccEarthWorkPlan")
+                    {
+                        if (!driven)
+                        {
+                            driven = true;
+                            drive(form);
+                        }
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                }
+            };
+        }
+
+        [Fact]
+        public void EarthworkPlanDrawsPrismVolumesAndRemovalErasesThem()
+        {
+            string drawing = MakeDrawing();
+            var idle = Driver(form =>
+            {
+                ((ComboBox)Find(form, "ExistingSurfaceComboBox")).SelectedItem = "EG";
+                ((ComboBox)Find(form, "FinishedSurfaceComboBox")).SelectedItem = "FG";
+                Find(form, "HorizontalIntervalTextBox").Text = "20";
+                Find(form, "VerticalIntervalTextBox").Text = "20";
+                ((ComboBox)Find(form, "MethodComboBox")).SelectedItem = "Prism";
+                ((Button)Find(form, "CreateButton")).PerformClick();
+            });
+            WinApp.Idle += idle;
+            var output = new StringWriter();
+            try
+            {
+                Host.Program.Run(new[] { drawing, "--parts", "AeccEarthWorkPlan" }, new StringReader("AECCADDEARTHWORK\n"), output);
+            }
+            finally
+            {
+                WinApp.Idle -= idle;
+            }
+
+            var db = CoreApp.DocumentManager.MdiActiveDocument.Database;
+            var texts = Texts(db);
+            // Hand computation for each 20 x 20 cell (four-prism formula, exact for a plane):
+            // x 0-20: corners -1, 1, 1, -1: fill = cut = 400 * 2² / (4 * 4) = 100; x 20-40: corners 1, 3, 3, 1: fill 400 * 2 = 800.
+            Assert.True(texts.Count(t => t.Layer == "EW-FILL" && t.TextString.Contains("800.00")) == 2, Dump(output, texts));
+            Assert.Equal(2, texts.Count(t => t.Layer == "EW-FILL" && t.TextString.Contains("100.00")));
+            Assert.Equal(2, texts.Count(t => t.Layer == "EW-CUT" && t.TextString.Contains("100.00")));
+
+            // The removal dialog lists the plan "EG@FG"; ticking it and OK erases everything tagged.
+            var removeIdle = Driver(form =>
+            {
+                foreach (ListViewItem item in ((ListView)Find(form, "EarthListView")).Items)
+                    item.Checked = true;
+                ((Button)Find(form, "OkBtn")).PerformClick();
+            });
+            WinApp.Idle += removeIdle;
+            try
+            {
+                new AeccEarthWorkPlan.RemoveDialog(new AeccEarthWorkPlan.EO_Setting()).ShowDialog();
+            }
+            finally
+            {
+                WinApp.Idle -= removeIdle;
+            }
+            Assert.DoesNotContain(Texts(db), t => t.Layer.StartsWith("EW-"));
+        }
+
+        private static System.Collections.Generic.List<DBText> Texts(Database db)
+        {
+            var blockTable = (BlockTable)db.BlockTableId.GetObject(OpenMode.ForRead);
+            var space = (BlockTableRecord)blockTable[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead);
+            return space.Cast<ObjectId>().Select(id => id.GetObject(OpenMode.ForRead)).OfType<DBText>().Where(t => !t.IsErased).ToList();
+        }
+
+        private static string Dump(StringWriter output, System.Collections.Generic.List<DBText> texts) =>
+            output + "\n" + string.Join("\n", texts.Select(t => t.Layer + ": " + t.TextString));
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AeccHydroFeatures;
+using AeccHydroFeaturesLib;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil.ApplicationServices;
+using Autodesk.Civil.DatabaseServices;
+using Xunit;
+using CoreApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using Surface = Autodesk.Civil.DatabaseServices.Surface;
+
+namespace Tests
+{
+    /// <summary>Part 039's dialogs: the basin stage-storage table and the HEC-RAS export form.</summary>
+    public class HydroFeatures039Tests
+    {
+        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        /// <summary>
+        /// A square pit: z = max(|x|, |y|) over -10..10 (four triangles from the bottom at the
+        /// centre), so the contour at h is a square of side 2h, area 4h^2.
+        /// </summary>
+        private static ObjectId MakePit(Database db)
+        {
+            ObjectId id = TinSurface.Create(db, "Pit");
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var s = (Surface)tr.GetObject(id, OpenMode.ForWrite);
+                var c = new Point3d(0, 0, 0);
+                var corners = new[] { new Point3d(10, 10, 10), new Point3d(-10, 10, 10), new Point3d(-10, -10, 10), new Point3d(10, -10, 10) };
+                for (int i = 0; i < 4; i++)
+                    s.AddTriangle(c, corners[i], corners[(i + 1) % 4]);
+                tr.Commit();
+            }
+            return id;
+        }
+
+        [Fact]
+        public void DefineBasinFromContours_FillsTheStageStorageTable()
+        {
+            var doc = CoreApp.DocumentManager.Add(null);
+            CoreApp.DocumentManager.MdiActiveDocument = doc;
+            ObjectId pit = MakePit(doc.Database);
+            var output = new StringWriter();
+            HostCommandLine.SetInputOutput(new StringReader(pit.Handle.Value.ToString("X") + "\n"), output);
+            try
+            {
+                using (var table = new AeccStagedStorage())
+                using (var basins = new AeccVbFormDefineBasins { Owner = table })
+                {
+                    basins.Show();
+                    Assert.True(Find<RadioButton>(basins, "RBUseSurfContours").Checked);
+                    Find<Button>(basins, "CommandButtonDef").PerformClick();
+
+                    // Contours at 1..9, strictly inside the pit's 0..10.
+                    var rows = table.LVSSTable.Items.Cast<ListViewItem>().Select(r => r.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToArray();
+                    Assert.Equal(9, rows.Length);
+                    Assert.Equal(new[] { "1.000", "4.00", "AeccHF_NotApplicable", "AeccHF_NotApplicable", "0.00", "AeccHF_NotApplicable", "0.00" }, rows[0]);
+                    // Stage 2 from stage 1: average end (4 + 16) / 2 * 1 = 10; conic (4 + 16 + 8) / 3 = 9.33.
+                    Assert.Equal(new[] { "2.000", "16.00", "1.000", "10.00", "10.00", "9.33", "9.33" }, rows[1]);
+                    // Cumulative to 9: average end 2 * (sum h^2 for 1..8 + for 2..9) = 976; conic
+                    // (4/3)(9^3 - 1^3) = 970.67, the frustum's exact volume.
+                    Assert.Equal("324.00", rows[8][1]);
+                    Assert.Equal("976.00", rows[8][4]);
+                    Assert.Equal("970.67", rows[8][6]);
+                    Assert.True(table.Visible);
+                    Assert.False(basins.Visible);
+                }
+            }
+            finally
+            {
+                HostCommandLine.SetInputOutput(null, null);
+            }
+        }
+
+        [Fact]
+        public void AlignToHECRAS_ListsTheDrawingAndEnablesExport()
+        {
+            var doc = CoreApp.DocumentManager.Add(null);
+            CoreApp.DocumentManager.MdiActiveDocument = doc;
+            Database db = doc.Database;
+            MakePit(db);
+            ObjectId site = Site.Create(db, "Valley");
+            var civil = CivilDocument.GetCivilDocument(db);
+            ObjectId inSite = Alignment.Create(civil, "Creek", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            ObjectId outside = Alignment.Create(civil, "Ditch", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var a = (Alignment)tr.GetObject(inSite, OpenMode.ForWrite);
+                a.SiteId = site;
+                a.Entities.AddFixedLine(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+                ((Alignment)tr.GetObject(outside, OpenMode.ForWrite)).Entities.AddFixedLine(new Point3d(0, -10, 0), new Point3d(0, 10, 0));
+                tr.Commit();
+            }
+            SampleLineGroup.Create("Sections", inSite);
+
+            using (var form = new AlignToHECRAS())
+            {
+                form.Show();
+                var reach = Find<ComboBox>(form, "ReachAlignCB");
+                Assert.Equal(new[] { "Pit" }, Find<ComboBox>(form, "SurfaceCB").Items.Cast<string>());
+                Assert.Equal(new[] { "Valley", C3DFuncs.GetNoneName() }, Find<ComboBox>(form, "SiteCB").Items.Cast<string>());
+                Assert.Equal(new[] { "Creek" }, reach.Items.Cast<string>());
+                Assert.Equal("Sections", Find<ComboBox>(form, "SectGrpCB").Text);
+                Assert.True(Find<Button>(form, "Export").Enabled);
+
+                // The None site lists the alignments outside any site; Ditch has no groups.
+                Find<ComboBox>(form, "SiteCB").SelectedIndex = 1;
+                Assert.Equal(new[] { "Ditch" }, reach.Items.Cast<string>());
+                Assert.Equal(0, Find<ComboBox>(form, "SectGrpCB").Items.Count);
+                Assert.False(Find<Button>(form, "Export").Enabled);
+
+                Assert.False(Find<CheckBox>(form, "TB_LeftBank").Enabled);
+                Find<CheckBox>(form, "CHKBanks").Checked = true;
+                Assert.True(C3DFuncs.IsUsingBanks);
+                Assert.True(Find<CheckBox>(form, "TB_LeftBank").Enabled);
+                form.Close();
+            }
+            C3DFuncs.IsUsingBanks = false;
+        }
+    }
+}
