@@ -6,6 +6,7 @@ using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Runtime;
 using Autodesk.SubassemblyComposer.API;
 using Baseline = Autodesk.SubassemblyComposer.API.Baseline;
+using SuperelevationCrossSegmentType = Autodesk.Civil.SuperelevationCrossSegmentType;
 using Autodesk.SubassemblyComposer.CivilRuntime;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using Xunit;

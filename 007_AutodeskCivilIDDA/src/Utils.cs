@@ -23,6 +23,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Assembly = System.Reflection.Assembly;
 using System.Text.Json;
 using System.Windows;
 using System.Windows.Documents;
@@ -301,7 +302,7 @@ namespace Autodesk.Civil.IDDA
         /// <param name="code">Return code</param>
         /// <param name="retValue">Return value</param>
         /// <returns>Response string</returns>
-        public static string ReturnIPCResponse(API.Data.DataApi.IPCCode code, object retValue)
+        public static string ReturnIPCResponse(API.Data.DataApi.IPCCode code, object retValue = null)
         {
             var response = new Dictionary<string, object>
             {
@@ -317,7 +318,7 @@ namespace Autodesk.Civil.IDDA
         /// <param name="code">Error code</param>
         /// <param name="retErrorString">Error description</param>
         /// <returns>The response string</returns>
-        public static string ReturnIPCError(API.Data.DataApi.IPCCode code, string retErrorString)
+        public static string ReturnIPCError(API.Data.DataApi.IPCCode code, string retErrorString = null)
         {
             var response = new Dictionary<string, object>
             {

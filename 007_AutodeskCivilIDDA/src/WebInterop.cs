@@ -23,8 +23,8 @@ namespace Autodesk.Civil.IDDA
         public delegate object JsCallbackHandler(string viewName, JToken message);
         public delegate void JsEventHandler(string viewName, JToken message);
 
-        [DllImport("AcJsCoreStub.crx", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int acjsInvokeAsync(string name, string jsonArgs);
+        // The host's native web-view bridge is not here; its stand-in delivers to the page.
+        public static int acjsInvokeAsync(string name, string jsonArgs) => Autodesk.Civil.IDDA.Mgd.WebPage.InvokeAsync(name, jsonArgs);
 
         /// <summary>
         /// Register callback from WebUI to .netcore.

@@ -107,7 +107,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         
         /*-----------SOLID------------*/
         //Solid
-        public static Autodesk.DesignScript.Geometry.Solid ToSolid(Solid3d acadSolid)
+        public static Autodesk.DesignScript.Geometry.Solid ToSolid(this Solid3d acadSolid)
         {
             // Export it out to some temporary file
             string tempFile = Path.Combine(
@@ -201,7 +201,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return solution;
         }
 
-        public static Autodesk.DesignScript.Geometry.Curve ToCurve(Autodesk.AutoCAD.DatabaseServices.Curve acadCurve)
+        public static Autodesk.DesignScript.Geometry.Curve ToCurve(this Autodesk.AutoCAD.DatabaseServices.Curve acadCurve)
         {
             Autodesk.DesignScript.Geometry.Curve solution = null;
             if (acadCurve is Autodesk.AutoCAD.DatabaseServices.Line)
@@ -448,7 +448,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         }
 
         // Check line and arc segments for a polyline
-        public static PolyCurve ToPolyCurve(Autodesk.AutoCAD.DatabaseServices.Polyline acadPolyline)
+        public static PolyCurve ToPolyCurve(this Autodesk.AutoCAD.DatabaseServices.Polyline acadPolyline)
         {
             PolyCurve polyCurve = null;
             List<Autodesk.DesignScript.Geometry.Curve> curves = new List<Autodesk.DesignScript.Geometry.Curve>();
@@ -572,7 +572,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return polyCurve;
         }
 
-        public static PolyCurve ToPolyCurve(Autodesk.AutoCAD.DatabaseServices.Polyline2d acadPolyline)
+        public static PolyCurve ToPolyCurve(this Autodesk.AutoCAD.DatabaseServices.Polyline2d acadPolyline)
         {
             PolyCurve polyCurve = null;
             using (Autodesk.AutoCAD.DatabaseServices.Polyline newTempPoly = new Autodesk.AutoCAD.DatabaseServices.Polyline())
@@ -585,7 +585,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             return polyCurve;
         }
 
-        public static PolyCurve ToPolyCurve(Autodesk.AutoCAD.DatabaseServices.Polyline3d acadPolyline)
+        public static PolyCurve ToPolyCurve(this Autodesk.AutoCAD.DatabaseServices.Polyline3d acadPolyline)
         {
             PolyCurve solution = null;
             List<Autodesk.DesignScript.Geometry.Point> vertices = new List<Autodesk.DesignScript.Geometry.Point>();

@@ -626,7 +626,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         protected override Autodesk.DesignScript.Geometry.Geometry DoExportGeometry()
         {
             // The hatch has no preview geometry of its own; BoundaryCurves must be used instead.
-            throw new NotImplementedException(string.Format(Autodesk.AutoCAD.DynamoNodes.Resources.Resources.EXCEPTION_MESSAGE_USE_NODE_INSTEAD, "Hatch.BoundaryCurves"));
+            throw new NotImplementedException(string.Format(Autodesk.AutoCAD.DynamoNodes.Resources.Resources.EXCEPTION_MESSAGE_USE_NODE_INSTEAD, "Hatch.Geometry", "Hatch.BoundaryCurves"));
         }
 
         #endregion

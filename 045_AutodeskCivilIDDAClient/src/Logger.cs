@@ -47,7 +47,7 @@ public static class Logger
   /// </summary>
   public static bool IsLogEnabled()
   {
-    bool result = (int)Application.GetSystemVariable("QAFLAGS") == 399;
+    bool result = Convert.ToInt32(Application.GetSystemVariable("QAFLAGS")) == 399;
 
     return result;
   }

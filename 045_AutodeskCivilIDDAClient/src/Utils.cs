@@ -15,4 +15,7 @@ public static class Utils
         using var generalRootRegistryKey = Registry.CurrentUser.OpenSubKey(subKeyPath, false);
         return generalRootRegistryKey?.GetValue("IDDAServiceRegion") as string;
     }
+
+    /// <summary>True for an id that names a live (not erased) object of a drawing.</summary>
+    public static bool IsValid(this ObjectId oid) => !oid.IsNull && oid.IsValid && !oid.IsErased;
 }

@@ -134,7 +134,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <summary>
         /// Recorded at selection time so erase events from another document can be told apart.
         /// </summary>
-        protected Document SelectionOwner { get; private set; }
+        protected Autodesk.AutoCAD.ApplicationServices.Document SelectionOwner { get; private set; }
 
         protected AcObjectSelectionBase(SelectionType selectionType, SelectionObjectType selectionObjectType,
         string message, string prefix) : 

@@ -47,5 +47,17 @@ namespace Autodesk.AutoCAD.DynamoNodes
         {
 
         }
+
+        /// <summary>
+        /// The objects the binding holds.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                new System.Func<ObjectBinding, IList<Object>>(BindingSelection.GetObjectsByBinding),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
+        }
     }
 }

@@ -88,5 +88,18 @@ namespace Autodesk.AutoCAD.DynamoNodes
         {
             return true;
         }
+
+        /// <summary>
+        /// The objects whose property compares with the value by the operator; five inputs, so the
+        /// call is named by class and method.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                typeof(SelectionByQuery).FullName, nameof(SelectionByQuery.GetAllObjectsByProperty),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
+        }
     }
 }

@@ -108,5 +108,17 @@ namespace Autodesk.AutoCAD.DynamoNodes
             }
             return false;
         }
+
+        /// <summary>
+        /// Every object of the type, in the block or model space when no block comes in.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                new System.Func<string, Block, IList<Object>>(SelectionByQuery.GetAllObjectsOfType),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
+        }
     }
 }

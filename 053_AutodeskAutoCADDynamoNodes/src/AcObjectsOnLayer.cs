@@ -91,5 +91,17 @@ namespace Autodesk.AutoCAD.DynamoNodes
             }
             return false;
         }
+
+        /// <summary>
+        /// Every entity on the layer, in the block or model space when no block comes in.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                new System.Func<string, Block, IList<Object>>(SelectionByQuery.GetAllObjectsOnLayer),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
+        }
     }
 }

@@ -62,7 +62,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         }
 
         private AcDynamoModel dynamoModel;
-        protected Document SelectionOwner { get; private set; }
+        protected Autodesk.AutoCAD.ApplicationServices.Document SelectionOwner { get; private set; }
 
         [JsonIgnore]
         public override bool CanSelect

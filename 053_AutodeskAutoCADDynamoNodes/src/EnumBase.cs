@@ -26,7 +26,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// The display string is shown in the dropdown UI.
         /// The enum value itself is what gets converted into the output string.
         /// </summary>
-        public ImmutableDictionary<Object, String> EnumDictionary { get; set; }
+        public ImmutableDictionary<object, String> EnumDictionary { get; set; }
 
         /// <summary>
         /// Use the WithOutput methods to create a new instance of this class if you want to add an output port.

@@ -54,7 +54,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
         {
             // Only block names are kept, so the node outputs a string rather than a block object.
-            ItemList = Block.GetBlocks().Select(x => x.Name).ToList();
+            ItemList = Block.GetBlocks(Document.Current).Select(x => x.Name).ToList();
 
             // Sorted before the base call so the drop-down shows names alphabetically and the
             // selection is matched against the sorted list.

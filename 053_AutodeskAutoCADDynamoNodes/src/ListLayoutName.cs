@@ -54,7 +54,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
         {
             // Layouts are reduced to their names, so the output is a string.
-            ItemList = Layout.GetLayouts().Select(x => x.Name).ToList();
+            ItemList = Layout.GetLayouts(Document.Current).Select(x => x.Name).ToList();
 
             // Sorted before the base call so that selection matching works on the displayed order.
             ItemList.Sort();

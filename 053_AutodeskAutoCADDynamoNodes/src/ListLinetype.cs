@@ -52,8 +52,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
         {
-            // ItemList is assigned the document's list itself, not a copy made here.
-            ItemList = Document.Current.Linetypes;
+            // ItemList is a copy of the current document's list, which the sort below reorders.
+            ItemList = new List<string>(Document.Current.Linetypes);
 
             // Sorted before the base call so that selection matching works on the displayed order.
             ItemList.Sort();

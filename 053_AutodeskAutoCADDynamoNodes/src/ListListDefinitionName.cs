@@ -53,7 +53,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
         {
             // List definitions are reduced to their names, so the output is a string.
-            ItemList = ListDefinition.GetListDefinitions().Select(x => x.Name).ToList();
+            ItemList = ListDefinition.GetListDefinitions(Document.Current).Select(x => x.Name).ToList();
 
             // Sorted before the base call so that selection matching works on the displayed order.
             ItemList.Sort();

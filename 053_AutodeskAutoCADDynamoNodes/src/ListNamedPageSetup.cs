@@ -52,7 +52,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
         {
             // Page setups come from Layout, not from the current document object.
-            ItemList = Layout.PageSetups;
+            ItemList = new List<string>(Layout.PageSetups);
 
             // Sorted before the base call so that selection matching works on the displayed order.
             ItemList.Sort();

@@ -52,8 +52,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         protected override DSDropDownBase.SelectionState PopulateItemsCore(string currentSelection)
         {
-            // ItemList is assigned the current document's list directly, not a copy made here.
-            ItemList = Document.Current.RenderMaterials;
+            // ItemList is a copy of the current document's list, which the sort below reorders.
+            ItemList = new List<string>(Document.Current.RenderMaterials);
 
             // Sorted before the base call so that selection matching works on the displayed order.
             ItemList.Sort();

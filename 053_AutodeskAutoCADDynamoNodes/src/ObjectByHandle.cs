@@ -74,5 +74,17 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // Set default list lacing
             ArgumentLacing = LacingStrategy.Auto;
         }
+
+        /// <summary>
+        /// The object with the handle, in the document or the current one when none comes in.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                new System.Func<Document, string, Object>(SelectionByQuery.ObjectByHandle),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+using ProtoCore.AST.AssociativeAST;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DynamoNodes.Resources;
 using CoreNodeModels;
@@ -37,5 +39,22 @@ namespace Autodesk.AutoCAD.DynamoNodes
         public PickPoint(IEnumerable<string> selectionIdentifier, IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts)
             : base(SelectionType.One, CoreNodeModels.SelectionObjectType.Element, Resources.Resources.NODE_PICK_POINT_MESSAGE, Resources.Resources.NODE_PICK_POINT_PREFIX, selectionIdentifier, inPorts, outPorts)
         { }
+
+        /// <summary>
+        /// The picked point as a point of the node geometry; null until a point is picked.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            AssociativeNode resultNode = AstFactory.BuildNullNode();
+            if (SelectionResults != null && SelectionResults.Any())
+            {
+                Point3d picked = SelectionResults.First();
+                resultNode = AstFactory.BuildFunctionCall(
+                    new System.Func<double, double, double, Autodesk.DesignScript.Geometry.Point>(Autodesk.DesignScript.Geometry.Point.ByCoordinates),
+                    new List<AssociativeNode> { AstFactory.BuildDoubleNode(picked.X), AstFactory.BuildDoubleNode(picked.Y), AstFactory.BuildDoubleNode(picked.Z) });
+            }
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), resultNode) };
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// Hidden from the Dynamo library, so it is never offered as a node.
         /// </summary>
         [IsVisibleInDynamoLibrary(false)]
-        static Point GetPoint(Document document)
+        static Autodesk.DesignScript.Geometry.Point GetPoint(Document document)
         {
             Editor editor = document.AcDocument.Editor;
             PromptPointOptions pPtOpts = new PromptPointOptions("\nPick a Point...");

@@ -1,3 +1,4 @@
+using ProtoCore.AST.AssociativeAST;
 using System.Collections.Generic;
 using ADB = Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.DynamoApp.Services;
@@ -48,6 +49,18 @@ namespace Autodesk.AutoCAD.DynamoNodes
             {
                 OutPorts.Add(new PortModel(PortType.Output, this, new PortData("ScriptBinding", Resources.Resources.NODE_OUTPUT_DESCRIPTION_OBJECT_BINDING)));
             }
+        }
+
+        /// <summary>
+        /// The script binding the object belongs to.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                new System.Func<Object, ScriptBinding>(BindingSelection.GetScriptBindingByObject),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
         }
     }
 }

@@ -1,3 +1,4 @@
+using ProtoCore.AST.AssociativeAST;
 using System.Collections.Generic;
 using ADB = Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.DynamoApp.Services;
@@ -51,6 +52,18 @@ namespace Autodesk.AutoCAD.DynamoNodes
             {
                 OutPorts.Add(new PortModel(PortType.Output, this, new PortData("ScriptBinding[]", Resources.Resources.NODE_OUTPUT_DESCRIPTION_DOCUMENT_BINDING)));
             }
+        }
+
+        /// <summary>
+        /// The script bindings of the document.
+        /// </summary>
+        public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
+        {
+            var function = AstFactory.BuildFunctionCall(
+                                new System.Func<Document, IList<ScriptBinding>>(BindingSelection.GetScriptBindingsFromDocument),
+                                inputAstNodes);
+
+            return new[] { AstFactory.BuildAssignment(GetAstIdentifierForOutputIndex(0), function) };
         }
     }
 }

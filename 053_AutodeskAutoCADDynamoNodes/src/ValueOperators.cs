@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using Autodesk.AutoCAD.DynamoNodes.AutoCADUtility;
+using static Autodesk.AutoCAD.DynamoNodes.AutoCADUtility;
 using Autodesk.AutoCAD.DynamoNodes.Resources;
 
 using CoreNodeModels;

@@ -31,10 +31,13 @@ using Autodesk.Civil.IDDA.Client.DrainageWaypoints;
 using Autodesk.Civil.IDDA.Data.Utils;
 using static Autodesk.Civil.IDDA.Data.Utils.OutfallsReader;
 using Exception = System.Exception;
+using Registry = Microsoft.Win32.Registry;
 
 namespace Autodesk.Civil.IDDA.Command
 {
     using Data = Autodesk.Civil.IDDA.API.Data.DataApi;
+    using AnalysisWindow = Autodesk.Civil.IDDA.UI.AnalysisWindow;
+    using AnalysisStatus = Autodesk.Civil.IDDA.Client.DrainageWaypoints.AnalysisStatus;
 
     #region Public class definition
 
@@ -419,7 +422,7 @@ namespace Autodesk.Civil.IDDA.Command
         [JavaScriptCallback("GetOutfalls")]
         public static string GetOutfalls(string _)
         {
-            if (!Utils.TryGetActiveDocument(out _))
+            if (!Utils.TryGetActiveDocument(out var _))
                 return Utils.ReturnIPCError(Data.IPCCode.GetFailed, "No active document");
 
             // Outfall overrides are read once here. Both the reconcile step and the final outfall
@@ -874,7 +877,7 @@ namespace Autodesk.Civil.IDDA.Command
                             idfEvents = idfDataImporter.ImportCustomCsvFile(od.Filename);
                             break;
 
-                        case IDFRainfall.IDFFileFormats.Hydroflow:
+                        case IDFRainfall.IDFFileFormats.Hydraflow:
                             idfEvents = idfDataImporter.ImportHydroflowIDFFile(od.Filename);
                             break;
 

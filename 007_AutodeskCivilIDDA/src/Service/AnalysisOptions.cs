@@ -1,3 +1,5 @@
+using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
+
 namespace Autodesk.Civil.IDDA.Service
 {
     /// <summary>

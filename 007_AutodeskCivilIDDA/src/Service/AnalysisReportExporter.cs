@@ -3,7 +3,7 @@ using Autodesk.Civil.IDDA.API.Data.DataApi;
 using Autodesk.Civil.IDDA.Client;
 using Autodesk.Civil.IDDA.Command;
 using Autodesk.Civil.IDDA.Data.APSDrainageSystem;
-using Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
+using static Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
 using Autodesk.Civil.IDDA.Data.Reporting;
 using Autodesk.Civil.IDDA.Data.Result.Exporters;
 using Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters;
@@ -32,7 +32,7 @@ public static class AnalysisReportExporter {
         var resultDictionary = new Dictionary<string, string> { { "folderPath", exportFolderPath } };
         var dialog = new FolderBrowserDialog {
             InitialDirectory = exportFolderPath,
-            Description = Resources.DRAINAGE_ANALYSIS_SELECT_FOLDER_DIALOG_TITLE,
+            Description = Resources.Resources.DRAINAGE_ANALYSIS_SELECT_FOLDER_DIALOG_TITLE,
             UseDescriptionForTitle = true
         };
         if (dialog.ShowDialog() == DialogResult.OK) {
@@ -74,7 +74,7 @@ public static class AnalysisReportExporter {
             var exportData = JsonConvert.DeserializeObject<ExportReportData>(payload);
             // Fails before any folder is created, so a bad payload leaves nothing on disk.
             if (exportData == null || exportData.resultExportData == null) {
-                Logger.LogError(Resources.FAILED_TO_DESERIALIZE_REPORT);
+                Logger.LogError(Resources.Resources.FAILED_TO_DESERIALIZE_REPORT);
                 return Utils.ReturnIPCError(IPCCode.ERR_APS_ANALYSIS_REPORT_FAILED);
             }
 
@@ -82,7 +82,7 @@ public static class AnalysisReportExporter {
             // With no rainfall events nothing would be written, so this is treated as a failure
             // instead of producing an empty folder.
             if (rainfallCount == 0) {
-                Logger.LogError(Resources.FAILED_TO_EXPORT_REPORT);
+                Logger.LogError(Resources.Resources.FAILED_TO_EXPORT_REPORT);
                 return Utils.ReturnIPCError(IPCCode.ERR_APS_ANALYSIS_REPORT_FAILED);
             }
 
@@ -171,7 +171,7 @@ public static class AnalysisReportExporter {
             return Utils.ReturnIPCResponse(IPCCode.SUCCESS, result);
         }
         catch (Exception ex) when (ex is not OperationCanceledException) {
-            Logger.LogError(Resources.FAILED_TO_EXPORT_REPORT + ex.Message);
+            Logger.LogError(Resources.Resources.FAILED_TO_EXPORT_REPORT + ex.Message);
             return Utils.ReturnIPCError(IPCCode.ERR_APS_ANALYSIS_REPORT_FAILED);
         }
         finally {

@@ -58,7 +58,7 @@ public static class AnalysisService {
         analysisStatusListener.StartListening(AnalysisId);
 
         AnalysisCommand.InvokeOnUI(() => {
-            Logger.LogInfo(Resources.ANALYSIS_ID + AnalysisId);
+            Logger.LogInfo(Resources.Resources.ANALYSIS_ID + AnalysisId);
         });
 
         // wait until the analysis is finished, then try to get the result

@@ -67,19 +67,19 @@ public static class ReportRainfallDataProvider
         // The service result is discarded, so this chart plots the stored time-depth pairs. Any
         // exception from the call still aborts the chart.
         _ = RainfallRunoffClient.CreateAndGetHyetograph(JsonConvert.SerializeObject(hyetographRequest));
-        string timeLabel = Resources.TIME + " (" + Resources.TIME_UNIT_MINUTE + ")";
+        string timeLabel = Resources.Resources.TIME + " (" + Resources.Resources.TIME_UNIT_MINUTE + ")";
 
         if (isIntensity)
         {
             // Intensities are computed before unit conversion. The converted value is then
             // labelled with the drawing's intensity unit.
             List<double> intensities = ConvertDepthsToIntensities(times, depths).Select(UnitConversion.ConvertValueToInchesPerHour).ToList();
-            string intensityLabel = Resources.INTENSITY + " (" + GetIntensityUnit() + ")";
+            string intensityLabel = Resources.Resources.INTENSITY + " (" + GetIntensityUnit() + ")";
             return new RainfallChartData(eventName, times, intensities, timeLabel, intensityLabel);
         }
 
         List<double> depthsConverted = depths.Select(UnitConversion.ConvertValueToInches).ToList();
-        string depthLabel = Resources.DEPTH + " (" + GetDepthUnit() + ")";
+        string depthLabel = Resources.Resources.DEPTH + " (" + GetDepthUnit() + ")";
         return new RainfallChartData(eventName, times, depthsConverted, timeLabel, depthLabel);
     }
 
@@ -123,16 +123,16 @@ public static class ReportRainfallDataProvider
         List<HyetographPoint> points = RainfallRunoffClient.CreateAndGetHyetograph(hyetographRequest);
         List<double> times = points.Select(x => x.DurationMinutes).ToList();
         List<double> depths = points.Select(x => x.Depth).ToList();
-        string timeLabel = Resources.TIME + " (" + Resources.TIME_UNIT_MINUTE + ")";
+        string timeLabel = Resources.Resources.TIME + " (" + Resources.Resources.TIME_UNIT_MINUTE + ")";
         if (isIntensity)
         {
             List<double> intensities = ConvertDepthsToIntensities(times, depths).Select(UnitConversion.ConvertValueToInchesPerHour).ToList();
-            string intensityLabel = Resources.INTENSITY + " (" + GetIntensityUnit() + ")";
+            string intensityLabel = Resources.Resources.INTENSITY + " (" + GetIntensityUnit() + ")";
             return new RainfallChartData(eventName, times, intensities, timeLabel, intensityLabel);
         }
 
         List<double> depthsConverted = depths.Select(UnitConversion.ConvertValueToInches).ToList();
-        string depthLabel = Resources.DEPTH + " (" + GetDepthUnit() + ")";
+        string depthLabel = Resources.Resources.DEPTH + " (" + GetDepthUnit() + ")";
         return new RainfallChartData(eventName, times, depthsConverted, timeLabel, depthLabel);
     }
 
@@ -142,12 +142,12 @@ public static class ReportRainfallDataProvider
         // chart's x-axis rises. An empty set gives empty series.
         List<double> durations = stormDetail.DurationIntensitys.OrderBy(di => di.Duration).Select(di => di.Duration).ToList();
         List<double> intensities = stormDetail.DurationIntensitys.OrderBy(di => di.Duration).Select(di => di.Intensity).ToList();
-        string timeLabel = Resources.DURATION + " (" + Resources.TIME_UNIT_MINUTE + ")";
+        string timeLabel = Resources.Resources.DURATION + " (" + Resources.Resources.TIME_UNIT_MINUTE + ")";
 
         if (isIntensity)
         {
             List<double> intensitiesConverted = intensities.Select(UnitConversion.ConvertValueToInchesPerHour).ToList();
-            string intensityLabel = Resources.INTENSITY + " (" + GetIntensityUnit() + ")";
+            string intensityLabel = Resources.Resources.INTENSITY + " (" + GetIntensityUnit() + ")";
             return new RainfallChartData(eventName, durations, intensitiesConverted, timeLabel, intensityLabel);
         }
 
@@ -155,7 +155,7 @@ public static class ReportRainfallDataProvider
         // * 20 / 60 = 1.0. This relies on durations and intensities being ordered the same way so
         // that Zip pairs each duration with its own intensity.
         List<double> depths = durations.Zip(intensities, (d, i) => i * d / 60).ToList().Select(UnitConversion.ConvertValueToInches).ToList();
-        string depthLabel = Resources.DEPTH + " (" + GetDepthUnit() + ")";
+        string depthLabel = Resources.Resources.DEPTH + " (" + GetDepthUnit() + ")";
         return new RainfallChartData(eventName, durations, depths, timeLabel, depthLabel);
     }
 
@@ -219,12 +219,12 @@ public static class ReportRainfallDataProvider
     /// Feet drawings label depths in inches; every other drawing unit labels them in millimetres.
     /// </summary>
     private static string GetDepthUnit() =>
-        UnitConversion.GetDrawingUnit() == Civil.Settings.DrawingUnitType.Feet ? Resources.LENGTH_UNIT_INCHES : Resources.LENGTH_UNIT_MILLIMETER;
+        UnitConversion.GetDrawingUnit() == Civil.DrawingUnitType.Feet ? Resources.Resources.LENGTH_UNIT_INCHES : Resources.Resources.LENGTH_UNIT_MILLIMETER;
 
     /// <summary>
     /// The same split applies to intensity: inches per hour for feet drawings, millimetres per hour
     /// for all others.
     /// </summary>
     private static string GetIntensityUnit() =>
-        UnitConversion.GetDrawingUnit() == Civil.Settings.DrawingUnitType.Feet ? Resources.INTENSITY_UNIT_IN_HR : Resources.INTENSITY_UNIT_MM_HR;
+        UnitConversion.GetDrawingUnit() == Civil.DrawingUnitType.Feet ? Resources.Resources.INTENSITY_UNIT_IN_HR : Resources.Resources.INTENSITY_UNIT_MM_HR;
 }

@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using static Autodesk.Civil.IDDA.API.Data.DataApi;
+using Autodesk.Civil.IDDA.API.Data.DataApi;
 
 namespace Autodesk.Civil.IDDA.Service
 {

@@ -3,11 +3,6 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.IDDA.Client.DrainageWaypoints;
-#if CIVIL3D2023
-using AeccApp = Autodesk.Aec.ApplicationServices;
-#else
-using AeccApp = Autodesk.Belretec.ApplicationServices;
-#endif
 
 namespace Autodesk.Civil.IDDA.UI
 {

@@ -1,5 +1,4 @@
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.Civil.IDDA.UI.DialogData;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.Civil.IDDA.Client.DrainageWaypoints;
 using Autodesk.AutoCAD.Runtime;

@@ -110,8 +110,6 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
         public ICollection<Autodesk_aec_water_inlet_inletDetails_1_0_0> InletDetails { get; set; } = new List<Autodesk_aec_water_inlet_inletDetails_1_0_0>();
         [Newtonsoft.Json.JsonProperty("location")]
         public Autodesk_math_point3d_2_0_0 Location { get; set; }
-        [Newtonsoft.Json.JsonProperty("name")]
-        public string Name { get; set; }
         [Newtonsoft.Json.JsonProperty("outfallDetails")]
         public ICollection<OutfallDetails_infoObj_base> OutfallDetails { get; set; } = new List<OutfallDetails_infoObj_base>();
         [Newtonsoft.Json.JsonProperty("outletDetails")]
@@ -150,10 +148,8 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
         public Autodesk_aec_water_component_endTreatment_1_0_0 Value { get; set; } = new Autodesk_aec_water_component_endTreatment_1_0_0();
     }
 
-    public partial class Autodesk_aec_water_component_endTreatment_1_0_1
+    public partial class Autodesk_aec_water_component_endTreatment_1_0_1 : Autodesk_aec_water_component_connectedNode_1_0_1
     {
-        [Newtonsoft.Json.JsonProperty("name")]
-        public string Name { get; set; }
     }
 
     public partial class Autodesk_aec_water_component_endTreatment_1_0_1_infoObj : Water_structure_infoObj_base
@@ -262,6 +258,8 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
 
     public partial class Autodesk_aec_water_component_node_1_0_0
     {
+        [Newtonsoft.Json.JsonProperty("name")]
+        public string Name { get; set; }
     }
 
     public partial class Autodesk_aec_water_component_pond_1_0_0
@@ -296,7 +294,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
         square
     }
 
-    public partial class Autodesk_aec_water_component_pond_1_0_2
+    public partial class Autodesk_aec_water_component_pond_1_0_2 : Autodesk_aec_water_component_connectedNode_1_0_1
     {
         [Newtonsoft.Json.JsonProperty("baseInfiltrationRate")]
         public double BaseInfiltrationRate { get; set; }
@@ -305,23 +303,15 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
         [Newtonsoft.Json.JsonProperty("depthAboveBase")]
         public double DepthAboveBase { get; set; }
         [Newtonsoft.Json.JsonProperty("depthAreaVolumes")]
-        public List<Autodesk_aec_water_pond_depthAreaVolume_1_0_0> DepthAreaVolumes { get; set; } = new List<Autodesk_aec_water_pond_depthAreaVolume_1_0_0>();
+        public ICollection<Autodesk_aec_water_pond_depthAreaVolume_1_0_0> DepthAreaVolumes { get; set; } = new List<Autodesk_aec_water_pond_depthAreaVolume_1_0_0>();
         [Newtonsoft.Json.JsonProperty("exceedanceLevel")]
         public double ExceedanceLevel { get; set; }
         [Newtonsoft.Json.JsonProperty("freeboard")]
         public double Freeboard { get; set; }
         [Newtonsoft.Json.JsonProperty("initialDepth")]
         public double InitialDepth { get; set; }
-        [Newtonsoft.Json.JsonProperty("inletDetails")]
-        public ICollection<Autodesk_aec_water_inlet_inletDetails_1_0_0> InletDetails { get; set; } = new List<Autodesk_aec_water_inlet_inletDetails_1_0_0>();
         [Newtonsoft.Json.JsonProperty("length")]
         public double Length { get; set; }
-        [Newtonsoft.Json.JsonProperty("location")]
-        public Autodesk_math_point3d_2_0_0 Location { get; set; }
-        [Newtonsoft.Json.JsonProperty("name")]
-        public string Name { get; set; }
-        [Newtonsoft.Json.JsonProperty("outfallDetails")]
-        public ICollection<OutfallDetails_infoObj_base> OutfallDetails { get; set; } = new List<OutfallDetails_infoObj_base>();
         [Newtonsoft.Json.JsonProperty("perimeterType")]
         public Autodesk_aec_water_component_pond_1_0_1PerimeterType PerimeterType { get; set; }
         [Newtonsoft.Json.JsonProperty("porosity")]
@@ -386,7 +376,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
         square
     }
 
-    public partial class Autodesk_aec_water_component_tank_1_0_1
+    public partial class Autodesk_aec_water_component_tank_1_0_1 : Autodesk_aec_water_component_connectedNode_1_0_1
     {
         [Newtonsoft.Json.JsonProperty("baseInfiltrationRate")]
         public double BaseInfiltrationRate { get; set; }
@@ -395,23 +385,15 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisModel
         [Newtonsoft.Json.JsonProperty("depthAboveBase")]
         public double DepthAboveBase { get; set; }
         [Newtonsoft.Json.JsonProperty("depthAreaVolumes")]
-        public List<Autodesk_aec_water_pond_depthAreaVolume_1_0_0> DepthAreaVolumes { get; set; } = new List<Autodesk_aec_water_pond_depthAreaVolume_1_0_0>();
+        public ICollection<Autodesk_aec_water_pond_depthAreaVolume_1_0_0> DepthAreaVolumes { get; set; } = new List<Autodesk_aec_water_pond_depthAreaVolume_1_0_0>();
         [Newtonsoft.Json.JsonProperty("exceedanceLevel")]
         public double ExceedanceLevel { get; set; }
         [Newtonsoft.Json.JsonProperty("freeboard")]
         public double Freeboard { get; set; }
         [Newtonsoft.Json.JsonProperty("initialDepth")]
         public double InitialDepth { get; set; }
-        [Newtonsoft.Json.JsonProperty("inletDetails")]
-        public ICollection<Autodesk_aec_water_inlet_inletDetails_1_0_0> InletDetails { get; set; } = new List<Autodesk_aec_water_inlet_inletDetails_1_0_0>();
         [Newtonsoft.Json.JsonProperty("length")]
         public double Length { get; set; }
-        [Newtonsoft.Json.JsonProperty("location")]
-        public Autodesk_math_point3d_2_0_0 Location { get; set; }
-        [Newtonsoft.Json.JsonProperty("name")]
-        public string Name { get; set; }
-        [Newtonsoft.Json.JsonProperty("outfallDetails")]
-        public ICollection<OutfallDetails_infoObj_base> OutfallDetails { get; set; } = new List<OutfallDetails_infoObj_base>();
         [Newtonsoft.Json.JsonProperty("perimeterType")]
         public Autodesk_aec_water_component_tank_1_0_0PerimeterType PerimeterType { get; set; }
         [Newtonsoft.Json.JsonProperty("porosity")]

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -17,6 +18,12 @@ public interface IRainfallMigration
     /// Brings an export to the current layout (2025-06-13).
     /// </summary>
     string MigrateRainfallData(string rainfallData);
+
+    /// <summary>
+    /// Brings the library kept in the working drawing to the current layout: every rainfall set
+    /// carries an id.
+    /// </summary>
+    void MigrateRainfallData();
 }
 
 /// <summary>
@@ -25,6 +32,24 @@ public interface IRainfallMigration
 /// </summary>
 internal class RainfallMigration : IRainfallMigration
 {
+    public void MigrateRainfallData()
+    {
+        var repository = Repository.RainfallRepositoryFactory.Create();
+        var sets = repository.GetRainfallSets().ToList();
+        if (sets.All(s => !string.IsNullOrEmpty(s.id)))
+        {
+            return;
+        }
+        foreach (var set in sets.Where(s => string.IsNullOrEmpty(s.id)))
+        {
+            set.id = System.Guid.NewGuid().ToString();
+        }
+        var patterns = repository.GetAllTemporalPatterns().ToList();
+        repository.DeleteAllRainfallData();
+        repository.CreateRainfallSets(sets);
+        repository.CreateTemporalPatterns(patterns);
+    }
+
     public string MigrateRainfallData(string rainfallData)
     {
         JObject root;

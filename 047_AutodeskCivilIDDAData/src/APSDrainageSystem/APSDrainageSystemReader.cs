@@ -101,6 +101,12 @@ public class APSDrainageSystemReader
     public InputTopClass ApsJsonPayload => _inputTopClass;
 
     /// <summary>
+    /// True when the object is one of the elements reached by the last read, so a change to it
+    /// changes the drainage system.
+    /// </summary>
+    public bool IsConnected(ObjectId oid) => _objectIds.Contains(oid);
+
+    /// <summary>
     /// Clears all previously read data from the reader instance.
     /// </summary>
     public void Clear()

@@ -14,9 +14,10 @@ namespace Autodesk.Civil.IDDA.Data.APSDrainageSystem
         public required OutfallData OutfallOverrides { init; get; }
         
         /// <summary>
-        /// Each entry pairs a rainfall reference id with one storm name and its storm type name.
+        /// Each entry holds a rainfall id, one of its storm events and the id of one of its rainfall
+        /// increases (empty for IDF rainfalls).
         /// </summary>
-        public required IEnumerable<(string rainfallIdRef, string stormName, string stormTypeName)> AllRainfallsAndEvents
+        public required IEnumerable<(string rainfallId, string rainfallEvent, string increaseId)> AllRainfallsAndEvents
         {
             init;
             get;

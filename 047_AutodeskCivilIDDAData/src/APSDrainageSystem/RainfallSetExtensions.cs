@@ -1,5 +1,4 @@
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
-using Autodesk.Civil.IDDA.API.Data.DrainageSystemManagement;
 using Autodesk.Civil.IDDA.API.Data.RainfallManagement;
 
 // Disable warning CA1508: Avoid dead conditional code. A cast of a StormDetail instance excludes null

@@ -2,6 +2,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
 using System;
 using System.Collections.Concurrent;
+using Entity = Autodesk.AutoCAD.DatabaseServices.Entity;
 
 namespace Autodesk.Civil.IDDA.Data.Utils;
 

@@ -1,11 +1,9 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
-using Autodesk.Civil.IDDA.API._Internal.ACCOREInterface;
 using Autodesk.Civil.IDDA.API.Data.AnalysisCriteria;
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
 using Autodesk.Civil.IDDA.Data.APSDrainageSystem;
 using Autodesk.Civil.IDDA.Data.DTOs;
-using Autodesk.Civil.IDDA.Data.HydrographsComponents;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,5 @@
 using Autodesk.AutoCAD.ApplicationServices;
+using DefinedStrings = TalneZo.DefinedStrings;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.ExportLayout;
@@ -293,7 +294,7 @@ public class ExportCommand : ICommand
                     Utils.DeleteFile(destDwgFile);
 
                     // Automatic format conversion for saving to DGN file
-                    ExportSaveFormat savedDwgFormat = (ExportSaveFormat)Settings.Default.DwgFileFormat;
+                    ExportSaveFormat savedDwgFormat = (ExportSaveFormat)Properties.Settings.Default.DwgFileFormat;
                     if (bExportToDgn && Utils.IsMicroStationInstalled && (int)savedDwgFormat > (int)ExportSaveFormat.R27)
                             savedDwgFormat = ExportSaveFormat.R27;
                     else if (!bExportToDgn && savedDwgFormat == ExportSaveFormat.AutomaticFormatConversion)
@@ -434,7 +435,7 @@ public class ExportCommand : ICommand
         {
             // Set the ExportFeatureLineType
             var exportAs3DType =
-                Settings.Default.ExportFeatureLineAs3D ? ExportFeatureLineType.Export3D : ExportFeatureLineType.Export2D;
+                Properties.Settings.Default.ExportFeatureLineAs3D ? ExportFeatureLineType.Export3D : ExportFeatureLineType.Export2D;
             ObjectExploder.SetExportFeatureLineAs3D(exportAs3DType);
 
             // Only the model-space branch can return false. The paper-layout result is not
@@ -1106,7 +1107,7 @@ public class ExportCommand : ICommand
         strArgs += $@" {DefinedStrings.DwsFile}""{exportSettingsViewModel.DwsFile}""";
         strArgs += $@" {DefinedStrings.UseRemappingFile}""{(exportSettingsViewModel.UseRemappingFile ? 1 : 0)}""";
         strArgs += $@" {DefinedStrings.RemappingFile}""{exportSettingsViewModel.RemappingFile}""";
-        strArgs += $@" {DefinedStrings.SelectedDgnVersion}""{exportSettingsViewModel.SelectedDgnVersion}""";
+        strArgs += $@" {DefinedStrings.SelectedDgnVersion}""{(int)exportSettingsViewModel.SelectedDgnVersion}""";
         strArgs += $@" {DefinedStrings.OutputLog}""{(Utils.IsWriteLog ? 1 : 0)}""";
         return strArgs;
     }

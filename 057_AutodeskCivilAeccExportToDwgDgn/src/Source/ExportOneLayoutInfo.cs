@@ -5,9 +5,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
 	using Autodesk.AutoCAD.DatabaseServices;
 	using AcApp = Autodesk.AutoCAD.ApplicationServices.Application;
 	using Autodesk.AutoCAD.Geometry;
-	using Autodesk.AeccBaseApp;
 	using Autodesk.Civil.AeccUiMgd;
-	using Autodesk.Civil.AeccAppServices;
 	/// <summary>
 	/// Plain data record describing one layout to export; every field is public and set only
 	/// through the constructor.

@@ -23,6 +23,9 @@ using Aeca = Autodesk.Civil.ApplicationServices;
 using Aecs = Autodesk.Civil.DatabaseServices.Styles;
 using Autodesk.Civil.AeccExportToDwgDgn.ViewModel;
 using Microsoft.Win32;
+// Imported for the host API's extension members (xref graph, annotation scale, COM document).
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.ApplicationServices;
 
 namespace Autodesk.Civil.AeccExportToDwgDgn.Source
 {
@@ -1655,7 +1658,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
             bool blnValidFileName = false;
 
             //split the string on the assumption that it contains a path.
-            int ilastSlashPos = sFileName.LastIndexOf("\\", StringComparison.Ordinal);
+            int ilastSlashPos = sFileName.LastIndexOf(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal);
 
             //if there is no slash at all this cannot be valid
             if (ilastSlashPos < 0)
@@ -2354,7 +2357,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
         // One Layout exporting
         internal static bool ExportingOneLayoutToDwg = false;
         internal static ExportOneLayoutInfo ExportOneLayoutInfo = null;
-        internal static Dictionary<string, string> OriginalNameResolvedName_Map = null;
+        internal static Dictionary<string, string> OriginalNameResolvedName_Map = new Dictionary<string, string>();
         static bool? _canExportLayoutEngineSupportMtext = null;
         public static bool CanExportLayoutEngineTreatTextAsMText()
         {

@@ -242,7 +242,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
             {
                 // Settings are written to Settings.Default only on OK. Cancel closes without
                 // calling SaveSettings.
-                settingsViewModel.SaveSettings(Settings.Default);
+                settingsViewModel.SaveSettings(Properties.Settings.Default);
             }
             this.Close();
         }

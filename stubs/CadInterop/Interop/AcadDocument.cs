@@ -27,10 +27,22 @@ namespace Autodesk.AutoCAD.Interop
             Document.Database.SaveAs(Document.Name, DatabaseServices.DwgVersion.Current);
         }
 
-        /// <summary>Queues the text on the command line, as typed input.</summary>
+        /// <summary>
+        /// Sends the text as typed input and, as the automation interface does, runs it before
+        /// returning when the host is running commands: each line runs as a command, whose prompts
+        /// read the lines after it. Without a host the text stays queued.
+        /// </summary>
         public void SendCommand(string Command)
         {
             Document.SendStringToExecute(Command, true, false, false);
+            if (HostCommandLine.CommandRunner == null)
+                return;
+            while (HostCommandLine.HasPending)
+            {
+                string line = HostCommandLine.ReadLine(null)?.Trim();
+                if (!string.IsNullOrEmpty(line))
+                    HostCommandLine.RunCommand(line);
+            }
         }
     }
 }

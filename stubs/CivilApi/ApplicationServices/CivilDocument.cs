@@ -7,7 +7,7 @@ using Autodesk.Civil.Settings;
 
 namespace Autodesk.Civil.ApplicationServices
 {
-    public sealed class CivilDocument
+    public sealed partial class CivilDocument
     {
         private static readonly ConditionalWeakTable<Database, CivilDocument> documents = new ConditionalWeakTable<Database, CivilDocument>();
 

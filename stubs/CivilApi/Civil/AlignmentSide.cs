@@ -6,5 +6,6 @@ namespace Autodesk.Civil
         Left,
         Right,
         Both,
+        FirstSide,
     }
 }

@@ -11,5 +11,13 @@ namespace Autodesk.Civil
         RightInLaneCrossSlope,
         RightOutLaneCrossSlope,
         RightOutShoulderCrossSlope,
+        LeftOuterShoulder,
+        LeftOuterLane,
+        LeftInnerLane,
+        LeftInnerShoulder,
+        RightInnerShoulder,
+        RightInnerLane,
+        RightOuterLane,
+        RightOuterShoulder,
     }
 }

@@ -10,7 +10,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public string DisplayName => Name;
 
-        public string StyleName { get; set; } = "Standard";
+        public override string StyleName { get; set; } = "Standard";
 
         /// <summary>Where no site holds it, the alignment is siteless.</summary>
         public bool IsSiteless => SiteId.IsNull;
@@ -24,15 +24,15 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>The parent and offset of an offset alignment.</summary>
         public OffsetAlignmentInfo OffsetAlignmentInfo { get; set; } = new OffsetAlignmentInfo();
 
-        public ObjectId DesignCheckSetId => ObjectId.Null;
+        public ObjectId DesignCheckSetId { get; set; }
 
-        public bool UseDesignCheckSet => false;
+        public bool UseDesignCheckSet { get; set; }
 
         public string CriteriaFileName { get; set; } = string.Empty;
 
-        public bool UseDesignCriteriaFile => !string.IsNullOrEmpty(CriteriaFileName);
+        public bool UseDesignCriteriaFile { get => useDesignCriteriaFile ?? !string.IsNullOrEmpty(CriteriaFileName); set => useDesignCriteriaFile = value; }
 
-        public bool UseDesignSpeed => DesignSpeed > 0;
+        public bool UseDesignSpeed { get => useDesignSpeed ?? DesignSpeed > 0; set => useDesignSpeed = value; }
 
         public bool HasRoundabout => false;
 
@@ -49,9 +49,9 @@ namespace Autodesk.Civil.DatabaseServices
         }
 
         /// <summary>The point the stationing counts from: the start of the alignment.</summary>
-        public Point2d ReferencePoint => vertices.Count == 0 ? Point2d.Origin : vertices[0];
+        public Point2d ReferencePoint { get => referencePoint ?? (vertices.Count == 0 ? Point2d.Origin : vertices[0]); set => referencePoint = value; }
 
-        public double ReferencePointStation => StartingStation;
+        public double ReferencePointStation { get => StartingStation; set => StartingStation = value; }
 
         /// <summary>Stations are indexed every 100 drawing units.</summary>
         public double StationIndexIncrement { get; set; } = 100.0;

@@ -13,9 +13,9 @@ namespace Autodesk.Civil.DatabaseServices
         [DrawingField]
         private List<StationEquation> stationEquations = new List<StationEquation>();
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         /// <summary>The design speed (km/h in a metric drawing, mph in feet); 0 where none is set.</summary>
         public double DesignSpeed { get; set; }

@@ -33,7 +33,7 @@ namespace Autodesk.Civil.DatabaseServices
         /// (interpolated or held from the one before); throws InvalidOperationException where the
         /// superelevation gives none.
         /// </summary>
-        public double GetCrossSlopeAtStation(double station, SuperelevationCrossSegmentType segment, bool interpolate)
+        public double GetCrossSlopeAtStation(double station, Autodesk.Civil.SuperelevationCrossSegmentType segment, bool interpolate)
         {
             SuperelevationCrossSlope before = null, after = null;
             foreach (var slope in SuperelevationCrossSlopes)

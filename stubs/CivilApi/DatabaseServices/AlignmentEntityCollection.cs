@@ -58,6 +58,13 @@ namespace Autodesk.Civil.DatabaseServices
             return line;
         }
 
+        /// <summary>Takes the entity at the position off the alignment.</summary>
+        public void RemoveAt(int index)
+        {
+            alignment.RemoveLeg(index);
+            entities.RemoveAt(index);
+        }
+
         internal int IdBefore(int entityId)
         {
             int i = entities.FindIndex(e => e.EntityId == entityId);

@@ -100,6 +100,8 @@ namespace Autodesk.Civil.DatabaseServices
             public Point2d PassThroughPoint2 => arc.EndPoint;
             public double DirectionAtPoint1 => ArcTangent(arc.CenterPoint, arc.StartPoint, arc.Clockwise);
             public double DirectionAtPoint2 => ArcTangent(arc.CenterPoint, arc.EndPoint, arc.Clockwise);
+            public double PIStation => arc.StartStation + arc.Radius * Math.Tan(arc.Delta / 2);
+            public Point2d PassThroughPoint3 => ArcPoint(arc.CenterPoint, arc.StartPoint, arc.Clockwise, arc.Delta / 2);
         }
 
         extension(AlignmentSubEntitySpiral spiral)

@@ -9,9 +9,9 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public Assembly() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         public string DisplayName => Name;
 

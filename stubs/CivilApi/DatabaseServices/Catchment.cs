@@ -28,7 +28,7 @@ namespace Autodesk.Civil.DatabaseServices
             }
         }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
         /// <summary>The structure (or other object) the catchment discharges to.</summary>
         public ObjectId ReferenceDischargeObjectId { get; set; }

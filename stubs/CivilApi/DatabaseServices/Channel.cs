@@ -11,7 +11,7 @@ namespace Autodesk.Civil.DatabaseServices
 
         public Channel() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
         public ObjectId StartConnectionId { get; set; }
         public ObjectId EndConnectionId { get; set; }
         /// <summary>Invert elevations at the ends and plan length, in drawing units.</summary>

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class CogoPoint : Entity
+    public partial class CogoPoint : Entity
     {
         public CogoPoint() { }
 
@@ -20,7 +20,7 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>X is the easting, Y the northing and Z the elevation.</summary>
         public Point3d Location => new Point3d(Easting, Northing, Elevation);
 
-        public ObjectId StyleId { get; set; }
+        public override ObjectId StyleId { get; set; }
         public ObjectId LabelStyleId { get; set; }
 
         /// <summary>The stand-in keeps no graphics of its own: nothing to regenerate.</summary>

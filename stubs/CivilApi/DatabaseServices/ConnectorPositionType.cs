@@ -5,5 +5,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         StartConnector = 0,
         EndConnector = 1,
+        Start = StartConnector,
+        End = EndConnector,
     }
 }

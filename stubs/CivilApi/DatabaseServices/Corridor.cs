@@ -17,9 +17,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public Corridor() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         public string DisplayName => Name;
 

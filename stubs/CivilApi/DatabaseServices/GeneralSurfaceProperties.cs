@@ -11,5 +11,9 @@ namespace Autodesk.Civil.DatabaseServices
         public double MaximumCoordinateX { get; set; }
         public double MaximumCoordinateY { get; set; }
         public double MaximumElevation { get; set; }
+
+        public double MeanElevation { get; set; }
+
+        public int RevisionNumber { get; set; }
     }
 }

@@ -3,13 +3,13 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Network : Entity
+    public partial class Network : Entity
     {
         public Network() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         public string DisplayName => Name;
 

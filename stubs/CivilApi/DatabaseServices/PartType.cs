@@ -9,5 +9,7 @@ namespace Autodesk.Civil.DatabaseServices
         Inlet = 3,
         FreeStanding = 4,
         Structure3D = 5,
+        PrecastFHWAHeadwall = 6,
+        Assembly = 7,
     }
 }

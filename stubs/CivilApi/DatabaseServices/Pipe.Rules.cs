@@ -12,7 +12,7 @@ namespace Autodesk.Civil.DatabaseServices
         private const int CoverSamples = 10;
 
         /// <summary>The surface the pipe's cover is measured from.</summary>
-        public ObjectId RefSurfaceId { get; set; }
+        public override ObjectId RefSurfaceId { get; set; }
 
         /// <summary>Outside height of the pipe.</summary>
         public double OuterHeight { get; set; }

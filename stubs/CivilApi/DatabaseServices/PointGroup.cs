@@ -5,20 +5,20 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PointGroup : Entity
+    public partial class PointGroup : Entity
     {
         public PointGroup() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         /// <summary>The numbers of the points the group includes.</summary>
         public List<uint> IncludeNumbers { get; set; } = new List<uint>();
 
         public bool IsOutOfDate => false;
 
-        public int PointsCount => IncludeNumbers.Distinct().Count();
+        public uint PointsCount => (uint)IncludeNumbers.Distinct().Count();
 
         /// <summary>The group then includes the numbers the query names.</summary>
         public void SetQuery(StandardPointGroupQuery query) => IncludeNumbers = query.IncludedNumbers().ToList();

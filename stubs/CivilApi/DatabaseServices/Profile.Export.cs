@@ -9,7 +9,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public string DisplayName => Name;
 
-        public string StyleName { get; set; } = "Standard";
+        public override string StyleName { get; set; } = "Standard";
 
         public double Length => EndingStation - StartingStation;
 

@@ -8,9 +8,9 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public partial class Profile
     {
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         /// <summary>The alignment the profile runs along.</summary>
         public ObjectId AlignmentId { get; set; }

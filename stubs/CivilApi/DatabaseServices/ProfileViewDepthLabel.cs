@@ -1,10 +1,23 @@
-// Stand-in for the civil layer: a profile view depth label.
+// Stand-in for the civil layer: a profile view depth label, between two points of the view.
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
     public class ProfileViewDepthLabel : Label
     {
         public ProfileViewDepthLabel() { }
+
+        public new Point2d StartPoint { get; set; }
+
+        public new Point2d EndPoint { get; set; }
+
+        /// <summary>A depth label between the points of the view.</summary>
+        public static ObjectId Create(ObjectId viewId, ObjectId labelStyleId, Point2d startPoint, Point2d endPoint)
+        {
+            var label = new ProfileViewDepthLabel { FeatureId = viewId, StyleId = labelStyleId, StartPoint = startPoint, EndPoint = endPoint };
+            label.AnchorInfo.Location = new Point3d(startPoint.X, startPoint.Y, 0);
+            return AddLabel(viewId.Database, label);
+        }
     }
 }

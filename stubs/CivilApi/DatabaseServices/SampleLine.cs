@@ -6,16 +6,16 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SampleLine : Entity
+    public partial class SampleLine : Entity
     {
         [DrawingField]
         private List<Point2d> vertices = new List<Point2d>();
 
         public SampleLine() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         public string DisplayName => Name;
 

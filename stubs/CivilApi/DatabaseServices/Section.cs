@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Section
+    public partial class Section : Entity
     {
         public Section() { }
 

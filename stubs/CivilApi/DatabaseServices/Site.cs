@@ -7,9 +7,9 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public Site() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
         public string DisplayName => Name;
 
@@ -27,6 +27,8 @@ namespace Autodesk.Civil.DatabaseServices
         public ObjectIdCollection GetParcelIds() => new ObjectIdCollection();
 
         /// <summary>Creates a named site in the drawing.</summary>
+        public static ObjectId Create(Autodesk.Civil.ApplicationServices.CivilDocument document, string siteName) => Create(document.Database, siteName);
+
         public static ObjectId Create(Database db, string siteName)
         {
             var site = new Site { Name = siteName };

@@ -11,6 +11,9 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>Point numbers and ranges the group includes, e.g. "1,3,7-9".</summary>
         public string IncludeNumbers { get; set; } = string.Empty;
 
+        /// <summary>The query as text.</summary>
+        public string QueryString => "IncludeNumbers = " + IncludeNumbers;
+
         /// <summary>The numbers IncludeNumbers names, ranges spelled out; text that is no number or range is skipped.</summary>
         internal IEnumerable<uint> IncludedNumbers()
         {

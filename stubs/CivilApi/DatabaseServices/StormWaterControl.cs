@@ -18,7 +18,7 @@ namespace Autodesk.Civil.DatabaseServices
 
         protected StormWaterControl() { }
 
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
         public virtual Point3d Location { get; set; }
 
         /// <summary>Levels and depths in drawing units.</summary>

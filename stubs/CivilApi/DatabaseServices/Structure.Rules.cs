@@ -18,7 +18,8 @@ namespace Autodesk.Civil.DatabaseServices
         /// Sets the sump below the lowest inside bottom of the connected pipes: by the sump depth,
         /// or, where the sump is held by elevation, gives the depth that elevation makes.
         /// </summary>
-        public void ResizeByPipeDepths()
+        /// <returns>False where no pipe is connected, so nothing sets the sump.</returns>
+        public bool ResizeByPipeDepths()
         {
             double lowest = double.MaxValue;
             for (int i = 0; i < ConnectedPipesCount; i++)
@@ -28,11 +29,12 @@ namespace Autodesk.Civil.DatabaseServices
                 lowest = Math.Min(lowest, centre - (pipe.OuterHeight - pipe.WallThickness * 2) / 2);
             }
             if (lowest == double.MaxValue)
-                return;
+                return false;
             if (ControlSumpBy == StructureControlSumpType.ByElevation && SumpElevation.HasValue)
                 SumpDepth = lowest - SumpElevation.Value;
             else
                 SumpElevation = lowest - (SumpDepth ?? 0);
+            return true;
         }
     }
 }

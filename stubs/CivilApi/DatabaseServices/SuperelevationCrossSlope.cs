@@ -4,7 +4,7 @@ namespace Autodesk.Civil.DatabaseServices
     public class SuperelevationCrossSlope
     {
         public double Station { get; set; }
-        public SuperelevationCrossSegmentType Segment { get; set; }
+        public Autodesk.Civil.SuperelevationCrossSegmentType Segment { get; set; }
         public double Slope { get; set; }
     }
 }

@@ -31,14 +31,15 @@ namespace Autodesk.Civil.DatabaseServices
                 p.MaximumCoordinateY = corners.Max(c => c.Y);
                 p.MaximumElevation = corners.Max(c => c.Z);
                 p.NumberOfPoints = corners.Distinct().Count();
+                p.MeanElevation = corners.Distinct().Average(c => c.Z);
             }
             return p;
         }
 
         /// <summary>The triangles (hidden ones included or not: none is hidden here).</summary>
-        public IList<TinSurfaceTriangle> GetTriangles(bool includeHiddenTriangles)
+        public TinSurfaceTriangleCollection GetTriangles(bool includeHiddenTriangles)
         {
-            var triangles = new List<TinSurfaceTriangle>();
+            var triangles = new TinSurfaceTriangleCollection();
             for (int i = 0; i + 2 < corners.Count; i += 3)
                 triangles.Add(new TinSurfaceTriangle(corners[i], corners[i + 1], corners[i + 2]));
             return triangles;

@@ -7,11 +7,11 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public partial class Surface
     {
-        public string Name { get; set; } = string.Empty;
+        public override string Name { get; set; } = string.Empty;
 
-        public string Description { get; set; } = string.Empty;
+        public override string Description { get; set; } = string.Empty;
 
-        public string StyleName { get; set; } = "Standard";
+        public override string StyleName { get; set; } = "Standard";
 
         /// <summary>The corners of the triangles, three a triangle.</summary>
         public IList<Point3d> TriangleCorners => corners.AsReadOnly();

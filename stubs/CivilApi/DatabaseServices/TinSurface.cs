@@ -7,7 +7,7 @@ using Autodesk.Civil.ApplicationServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class TinSurface : Surface
+    public partial class TinSurface : Surface, ITinSurface
     {
         [DrawingField]
         private List<ObjectId> pointGroupIds = new List<ObjectId>();

@@ -16,5 +16,7 @@ namespace Autodesk.Civil.Settings
         public SettingsUnitZone UnitZoneSettings { get; }
 
         public SettingsAbbreviation AbbreviationsSettings { get; } = new SettingsAbbreviation();
+
+        public SettingsObjectLayers ObjectLayerSettings { get; } = new SettingsObjectLayers();
     }
 }

@@ -12,14 +12,14 @@ namespace Autodesk.Civil.Settings
 
         public SettingsDrawing DrawingSettings { get; }
 
-        private readonly SettingsPoint pointSettings = new SettingsPoint();
+        private readonly System.Collections.Generic.Dictionary<System.Type, object> settings = new System.Collections.Generic.Dictionary<System.Type, object>();
 
-        /// <summary>The settings object of the given kind (point settings).</summary>
+        /// <summary>The settings object of the given kind, one for each kind in the document.</summary>
         public T GetSettings<T>() where T : class
         {
-            if (typeof(T) == typeof(SettingsPoint))
-                return (T)(object)pointSettings;
-            throw new System.ArgumentException("No settings of type " + typeof(T).Name);
+            if (!settings.TryGetValue(typeof(T), out object found))
+                settings[typeof(T)] = found = System.Activator.CreateInstance(typeof(T), nonPublic: true);
+            return (T)found;
         }
     }
 }

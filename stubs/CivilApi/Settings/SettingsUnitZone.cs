@@ -13,6 +13,9 @@ namespace Autodesk.Civil.Settings
             this.database = database;
         }
 
+        /// <summary>The scale the drawing is annotated at (1 drawing unit to this many).</summary>
+        public double DrawingScale { get; set; } = 1.0;
+
         public ImperialToMetricConversionType ImperialToMetricConversion { get; set; } = ImperialToMetricConversionType.InternationalFoot;
 
         public DrawingUnitType DrawingUnits

@@ -267,7 +267,10 @@ namespace DrainageService
             }
         }
 
-        private static string NewId() => Guid.NewGuid().ToString("N");
+        private int lastId;
+
+        /// <summary>Ids are numbered in order per server ("1", "2", ...), so a scripted client can name the run it started.</summary>
+        private string NewId() => System.Threading.Interlocked.Increment(ref lastId).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         private static string Stamp(DateTime time) => time.ToString("yyyy-MM-ddTHH:mm:ssZ");
     }

@@ -117,6 +117,9 @@ namespace DrainageService
                 return link.From == null ? 0 : NodeFlow(link.From) / outgoing[link.From];
             }
 
+            // Highest water level (m) found at each structure from the links reaching it.
+            var nodeLevel = new Dictionary<string, (double hgl, double egl)>();
+
             foreach (var link in system.Links)
             {
                 var q = LinkFlow(link);
@@ -127,16 +130,35 @@ namespace DrainageService
                     var slope = ((link.UpstreamInvert ?? 0) - (link.DownstreamInvert ?? 0)) / link.Length.Value;
                     capacity = slope <= 0 ? 0 : link.Barrels * area * Math.Pow(radius, 2.0 / 3.0) * Math.Sqrt(slope) / link.Roughness.Value;
                 }
+                var result = new JObject
+                {
+                    ["maximumFlow"] = q * 1000.0,
+                    ["capacity"] = capacity * 1000.0,
+                    ["flowCapacity"] = capacity > 0 ? q / capacity * 100.0 : (double?)null,
+                    ["maximumVelocity"] = area > 0 ? q / (link.Barrels * area) : (double?)null,
+                };
+
+                // Grade lines: water depth from the part-full ratio of flow to capacity (running
+                // full at or above capacity), velocity head added for the energy line.
+                var rise = SectionRise(link);
+                if (rise > 0 && link.UpstreamInvert.HasValue && link.DownstreamInvert.HasValue)
+                {
+                    var depth = capacity > 0 ? rise * Math.Min(1.0, Math.Sqrt(q / capacity.Value)) : rise;
+                    var velocityHead = area > 0 ? Math.Pow(q / (link.Barrels * area), 2) / (2 * 9.81) : 0.0;
+                    double hglUp = link.UpstreamInvert.Value + depth, hglDown = link.DownstreamInvert.Value + depth;
+                    result["maximumDepth"] = depth;
+                    result["hydraulicGradeLineUpstream"] = hglUp;
+                    result["hydraulicGradeLineDownstream"] = hglDown;
+                    result["energyGradeLineUpstream"] = hglUp + velocityHead;
+                    result["energyGradeLineDownstream"] = hglDown + velocityHead;
+                    Raise(nodeLevel, link.From, hglUp, hglUp + velocityHead);
+                    Raise(nodeLevel, link.To, hglDown, hglDown + velocityHead);
+                }
+
                 connections[link.Id] = new JObject
                 {
                     ["id"] = link.Id,
-                    ["water.resultSummaries.connection"] = InfoObj("autodesk.aec.water:component.resultSummaries.connection-1.0.0", new JObject
-                    {
-                        ["maximumFlow"] = q * 1000.0,
-                        ["capacity"] = capacity * 1000.0,
-                        ["flowCapacity"] = capacity > 0 ? q / capacity * 100.0 : (double?)null,
-                        ["maximumVelocity"] = area > 0 ? q / (link.Barrels * area) : (double?)null,
-                    }),
+                    ["water.resultSummaries.connection"] = InfoObj("autodesk.aec.water:component.resultSummaries.connection-1.0.0", result),
                 };
             }
 
@@ -145,12 +167,36 @@ namespace DrainageService
                 structures[node.Id] = new JObject
                 {
                     ["id"] = node.Id,
-                    ["water.resultSummaries.structure"] = InfoObj("autodesk.aec.water:component.resultSummaries.structure-1.0.0", new JObject
-                    {
-                        ["maximumInflow"] = NodeFlow(node.Id) * 1000.0,
-                    }),
+                    ["water.resultSummaries.structure"] = InfoObj("autodesk.aec.water:component.resultSummaries.structure-1.0.0", nodeLevel.TryGetValue(node.Id, out var level)
+                        ? new JObject
+                        {
+                            ["maximumInflow"] = NodeFlow(node.Id) * 1000.0,
+                            ["hydraulicGradeLine"] = level.hgl,
+                            ["energyGradeLine"] = level.egl,
+                        }
+                        : new JObject
+                        {
+                            ["maximumInflow"] = NodeFlow(node.Id) * 1000.0,
+                        }),
                 };
             }
+        }
+
+        private static void Raise(Dictionary<string, (double hgl, double egl)> levels, string node, double hgl, double egl)
+        {
+            if (node == null)
+                return;
+            levels[node] = levels.TryGetValue(node, out var known) ? (Math.Max(known.hgl, hgl), Math.Max(known.egl, egl)) : (hgl, egl);
+        }
+
+        /// <summary>Inside height (m) of a circular or rectangular section.</summary>
+        private static double SectionRise(DrainageSystem.Link link)
+        {
+            var s = link.Section;
+            if (s == null || link.SectionType == null) return 0;
+            if (link.SectionType.Contains("crossSection.circular")) return ((double?)s["diameter"] ?? 0) / 1000.0;
+            if (link.SectionType.Contains("crossSection.rectangular")) return ((double?)s["height"] ?? 0) / 1000.0;
+            return 0;
         }
 
         /// <summary>Flow area (m²) and hydraulic radius (m) when running full.</summary>

@@ -54,7 +54,11 @@ namespace Autodesk.DesignScript.Geometry
             return Rebase(center, r, normal, x, sweep);
         }
 
-        /// <summary>The shorter arc about the centre from the start point to the direction of the end point.</summary>
+        /// <summary>
+        /// The arc about the centre from the start point to the direction of the end point, counterclockwise
+        /// seen from above its plane (the plane's normal is taken upward; a start and end opposite each other
+        /// in the XY plane give the half circle counterclockwise about the Z axis).
+        /// </summary>
         public static Arc ByCenterPointStartPointEndPoint(Point centerPoint, Point startPoint, Point endPoint)
         {
             var s = Vector.ByTwoPoints(centerPoint, startPoint);
@@ -63,6 +67,8 @@ namespace Autodesk.DesignScript.Geometry
             if (n.Length < 1e-12)
                 n = Vector.ZAxis();
             n = n.Normalized();
+            if (n.Z < -1e-12 || Math.Abs(n.Z) <= 1e-12 && (n.Y < -1e-12 || Math.Abs(n.Y) <= 1e-12 && n.X < 0))
+                n = n.Reverse();
             return Rebase(centerPoint, s.Length, n, s.Normalized(), AngleAbout(s, e, n));
         }
 

@@ -46,7 +46,8 @@ public class RainfallRepository : IRainfallRepository
         rainfallType = set.rainfallType,
         eventsOverviews = set.rainfallEvents.Select(e => new RainfallEventOverviewOutput
         {
-            eventId = e.id,
+            // Analysis results and reports name an event by its storm's guid.
+            eventId = e.stormDetail?.stormDetail?.Guid ?? e.id,
             eventLabel = e.eventLabel,
             useInAnalysis = e.stormDetail?.useInAnalysis ?? false,
         }).ToList(),

@@ -4,7 +4,6 @@ using Autodesk.Civil.Settings;
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
 using Autodesk.Civil.IDDA.API.Data.RainfallManagement;
 using Autodesk.Civil.IDDA.Data.DrainageSystem;
-using Autodesk.Civil.IDDA.Data.Reporting.Format;
 using Autodesk.Civil.IDDA.Data.Resources;
 using Autodesk.Civil.IDDA.Data.Result.Exporters.Formatters;
 using Autodesk.Civil.IDDA.Data.Utils;

@@ -4,6 +4,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 	using System.Collections.Generic;
 	using System.Linq;
 	using Autodesk.AutoCAD.Runtime;
+	using Exception = System.Exception;
 	using Autodesk.AutoCAD.ApplicationServices;
 	using Autodesk.AutoCAD.DatabaseServices;
 	using AcApp = Autodesk.AutoCAD.ApplicationServices.Application;

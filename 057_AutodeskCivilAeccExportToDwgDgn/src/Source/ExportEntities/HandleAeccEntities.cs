@@ -4,13 +4,12 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 	using System.Collections.Generic;
 	using System.Linq;
 	using Autodesk.AutoCAD.Runtime;
+	using Exception = System.Exception;
 	using Autodesk.AutoCAD.ApplicationServices;
 	using Autodesk.AutoCAD.DatabaseServices;
 	using AcApp = Autodesk.AutoCAD.ApplicationServices.Application;
 	using Autodesk.AutoCAD.Geometry;
-	using Autodesk.AeccBaseApp;
 	using Autodesk.Civil.AeccUiMgd;
-	using Autodesk.Civil.AeccAppServices;
 	using System.IO;
 
 	class HandleAeccEntities
@@ -104,7 +103,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 
 						bool needSave;
 						needSave = false;
-						if(ExportCommand._viewModel.SelectedXrefOption != ViewModel.ViewModelEnum.ExportXrefOption.Retain)  
+						if(ExportCommand._viewModel.SelectedXrefOption != ViewModel.ViewModelEnum.XREFOption.Ignore)  
 							needSave = Utils.DetachDBXrefs(db);
 						
 						bool isMicroStationInstalled = Utils.IsMicroStationInstalled

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Autodesk.Civil.AeccExportToDwgDgn.ViewModel;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.LayerManager;
 
 namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 {

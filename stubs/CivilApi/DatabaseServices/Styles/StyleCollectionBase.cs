@@ -5,13 +5,22 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices.Styles
 {
-    public abstract class StyleCollectionBase
+    public abstract class StyleCollectionBase : IEnumerable<ObjectId>
     {
         protected List<ObjectId> Ids { get; } = new List<ObjectId>();
 
         public int Count => Ids.Count;
 
         public ObjectId this[int index] => Ids[index];
+
+        public bool Contains(string name) => Ids.Any(id => ((StyleBase)id.GetObject(OpenMode.ForRead)).Name == name);
+
+        /// <summary>Adds a style to the collection.</summary>
+        public void AddStyle(ObjectId id) => Ids.Add(id);
+
+        public IEnumerator<ObjectId> GetEnumerator() => Ids.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
 
         public ObjectId this[string name] => Ids.FirstOrDefault(id => ((StyleBase)id.GetObject(OpenMode.ForRead)).Name == name);
     }

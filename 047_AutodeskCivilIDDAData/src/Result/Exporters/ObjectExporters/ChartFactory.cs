@@ -7,6 +7,7 @@ using DocumentFormat.OpenXml.Packaging;
 
 using Autodesk.Civil.IDDA.Data.Utils.OpenXML;
 using Charts = DocumentFormat.OpenXml.Drawing.Charts;
+using Chart = DocumentFormat.OpenXml.Drawing.Charts.Chart;
 
 /// <summary>
 /// Builds chart parts for the result exporters. Each call takes four axis IDs from the caller's

@@ -2,7 +2,7 @@ using ClosedXML.Excel;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
 using System.Collections.Frozen;
-using Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
+using static Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
 using Autodesk.Civil.IDDA.Data.APSDrainageSystem;
 using Autodesk.Civil.IDDA.Data.Result.Exporters.Formatters;
 using Autodesk.Civil.IDDA.Data.DrainageSystem;

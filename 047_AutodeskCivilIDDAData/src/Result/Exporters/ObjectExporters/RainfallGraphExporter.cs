@@ -2,10 +2,7 @@
 
 using System.Collections.Generic;
 
-using Autodesk.Civil.IDDA.Data.Diagnostics;
-using Autodesk.Civil.IDDA.Data.Export.UnitConverters;
 using Autodesk.Civil.IDDA.Data.Resources;
-using Autodesk.Civil.IDDA.Data.Result.Services.Results;
 using Autodesk.Civil.IDDA.Data.Utils.OpenXML;
 
 using DocumentFormat.OpenXml.Drawing;

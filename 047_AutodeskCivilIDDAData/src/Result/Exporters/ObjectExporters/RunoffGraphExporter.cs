@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Autodesk.Civil.IDDA.Data.Resources;
-using Autodesk.Civil.IDDA.Data.Result.Services.Results;
 using Autodesk.Civil.IDDA.Data.Utils.OpenXML;
 
 using DocumentFormat.OpenXml.Drawing;

@@ -1,6 +1,6 @@
 using System.Collections.Frozen;
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
-using Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
+using static Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
 using Autodesk.Civil.IDDA.Data.Resources;
 using Autodesk.Civil.IDDA.Data.Utils.OpenXML;
 using DocumentFormat.OpenXml;

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.IDDA.API.Data.AnalysisModel;
 using Autodesk.Civil.IDDA.Data.APSDrainageSystem;
-using Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
+using static Autodesk.Civil.IDDA.Data.DrainageSystem.DrainageSiteUnitMap;
 using Autodesk.Civil.IDDA.Data.Result.Exporters.Formatters;
 using Autodesk.Civil.IDDA.Data.Resources;
 using Autodesk.Civil.IDDA.Data.Utils;

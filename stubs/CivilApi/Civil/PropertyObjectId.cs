@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: a settings property holding an object id.
 using Autodesk.AutoCAD.DatabaseServices;
 
-namespace Autodesk.Civil.Settings
+namespace Autodesk.Civil
 {
     public sealed class PropertyObjectId
     {

@@ -1,0 +1,16 @@
+// Stand-in for the civil layer: the kinds of an alignment geometry point.
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum AlignmentGeometryPointStationType
+    {
+        AlignmentBeginning,
+        AlignmentEnd,
+        StartTangent,
+        EndTangent,
+        Pi,
+        CurveToSpiral,
+        SpiralToCurve,
+        NormalTie,
+    }
+}

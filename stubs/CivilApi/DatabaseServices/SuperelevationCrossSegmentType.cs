@@ -1,0 +1,24 @@
+// Stand-in for the civil layer: the cross slope segments a superelevation critical station sets.
+
+namespace Autodesk.Civil.DatabaseServices
+{
+    public enum SuperelevationCrossSegmentType
+    {
+        LeftOutsideShoulder,
+        LeftOutsideLane,
+        LeftInsideLane,
+        LeftInsideShoulder,
+        RightInsideShoulder,
+        RightInsideLane,
+        RightOutsideLane,
+        RightOutsideShoulder,
+        LeftOuterShoulder,
+        LeftOuterLane,
+        LeftInnerLane,
+        LeftInnerShoulder,
+        RightInnerShoulder,
+        RightInnerLane,
+        RightOuterLane,
+        RightOuterShoulder,
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the civil layer: the settings of the create-profile-layout command.
+namespace Autodesk.Civil.Settings
+{
+    public class SettingsCmdCreateProfileLayout : SettingsAmbient
+    {
+        public SettingsCmdCreateProfileLayout() { }
+
+        public SettingsStyles StyleSettings { get; } = new SettingsStyles();
+
+        /// <summary>The default styles the settings name (null ids where none is set).</summary>
+        public sealed class SettingsStyles
+        {
+            public PropertyObjectId ProfileStyleId { get; } = new PropertyObjectId();
+
+            public PropertyObjectId ProfileLabelSetId { get; } = new PropertyObjectId();
+        }
+    }
+}

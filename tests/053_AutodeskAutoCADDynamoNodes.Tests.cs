@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Autodesk.AutoCAD.DynamoApp.Services;
+using Autodesk.AutoCAD.DynamoNodes;
+using DynamoServices;
+using ProtoCore.AST.AssociativeAST;
+using Xunit;
+using AcGe = Autodesk.AutoCAD.Geometry;
+using HostApplication = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+
+namespace Tests
+{
+    // The node models of the drawing node library as the graph runner uses them: it makes a node,
+    // fills its drop-down and evaluates the script its BuildOutputAst gives. The view classes
+    // (WPF) are not touched: they do not load under Mono.
+    public class AutoCADNodeModelsTests
+    {
+        static void NewDrawing()
+        {
+            var document = HostApplication.DocumentManager.Add(null);
+            DocumentContext.StartupDocument = document;
+            TraceUtils.ClearAllKnownTLSKeys();
+        }
+
+        static FunctionCallNode CallOf(Dynamo.Graph.Nodes.NodeModel node, List<AssociativeNode> inputs)
+        {
+            var assign = (BinaryExpressionNode)node.BuildOutputAst(inputs).Single();
+            Assert.Equal(node.GetAstIdentifierForOutputIndex(0).Value, ((IdentifierNode)assign.LeftNode).Value);
+            return assign.RightNode as FunctionCallNode;
+        }
+
+        [Fact]
+        public void EachQueryNodeCallsItsSelectionQueryWithItsInputs()
+        {
+            NewDrawing();
+            var nodes = new (Dynamo.Graph.Nodes.NodeModel Node, string Call)[]
+            {
+                (new AcObjectsOnLayer(), "SelectionByQuery.GetAllObjectsOnLayer"),
+                (new AcObjectsOfType(), "SelectionByQuery.GetAllObjectsOfType"),
+                (new ObjectByHandle(), "SelectionByQuery.ObjectByHandle"),
+                (new AcObjectsByProperty(), "SelectionByQuery.GetAllObjectsByProperty"),
+                (new AcObjectsByBinding(), "BindingSelection.GetObjectsByBinding"),
+                (new ScriptBindingByAcObject(), "BindingSelection.GetScriptBindingByObject"),
+                (new ScriptBindingsByAcDocument(), "BindingSelection.GetScriptBindingsFromDocument"),
+            };
+            foreach (var (node, name) in nodes)
+            {
+                var inputs = node.InPorts.Select((p, i) => (AssociativeNode)AstFactory.BuildIdentifier("in" + i)).ToList();
+                var call = CallOf(node, inputs);
+                Assert.Equal("Autodesk.AutoCAD.DynamoNodes." + name, call.ClassName + "." + call.Function);
+                Assert.Equal(inputs, call.FormalArguments);
+            }
+        }
+
+        [Fact]
+        public void AQueryNodeInAGraphReturnsTheLinesOnItsLayer()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "nodes053_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string graph = Path.Combine(dir, "roads.dyn");
+            File.WriteAllText(graph, @"{
+  ""Nodes"": [
+    { ""Id"": ""layer"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Layer, AutoCADNodes"", ""Member"": ""ByName"", ""Inputs"": { ""name"": ""Roads"" } },
+    { ""Id"": ""layerName"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Layer, AutoCADNodes"", ""Member"": ""Name"", ""Inputs"": { ""this"": { ""Node"": ""layer"" } } },
+    { ""Id"": ""xs"", ""Value"": [10, 20] },
+    { ""Id"": ""start"", ""Class"": ""Autodesk.DesignScript.Geometry.Point, NodeHost"", ""Member"": ""ByCoordinates"", ""Inputs"": { ""x"": 0, ""y"": { ""Node"": ""xs"" }, ""z"": 0 } },
+    { ""Id"": ""end"", ""Class"": ""Autodesk.DesignScript.Geometry.Point, NodeHost"", ""Member"": ""ByCoordinates"", ""Inputs"": { ""x"": { ""Node"": ""xs"" }, ""y"": { ""Node"": ""xs"" }, ""z"": 0 } },
+    { ""Id"": ""roads"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Line, AutoCADNodes"", ""Member"": ""ByTwoPoints"",
+      ""Inputs"": { ""startPoint"": { ""Node"": ""start"" }, ""endPoint"": { ""Node"": ""end"" }, ""layerName"": { ""Node"": ""layerName"" } } },
+    { ""Id"": ""other"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Line, AutoCADNodes"", ""Member"": ""ByTwoPoints"",
+      ""Inputs"": { ""startPoint"": { ""Node"": ""start"" }, ""endPoint"": { ""Node"": ""end"" }, ""layerName"": ""0"" } },
+    { ""Id"": ""onRoads"", ""NodeModel"": ""Autodesk.AutoCAD.DynamoNodes.AcObjectsOnLayer, Autodesk.AutoCAD.DynamoNodes"",
+      ""Inputs"": { ""layerName"": { ""Node"": ""layerName"" } }, ""Output"": true }
+  ]
+}");
+
+            var run = HostHarness.Run(new[] { "AeccRunDynamoScript", graph });
+
+            Assert.Contains("SCRIPT_RUN_RESULT_WITH_WARNING 0", run.Output);
+            Assert.Contains("onRoads: [Line(Layer = Roads, Length = 10.000, Linetype = ByLayer), Line(Layer = Roads, Length = 20.000, Linetype = ByLayer)]", run.Output);
+        }
+
+        [Fact]
+        public void TheLayerDropDownListsTheDrawingsLayersSortedAndOutputsThePickedName()
+        {
+            NewDrawing();
+            Layer.ByName("Walls");
+            Layer.ByName("Doors");
+
+            var node = new ListLayerName();
+            Assert.Equal(new[] { "0", "Doors", "Walls" }, node.Items.Select(i => i.Name).Where(n => n == "0" || n == "Doors" || n == "Walls"));
+            node.SelectedString = "Walls";
+            var assign = (BinaryExpressionNode)node.BuildOutputAst(new List<AssociativeNode>()).Single();
+            Assert.Equal("Walls", ((StringNode)assign.RightNode).Value);
+        }
+
+        [Fact]
+        public void AnEnumPickerOffersTheDrawingLibrarysValuesByName()
+        {
+            var node = new EnumMTextAlignment();
+            Assert.Equal(MText.MTextJustification.Values.OrderBy(v => v), node.Items.Select(i => i.Name).OrderBy(v => v));
+            node.SelectedIndex = 0;
+            var assign = (BinaryExpressionNode)node.BuildOutputAst(new List<AssociativeNode>()).Single();
+            Assert.Equal(node.Items[0].Item.ToString(), ((StringNode)assign.RightNode).Value);
+        }
+
+        [Fact]
+        public void PickPointGivesANodePointAtThePickedPlace()
+        {
+            NewDrawing();
+            var node = new PickPoint();
+            node.UpdateSelection(new[] { new AcGe.Point3d(1, 2, 3) });
+
+            var call = CallOf(node, new List<AssociativeNode>());
+            Assert.Equal("ByCoordinates", call.Method.Name);
+            Assert.Equal(new[] { 1.0, 2.0, 3.0 }, call.FormalArguments.Cast<DoubleNode>().Select(d => d.Value));
+        }
+    }
+}
