@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using Autodesk.Aec.Content.XmlUtility;
 using Autodesk.Aec.Content.CatalogEditor.Common;
 using Autodesk.Aec.Content.CatalogEditor.ViewModel;
 using Xunit;
@@ -75,6 +77,25 @@ namespace Tests
             part.ConnectionPoints[0].Properties[CaMgdSchemaConstants.PositionX] = "-2";
             Assert.Equal("-2", part.ConnectionPoints[0].Properties[CaMgdSchemaConstants.PositionX]);
             Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void NewCatalogFromShippedTemplateUsesShippedConfigs()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sqlite");
+            File.Copy(EditorHelper.TemplateMetricCatalog, path);
+            var mediator = new CatalogMediator(CaMgdCatalogService.Instance.LoadCatalog(path, false));
+            Assert.Equal(CaMgdUnitSystem.Metric, mediator.UnitSystem);
+            Assert.Equal(2, mediator.GetStardardPortCount("WATER", "Pipe"));
+            Assert.Equal(new[] { "Valve" }, mediator.GetPartTypes("WATER", true));
+
+            var display = new CatalogAttributeDisplayConfigViewModel(
+                XmlUtility<CatalogAttributeDisplayConfig>.Deserialize(EditorHelper.CatalogAttributeDisplayConfigFilePath));
+            var pipe = display.GetIndustryViewModel("WATER").GetPartTypeViewModel("Pipe");
+            Assert.Equal(mediator.GetPartRowDefinition("WATER", "Pipe").Columns.Select(c => c.Name), pipe.Attributes.Select(a => a.Name));
+            Assert.False(pipe.GetAttributeViewModel(CaMgdSchemaConstants.PId).IsVisible);
+            Assert.Equal(mediator.GetConnectionPointRowDefinition("WATER").Columns.Select(c => c.Name),
+                display.GetIndustryViewModel("WATER").ConnectionPoint.Attributes.Select(a => a.Name));
         }
     }
 }
