@@ -45,8 +45,12 @@ namespace Tests
         private static EventHandler Driver(Action<Form> drive)
         {
             bool driven = false;
+            int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             return (s, e) =>
             {
+                // The idle event is raised by any thread's message loop: only this thread's dialog is driven.
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
+                    return;
                 foreach (Form form in WinApp.OpenForms.Cast<Form>().ToList())
                 {
                     if (!form.Visible)

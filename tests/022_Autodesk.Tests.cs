@@ -18,20 +18,14 @@ namespace Tests
     [Collection("022 reports")]
     public class Report022Tests
     {
-        private static readonly object DrawingLock = new object();
-        private static bool made;
-
         /// <summary>A drawing with alignment "CL" (0,0)-(100,0)-(100,100), a second alignment
         /// "OFF" 5 to its left, and a layout profile on CL: 10.00 at 0, 12.00 at 100, 11.00 at 200
         /// (a 2% grade into a -1% grade: a crest with A = 3%).</summary>
         private static void MakeDrawing()
         {
-            lock (DrawingLock)
             {
-                if (made)
-                    return;
-                made = true;
-                var doc = CoreApp.DocumentManager.MdiActiveDocument ?? CoreApp.DocumentManager.Add(null);
+                // A new drawing each time: it is the active one while the report runs.
+                var doc = CoreApp.DocumentManager.Add(null);
                 var civil = CivilDocument.GetCivilDocument(doc.Database);
                 ObjectId cl = Alignment.Create(civil, "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
                 ObjectId off = Alignment.Create(civil, "OFF", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
@@ -59,8 +53,12 @@ namespace Tests
         {
             MakeDrawing();
             EventHandler idle = null;
+            int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             idle = (s, e) =>
             {
+                // The idle event is raised by any thread's message loop: only this thread's dialog is driven.
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
+                    return;
                 var form = WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "Report");
                 if (form == null)
                     return;

@@ -14,6 +14,7 @@ using Autodesk.AutoCAD.Windows.Data;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Settings;
 using Microsoft.Win32;
+using Registry = Microsoft.Win32.Registry;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -5,7 +5,6 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DynamoNodes.Resources;
 using Dynamo.Graph.Nodes;
-using Microsoft.DesignScript.Runtime;
 using Newtonsoft.Json;
 using ProtoCore.AST.AssociativeAST;
 
@@ -28,9 +27,9 @@ namespace Autodesk.Civil.DynamoNodes
 		public Alignments()
 		{
 			// The warning is raised on every construction, so each placed or loaded node shows
-			// that "All Objects of Type" replaces it; the format string takes exactly one argument
-			// after the node name.
-			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "All Objects of Type"), true);
+			// that "All Objects of Type" replaces it; the format string takes the node name, then the
+			// node that replaces it.
+			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "Alignments", "All Objects of Type"), true);
 			// RXClass selects which database class the base collection works with; changing it
 			// changes which objects the node returns.
 			RXClass = RXObject.GetClass(typeof (Autodesk.Civil.DatabaseServices.Alignment));
@@ -46,7 +45,7 @@ namespace Autodesk.Civil.DynamoNodes
 		public Alignments(IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts)
 			: base(inPorts, outPorts)
 		{
-			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "All Objects of Type"), true);
+			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "Alignments", "All Objects of Type"), true);
 			RXClass = RXObject.GetClass(typeof(Autodesk.Civil.DatabaseServices.Alignment));
 
 			// A saved graph whose input port count isn't exactly one is reset to the single

@@ -5,7 +5,6 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DynamoNodes.Resources;
 using Dynamo.Graph.Nodes;
-using Microsoft.DesignScript.Runtime;
 using Newtonsoft.Json;
 using ProtoCore.AST.AssociativeAST;
 
@@ -28,8 +27,8 @@ namespace Autodesk.Civil.DynamoNodes
 		public Corridors()
 		{
 			// Constructing the node always posts the deprecation warning that points to "All
-			// Objects of Type"; DEPRECATE_LEVEL_2_SINGLE expects that single replacement name.
-			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "All Objects of Type"), true);
+			// Objects of Type"; DEPRECATE_LEVEL_2_SINGLE takes the node name and that replacement name.
+			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "Corridors", "All Objects of Type"), true);
 			RXClass = RXObject.GetClass(typeof(Autodesk.Civil.DatabaseServices.Corridor));
 
 			InPorts.Add(new PortModel(PortType.Input, this, new PortData("document", "Document")));
@@ -41,7 +40,7 @@ namespace Autodesk.Civil.DynamoNodes
 		public Corridors(IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts)
 			: base(inPorts, outPorts)
 		{
-			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "All Objects of Type"), true);
+			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "Corridors", "All Objects of Type"), true);
 			RXClass = RXObject.GetClass(typeof(Autodesk.Civil.DatabaseServices.Corridor));
 
 			// Any input layout other than one port is replaced by the single "document" port that

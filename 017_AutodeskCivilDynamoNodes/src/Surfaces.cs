@@ -5,7 +5,6 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DynamoNodes.Resources;
 using Dynamo.Graph.Nodes;
-using Microsoft.DesignScript.Runtime;
 using Newtonsoft.Json;
 using ProtoCore.AST.AssociativeAST;
 
@@ -29,7 +28,7 @@ namespace Autodesk.Civil.DynamoNodes
 		{
 			// Each instance, placed or loaded, shows the warning naming "All Objects of Type" as
 			// its replacement.
-			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "All Objects of Type"), true);
+			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "Surfaces", "All Objects of Type"), true);
 			RXClass = RXObject.GetClass(typeof (Autodesk.Civil.DatabaseServices.Surface));
 
 			InPorts.Add(new PortModel(PortType.Input, this, new PortData("document", "Document")));
@@ -41,7 +40,7 @@ namespace Autodesk.Civil.DynamoNodes
 		public Surfaces(IEnumerable<PortModel> inPorts, IEnumerable<PortModel> outPorts)
 			: base(inPorts, outPorts)
 		{
-			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "All Objects of Type"), true);
+			Info(string.Format(Resources.Resources.DEPRECATE_LEVEL_2_SINGLE, "Surfaces", "All Objects of Type"), true);
 			RXClass = RXObject.GetClass(typeof(Autodesk.Civil.DatabaseServices.Surface));
 
 			// The port is rebuilt only when the saved count differs from one, so the surface query

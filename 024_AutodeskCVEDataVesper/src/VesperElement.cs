@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -59,6 +60,73 @@ namespace Autodesk.CVE.Data.Vesper
         public abstract void Write(BinaryWriter bw);
 
         public abstract void Write(BinaryWriter bw, bool doublePrecision);
+
+        /// <summary>
+        /// Reads this element's chunk from <see cref="FilePosition"/>: the chunk length, the element's own
+        /// data (<paramref name="readData"/>), then the children; marks the element read.
+        /// </summary>
+        protected void ReadChunk(BinaryReader br, bool doublePrecision, Action readData)
+        {
+            try
+            {
+                br.BaseStream.Seek(FilePosition, SeekOrigin.Begin);
+
+                VesperFormat.ReadChunkLength(br, doublePrecision);
+
+                readData();
+
+                for (int i = 0; i < Elements.Count; i++)
+                    Elements[i].Read(br, doublePrecision);
+            }
+            catch (Exception ex)
+            {
+                throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionReadingElement"), ElementType), ex, VesperExceptionReason.FileIO);
+            }
+
+            IsRead = true;
+        }
+
+        /// <summary>
+        /// Writes this element's chunk: the chunk head, the element's own data (<paramref name="writeData"/>),
+        /// the children, then the real chunk length; marks the element written at the chunk's position.
+        /// </summary>
+        protected void WriteChunk(BinaryWriter bw, bool doublePrecision, Action writeData)
+        {
+            long filePosition = -1;
+            try
+            {
+                filePosition = VesperFormat.WriteChunkHead(bw, doublePrecision);
+
+                writeData();
+
+                for (int i = 0; i < Elements.Count; i++)
+                    Elements[i].Write(bw, doublePrecision);
+
+                VesperFormat.WriteChunkLength(bw, doublePrecision, filePosition);
+            }
+            catch (Exception ex)
+            {
+                throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionWritingElement"), ElementType), ex, VesperExceptionReason.FileIO);
+            }
+
+            IsWritten = true;
+            FilePosition = filePosition;
+        }
+
+        /// <summary>Reads a double, stored as a 4-byte float when the file is not double precision.</summary>
+        protected static double ReadReal(BinaryReader br, bool doublePrecision)
+        {
+            return doublePrecision ? br.ReadDouble() : br.ReadSingle();
+        }
+
+        /// <summary>Writes a double, as a 4-byte float when the file is not double precision.</summary>
+        protected static void WriteReal(BinaryWriter bw, bool doublePrecision, double value)
+        {
+            if (doublePrecision)
+                bw.Write(value);
+            else
+                bw.Write((float)value);
+        }
 
         /// <summary>
         /// Resets the read and written state. With <paramref name="removeElements"/> the children are

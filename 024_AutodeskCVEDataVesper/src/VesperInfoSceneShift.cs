@@ -45,24 +45,11 @@ public class VesperInfoSceneShift : VesperElement
 
     public override void Read(BinaryReader br, Boolean doublePrecision)
     {
-        try
+        ReadChunk(br, doublePrecision, () =>
         {
-            br.BaseStream.Seek(FilePosition, SeekOrigin.Begin);
-
-            VesperFormat.ReadChunkLength(br, doublePrecision);
-
-            ShiftX = doublePrecision ? br.ReadDouble() : br.ReadSingle();
-            ShiftY = doublePrecision ? br.ReadDouble() : br.ReadSingle();
-
-            for (Int32 i = 0; i < Elements.Count; i++)
-                Elements[i].Read(br, doublePrecision);
-        }
-        catch (Exception ex)
-        {
-            throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionReadingElement"), ElementType), ex, VesperExceptionReason.FileIO);
-        }
-
-        IsRead = true;
+            ShiftX = ReadReal(br, doublePrecision);
+            ShiftY = ReadReal(br, doublePrecision);
+        });
     }
 
     public override void Write(BinaryWriter bw)
@@ -72,32 +59,11 @@ public class VesperInfoSceneShift : VesperElement
 
     public override void Write(BinaryWriter bw, Boolean doublePrecision)
     {
-        Int64 filePosition = -1;
-        try
+        WriteChunk(bw, doublePrecision, () =>
         {
-            filePosition = VesperFormat.WriteChunkHead(bw, doublePrecision);
-
-            if (doublePrecision)
-                bw.Write(ShiftX);
-            else
-                bw.Write((float)ShiftX);
-            if (doublePrecision)
-                bw.Write(ShiftY);
-            else
-                bw.Write((float)ShiftY);
-
-            for (Int32 i = 0; i < Elements.Count; i++)
-                Elements[i].Write(bw, doublePrecision);
-
-            VesperFormat.WriteChunkLength(bw, doublePrecision, filePosition);
-        }
-        catch (Exception ex)
-        {
-            throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionWritingElement"), ElementType), ex, VesperExceptionReason.FileIO);
-        }
-
-        IsWritten = true;
-        FilePosition = filePosition;
+            WriteReal(bw, doublePrecision, ShiftX);
+            WriteReal(bw, doublePrecision, ShiftY);
+        });
     }
 
     public override void Clear(bool initialize, bool removeElements)

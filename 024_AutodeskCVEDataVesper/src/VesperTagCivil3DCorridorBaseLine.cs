@@ -93,12 +93,8 @@ public class VesperTagCivil3DCorridorBaseLine : VesperElement
 
     public override void Read(BinaryReader br, Boolean doublePrecision)
     {
-        try
+        ReadChunk(br, doublePrecision, () =>
         {
-            br.BaseStream.Seek(FilePosition, SeekOrigin.Begin);
-
-            VesperFormat.ReadChunkLength(br, doublePrecision);
-
             KnotCount = br.ReadInt32();
             BaseLineType = br.ReadInt32();
             BaseLineIndex = br.ReadInt32();
@@ -115,18 +111,9 @@ public class VesperTagCivil3DCorridorBaseLine : VesperElement
             TopCode = VesperFormat.ReadBinString(br);
             LinkCode = VesperFormat.ReadBinString(br);
             RegionCount = br.ReadInt32();
-            StartStation = doublePrecision ? br.ReadDouble() : br.ReadSingle();
-            EndStation = doublePrecision ? br.ReadDouble() : br.ReadSingle();
-
-            for (Int32 i = 0; i < Elements.Count; i++)
-                Elements[i].Read(br, doublePrecision);
-        }
-        catch (Exception ex)
-        {
-            throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionReadingElement"), ElementType), ex, VesperExceptionReason.FileIO);
-        }
-
-        IsRead = true;
+            StartStation = ReadReal(br, doublePrecision);
+            EndStation = ReadReal(br, doublePrecision);
+        });
     }
 
     public override void Write(BinaryWriter bw)
@@ -136,11 +123,8 @@ public class VesperTagCivil3DCorridorBaseLine : VesperElement
 
     public override void Write(BinaryWriter bw, Boolean doublePrecision)
     {
-        Int64 filePosition = -1;
-        try
+        WriteChunk(bw, doublePrecision, () =>
         {
-            filePosition = VesperFormat.WriteChunkHead(bw, doublePrecision);
-
             bw.Write(KnotCount);
             bw.Write(BaseLineType);
             bw.Write(BaseLineIndex);
@@ -157,27 +141,9 @@ public class VesperTagCivil3DCorridorBaseLine : VesperElement
             VesperFormat.WriteBinString(bw, TopCode);
             VesperFormat.WriteBinString(bw, LinkCode);
             bw.Write(RegionCount);
-            if (doublePrecision)
-                bw.Write(StartStation);
-            else
-                bw.Write((float)StartStation);
-            if (doublePrecision)
-                bw.Write(EndStation);
-            else
-                bw.Write((float)EndStation);
-
-            for (Int32 i = 0; i < Elements.Count; i++)
-                Elements[i].Write(bw, doublePrecision);
-
-            VesperFormat.WriteChunkLength(bw, doublePrecision, filePosition);
-        }
-        catch (Exception ex)
-        {
-            throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionWritingElement"), ElementType), ex, VesperExceptionReason.FileIO);
-        }
-
-        IsWritten = true;
-        FilePosition = filePosition;
+            WriteReal(bw, doublePrecision, StartStation);
+            WriteReal(bw, doublePrecision, EndStation);
+        });
     }
 
     public override void Clear(bool initialize, bool removeElements)

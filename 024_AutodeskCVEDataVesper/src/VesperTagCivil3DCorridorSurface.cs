@@ -90,12 +90,8 @@ public class VesperTagCivil3DCorridorSurface : VesperElement
 
     public override void Read(BinaryReader br, Boolean doublePrecision)
     {
-        try
+        ReadChunk(br, doublePrecision, () =>
         {
-            br.BaseStream.Seek(FilePosition, SeekOrigin.Begin);
-
-            VesperFormat.ReadChunkLength(br, doublePrecision);
-
             StationCount = br.ReadInt32();
             StripCount = br.ReadInt32();
             RegionIndex = br.ReadInt32();
@@ -111,18 +107,9 @@ public class VesperTagCivil3DCorridorSurface : VesperElement
             Layer = VesperFormat.ReadBinString(br);
             TopCode = VesperFormat.ReadBinString(br);
             AssemblyName = VesperFormat.ReadBinString(br);
-            StartStation = doublePrecision ? br.ReadDouble() : br.ReadSingle();
-            EndStation = doublePrecision ? br.ReadDouble() : br.ReadSingle();
-
-            for (Int32 i = 0; i < Elements.Count; i++)
-                Elements[i].Read(br, doublePrecision);
-        }
-        catch (Exception ex)
-        {
-            throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionReadingElement"), ElementType), ex, VesperExceptionReason.FileIO);
-        }
-
-        IsRead = true;
+            StartStation = ReadReal(br, doublePrecision);
+            EndStation = ReadReal(br, doublePrecision);
+        });
     }
 
     public override void Write(BinaryWriter bw)
@@ -132,11 +119,8 @@ public class VesperTagCivil3DCorridorSurface : VesperElement
 
     public override void Write(BinaryWriter bw, Boolean doublePrecision)
     {
-        Int64 filePosition = -1;
-        try
+        WriteChunk(bw, doublePrecision, () =>
         {
-            filePosition = VesperFormat.WriteChunkHead(bw, doublePrecision);
-
             bw.Write(StationCount);
             bw.Write(StripCount);
             bw.Write(RegionIndex);
@@ -152,27 +136,9 @@ public class VesperTagCivil3DCorridorSurface : VesperElement
             VesperFormat.WriteBinString(bw, Layer);
             VesperFormat.WriteBinString(bw, TopCode);
             VesperFormat.WriteBinString(bw, AssemblyName);
-            if (doublePrecision)
-                bw.Write(StartStation);
-            else
-                bw.Write((float)StartStation);
-            if (doublePrecision)
-                bw.Write(EndStation);
-            else
-                bw.Write((float)EndStation);
-
-            for (Int32 i = 0; i < Elements.Count; i++)
-                Elements[i].Write(bw, doublePrecision);
-
-            VesperFormat.WriteChunkLength(bw, doublePrecision, filePosition);
-        }
-        catch (Exception ex)
-        {
-            throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionWritingElement"), ElementType), ex, VesperExceptionReason.FileIO);
-        }
-
-        IsWritten = true;
-        FilePosition = filePosition;
+            WriteReal(bw, doublePrecision, StartStation);
+            WriteReal(bw, doublePrecision, EndStation);
+        });
     }
 
     public override void Clear(bool initialize, bool removeElements)

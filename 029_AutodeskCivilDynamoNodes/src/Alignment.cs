@@ -15,6 +15,7 @@ using Autodesk.DesignScript.Geometry;
 using Autodesk.DesignScript.Runtime;
 using Dynamo.Graph.Nodes;
 using Autodesk.AutoCAD.DynamoNodes;
+using DynamoServices;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -731,7 +732,7 @@ namespace Autodesk.Civil.DynamoNodes
             }
 
             // Default a civil doc for the settings
-            CivilDocument civilDoc = CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
+            Autodesk.Civil.ApplicationServices.CivilDocument civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
 
             string alignLayer = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.Alignment);
 
@@ -1150,7 +1151,7 @@ namespace Autodesk.Civil.DynamoNodes
 
             using (var tx = new DocumentContext(TheAlignment.Database))
             {
-                var civilDoc = CivilDocument.GetCivilDocument(tx.Document.Database);
+                var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(tx.Document.Database);
                 var styleObj = tx.Transaction.GetObject(civilDoc.Styles.AlignmentDesignCheckSets[name], OpenMode.ForRead, false) as Autodesk.Civil.DatabaseServices.Styles.AlignmentDesignCheckSet;
                 if (styleObj != null)
                 {

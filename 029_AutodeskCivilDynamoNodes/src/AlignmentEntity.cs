@@ -10,7 +10,6 @@ using Autodesk.Civil.DynamoNodes.Resources;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.Aec.PropertyData;
 using System.Reflection;
-using Dynamo.Applications.Models;
 using Dynamo.Engine;
 using Dynamo.Core;
 using System.Runtime.CompilerServices;

@@ -127,14 +127,14 @@ namespace Autodesk.Civil.DynamoNodes
             // CommonConstruct either builds a new label with newEntityMaker or hands back one
             // already bound to this node, and then runs setNewEntityProps on it.
             return CommonConstruct<AlignmentStationOffsetLabel, ACCD.StationOffsetLabel>(
-                layerName: layerName,
-                container: container,
-                newEntityMaker: ctx =>
+                layerName,
+                container,
+                ctx =>
                 {
                     var labelId = ACCD.StationOffsetLabel.Create(alignment.InternalObjectId, labelStyleId, markerStyleId, insertionPoint.ToAc2d());
                     return ctx.Transaction.GetObject(labelId, ADDS.OpenMode.ForWrite) as ACCD.StationOffsetLabel;
                 },
-                setNewEntityProps: (ctx, aLabel, existing) =>
+                (ctx, aLabel, existing) =>
                 {
                     // The location is written only when it has moved, so a rerun with the same
                     // point leaves the label untouched.

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Immutable;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.DynamoNodes;
@@ -12,6 +13,7 @@ using AcDbSubassembly = Autodesk.Civil.DatabaseServices.Subassembly;
 using AcDbAssemblyType = Autodesk.Civil.DatabaseServices.AssemblyType;
 using AcDbSubAssemblySideType = Autodesk.Civil.DatabaseServices.SubassemblySideType;
 using AcGePoint3 = Autodesk.AutoCAD.Geometry.Point3d;
+using Point = Autodesk.DesignScript.Geometry.Point;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -65,7 +67,7 @@ namespace Autodesk.Civil.DynamoNodes
       // anything is written to the drawing.
       AcDbAssemblyType aType = (AcDbAssemblyType)Enum.Parse(typeof(AcDbAssemblyType), assemblyType, true);
 
-      CivilDocument civilDoc = CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
+      Autodesk.Civil.ApplicationServices.CivilDocument civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
       string layerName = Civil3DUtility.GetDefaultLayerName(Autodesk.Civil.Settings.SettingsObjectLayerType.Assembly);
 
       // Opened only to read names during the duplicate scan.
@@ -189,7 +191,7 @@ namespace Autodesk.Civil.DynamoNodes
           sourceDB.ReadDwgFile(filePath, FileOpenMode.OpenForReadAndAllShare, true, "");
           sourceDB.CloseInput(true);
 
-          CivilDocument db = CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
+          Autodesk.Civil.ApplicationServices.CivilDocument db = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
           string layerName = Civil3DUtility.GetDefaultLayerName(Autodesk.Civil.Settings.SettingsObjectLayerType.Assembly);
           var objectId = db.AssemblyCollection.ImportAssembly(assemblyName, sourceDB, sourceAssemblyName, insertionPoint.ToAc());
           if (objectId.GetObject(OpenMode.ForRead) is AcDbAssembly element)
@@ -296,7 +298,7 @@ namespace Autodesk.Civil.DynamoNodes
         if (ctx.Database != null)
         {
           // Get drawing collection of assembly IDs.
-          var assemblyIds = CivilDocument.GetCivilDocument(ctx.Database).AssemblyCollection;
+          var assemblyIds = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).AssemblyCollection;
           foreach (var assemblyId in assemblyIds)
           {
             if (assemblyId.GetObject(OpenMode.ForRead) is AcDbAssembly assembly)

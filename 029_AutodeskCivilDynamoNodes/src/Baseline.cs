@@ -1,3 +1,4 @@
+using System;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.DynamoApp.Services;
 using Autodesk.AutoCAD.DynamoNodes;

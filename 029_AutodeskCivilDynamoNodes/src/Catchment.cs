@@ -95,7 +95,7 @@ public class Catchment : CivilObject
         ArgumentNullException.ThrowIfNull(boundaryPoints);
         ArgumentNullException.ThrowIfNull(catchmentGroup);
         ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
-        var doc = CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
+        var doc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
         string layer = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.Catchment);
         ObjectId styleId = doc.Settings.GetSettings<SettingsCatchment>().Styles.CatchmentStyleId.Value;
         // Falls back to the first catchment style in the drawing when the settings give no default

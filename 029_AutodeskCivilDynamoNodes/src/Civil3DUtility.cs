@@ -14,13 +14,16 @@ namespace Autodesk.Civil.DynamoNodes
     [SupressImportIntoVM]
     public static class Civil3DUtility
     {
+        /// <summary>The civil application, for its active document.</summary>
+        internal static readonly CivilApplicationAccess civilApp = new CivilApplicationAccess();
+
         /// <summary>
         /// Returns the layer name from the drawing's object layer settings for the given type, with
         /// no modifier applied.
         /// </summary>
         public static string GetDefaultLayerName(SettingsObjectLayerType type)
         {
-            return CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database)
+            return Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database)
                 .Settings.DrawingSettings.ObjectLayerSettings.GetObjectLayerSetting(type).LayerName;
         }
 
@@ -30,7 +33,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         internal static string GetDefaultLayerName(Autodesk.Civil.Settings.SettingsObjectLayerType type, string objectName)
         {
-            SettingsObjectLayer setting = CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database)
+            SettingsObjectLayer setting = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database)
                 .Settings.DrawingSettings.ObjectLayerSettings.GetObjectLayerSetting(type);
 
             string layerName = setting.LayerName;

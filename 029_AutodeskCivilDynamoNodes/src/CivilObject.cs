@@ -189,7 +189,7 @@ namespace Autodesk.Civil.DynamoNodes
 
         public override string ToString()
         {
-            return $"CivilObject(Name = {Name}, Style = {Style()})";
+            return $"CivilObject(Name = {Name}, Style = {AeccEntity.StyleName})";
         }
     }
 }

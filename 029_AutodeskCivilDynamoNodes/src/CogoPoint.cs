@@ -114,7 +114,7 @@ namespace Autodesk.Civil.DynamoNodes
                 {
                     // The true argument is passed to CogoPoints.Add together with the location.
                     // The returned id is checked for validity before it is opened.
-                    ObjectId cogopoint = CivilDocument.GetCivilDocument( document.AcDocument.Database ).CogoPoints.Add
+                    ObjectId cogopoint = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument( document.AcDocument.Database ).CogoPoints.Add
                     ( new ACG.Point3d( x, y, z ), true );
 
                     // An invalid id makes the creation delegate return null instead of opening the
@@ -226,7 +226,7 @@ namespace Autodesk.Civil.DynamoNodes
             // Upgrade and downgrade bracket each write because the wrapped object is normally held
             // open for read.
             this.TheCogoPoint.UpgradeOpen();
-            var styles = CivilDocument.GetCivilDocument( TheCogoPoint.Database ).Styles;
+            var styles = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument( TheCogoPoint.Database ).Styles;
             // An empty name or "<default>", in any case, clears the style id so the default
             // applies.
             if ((string.IsNullOrEmpty( styleName ) || styleName.Equals( "<default>", StringComparison.OrdinalIgnoreCase )))
@@ -251,7 +251,7 @@ namespace Autodesk.Civil.DynamoNodes
         {
             using (DocumentContext ctx = new DocumentContext( this.TheCogoPoint.Database ))
             {
-                var styles = CivilDocument.GetCivilDocument( TheCogoPoint.Database ).Styles;
+                var styles = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument( TheCogoPoint.Database ).Styles;
                 // An empty name or "<default>", in any case, clears the label style id.
                 if (string.IsNullOrEmpty( labelStyleName ) || labelStyleName.Equals( "<default>", StringComparison.OrdinalIgnoreCase ))
                 {
@@ -338,7 +338,7 @@ namespace Autodesk.Civil.DynamoNodes
                 var classes = new Dictionary<string, Dictionary<string, object>>();
                 using (DocumentContext ctx = new DocumentContext( base.AcDatabase ))
                 {
-                    var civilDocument = CivilDocument.GetCivilDocument( ctx.Document.Database );
+                    var civilDocument = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument( ctx.Document.Database );
                     // Builds one dictionary per classification, keyed by property name. A repeated
                     // name within a classification would make Add throw.
                     foreach (UDPClassification classification in civilDocument.PointUDPClassifications)
@@ -366,7 +366,7 @@ namespace Autodesk.Civil.DynamoNodes
         {
             using (DocumentContext ctx = new DocumentContext( pt.Database ))
             {
-                CivilDocument civilDocument = CivilDocument.GetCivilDocument( ctx.Document.Database );
+                Autodesk.Civil.ApplicationServices.CivilDocument civilDocument = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument( ctx.Document.Database );
                 // A classification or property that is not found gives null instead of an error.
                 if (civilDocument.PointUDPClassifications.Contains( classification ) == false)
                     return null;
@@ -640,7 +640,7 @@ namespace Autodesk.Civil.DynamoNodes
             using (DocumentContext ctx = new DocumentContext( this.TheCogoPoint.Database ))
             {
                 // Make sure the name is unique.
-                foreach (ObjectId id in CivilDocument.GetCivilDocument( this.TheCogoPoint.Database ).CogoPoints)
+                foreach (ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument( this.TheCogoPoint.Database ).CogoPoints)
                 {
                     var otherPoint = ctx.Transaction.GetObject( id, OpenMode.ForRead ) as Civil.DatabaseServices.CogoPoint;
                     if (otherPoint != null)

@@ -44,7 +44,7 @@ namespace Autodesk.Civil.DynamoNodes
         {
             ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
 
-            var civilDoc = CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
+            var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
             var layerName = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.CorridorModel);
 
             var ocTransaction = Document.Current.AcDocument.Database.TransactionManager.StartOpenCloseTransaction();

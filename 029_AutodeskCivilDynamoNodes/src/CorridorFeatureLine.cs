@@ -7,6 +7,7 @@ using Autodesk.DesignScript.Geometry;
 using Autodesk.DesignScript.Runtime;
 using Dynamo.Graph.Nodes;
 using AcCorridorFeatureLine = Autodesk.Civil.DatabaseServices.CorridorFeatureLine;
+using Point = Autodesk.DesignScript.Geometry.Point;
 
 namespace Autodesk.Civil.DynamoNodes
 {

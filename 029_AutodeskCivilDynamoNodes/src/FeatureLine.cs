@@ -16,6 +16,7 @@ using Arc = Autodesk.DesignScript.Geometry.Arc;
 using Curve = Autodesk.DesignScript.Geometry.Curve;
 using Helix = Autodesk.DesignScript.Geometry.Helix;
 using Line = Autodesk.DesignScript.Geometry.Line;
+using Point = Autodesk.DesignScript.Geometry.Point;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -48,7 +49,7 @@ namespace Autodesk.Civil.DynamoNodes
             ArgumentOutOfRangeException.ThrowIfLessThan(points.Count, 2);
 
             var doc = Autodesk.AutoCAD.DynamoNodes.Document.Current;
-            var cDoc = CivilDocument.GetCivilDocument(doc.AcDocument.Database);
+            var cDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(doc.AcDocument.Database);
             // Get style and layer from settings
             var tableName = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.FeatureLine);
             // If the command settings have no feature line style, the first style in the drawing
@@ -138,7 +139,7 @@ namespace Autodesk.Civil.DynamoNodes
                     }
                     // Reuse requires the PI points to match the inputs exactly and in the same
                     // order, with no tolerance.
-                    var points2 = fl.GetPoints(FeatureLinePointType.PIPoint).Cast<Point3d>().Select(pt => pt.ToDyn()).ToList();
+                    var points2 = fl.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.PIPoint).Cast<Point3d>().Select(pt => pt.ToDyn()).ToList();
                     if (!points2.SequenceEqual(points))
                     {
                         fl.Name = originalName;
@@ -197,7 +198,7 @@ namespace Autodesk.Civil.DynamoNodes
             // The relative surface is set before the per-point calls, because relative elevations
             // need a reference surface.
             TheFeatureLine.RelativeSurfaceId = surface.InternalObjectId;
-            var points = TheFeatureLine.GetPoints(FeatureLinePointType.AllPoints);
+            var points = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.AllPoints);
             for (int i = 0; i < points.Count; i++)
             {
                 // Every point, including intermediate elevation points, gets the same offset above
@@ -265,8 +266,8 @@ namespace Autodesk.Civil.DynamoNodes
         {
             // Check if the featurelien length is valid.
             GeometryCheck();
-            var pts = TheFeatureLine.GetPoints(FeatureLinePointType.AllPoints);
-            var pivotPts = TheFeatureLine.GetPoints(FeatureLinePointType.PIPoint);
+            var pts = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.AllPoints);
+            var pivotPts = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.PIPoint);
 
             if (TheFeatureLine.CurvesCount == 0)
             {
@@ -356,8 +357,8 @@ namespace Autodesk.Civil.DynamoNodes
         public List<Dictionary<string, object>> PointInfo()
         {
             var pointList = new List<Dictionary<string, object>>();
-            var pts = TheFeatureLine.GetPoints(FeatureLinePointType.AllPoints);
-            var pivots = TheFeatureLine.GetPoints(FeatureLinePointType.PIPoint);
+            var pts = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.AllPoints);
+            var pivots = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.PIPoint);
             using var flatPline = TheFeatureLine.GetFlattenCurve();
             for (int i = 0; i < pts.Count; i++)
             {
@@ -375,7 +376,7 @@ namespace Autodesk.Civil.DynamoNodes
                     {"Grade Back", GradeBack(pt.ToDyn())},
                     {"Grade Ahead", GradeAhead(pt.ToDyn())},
                     {"Is Relative Elevation", TheFeatureLine.IsElevationRelativeToSurface(pt)},
-                    {"Point Type", pivots.Contains(pt) ? FeatureLinePointType.PIPoint.ToString() : FeatureLinePointType.ElevationPoint.ToString()}
+                    {"Point Type", pivots.Contains(pt) ? Autodesk.Civil.DatabaseServices.FeatureLinePointType.PIPoint.ToString() : Autodesk.Civil.DatabaseServices.FeatureLinePointType.ElevationPoint.ToString()}
                 };
                 pointList.Add(dict);
             }
@@ -462,7 +463,7 @@ namespace Autodesk.Civil.DynamoNodes
 
         private int GetPointIndex(Point point)
         {
-            var pts = TheFeatureLine.GetPoints(FeatureLinePointType.AllPoints);
+            var pts = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.AllPoints);
             for (int i = 0; i < pts.Count; i++)
             {
                 var pt = pts[i];
@@ -478,7 +479,7 @@ namespace Autodesk.Civil.DynamoNodes
 
         private Point3d? GetPoint(Point point)
         {
-            var pts = TheFeatureLine.GetPoints(FeatureLinePointType.AllPoints);
+            var pts = TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.AllPoints);
             for (int i = 0; i < pts.Count; i++)
             {
                 var pt = pts[i];
@@ -523,11 +524,11 @@ namespace Autodesk.Civil.DynamoNodes
             return stationOffset;
         }
 
-        public IList<Point> AllPoints => TheFeatureLine.GetPoints(FeatureLinePointType.AllPoints).Cast<Point3d>().Select(x => x.ToDyn()).ToList();
+        public IList<Point> AllPoints => TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.AllPoints).Cast<Point3d>().Select(x => x.ToDyn()).ToList();
 
         public int CurvesCount => TheFeatureLine.CurvesCount;
 
-        public IList<Point> ElevationPoints => TheFeatureLine.GetPoints(FeatureLinePointType.ElevationPoint).Cast<Point3d>().Select(x => x.ToDyn()).ToList();
+        public IList<Point> ElevationPoints => TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.ElevationPoint).Cast<Point3d>().Select(x => x.ToDyn()).ToList();
 
         [NodeCategory(NodeCategories.Query)]
         [MultiReturn(["Length 2D", "Length 3D"])]
@@ -548,7 +549,7 @@ namespace Autodesk.Civil.DynamoNodes
 
         public double MinGrade => TheFeatureLine.MinGrade;
 
-        public IList<Point> PIPoints => TheFeatureLine.GetPoints(FeatureLinePointType.PIPoint).Cast<Point3d>().Select(x => x.ToDyn()).ToList();
+        public IList<Point> PIPoints => TheFeatureLine.GetPoints(Autodesk.Civil.DatabaseServices.FeatureLinePointType.PIPoint).Cast<Point3d>().Select(x => x.ToDyn()).ToList();
 
         public Site Site
         {

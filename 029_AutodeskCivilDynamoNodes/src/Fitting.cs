@@ -7,7 +7,6 @@ using Autodesk.DesignScript.Runtime;
 using DynamoServices;
 
 using Resources = Autodesk.Civil.DynamoNodes.Resources.Resources;
-using ComExceptionHandler = Autodesk.AutoCAD.DynamoNodes.COMExceptionHandler;
 
 namespace Autodesk.Civil.DynamoNodes
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using CivilDb = Autodesk.Civil.DatabaseServices;
 using System.Collections.Immutable;
 
-using Autodesk.Civil.SettingsServices;
 using Autodesk.Civil.DynamoNodes.Resources;
 using Dynamo.Graph.Nodes;
 

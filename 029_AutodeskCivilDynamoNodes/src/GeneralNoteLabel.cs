@@ -73,16 +73,16 @@ namespace Autodesk.Civil.DynamoNodes
             var container = Autodesk.AutoCAD.DynamoNodes.Document.Current.ModelSpace;
 
             return CommonConstruct<GeneralNoteLabel, ACCD.NoteLabel>(
-                layerName: layerName,
-                container: container,
-                newEntityMaker: ctx =>
+                layerName,
+                container,
+                ctx =>
                 {
                     // The note label is created in the drawing database at the full 3D insertion
                     // point, with no host object.
                     ADDS.ObjectId labelId = ACCD.NoteLabel.Create(db, insertionPoint.ToAc());
                     return ctx.Transaction.GetObject(labelId, ADDS.OpenMode.ForWrite) as ACCD.NoteLabel;
                 },
-                setNewEntityProps: (ctx, aLabel, existing) =>
+                (ctx, aLabel, existing) =>
                 {
                     aLabel.StyleId = labelStyleId;
                     aLabel.AnchorMarkerStyleId = markerStyleId;

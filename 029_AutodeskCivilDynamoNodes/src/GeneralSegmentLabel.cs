@@ -160,14 +160,14 @@ namespace Autodesk.Civil.DynamoNodes
             var container = Autodesk.AutoCAD.DynamoNodes.Document.Current.ModelSpace;
 
             return CommonConstruct<GeneralSegmentLabel, ACCD.GeneralSegmentLabel>(
-                layerName: layerName,
-                container: container,
-                newEntityMaker: ctx =>
+                layerName,
+                container,
+                ctx =>
                 {
                     ADDS.ObjectId labelId = ACCD.GeneralSegmentLabel.Create(@object.InternalObjectId, ratio, lineLabelStyleId, curveLabelStyleId);
                     return ctx.Transaction.GetObject(labelId, ADDS.OpenMode.ForWrite) as ACCD.GeneralSegmentLabel;
                 },
-                setNewEntityProps: (ctx, aLabel, existing) =>
+                (ctx, aLabel, existing) =>
                 {
                     // A reused label that is attached to another object is rejected instead of
                     // being re-hosted.

@@ -314,7 +314,7 @@ namespace Autodesk.Civil.DynamoNodes
         public virtual Label SetMarkerStyle(string markerStyleName)
         {
             // Returns null rather than the label when no Civil document is active.
-            CivilDocument civilDoc = CivilApplication.ActiveDocument;
+            Autodesk.Civil.ApplicationServices.CivilDocument civilDoc = CivilApplication.ActiveDocument;
             if (civilDoc is null)
                 return null;
 
@@ -422,14 +422,14 @@ namespace Autodesk.Civil.DynamoNodes
         /// Only general segment labels have a ratio; every other label type returns null.
         /// </summary>
         public double? Ratio =>
-            this.TheLabel is GeneralSegmentLabel label ? label.Ratio : null;
+            this.TheLabel is Autodesk.Civil.DatabaseServices.GeneralSegmentLabel label ? label.Ratio : null;
 
         public Label SetRatio(double ratio)
         {
             this.TheLabel.UpgradeOpen();
             // For labels without a ratio the label is still opened for write and downgraded, but
             // nothing changes.
-            if (this.TheLabel is GeneralSegmentLabel labelWithRatio)
+            if (this.TheLabel is Autodesk.Civil.DatabaseServices.GeneralSegmentLabel labelWithRatio)
                 labelWithRatio.Ratio = ratio;
             this.TheLabel.DowngradeOpen();
             return this;
@@ -486,7 +486,7 @@ namespace Autodesk.Civil.DynamoNodes
             internal static ObjectId GetLabelStyleIdOrDefault<T>(string labelStyleName, LabelStyleCollection styleCollection, Func<T, PropertyObjectId> getStyleIdFunc)
 				where T : SettingsAmbient
 			{
-				CivilDocument doc = CivilApplication.ActiveDocument;
+				Autodesk.Civil.ApplicationServices.CivilDocument doc = CivilApplication.ActiveDocument;
                 var labelStyleId = ObjectId.Null;
                 
                 if (string.IsNullOrWhiteSpace(labelStyleName))
@@ -519,7 +519,7 @@ namespace Autodesk.Civil.DynamoNodes
             /// </summary>
             internal static ObjectId GetMarkerStyleId(string markerStyleName, bool allowNull = true)
             {
-                CivilDocument doc = CivilApplication.ActiveDocument;
+                Autodesk.Civil.ApplicationServices.CivilDocument doc = CivilApplication.ActiveDocument;
                 MarkerStyleCollection markerStyles = doc.Styles.MarkerStyles;
                 ObjectId markerStyleId = ObjectId.Null;
 

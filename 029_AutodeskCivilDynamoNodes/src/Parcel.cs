@@ -8,6 +8,7 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.DesignScript.Geometry;
 using Autodesk.DesignScript.Runtime;
+using Point = Autodesk.DesignScript.Geometry.Point;
 
 #nullable enable
 namespace Autodesk.Civil.DynamoNodes
@@ -97,7 +98,7 @@ namespace Autodesk.Civil.DynamoNodes
                 var classifications = new Dictionary<string, Dictionary<string, object>>();
                 using (var ctx = new DocumentContext(AcDatabase))
                 {
-                    var civilDoc = CivilDocument.GetCivilDocument(ctx.Document.Database);
+                    var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Document.Database);
             
                     foreach (UDPClassification parcelUdpClassification in civilDoc.ParcelUDPClassifications)
                     {
@@ -132,7 +133,7 @@ namespace Autodesk.Civil.DynamoNodes
             object val;
             using (var ctx = new DocumentContext(parcel.Database))
             {
-                var civilDoc = CivilDocument.GetCivilDocument(ctx.Document.Database);
+                var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Document.Database);
                 if (!civilDoc.ParcelUDPClassifications.Contains(classification))
                 {
                     return null;

@@ -1057,7 +1057,7 @@ namespace Autodesk.Civil.DynamoNodes
             return body.ToSolid();
         }
 
-        protected override Pipe SetStyleImp(string styleName)
+        protected override CivilObject SetStyleImp(string styleName)
         {
             ThePipe.UpgradeOpen();
 

@@ -183,6 +183,34 @@ namespace Autodesk.Civil.DynamoNodes
         }
 
         /// <summary>
+        /// Finds a part family of the network's parts list by name, and a size of it by name.
+        /// Either id is ObjectId.Null when no family or size has the name.
+        /// </summary>
+        internal (ObjectId partFamilyId, ObjectId partSizeId) FindPart(string partFamilyName, string partSizeName)
+        {
+            var partsListId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ThePipeNetwork.Database)
+                .Styles.PartsListSet[ThePipeNetwork.PartsListName];
+            if (partsListId.IsNull)
+                return (ObjectId.Null, ObjectId.Null);
+
+            var partsList = (Autodesk.Civil.DatabaseServices.Styles.PartsList)partsListId.GetObject(OpenMode.ForRead);
+            for (int i = 0; i < partsList.PartFamilyCount; i++)
+            {
+                var family = (PartFamily)partsList[i].GetObject(OpenMode.ForRead);
+                if (family.Name != partFamilyName)
+                    continue;
+                for (int j = 0; j < family.SizeCount; j++)
+                {
+                    var size = (PartSize)family[j].GetObject(OpenMode.ForRead);
+                    if (size.Name == partSizeName)
+                        return (family.ObjectId, size.ObjectId);
+                }
+                return (family.ObjectId, ObjectId.Null);
+            }
+            return (ObjectId.Null, ObjectId.Null);
+        }
+
+        /// <summary>
         /// Get the name of the parts list assigned to this network
         /// </summary>
         public string PartsList => ThePipeNetwork.PartsListName;

@@ -13,6 +13,7 @@ using Dynamo.Graph.Nodes;
 using Autodesk.DesignScript.Runtime;
 using DynamoServices;
 using Autodesk.AutoCAD.DynamoApp.Services;
+using Point = Autodesk.DesignScript.Geometry.Point;
 
 namespace Autodesk.Civil.DynamoNodes
 {

@@ -6,6 +6,7 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.Settings;
 using AcAp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using AcNodes = Autodesk.AutoCAD.DynamoNodes;
+using DynamoServices;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -601,10 +602,10 @@ namespace Autodesk.Civil.DynamoNodes
             var layerName = Civil3DUtility.GetDefaultLayerName(SO);
             // The style and label set come from the Create Profile Layout command settings. When a
             // setting is unset (ObjectId.Null), the first style in the document is used instead.
-            var styleId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileLayout>().StyleSettings.ProfileStyleId.Value;
-            if (styleId == ObjectId.Null) styleId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.ProfileStyles[0];
-            var labelSetId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileLayout>().StyleSettings.ProfileLabelSetId.Value;
-            if (labelSetId == ObjectId.Null) labelSetId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.LabelSetStyles.ProfileLabelSetStyles[0];
+            var styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileLayout>().StyleSettings.ProfileStyleId.Value;
+            if (styleId == ObjectId.Null) styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.ProfileStyles[0];
+            var labelSetId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileLayout>().StyleSettings.ProfileLabelSetId.Value;
+            if (labelSetId == ObjectId.Null) labelSetId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.LabelSetStyles.ProfileLabelSetStyles[0];
 
             using (var tr = Autodesk.AutoCAD.DynamoNodes.Document.Current.AcDocument.Database.TransactionManager.StartOpenCloseTransaction())
             {
@@ -769,10 +770,10 @@ namespace Autodesk.Civil.DynamoNodes
         {
             bool duplicate = false;
             var layerName = Civil3DUtility.GetDefaultLayerName(SO);
-            var styleId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileFromSurface>().StyleSettings.ProfileStyleId.Value;
-            if (styleId == ObjectId.Null) styleId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.ProfileStyles[0];
-            var labelSetId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileFromSurface>().StyleSettings.ProfileLabelSetId.Value;
-            if (labelSetId == ObjectId.Null) labelSetId = CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.LabelSetStyles.ProfileLabelSetStyles[0];
+            var styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileFromSurface>().StyleSettings.ProfileStyleId.Value;
+            if (styleId == ObjectId.Null) styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.ProfileStyles[0];
+            var labelSetId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileFromSurface>().StyleSettings.ProfileLabelSetId.Value;
+            if (labelSetId == ObjectId.Null) labelSetId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.LabelSetStyles.ProfileLabelSetStyles[0];
 
             using (var tr = Autodesk.AutoCAD.DynamoNodes.Document.Current.AcDocument.Database.TransactionManager.StartOpenCloseTransaction())
             {

@@ -6,7 +6,6 @@ using Autodesk.Civil.DynamoNodes;
 using Autodesk.DesignScript.Runtime;
 using DynamoServices;
 using Dynamo.Graph.Nodes;
-using Units = Autodesk.AutoCAD.DynamoNodes.Units;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -116,7 +115,7 @@ namespace Autodesk.Civil.DynamoNodes
                     Autodesk.Civil.DatabaseServices.ProfileCircular circular = (Autodesk.Civil.DatabaseServices.ProfileCircular) this.TheEntity;
                     station = circular.HighLowPointStation;
                     elevation = circular.HighLowPointElevation;
-                    crest = circular.CurveType == Autodesk.Civil.VerticalCurveType.Crest;
+                    crest = circular.CurveType == Autodesk.Civil.DatabaseServices.VerticalCurveType.Crest;
                     return;
 
                 case Autodesk.Civil.DatabaseServices.ProfileEntityType.UnsymmetricParabola:
@@ -124,7 +123,7 @@ namespace Autodesk.Civil.DynamoNodes
                     Autodesk.Civil.DatabaseServices.ProfileParabolaAsymmetric asymmetric = (Autodesk.Civil.DatabaseServices.ProfileParabolaAsymmetric) this.TheEntity;
                     station = asymmetric.HighLowPointStation;
                     elevation = asymmetric.HighLowPointElevation;
-                    crest = asymmetric.CurveType == Autodesk.Civil.VerticalCurveType.Crest;
+                    crest = asymmetric.CurveType == Autodesk.Civil.DatabaseServices.VerticalCurveType.Crest;
                     return;
 
                 case Autodesk.Civil.DatabaseServices.ProfileEntityType.SymmetricParabola:
@@ -132,7 +131,7 @@ namespace Autodesk.Civil.DynamoNodes
                     Autodesk.Civil.DatabaseServices.ProfileParabolaSymmetric symmetric = (Autodesk.Civil.DatabaseServices.ProfileParabolaSymmetric)this.TheEntity;
                     station = symmetric.HighLowPointStation;
                     elevation = symmetric.HighLowPointElevation;
-                    crest = symmetric.CurveType == Autodesk.Civil.VerticalCurveType.Crest;
+                    crest = symmetric.CurveType == Autodesk.Civil.DatabaseServices.VerticalCurveType.Crest;
                     return;
 
             }

@@ -10,6 +10,7 @@ namespace Autodesk.Civil.DynamoNodes
 	using DynamoServices;
 
     using CivilProfileViewDepthLabel = Autodesk.Civil.DatabaseServices.ProfileViewDepthLabel;
+    using Point = Autodesk.DesignScript.Geometry.Point;
 
     [RegisterForTrace]
     public class ProfileViewDepthLabel : Label
@@ -34,7 +35,7 @@ namespace Autodesk.Civil.DynamoNodes
                                     (double)point1.Y + (double)1.0E-05,
                                     point1.Z);
 
-            CivilDocument doc = CivilApplication.ActiveDocument;
+            Autodesk.Civil.ApplicationServices.CivilDocument doc = CivilApplication.ActiveDocument;
             // No active Civil document returns null rather than throwing.
             if (doc is null)
                 return null;

@@ -277,16 +277,16 @@ namespace Autodesk.Civil.DynamoNodes
                 stationName = alignment.GetStationStringWithEquations(station);
 
                 return Object.CommonConstruct<SectionView, civDB.SectionView>(
-                    civilEntityLayerName: layerName,
-                    civilEntityOwner: Document.Current.ModelSpace,
-                    fCreateCivObject: (ctx) =>
+                    layerName,
+                    Document.Current.ModelSpace,
+                    (ctx) =>
                     {
                         // Name is built when the view is created, so the count reflects views
                         // already in model space at that moment.
                         var objectId = civDB.SectionView.Create(GetSectionViewName(stationName), sampleLineId, insertionPoint.ToAc());
                         return ctx.Transaction.GetObject(objectId, OpenMode.ForWrite) as civDB.SectionView;
                     },
-                    fvalidateCivObject: (ctx, sectionView, existing) =>
+                    (ctx, sectionView, existing) =>
                     {
                         // On re-run an existing view bound to another sample line is rejected so a
                         // new one is made instead of rebinding.
@@ -337,7 +337,7 @@ namespace Autodesk.Civil.DynamoNodes
             list.Add(Point.ByCoordinates(extents.MinPoint.X, extents.MaxPoint.Y));
             return Rectangle.ByCornerPoints(list);
         }
-        protected override SectionView SetStyleImp(string styleName)
+        protected override CivilObject SetStyleImp(string styleName)
         {
             // Upgrade happens before the style check, so a missing style throws while the object
             // is still open for write.

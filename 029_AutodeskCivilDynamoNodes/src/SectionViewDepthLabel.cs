@@ -1,8 +1,6 @@
 using System;
 using AcAp = Autodesk.AutoCAD.ApplicationServices.Application;
-using Aco = Autodesk.AutoCAD.DynamoServices.Object;
 using Civ = Autodesk.Civil.DatabaseServices;
-using Civie = Autodesk.Civil.Interfaces;
 
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.DynamoNodes;
@@ -11,7 +9,6 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.Settings;
 
-using Asd = Autodesk.AutoCAD.DynamoServices;
 using DB = Autodesk.Civil.DatabaseServices;
 using Dn = Autodesk.AutoCAD.DynamoNodes;
 using DS = Autodesk.DesignScript.Geometry;
@@ -54,7 +51,7 @@ namespace Autodesk.Civil.DynamoNodes
       if (sectionView == null) throw new ArgumentNullException("sectionView");
       if (point1 == null) throw new ArgumentNullException("point1");
       if (point2 == null) throw new ArgumentNullException("point2");
-      CivilDocument cdoc=CivilApplication.ActiveDocument;
+      Autodesk.Civil.ApplicationServices.CivilDocument cdoc=CivilApplication.ActiveDocument;
       if (cdoc == null) return null;
       string defaultLayerName = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.SectionViewLabel);
       // Depth labels take their style from the grade label style collection and the depth grade

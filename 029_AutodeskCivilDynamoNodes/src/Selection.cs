@@ -63,7 +63,7 @@ namespace Autodesk.Civil.DynamoNodes
                 if (ctx.Database != null)
                 {
                     // Entries that do not cast to an alignment are skipped silently.
-                    foreach (ACDB.ObjectId id in CivilDocument.GetCivilDocument(ctx.Database).GetAlignmentIds())
+                    foreach (ACDB.ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).GetAlignmentIds())
                     {
                         var alignment = ctx.Transaction.GetObject(id, ACDB.OpenMode.ForRead) as civDB.Alignment;
                         if (alignment != null)
@@ -90,7 +90,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 if (ctx.Database != null)
                 {
-                    foreach (ACDB.ObjectId id in CivilDocument.GetCivilDocument(ctx.Database).GetAlignmentIds())
+                    foreach (ACDB.ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).GetAlignmentIds())
                     {
                         var alignment = ctx.Transaction.GetObject(id, ACDB.OpenMode.ForRead) as civDB.Alignment;
                         // Exact, case-sensitive match; the first alignment with that name wins,
@@ -117,7 +117,7 @@ namespace Autodesk.Civil.DynamoNodes
                 if (ctx.Database != null)
                 {
                     // Corridors come from the corridor collection rather than a model space scan.
-                    foreach (ACDB.ObjectId id in CivilDocument.GetCivilDocument(ctx.Database).CorridorCollection)
+                    foreach (ACDB.ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).CorridorCollection)
                     {
 
                         var corridor = ctx.Transaction.GetObject(id, ACDB.OpenMode.ForRead) as civDB.Corridor;
@@ -144,7 +144,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 if (ctx.Database != null)
                 {
-                    foreach (ACDB.ObjectId id in CivilDocument.GetCivilDocument(ctx.Database).CorridorCollection)
+                    foreach (ACDB.ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).CorridorCollection)
                     {
                         var corridor = ctx.Transaction.GetObject(id, ACDB.OpenMode.ForRead) as civDB.Corridor;
                         // First corridor with an exact case-sensitive name wins; null when none
@@ -170,7 +170,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 if (ctx.Database != null)
                 {
-                    foreach (ACDB.ObjectId id in CivilDocument.GetCivilDocument(ctx.Database).GetSurfaceIds())
+                    foreach (ACDB.ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).GetSurfaceIds())
                     {
                         var surface = ctx.Transaction.GetObject(id, ACDB.OpenMode.ForRead) as civDB.Surface;
                         if (surface != null)
@@ -201,7 +201,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 if (ctx.Database != null)
                 {
-                    foreach (ACDB.ObjectId id in CivilDocument.GetCivilDocument(ctx.Database).GetSurfaceIds())
+                    foreach (ACDB.ObjectId id in Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(ctx.Database).GetSurfaceIds())
                     {
                         var surface = ctx.Transaction.GetObject(id, ACDB.OpenMode.ForRead) as civDB.Surface;
                         // First exact match by name is returned, wrapped by surface kind as in the

@@ -133,7 +133,7 @@ namespace Autodesk.Civil.DynamoNodes
 
                 // A newly created site is wrapped with isDynamoOwned true, unlike a found one,
                 // because this node brought it into the drawing.
-                var acSiteId = AcSite.Create(CivilDocument.GetCivilDocument(doc.AcDocument.Database), name);
+                var acSiteId = AcSite.Create(Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(doc.AcDocument.Database), name);
                 var acSite = ctx.Transaction.GetObject(acSiteId, OpenMode.ForRead) as AcSite;
 
                 // The id just created may not open as a site, in which case the caller gets null
@@ -156,7 +156,7 @@ namespace Autodesk.Civil.DynamoNodes
             ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
             using (var ctx = new DocumentContext(document.AcDocument.Database))
             {
-                var civilDoc = CivilDocument.GetCivilDocument(document.AcDocument.Database);
+                var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(document.AcDocument.Database);
                 var siteIds = civilDoc.GetSiteIds();
                 foreach (ObjectId siteId in siteIds)
                 {
@@ -182,7 +182,7 @@ namespace Autodesk.Civil.DynamoNodes
             document ??= Document.Current;
             using (var ctx = new DocumentContext(document.AcDocument.Database))
             {
-                var civilDoc = CivilDocument.GetCivilDocument(document.AcDocument.Database);
+                var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(document.AcDocument.Database);
                 var siteIds = civilDoc.GetSiteIds();
                 foreach (ObjectId siteId in siteIds)
                 {

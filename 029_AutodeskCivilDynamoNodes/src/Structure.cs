@@ -12,7 +12,7 @@ using System.Collections.Immutable;
 
 using Resources = Autodesk.Civil.DynamoNodes.Resources.Resources;
 using AcApp = Autodesk.AutoCAD.ApplicationServices;
-using ComExceptionHandler = Autodesk.AutoCAD.DynamoNodes.COMExceptionHandler;
+using Point = Autodesk.DesignScript.Geometry.Point;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -62,7 +62,7 @@ namespace Autodesk.Civil.DynamoNodes
                 // The headwall values are reported only for this one part type. Any other type
                 // yields null rather than the raw property, so the node output stays empty for
                 // structures that have no headwall.
-                if (this.TheStructure.PartType == PartType.PrecastFHWAHeadwall)
+                if (this.TheStructure.PartType == Autodesk.Civil.DatabaseServices.PartType.PrecastFHWAHeadwall)
                 {
                     return this.TheStructure.HeadwallBaseThickness;
                 }
@@ -90,7 +90,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 // Same part type gate as HeadwallBaseThickness, and the two must stay in step so
                 // both values are either present or null together.
-                if (this.TheStructure.PartType == PartType.PrecastFHWAHeadwall)
+                if (this.TheStructure.PartType == Autodesk.Civil.DatabaseServices.PartType.PrecastFHWAHeadwall)
                 {
                     return this.TheStructure.HeadwallBaseWidth;
                 }
@@ -250,7 +250,7 @@ namespace Autodesk.Civil.DynamoNodes
             // comparisons and is not rejected here.
             if (catchmentRunoffCoefficient < 0 || catchmentRunoffCoefficient > 1)
                 throw new ArgumentOutOfRangeException(nameof(TheStructure.CatchmentsRunoffCoefficient),
-                    string.Format(Resources.EXCEPTION_MESSAGE_RANGE, 0, 1));
+                    string.Format(Resources.Resources.EXCEPTION_MESSAGE_RANGE, 0, 1));
 
             // Same upgrade, assign, downgrade pattern as the other setters, reached only once the
             // range check has passed.
@@ -369,7 +369,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// <seealso cref="InnerLength" />
         /// <see cref="OuterDiameterOrWidth" />
         public double InnerDiameterOrWidth
-            => this.TheStructure.InnerDiameterOrWidth;
+            => this.TheStructure.InnerDiameterOrWidth.Value;
 
         /// <summary>
         /// Gets the structure's Grate property
@@ -472,7 +472,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// Elevation of the rim of the part
         /// </value>
         public double RimElevation
-            => this.TheStructure.RimElevation;
+            => this.TheStructure.RimElevation.Value;
 
         /// <summary>
         /// Gets the top of the lowest pipe
@@ -489,7 +489,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// </value>
         /// <seealso cref="SetRimToSumpHeight(double)" />
         public double RimToSumpHeight
-            => this.TheStructure.RimToSumpHeight;
+            => this.TheStructure.RimToSumpHeight.Value;
 
         /// <summary>
         /// Resizes the structure by pipe depths
@@ -514,7 +514,7 @@ namespace Autodesk.Civil.DynamoNodes
             // nodes in the graph receive null instead of the structure.
             if (!result)
             {
-                LogWarningMessageEvents.OnLogInfoMessage(Resources.STRUCTURE_RESIZEBYPIPEDEPTHS_ERROR_RESIZING_STRUCTURE);
+                LogWarningMessageEvents.OnLogInfoMessage(Resources.Resources.STRUCTURE_RESIZEBYPIPEDEPTHS_ERROR_RESIZING_STRUCTURE);
 
                 return null;
             }
@@ -669,7 +669,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// <seealso cref="SumpControlMethod" />
         /// <seealso cref="SetSumpControlMethod(string)" />
         public double SumpDepth
-            => this.TheStructure.SumpDepth;
+            => this.TheStructure.SumpDepth.Value;
 
         /// <summary>
         /// Gets the structures' Surface Adjustment Value
@@ -697,7 +697,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// <seealso cref="SumpControlMethod" />
         /// <seealso cref="SetSumpControlMethod(string)" />
         public double SumpElevation
-            => this.TheStructure.SumpElevation;
+            => this.TheStructure.SumpElevation.Value;
 
         /// <summary>
         /// Gets the structure's Surface Elevation
@@ -780,7 +780,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 throw new InvalidOperationException(
                     string.Format(
-                        Resources.PIPE_SWAP_FAILED_TO_GET_PART_SIZE,
+                        Resources.Resources.PIPE_SWAP_FAILED_TO_GET_PART_SIZE,
                         partSizeName
                     )
                 );
@@ -875,7 +875,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 throw new InvalidOperationException(
                     string.Format(
-                        Resources.PIPE_SWAP_FAILED_TO_GET_PART_SIZE,
+                        Resources.Resources.PIPE_SWAP_FAILED_TO_GET_PART_SIZE,
                         partSizeName
                     )
                 );
@@ -1094,10 +1094,10 @@ namespace Autodesk.Civil.DynamoNodes
                 {
                     KeyValuePair.Create<object, string>(
                         StructureControlSumpType.ByDepth,
-                        Resources.STRUCTURECONTROLSUMP_TYPE_BYDEPTH),
+                        Resources.Resources.STRUCTURECONTROLSUMP_TYPE_BYDEPTH),
                     KeyValuePair.Create<object, string>(
                         StructureControlSumpType.ByElevation,
-                        Resources.STRUCTURECONTROLSUMP_TYPE_BYELEVATION)
+                        Resources.Resources.STRUCTURECONTROLSUMP_TYPE_BYELEVATION)
                 }
             );
 
@@ -1117,7 +1117,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// The style is taken from the active Civil document's structure styles, which may not be
         /// the database that holds this structure.
         /// </summary>
-        protected override Structure SetStyleImp(string styleName)
+        protected override CivilObject SetStyleImp(string styleName)
         {
             this.TheStructure.UpgradeOpen();
 
@@ -1130,7 +1130,7 @@ namespace Autodesk.Civil.DynamoNodes
                 // An unknown style name throws while the object is open for write, and the
                 // downgrade below is skipped.
                 throw new InvalidOperationException(
-                    string.Format(Resources.Style_0_not_found, styleName)
+                    string.Format(Resources.Resources.Style_0_not_found, styleName)
                 );
             }
 

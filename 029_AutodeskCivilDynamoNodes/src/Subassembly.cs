@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Immutable;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.DynamoNodes;

@@ -11,6 +11,8 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Dynamo.Graph.Nodes;
 using DynamoServices;
+using Point = Autodesk.DesignScript.Geometry.Point;
+using Polyline = Autodesk.AutoCAD.DatabaseServices.Polyline;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -878,7 +880,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         /// <param name="styleName">The name of the style that should be applied</param>
         /// <returns name="Surface"></returns>
-        protected override Surface SetStyleImp(string styleName)
+        protected override CivilObject SetStyleImp(string styleName)
         {
             // If the style name is missing, the exception below is thrown while the object is
             // still open for write, and the downgrade is skipped.

@@ -14,6 +14,8 @@ using DS = Autodesk.DesignScript.Geometry;
 using DynamoServices;
 using Autodesk.DesignScript.Interfaces;
 using Autodesk.Civil.DynamoNodes.Resources;
+using Point = Autodesk.DesignScript.Geometry.Point;
+using Mesh = Autodesk.DesignScript.Geometry.Mesh;
 
 namespace Autodesk.Civil.DynamoNodes
 {
@@ -57,7 +59,7 @@ namespace Autodesk.Civil.DynamoNodes
                 document = Document.Current;
             }
 
-            CivilDocument civilDoc = CivilDocument.GetCivilDocument(document.AcDocument?.Database);
+            Autodesk.Civil.ApplicationServices.CivilDocument civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(document.AcDocument?.Database);
 
             // Checked before any transaction starts, so an unknown group name fails with a
             // readable message instead of an indexer error.
@@ -155,7 +157,7 @@ namespace Autodesk.Civil.DynamoNodes
                                 ObjectId updatedPntId = civilDoc.CogoPoints.GetPointByPointNumber(pntNum);
                                 if (updatedPntId.IsValid)
                                 {
-                                    CogoPoint? cogoPnt = ctx.Transaction.GetObject(updatedPntId, OpenMode.ForRead) as CogoPoint;
+                                    CivilDB.CogoPoint? cogoPnt = ctx.Transaction.GetObject(updatedPntId, OpenMode.ForRead) as CivilDB.CogoPoint;
                                     if (cogoPnt != null)
                                     {
                                         surface.AddVertex(cogoPnt.Location);
@@ -442,7 +444,7 @@ namespace Autodesk.Civil.DynamoNodes
                 indices.Add(indexGroup);
             }
 
-            return Mesh.ByPointsIndexGroups(pointHashes.Values.ToArray(), indices.ToArray());
+            return DS.Mesh.ByPointsIndexGroups(pointHashes.Values.ToArray(), indices.ToArray());
         }
 
         public override string ToString()

@@ -145,7 +145,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// Any failure to open the id, such as an erased or foreign id, is swallowed and reported
         /// as null.
         /// </summary>
-        public static DBObject GetAutoCADObjectById(ObjectId oId, Document document = null)
+        public static DBObject GetAutoCADObjectById(this ObjectId oId, Document document = null)
         {
             document ??= Document.Current;
             using var ctx = new DocumentContext(document.AcDocument);
@@ -192,7 +192,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// result wins. Entities without an id, or with no matching descriptor, fall back to a
         /// generic wrapper.
         /// </summary>
-        public static Object CreateDynamoObject(Entity entity, bool dynamoOwned = false)
+        public static Object CreateDynamoObject(this Entity entity, bool dynamoOwned = false)
         {
             // Check if entity has a valid ID
             if (!entity.Id.IsNull)

@@ -312,8 +312,8 @@ namespace AeccHydroFeaturesLib
             {
                 var line = (SampleLine)tr.GetObject(id, OpenMode.ForRead);
                 var data = new SampleLineData { m_Name = line.Name, m_Station = line.Station };
-                foreach (Point2d p in line.Vertices)
-                    data.m_Vertices.Add(new VertexData { m_X = p.X, m_Y = p.Y });
+                foreach (var vertex in line.Vertices)
+                    data.m_Vertices.Add(new VertexData { m_X = vertex.Location.X, m_Y = vertex.Location.Y });
                 foreach (var point in line.GetSection(surfaceId).SectionPoints)
                     data.m_Section.m_Points.Add(new SectionPointLocation { m_Offset = point.Offset, m_Elevation = point.Elevation });
                 SortFunctions.QuickSortSampleLineVertices(ref data.m_Section, 0, data.m_Section.m_Points.Count - 1);

@@ -35,7 +35,7 @@ namespace Autodesk.Civil.BrileTra
             {
                 string value = row.Cells[0].Value.ToString();
                 double dStation = 0;
-                if (AeccRehabUtils.ParseStationRehab(value, ref dStation) && station.EqualTo(dStation))
+                if (AeccRehabUtils.ParseStationRehab(value, out dStation) && station.EqualTo(dStation))
                 {
                     int rowIndex = Rows.IndexOf(row);
                     RegionReportMillandLevel regionReport = _dataSource as RegionReportMillandLevel;

@@ -65,7 +65,7 @@ namespace Autodesk.Civil.BrileTra
         /// <summary>
         /// Only TIN and grid surfaces are handled; any other surface type throws ArgumentException.
         /// </summary>
-        internal static Point3dCollection SampleElevations(this Surface surface,
+        internal static Point3dCollection SampleElevations(this Autodesk.Civil.DatabaseServices.Surface surface,
             Point3d pt1,
             Point3d pt2)
         {

@@ -236,7 +236,7 @@ namespace Autodesk.Civil.BrileTra
         {
             d2 = 0.0;
             if (Autodesk.Civil.Rehab.AeccRehabUtils.ParseStationRehab(
-                Autodesk.Civil.Rehab.AeccRehabUtils.FormatStationRehab(d1), ref d2) == true)
+                Autodesk.Civil.Rehab.AeccRehabUtils.FormatStationRehab(d1), out d2) == true)
             {
                 return true;
             }
@@ -248,7 +248,7 @@ namespace Autodesk.Civil.BrileTra
         {
             d2 = 0.0;
             if (Autodesk.Civil.Rehab.AeccRehabUtils.ParseSlope(
-                Autodesk.Civil.Rehab.AeccRehabUtils.FormatSlope(d1), ref d2) == true)
+                Autodesk.Civil.Rehab.AeccRehabUtils.FormatSlope(d1), out d2) == true)
             {
                 return true;
             }
@@ -260,7 +260,7 @@ namespace Autodesk.Civil.BrileTra
         {
             d2 = 0.0;
             if (Autodesk.Civil.Rehab.AeccRehabUtils.ParseRelativeGrade(
-                Autodesk.Civil.Rehab.AeccRehabUtils.FormatRelativeGrade(d1), ref d2) == true)
+                Autodesk.Civil.Rehab.AeccRehabUtils.FormatRelativeGrade(d1), out d2) == true)
             {
                 return true;
             }

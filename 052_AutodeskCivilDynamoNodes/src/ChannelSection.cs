@@ -15,6 +15,7 @@ using ChannelSectionUI = Autodesk.Civil.DatabaseServices.CrossSectionType;
 using Point = Autodesk.DesignScript.Geometry.Point;
 using PGeom = Autodesk.DesignScript.Geometry;
 using AcDbChannel = Autodesk.Civil.DatabaseServices.Channel;
+using Object = System.Object;
 
 namespace Autodesk.Civil.DynamoNodes
 {

@@ -16,6 +16,7 @@ using Autodesk.DesignScript.Geometry;
 using Autodesk.DesignScript.Runtime;
 
 using DSPoint = Autodesk.DesignScript.Geometry.Point;
+using Line = Autodesk.DesignScript.Geometry.Line;
 
 namespace Autodesk.Civil.DynamoNodes
 {

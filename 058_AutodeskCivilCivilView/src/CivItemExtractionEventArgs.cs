@@ -6,7 +6,7 @@ namespace Autodesk.Civil.CivilView{
 	/// </summary>
 	public sealed class CivItemExtractionEventArgs : System.EventArgs {
 
-		public CivItemExtractionEventArgs(string message, int percentage) {
+		public CivItemExtractionEventArgs(string message, int percentage = 0) {
 			Message = message;
 			Percentage = percentage;
 		}

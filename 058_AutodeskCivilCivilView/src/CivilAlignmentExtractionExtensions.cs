@@ -155,7 +155,7 @@ namespace Autodesk.Civil.CivilView
         /// Copies the alignment's identity and header data only. Geometry and samples are filled
         /// later by Extract. Each call gets a new random Key, so keys are not stable across runs.
         /// </summary>
-        public static CivAlignment CreateCivilizedObject(this Alignment obj, CivItem parent, int index, ExportParameters parameters)
+        public static CivAlignment CreateCivilizedObject(this Alignment obj, CivItem parent, int elementIndex, ExportParameters parameters)
         {
             CivAlignment civObj = new CivAlignment();
 
@@ -168,7 +168,7 @@ namespace Autodesk.Civil.CivilView
             
             
             civObj.Key = Guid.NewGuid().ToString();
-            civObj.Index = index;
+            civObj.Index = elementIndex;
             civObj.Parent = parent;
             civObj.Parameters = parameters;
             civObj.AlignmentType = obj.AlignmentType.Civilize();
@@ -494,10 +494,10 @@ namespace Autodesk.Civil.CivilView
                             civSubEntity = new CivAlignmentSubEntityLine();
                             if (subEntity.Length != 0)
                             {
-                                var subCurve = subEntity as AlignmentSubEntityLine;
-                                if (subCurve != null)
+                                var subLine = subEntity as AlignmentSubEntityLine;
+                                if (subLine != null)
                                 {
-                                    subCurve.Extract(civSubEntity as CivAlignmentSubEntityLine, civEntity, parameters);
+                                    subLine.Extract(civSubEntity as CivAlignmentSubEntityLine, civEntity, parameters);
                                 }
                                 else
                                 {
@@ -543,12 +543,12 @@ namespace Autodesk.Civil.CivilView
                         {
                             try
                             {
-                                civSubEntity.CurveGroupIndex = subEntity.CurveGroupIndex;
+                                civSubEntity.CurveGroupIndex = int.Parse(subEntity.CurveGroupIndex);
                             }
                             catch { }
                             try
                             {
-                                civSubEntity.CurveGroupSubEntityIndex = subEntity.CurveGroupSubEntityIndex;
+                                civSubEntity.CurveGroupSubEntityIndex = int.Parse(subEntity.CurveGroupSubEntityIndex);
                             }
                             catch { }
                         }
@@ -1028,12 +1028,12 @@ namespace Autodesk.Civil.CivilView
                             catch { }
                             try
                             {
-                                civObj.CurveGroupIndex = obj.SpiralIn.CurveGroupIndex;
+                                civObj.CurveGroupIndex = int.Parse(obj.SpiralIn.CurveGroupIndex);
                             }
                             catch { }
                             try
                             {
-                                civObj.CurveGroupSubEntityIndex = obj.SpiralIn.CurveGroupSubEntityIndex;
+                                civObj.CurveGroupSubEntityIndex = int.Parse(obj.SpiralIn.CurveGroupSubEntityIndex);
                             }
                             catch { }
                             try

@@ -14,7 +14,7 @@ public static class CivilExtractionExtensions
 {
     //Extraction Helper functions
     #region pointGroup
-    public static CivPointGroup CreateCivilizedObject(this PointGroup obj, CivilDocument doc, CivItem parent, int index, ExportParameters parameters)
+    public static CivPointGroup CreateCivilizedObject(this PointGroup obj, CivilDocument civDoc, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivPointGroup();
 
@@ -24,7 +24,7 @@ public static class CivilExtractionExtensions
         ret.Head.UniqueHandle = obj.Handle.Value.ToString();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -42,7 +42,7 @@ public static class CivilExtractionExtensions
             {
                 foreach (uint num in pointNumbers)
                 {
-                    var pnObjId = doc.CogoPoints.GetPointByPointNumber(num);
+                    var pnObjId = civDoc.CogoPoints.GetPointByPointNumber(num);
                     var cgPoint = pnObjId.GetObject(OpenMode.ForRead) as CogoPoint;
                     if (cgPoint != null)
                     {
@@ -91,7 +91,7 @@ public static class CivilExtractionExtensions
     #endregion
 
     #region surface
-    public static CivSurface CreateCivilizedObject(this Surface obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSurface CreateCivilizedObject(this Surface obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSurface();
 
@@ -105,7 +105,7 @@ public static class CivilExtractionExtensions
         ret.Head.FolderHandle = obj.FolderId.Handle.Value.ToString();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -124,7 +124,7 @@ public static class CivilExtractionExtensions
 
     #region Sites
 
-    public static CivSite CreateCivilizedObject(this Site obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSite CreateCivilizedObject(this Site obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSite();
 
@@ -137,7 +137,7 @@ public static class CivilExtractionExtensions
         ret.Head.UniqueHandle = obj.Handle.Value.ToString();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -161,7 +161,7 @@ public static class CivilExtractionExtensions
     #endregion
 
     #region Sites: Feature Lines
-    public static CivSiteFeatureline CreateCivilizedObject(this FeatureLine obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSiteFeatureline CreateCivilizedObject(this FeatureLine obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSiteFeatureline();
 
@@ -174,7 +174,7 @@ public static class CivilExtractionExtensions
         ret.Head.UniqueHandle = obj.Handle.Value.ToString();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -238,7 +238,7 @@ public static class CivilExtractionExtensions
 
     #region Pipes
 
-    public static CivPipeNetwork CreateCivilizedObject(this Network obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivPipeNetwork CreateCivilizedObject(this Network obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivPipeNetwork();
 
@@ -252,7 +252,7 @@ public static class CivilExtractionExtensions
         ret.Head.FolderHandle = obj.FolderId.Handle.Value.ToString();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -275,7 +275,7 @@ public static class CivilExtractionExtensions
     /// The unique handle comes from the caller instead of obj.Handle, so the caller decides how
     /// pipes and structures are identified.
     /// </summary>
-    public static CivPipe CreateCivilizedObject(this Pipe obj, CivItem parent, int index, string uniqueHandle, ExportParameters parameters)
+    public static CivPipe CreateCivilizedObject(this Pipe obj, CivItem parent, int elementIndex, string uniqueId, ExportParameters parameters)
     {
         var ret = new CivPipe();
 
@@ -285,10 +285,10 @@ public static class CivilExtractionExtensions
 
         ret.Head.LayerName = obj.Layer;
 
-        ret.Head.UniqueHandle = uniqueHandle;
+        ret.Head.UniqueHandle = uniqueId;
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -333,17 +333,17 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivPipeStructure CreateCivilizedObject(this Structure obj, CivItem parent, int index, string uniqueHandle, ExportParameters parameters)
+    public static CivPipeStructure CreateCivilizedObject(this Structure obj, CivItem parent, int elementIndex, string uniqueId, ExportParameters parameters)
     {
         var ret = new CivPipeStructure();
 
         ret.BoundingShape = obj.BoundingShape.Civilize();
         ret.Position = new Vec3D(obj.Position.X, obj.Position.Y, obj.Position.Z);
 
-        ret.Head.UniqueHandle = uniqueHandle;
+        ret.Head.UniqueHandle = uniqueId;
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -395,23 +395,23 @@ public static class CivilExtractionExtensions
         catch { }
         try { ret.ConeHeight = obj.ConeHeight; }
         catch { }
-        try { ret.RimElevation = obj.RimElevation; }
+        try { ret.RimElevation = obj.RimElevation.Value; }
         catch { }
-        try { ret.RimToSumpHeight = obj.RimToSumpHeight; }
+        try { ret.RimToSumpHeight = obj.RimToSumpHeight.Value; }
         catch { }
-        try { ret.SumpDepth = obj.SumpDepth; }
+        try { ret.SumpDepth = obj.SumpDepth.Value; }
         catch { }
-        try { ret.SumpElevation = obj.SumpElevation; }
+        try { ret.SumpElevation = obj.SumpElevation.Value; }
         catch { }
         try { ret.BarrelPipeClearance = obj.BarrelPipeClearance; }
         catch { }
         try { ret.DiameterOrWidth = obj.DiameterOrWidth; }
         catch { }
-        try { ret.InnerDiameterOrWidth = obj.InnerDiameterOrWidth; }
+        try { ret.InnerDiameterOrWidth = obj.InnerDiameterOrWidth.Value; }
         catch { }
         try { ret.Length = obj.Length; }
         catch { }
-        try { ret.InnerLength = obj.InnerLength; }
+        try { ret.InnerLength = obj.InnerLength.Value; }
         catch { }
         try { ret.PartType = obj.PartType.Civilize(); }
         catch { }
@@ -423,7 +423,7 @@ public static class CivilExtractionExtensions
 
     #region Corridors
     #region Assembly
-    public static CivAssembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Assembly obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivAssembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Assembly obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivAssembly();
         ret.Head.Name = obj.Name;
@@ -432,7 +432,7 @@ public static class CivilExtractionExtensions
         ret.Head.LayerName = obj.Layer;
         ret.Head.UniqueHandle = obj.Handle.Value.ToString();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -446,7 +446,7 @@ public static class CivilExtractionExtensions
 
         return ret;
     }
-    public static CivSubassembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Subassembly obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSubassembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Subassembly obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSubassembly();
         ret.Head.Name = obj.Name;
@@ -455,7 +455,7 @@ public static class CivilExtractionExtensions
         ret.Head.LayerName = obj.Layer;
         ret.Head.UniqueHandle = obj.Handle.Value.ToString();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -489,11 +489,11 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivSubassemblyLink CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Link obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSubassemblyLink CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Link obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSubassemblyLink();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -512,11 +512,11 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivSubassemblyPoint CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Point obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSubassemblyPoint CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Point obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSubassemblyPoint();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -537,11 +537,11 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivSubassemblyShape CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Shape obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivSubassemblyShape CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Shape obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivSubassemblyShape();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -559,7 +559,7 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivCorridor CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Corridor obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCorridor CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Corridor obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCorridor();
         ret.Head.Name = obj.Name;
@@ -569,7 +569,7 @@ public static class CivilExtractionExtensions
         ret.Head.UniqueHandle = obj.Handle.Value.ToString();
         ret.Head.FolderHandle = obj.FolderId.Handle.Value.ToString();
         ret.Key = System.Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -642,11 +642,11 @@ public static class CivilExtractionExtensions
         return sb.ToString();
     }
 
-    public static CivCorridorBaseline CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Baseline obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCorridorBaseline CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.Baseline obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCorridorBaseline();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -698,11 +698,11 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivCorridorOffsetBaseline CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.OffsetBaseline obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCorridorOffsetBaseline CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.OffsetBaseline obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCorridorOffsetBaseline();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -759,11 +759,11 @@ public static class CivilExtractionExtensions
     #endregion
 
     #region BaselineRegion
-    public static CivCorridorBaselineRegion CreateCivilizedObject(this BaselineRegion obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCorridorBaselineRegion CreateCivilizedObject(this BaselineRegion obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCorridorBaselineRegion();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -790,11 +790,11 @@ public static class CivilExtractionExtensions
     /// Fills a collection the caller supplies rather than creating one, and returns that same
     /// instance. The overload below repeats the same steps for an offset-baseline parent.
     /// </summary>
-    public static CivFeaturelineCollection CreateCivilizedObject(this BaselineFeatureLines obj, CivFeaturelineCollection collection, CivCorridorBaseline parent, int index, ExportParameters parameters)
+    public static CivFeaturelineCollection CreateCivilizedObject(this BaselineFeatureLines obj, CivFeaturelineCollection collection, CivCorridorBaseline offsetBaseline, int index, ExportParameters parameters)
     {
         collection.Key = Guid.NewGuid().ToString();
         collection.Index = index;
-        collection.Parent = parent;
+        collection.Parent = offsetBaseline;
         collection.Parameters = parameters;
 
         collection.CorridorHandle = obj.CorridorId.Handle.Value;
@@ -802,7 +802,7 @@ public static class CivilExtractionExtensions
         collection.OffsetAlignmentHandle = obj.OffsetAlignmentId.Handle.Value;
         // The hardcoded offset baseline name is copied only when the parent baseline is of the
         // hardcoded type.
-        if (parent.BaselineType == CivCorridorBaselineType.Hardcoded)
+        if (offsetBaseline.BaselineType == CivCorridorBaselineType.Hardcoded)
         {
             collection.HardcodedOffsetBaselineName = obj.HardcodedOffsetBaselineName;
         }
@@ -824,17 +824,17 @@ public static class CivilExtractionExtensions
         return collection;
     }
 
-    public static CivFeaturelineCollection CreateCivilizedObject(this BaselineFeatureLines obj, CivFeaturelineCollection collection, CivCorridorOffsetBaseline parent, int index, ExportParameters parameters)
+    public static CivFeaturelineCollection CreateCivilizedObject(this BaselineFeatureLines obj, CivFeaturelineCollection collection, CivCorridorOffsetBaseline offsetBaseline, int index, ExportParameters parameters)
     {
         collection.Key = Guid.NewGuid().ToString();
         collection.Index = index;
-        collection.Parent = parent;
+        collection.Parent = offsetBaseline;
         collection.Parameters = parameters;
 
         collection.CorridorHandle = obj.CorridorId.Handle.Value;
         collection.IsMainBaseline = obj.IsMainBaseline;
         collection.OffsetAlignmentHandle = obj.OffsetAlignmentId.Handle.Value;
-        if (parent.BaselineType == CivCorridorBaselineType.Hardcoded)
+        if (offsetBaseline.BaselineType == CivCorridorBaselineType.Hardcoded)
         {
             collection.HardcodedOffsetBaselineName = obj.HardcodedOffsetBaselineName;
         }
@@ -853,11 +853,11 @@ public static class CivilExtractionExtensions
         return collection;
     }
 
-    public static CivFeaturelineMap CreateCivilizedObject(this FeatureLineCollection obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivFeaturelineMap CreateCivilizedObject(this FeatureLineCollection obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivFeaturelineMap();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -882,11 +882,11 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivFeatureline CreateCivilizedObject(this CorridorFeatureLine obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivFeatureline CreateCivilizedObject(this CorridorFeatureLine obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivFeatureline();
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -903,12 +903,12 @@ public static class CivilExtractionExtensions
 
     #region AppliedAssemblies
 
-    public static CivAppliedAssembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.AppliedAssembly obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivAppliedAssembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.AppliedAssembly obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivAppliedAssembly();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -918,12 +918,12 @@ public static class CivilExtractionExtensions
         return ret;
     }
 
-    public static CivAppliedSubassembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.AppliedSubassembly obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivAppliedSubassembly CreateCivilizedObject(this Autodesk.Civil.DatabaseServices.AppliedSubassembly obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivAppliedSubassembly();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -939,12 +939,12 @@ public static class CivilExtractionExtensions
     #endregion
 
     #region Calculated Geometry
-    public static CivCalcPoint CreateCivilizedObject(this CalculatedPoint obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCalcPoint CreateCivilizedObject(this CalculatedPoint obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCalcPoint();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -974,12 +974,12 @@ public static class CivilExtractionExtensions
 
         return ret;
     }
-    public static CivCalcLink CreateCivilizedObject(this CalculatedLink obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCalcLink CreateCivilizedObject(this CalculatedLink obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCalcLink();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 
@@ -1006,12 +1006,12 @@ public static class CivilExtractionExtensions
 
         return ret;
     }
-    public static CivCalcShape CreateCivilizedObject(this CalculatedShape obj, CivItem parent, int index, ExportParameters parameters)
+    public static CivCalcShape CreateCivilizedObject(this CalculatedShape obj, CivItem parent, int elementIndex, ExportParameters parameters)
     {
         var ret = new CivCalcShape();
 
         ret.Key = Guid.NewGuid().ToString();
-        ret.Index = index;
+        ret.Index = elementIndex;
         ret.Parent = parent;
         ret.Parameters = parameters;
 

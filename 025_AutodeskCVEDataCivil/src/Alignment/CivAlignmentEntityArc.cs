@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text;
 using Lanvitec.Math.Core;
@@ -8,11 +7,10 @@ namespace Autodesk.CVE.Data.Civil
 	/// <summary>
 	/// An arc (curve) alignment entity.
 	/// </summary>
-	public class CivAlignmentEntityArc : CivAlignmentEntity
+	public class CivAlignmentEntityArc : CivAlignmentEntityConstrained, ICivAlignmentArcGeometry
 	{
 		public override CivAlignmentEntityType EntityType { get { return CivAlignmentEntityType.Arc; } }
 
-		public CivAlignmentEntityConstraintType Constraint2 { get; set; }
 		public int CurveGroupIndex { get; set; }
 		public int CurveGroupSubEntityIndex { get; set; }
 		public bool ReverseCurve { get; set; }
@@ -39,120 +37,47 @@ namespace Autodesk.CVE.Data.Civil
 
 		public CivAlignmentEntityArc()
 		{
-			Constraint2 = CivAlignmentEntityConstraintType.Undefined;
 			CurveGroupIndex = 0;
 			CurveGroupSubEntityIndex = 0;
-			ReverseCurve = false;
-			DirectionAtPoint1 = 0.0;
-			DirectionAtPoint2 = 0.0;
-			PassThroughPoint1 = Vec2D.Zero;
-			PassThroughPoint2 = Vec2D.Zero;
+			CivAlignmentArcGeometry.Reset(this);
 			PassThroughPoint3 = Vec2D.Zero;
 			PIStation = 0.0;
-			ClockWise = false;
-			GreaterThan180 = false;
-			ChordDirection = 0.0;
-			ChordLength = 0.0;
-			DeflectedAngle = 0.0;
-			Delta = 0.0;
-			MidOrdinate = 0.0;
-			MinimumRadius = 0.0;
-			Radius = 0.0;
-			ExternalSecant = 0.0;
-			ExternalTangent = 0.0;
-			StartDirection = 0.0;
-			EndDirection = 0.0;
-			CenterPoint = Vec2D.Zero;
 		}
 
 		public override void Read(BinaryReader br)
 		{
 			base.Read(br);
 
-			Constraint2 = (CivAlignmentEntityConstraintType)Enum.Parse(typeof(CivAlignmentEntityConstraintType), IoHelper.ReadString(br));
 			CurveGroupIndex = br.ReadInt32();
 			CurveGroupSubEntityIndex = br.ReadInt32();
-			ReverseCurve = br.ReadBoolean();
-			DirectionAtPoint1 = br.ReadDouble();
-			DirectionAtPoint2 = br.ReadDouble();
-			PassThroughPoint1 = IoHelper.ReadVec2D(br);
-			PassThroughPoint2 = IoHelper.ReadVec2D(br);
+			CivAlignmentArcGeometry.ReadStart(this, br);
 			PassThroughPoint3 = IoHelper.ReadVec2D(br);
 			PIStation = br.ReadDouble();
-			ClockWise = br.ReadBoolean();
-			GreaterThan180 = br.ReadBoolean();
-			ChordDirection = br.ReadDouble();
-			ChordLength = br.ReadDouble();
-			DeflectedAngle = br.ReadDouble();
-			Delta = br.ReadDouble();
-			MidOrdinate = br.ReadDouble();
-			MinimumRadius = br.ReadDouble();
-			Radius = br.ReadDouble();
-			ExternalSecant = br.ReadDouble();
-			ExternalTangent = br.ReadDouble();
-			StartDirection = br.ReadDouble();
-			EndDirection = br.ReadDouble();
-			CenterPoint = IoHelper.ReadVec2D(br);
+			CivAlignmentArcGeometry.ReadEnd(this, br);
 		}
 
 		public override void Write(BinaryWriter bw)
 		{
 			base.Write(bw);
 
-			IoHelper.Write(bw, Constraint2.ToString());
 			bw.Write(CurveGroupIndex);
 			bw.Write(CurveGroupSubEntityIndex);
-			bw.Write(ReverseCurve);
-			bw.Write(DirectionAtPoint1);
-			bw.Write(DirectionAtPoint2);
-			IoHelper.Write(bw, PassThroughPoint1);
-			IoHelper.Write(bw, PassThroughPoint2);
+			CivAlignmentArcGeometry.WriteStart(this, bw);
 			IoHelper.Write(bw, PassThroughPoint3);
 			bw.Write(PIStation);
-			bw.Write(ClockWise);
-			bw.Write(GreaterThan180);
-			bw.Write(ChordDirection);
-			bw.Write(ChordLength);
-			bw.Write(DeflectedAngle);
-			bw.Write(Delta);
-			bw.Write(MidOrdinate);
-			bw.Write(MinimumRadius);
-			bw.Write(Radius);
-			bw.Write(ExternalSecant);
-			bw.Write(ExternalTangent);
-			bw.Write(StartDirection);
-			bw.Write(EndDirection);
-			IoHelper.Write(bw, CenterPoint);
+			CivAlignmentArcGeometry.WriteEnd(this, bw);
 		}
 
 		public override string AsText()
 		{
 			var sb = new StringBuilder(base.AsText());
 
-			sb.AppendFormat("Constraint2              : {0}\n", Constraint2);
 			sb.AppendFormat("CurveGroupIndex          : {0}\n", CurveGroupIndex);
 			sb.AppendFormat("CurveGroupSubEntityIndex : {0}\n", CurveGroupSubEntityIndex);
-			sb.AppendFormat("ReverseCurve             : {0}\n", ReverseCurve);
-			sb.AppendFormat("DirectionAtPoint1        : {0}\n", DirectionAtPoint1);
-			sb.AppendFormat("DirectionAtPoint2        : {0}\n", DirectionAtPoint2);
-			sb.AppendFormat("PassThroughPoint1        : {0}\n", PassThroughPoint1);
-			sb.AppendFormat("PassThroughPoint2        : {0}\n", PassThroughPoint2);
+			CivAlignmentArcGeometry.AppendTextStart(this, sb);
 			sb.AppendFormat("PassThroughPoint3        : {0}\n", PassThroughPoint3);
 			sb.AppendFormat("PIStation                : {0}\n", PIStation);
-			sb.AppendFormat("ClockWise                : {0}\n", ClockWise);
-			sb.AppendFormat("GreaterThan180           : {0}\n", GreaterThan180);
-			sb.AppendFormat("ChordDirection           : {0}\n", ChordDirection);
-			sb.AppendFormat("ChordLength              : {0}\n", ChordLength);
-			sb.AppendFormat("DeflectedAngle           : {0}\n", DeflectedAngle);
-			sb.AppendFormat("Delta                    : {0}\n", Delta);
-			sb.AppendFormat("MidOrdinate              : {0}\n", MidOrdinate);
-			sb.AppendFormat("MinimumRadius            : {0}\n", MinimumRadius);
-			sb.AppendFormat("Radius                   : {0}\n", Radius);
-			sb.AppendFormat("ExternalSecant           : {0}\n", ExternalSecant);
-			sb.AppendFormat("ExternalTangent          : {0}\n", ExternalTangent);
-			sb.AppendFormat("StartDirection           : {0}\n", StartDirection);
-			sb.AppendFormat("EndDirection             : {0}\n", EndDirection);
-			sb.AppendFormat("CenterPoint              : {0}\n", CenterPoint);
+			CivAlignmentArcGeometry.AppendTextEnd(this, sb);
 
 			return sb.ToString();
 		}

@@ -11,6 +11,10 @@ namespace Autodesk.CVE.Data.Civil
 	{
 		public override CivAlignmentEntityType EntityType { get { return CivAlignmentEntityType.SpiralSpiral; } }
 
+		// The parts' detail data, filled when entity data is extracted; only SubEntities is written.
+		public CivAlignmentSubEntitySpiral SpiralIn { get; } = new CivAlignmentSubEntitySpiral();
+		public CivAlignmentSubEntitySpiral SpiralOut { get; } = new CivAlignmentSubEntitySpiral();
+
 		public CivAlignmentEntityConstraintType Constraint2SCS { get; set; }
 		public CivAlignmentEntityConstraintType Constraint2STS { get; set; }
 

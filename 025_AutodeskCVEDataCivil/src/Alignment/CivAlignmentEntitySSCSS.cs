@@ -1,44 +1,17 @@
-using System;
-using System.IO;
-using System.Text;
-
 namespace Autodesk.CVE.Data.Civil
 {
 	/// <summary>
 	/// A spiral-spiral-curve-spiral-spiral alignment entity; its parts are its sub-entities.
 	/// </summary>
-	public class CivAlignmentEntitySSCSS : CivAlignmentEntity
+	public class CivAlignmentEntitySSCSS : CivAlignmentEntityConstrained
 	{
 		public override CivAlignmentEntityType EntityType { get { return CivAlignmentEntityType.SpiralSpiralCurveSpiralSpiral; } }
 
-		public CivAlignmentEntityConstraintType Constraint2 { get; set; }
-
-		public CivAlignmentEntitySSCSS()
-		{
-			Constraint2 = CivAlignmentEntityConstraintType.Undefined;
-		}
-
-		public override void Read(BinaryReader br)
-		{
-			base.Read(br);
-
-			Constraint2 = (CivAlignmentEntityConstraintType)Enum.Parse(typeof(CivAlignmentEntityConstraintType), IoHelper.ReadString(br));
-		}
-
-		public override void Write(BinaryWriter bw)
-		{
-			base.Write(bw);
-
-			IoHelper.Write(bw, Constraint2.ToString());
-		}
-
-		public override string AsText()
-		{
-			var sb = new StringBuilder(base.AsText());
-
-			sb.AppendFormat("Constraint2              : {0}\n", Constraint2);
-
-			return sb.ToString();
-		}
+		// The parts' detail data, filled when entity data is extracted; only SubEntities is written.
+		public CivAlignmentSubEntityArc Arc { get; } = new CivAlignmentSubEntityArc();
+		public CivAlignmentSubEntitySpiral Spiral1 { get; } = new CivAlignmentSubEntitySpiral();
+		public CivAlignmentSubEntitySpiral Spiral2 { get; } = new CivAlignmentSubEntitySpiral();
+		public CivAlignmentSubEntitySpiral Spiral3 { get; } = new CivAlignmentSubEntitySpiral();
+		public CivAlignmentSubEntitySpiral Spiral4 { get; } = new CivAlignmentSubEntitySpiral();
 	}
 }

@@ -1,44 +1,15 @@
-using System;
-using System.IO;
-using System.Text;
-
 namespace Autodesk.CVE.Data.Civil
 {
 	/// <summary>
 	/// A spiral-line-spiral alignment entity; its parts are its sub-entities.
 	/// </summary>
-	public class CivAlignmentEntitySTS : CivAlignmentEntity
+	public class CivAlignmentEntitySTS : CivAlignmentEntityConstrained
 	{
 		public override CivAlignmentEntityType EntityType { get { return CivAlignmentEntityType.SpiralLineSpiral; } }
 
-		public CivAlignmentEntityConstraintType Constraint2 { get; set; }
-
-		public CivAlignmentEntitySTS()
-		{
-			Constraint2 = CivAlignmentEntityConstraintType.Undefined;
-		}
-
-		public override void Read(BinaryReader br)
-		{
-			base.Read(br);
-
-			Constraint2 = (CivAlignmentEntityConstraintType)Enum.Parse(typeof(CivAlignmentEntityConstraintType), IoHelper.ReadString(br));
-		}
-
-		public override void Write(BinaryWriter bw)
-		{
-			base.Write(bw);
-
-			IoHelper.Write(bw, Constraint2.ToString());
-		}
-
-		public override string AsText()
-		{
-			var sb = new StringBuilder(base.AsText());
-
-			sb.AppendFormat("Constraint2              : {0}\n", Constraint2);
-
-			return sb.ToString();
-		}
+		// The parts' detail data, filled when entity data is extracted; only SubEntities is written.
+		public CivAlignmentSubEntitySpiral SpiralIn { get; } = new CivAlignmentSubEntitySpiral();
+		public CivAlignmentSubEntityLine Tangent { get; } = new CivAlignmentSubEntityLine();
+		public CivAlignmentSubEntitySpiral SpiralOut { get; } = new CivAlignmentSubEntitySpiral();
 	}
 }

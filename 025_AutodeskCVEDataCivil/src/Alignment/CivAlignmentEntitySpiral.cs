@@ -8,11 +8,10 @@ namespace Autodesk.CVE.Data.Civil
 	/// <summary>
 	/// A spiral alignment entity.
 	/// </summary>
-	public class CivAlignmentEntitySpiral : CivAlignmentEntity
+	public class CivAlignmentEntitySpiral : CivAlignmentEntityConstrained, ICivAlignmentSpiralGeometry
 	{
 		public override CivAlignmentEntityType EntityType { get { return CivAlignmentEntityType.Spiral; } }
 
-		public CivAlignmentEntityConstraintType Constraint2 { get; set; }
 		public CivAlignmentEntityConstraintType Constraint2SCS { get; set; }
 		public int CurveGroupIndex { get; set; }
 		public int CurveGroupSubEntityIndex { get; set; }
@@ -40,28 +39,10 @@ namespace Autodesk.CVE.Data.Civil
 
 		public CivAlignmentEntitySpiral()
 		{
-			Constraint2 = CivAlignmentEntityConstraintType.Undefined;
 			Constraint2SCS = CivAlignmentEntityConstraintType.Undefined;
 			CurveGroupIndex = 0;
 			CurveGroupSubEntityIndex = 0;
-			Compound = false;
-			AValue = 0.0;
-			KValue = 0.0;
-			PValue = 0.0;
-			ShortTangent = 0.0;
-			LongTangent = 0.0;
-			RadiusIn = 0.0;
-			RadiusOut = 0.0;
-			StartDirection = 0.0;
-			EndDirection = 0.0;
-			TotalX = 0.0;
-			TotalY = 0.0;
-			Delta = 0.0;
-			MinimumTransitionLength = 0.0;
-			SPIAngle = 0.0;
-			SPIStation = 0.0;
-			RadialPoint = Vec2D.Zero;
-			SPIPoint = Vec2D.Zero;
+			CivAlignmentSpiralGeometry.Reset(this);
 			CurveType = CivAlignmentSpiralCurveType.Undefined;
 			Direction = CivAlignmentSpiralDirectionType.Undefined;
 			SpiralDefinition = CivAlignmentSpiralDefinitionType.Undefined;
@@ -71,28 +52,10 @@ namespace Autodesk.CVE.Data.Civil
 		{
 			base.Read(br);
 
-			Constraint2 = (CivAlignmentEntityConstraintType)Enum.Parse(typeof(CivAlignmentEntityConstraintType), IoHelper.ReadString(br));
 			Constraint2SCS = (CivAlignmentEntityConstraintType)Enum.Parse(typeof(CivAlignmentEntityConstraintType), IoHelper.ReadString(br));
 			CurveGroupIndex = br.ReadInt32();
 			CurveGroupSubEntityIndex = br.ReadInt32();
-			Compound = br.ReadBoolean();
-			AValue = br.ReadDouble();
-			KValue = br.ReadDouble();
-			PValue = br.ReadDouble();
-			ShortTangent = br.ReadDouble();
-			LongTangent = br.ReadDouble();
-			RadiusIn = br.ReadDouble();
-			RadiusOut = br.ReadDouble();
-			StartDirection = br.ReadDouble();
-			EndDirection = br.ReadDouble();
-			TotalX = br.ReadDouble();
-			TotalY = br.ReadDouble();
-			Delta = br.ReadDouble();
-			MinimumTransitionLength = br.ReadDouble();
-			SPIAngle = br.ReadDouble();
-			SPIStation = br.ReadDouble();
-			RadialPoint = IoHelper.ReadVec2D(br);
-			SPIPoint = IoHelper.ReadVec2D(br);
+			CivAlignmentSpiralGeometry.Read(this, br);
 			CurveType = (CivAlignmentSpiralCurveType)Enum.Parse(typeof(CivAlignmentSpiralCurveType), IoHelper.ReadString(br));
 			Direction = (CivAlignmentSpiralDirectionType)Enum.Parse(typeof(CivAlignmentSpiralDirectionType), IoHelper.ReadString(br));
 			SpiralDefinition = (CivAlignmentSpiralDefinitionType)Enum.Parse(typeof(CivAlignmentSpiralDefinitionType), IoHelper.ReadString(br));
@@ -102,28 +65,10 @@ namespace Autodesk.CVE.Data.Civil
 		{
 			base.Write(bw);
 
-			IoHelper.Write(bw, Constraint2.ToString());
 			IoHelper.Write(bw, Constraint2SCS.ToString());
 			bw.Write(CurveGroupIndex);
 			bw.Write(CurveGroupSubEntityIndex);
-			bw.Write(Compound);
-			bw.Write(AValue);
-			bw.Write(KValue);
-			bw.Write(PValue);
-			bw.Write(ShortTangent);
-			bw.Write(LongTangent);
-			bw.Write(RadiusIn);
-			bw.Write(RadiusOut);
-			bw.Write(StartDirection);
-			bw.Write(EndDirection);
-			bw.Write(TotalX);
-			bw.Write(TotalY);
-			bw.Write(Delta);
-			bw.Write(MinimumTransitionLength);
-			bw.Write(SPIAngle);
-			bw.Write(SPIStation);
-			IoHelper.Write(bw, RadialPoint);
-			IoHelper.Write(bw, SPIPoint);
+			CivAlignmentSpiralGeometry.Write(this, bw);
 			IoHelper.Write(bw, CurveType.ToString());
 			IoHelper.Write(bw, Direction.ToString());
 			IoHelper.Write(bw, SpiralDefinition.ToString());
@@ -133,28 +78,10 @@ namespace Autodesk.CVE.Data.Civil
 		{
 			var sb = new StringBuilder(base.AsText());
 
-			sb.AppendFormat("Constraint2              : {0}\n", Constraint2);
 			sb.AppendFormat("Constraint2SCS           : {0}\n", Constraint2SCS);
 			sb.AppendFormat("CurveGroupIndex          : {0}\n", CurveGroupIndex);
 			sb.AppendFormat("CurveGroupSubEntityIndex : {0}\n", CurveGroupSubEntityIndex);
-			sb.AppendFormat("Compound                 : {0}\n", Compound);
-			sb.AppendFormat("AValue                   : {0}\n", AValue);
-			sb.AppendFormat("KValue                   : {0}\n", KValue);
-			sb.AppendFormat("PValue                   : {0}\n", PValue);
-			sb.AppendFormat("ShortTangent             : {0}\n", ShortTangent);
-			sb.AppendFormat("LongTangent              : {0}\n", LongTangent);
-			sb.AppendFormat("RadiusIn                 : {0}\n", RadiusIn);
-			sb.AppendFormat("RadiusOut                : {0}\n", RadiusOut);
-			sb.AppendFormat("StartDirection           : {0}\n", StartDirection);
-			sb.AppendFormat("EndDirection             : {0}\n", EndDirection);
-			sb.AppendFormat("TotalX                   : {0}\n", TotalX);
-			sb.AppendFormat("TotalY                   : {0}\n", TotalY);
-			sb.AppendFormat("Delta                    : {0}\n", Delta);
-			sb.AppendFormat("MinimumTransitionLength  : {0}\n", MinimumTransitionLength);
-			sb.AppendFormat("SPIAngle                 : {0}\n", SPIAngle);
-			sb.AppendFormat("SPIStation               : {0}\n", SPIStation);
-			sb.AppendFormat("RadialPoint              : {0}\n", RadialPoint);
-			sb.AppendFormat("SPIPoint                 : {0}\n", SPIPoint);
+			CivAlignmentSpiralGeometry.AppendText(this, sb);
 			sb.AppendFormat("CurveType                : {0}\n", CurveType);
 			sb.AppendFormat("Direction                : {0}\n", Direction);
 			sb.AppendFormat("SpiralDefinition         : {0}\n", SpiralDefinition);

@@ -9,7 +9,6 @@ using Autodesk.Civil.DatabaseServices;
 using System.Xml;
 using System.Xml.Serialization;
 using Autodesk.Civil;
-using AeccReportsManagedWrapper;
 using Autodesk.Civil.BrileTra;
 
 namespace Autodesk.Civil.BrileTra.ViewModel

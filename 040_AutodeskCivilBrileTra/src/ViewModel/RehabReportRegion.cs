@@ -583,7 +583,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                     xmlSerializer.Serialize(writer, rep);
                 }
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 Utils.WriteExceptionLog("RehabReportRegion.WriteXml", ex);
             }

@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Linq;
 
-using AeccReportsManagedWrapper;
 
 namespace Autodesk.Civil.BrileTra.ViewModel
 {
@@ -250,7 +249,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                         // it and keeps the first one.
                         if (index != -1) { samplePointIndexList.Add(index, keyval.Key); }
                     }
-                    catch (Exception ex)
+                    catch (System.Exception ex)
                     {
                         Utils.WriteExceptionLog("write xml for mill and leveling", ex);
                     }
@@ -264,7 +263,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                         double offsetValue = 0;
                         // Edge-point columns look up the row by the header's own offset, not by
                         // the offset that matched the column.
-                        if (samplePointList[i].Type == MLReportCellDataType.EdgePoint)
+                        if (samplePointList[i].Type == MLHeaderColumnDataType.EdgePoint)
                         {
                             offsetValue = samplePointList[i].Offset;
                         }

@@ -241,7 +241,7 @@ namespace Autodesk.Civil.CivilView.Resources
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Found {0} {1}. .
+        ///   Looks up a localized string similar to Found {0}. .
         /// </summary>
         internal static string EvtMsgFoundItem {
             get {
@@ -355,7 +355,7 @@ namespace Autodesk.Civil.CivilView.Resources
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Extraction process time: {0}\{1}\{2}.
+        ///   Looks up a localized string similar to Extraction process time: {0} s.
         /// </summary>
         internal static string MSGExtractionTime {
             get {

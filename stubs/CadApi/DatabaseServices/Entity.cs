@@ -120,6 +120,38 @@ namespace Autodesk.AutoCAD.DatabaseServices
         /// <summary>The straight pieces IntersectWith works on; an entity of another shape gives its own.</summary>
         protected internal virtual System.Collections.Generic.IEnumerable<LineSegment3d> IntersectionSegments() => EntityIntersection.SegmentsOf(this);
 
+        /// <summary>
+        /// Adds the snap points of the mode on the entity's straight pieces, seen from above: their
+        /// ends, their middles, or (near) the one point nearest the pick in plan; other modes add none.
+        /// </summary>
+        public void GetObjectSnapPoints(ObjectSnapModes snapMode, int gsSelectionMark, Point3d pickPoint, Point3d lastPoint, Matrix3d viewTransform, Point3dCollection snapPoints, IntegerCollection geometryIds)
+        {
+            Point3d? nearest = null;
+            foreach (var piece in IntersectionSegments())
+            {
+                Point3d a = piece.StartPoint, b = piece.EndPoint;
+                if (snapMode == ObjectSnapModes.ModeEnd)
+                {
+                    snapPoints.Add(a);
+                    snapPoints.Add(b);
+                }
+                else if (snapMode == ObjectSnapModes.ModeMid)
+                    snapPoints.Add(a + (b - a) * 0.5);
+                else if (snapMode == ObjectSnapModes.ModeNear)
+                {
+                    double dx = b.X - a.X, dy = b.Y - a.Y, len2 = dx * dx + dy * dy;
+                    double t = len2 == 0 ? 0 : Math.Max(0, Math.Min(1, ((pickPoint.X - a.X) * dx + (pickPoint.Y - a.Y) * dy) / len2));
+                    Point3d p = a + (b - a) * t;
+                    if (nearest == null || PlanDistance(p, pickPoint) < PlanDistance(nearest.Value, pickPoint))
+                        nearest = p;
+                }
+            }
+            if (nearest != null)
+                snapPoints.Add(nearest.Value);
+        }
+
+        private static double PlanDistance(Point3d a, Point3d b) => Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
+
         public virtual void Explode(DBObjectCollection entitySet)
         {
             throw new Exception(ErrorStatus.NotApplicable);

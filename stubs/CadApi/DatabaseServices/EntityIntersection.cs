@@ -62,6 +62,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     for (int i = 0; i < count; i++)
                         yield return new LineSegment3d(polyline.GetPoint3dAt(i), polyline.GetPoint3dAt((i + 1) % polyline.NumberOfVertices));
                     break;
+                case Polyline3d polyline3d:
+                    for (int i = 0; i < (int)polyline3d.EndParam; i++)
+                        yield return new LineSegment3d(polyline3d.GetPointAtParameter(i), polyline3d.GetPointAtParameter(i + 1));
+                    break;
             }
         }
     }

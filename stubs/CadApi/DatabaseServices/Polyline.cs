@@ -143,6 +143,27 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public double GetBulgeAt(int index) => bulges[index];
 
+        /// <summary>One line for each straight segment and one arc for each bulged one, with this polyline's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            int count = Closed ? points.Count : points.Count - 1;
+            for (int i = 0; i < count; i++)
+            {
+                Point3d a = GetPoint3dAt(i), b = GetPoint3dAt((i + 1) % points.Count);
+                Curve piece;
+                if (Math.Abs(bulges[i]) < 1e-12)
+                    piece = new Line(a, b);
+                else
+                {
+                    Point3d center = GetArcSegmentAt(i).Center;
+                    double sa = Math.Atan2(a.Y - center.Y, a.X - center.X), sb = Math.Atan2(b.Y - center.Y, b.X - center.X);
+                    piece = bulges[i] > 0 ? new Arc(center, center.DistanceTo(a), sa, sb) : new Arc(center, center.DistanceTo(a), sb, sa);
+                }
+                piece.SetPropertiesFrom(this);
+                entitySet.Add(piece);
+            }
+        }
+
         public void SetBulgeAt(int index, double bulge) => bulges[index] = bulge;
 
         public void RemoveVertexAt(int index)

@@ -15,6 +15,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public Polyline3d() { }
 
+        /// <summary>A polyline through the points, which it keeps as its positions until vertices are appended.</summary>
+        public Polyline3d(Poly3dType polyType, Point3dCollection vertices, bool closed)
+        {
+            PolyType = polyType;
+            Closed = closed;
+            positions = vertices.Cast<Point3d>().ToList();
+        }
+
+        [DrawingField]
+        private List<Point3d> positions = new List<Point3d>();
+
         public Poly3dType PolyType { get; set; } = Poly3dType.SimplePoly;
 
         public new bool Closed { get; set; }
@@ -22,7 +33,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Length => GetDistanceAtParameter(EndParam);
 
         private List<Point3d> Positions()
-            => vertexIds.Select(id => database?.Find(id.OldId) as PolylineVertex3d)
+            => vertexIds.Count == 0 && positions.Count > 0 ? positions : vertexIds.Select(id => database?.Find(id.OldId) as PolylineVertex3d)
                 .Where(v => v != null && !v.IsErased).Select(v => v.Position).ToList();
 
         /// <summary>Adds the vertex to the polyline's database as an object the polyline owns.</summary>

@@ -6,6 +6,8 @@ namespace Autodesk.Civil.ApplicationServices
 {
     public sealed partial class CivilDocument : Autodesk.AutoCAD.Runtime.DisposableWrapper
     {
+        private Autodesk.Civil.DatabaseServices.Styles.StylesRoot styles;
+
         public UDPClassificationCollection PointUDPClassifications { get; } = new UDPClassificationCollection();
 
         public UDPCollection PointUDPs { get; } = new UDPCollection();

@@ -30,7 +30,7 @@ namespace Autodesk.Civil.ApplicationServices
 
         public SettingsRoot Settings { get; }
 
-        public Autodesk.Civil.DatabaseServices.Styles.StylesRoot Styles { get; } = new Autodesk.Civil.DatabaseServices.Styles.StylesRoot();
+        public Autodesk.Civil.DatabaseServices.Styles.StylesRoot Styles => styles ?? (styles = Autodesk.Civil.DatabaseServices.Styles.StylesRoot.Of(Database));
 
         /// <summary>The ids of the alignments in the model space of the drawing.</summary>
         public ObjectIdCollection GetAlignmentIds()

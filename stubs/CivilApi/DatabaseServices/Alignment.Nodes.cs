@@ -34,6 +34,13 @@ namespace Autodesk.Civil.DatabaseServices
 
         public ObjectIdCollection GetChildOffsetAlignmentIds() => GetChildOffsetAlignmentIds(false);
 
+        /// <summary>The cross slope of a critical-station segment: outside (outer) and inside (inner) segments are the outer and inner lanes and shoulders.</summary>
+        public double GetCrossSlopeAtStation(double station, SuperelevationCrossSegmentType segment, bool interpolate)
+        {
+            string name = segment.ToString().Replace("Outside", "Out").Replace("Outer", "Out").Replace("Inside", "In").Replace("Inner", "In") + "CrossSlope";
+            return GetCrossSlopeAtStation(station, (Autodesk.Civil.SuperelevationCrossSegmentType)Enum.Parse(typeof(Autodesk.Civil.SuperelevationCrossSegmentType), name), interpolate);
+        }
+
         /// <summary>The station and offset of a point within the tolerance of the alignment's ends.</summary>
         public void StationOffset(double easting, double northing, double tolerance, ref double station, ref double offset)
         {

@@ -33,12 +33,6 @@ namespace Autodesk.Civil.DatabaseServices
             public int CurveGroupSubEntityIndex => -1;
         }
 
-        extension(AlignmentSubEntity part)
-        {
-            public int CurveGroupIndex => -1;
-            public int CurveGroupSubEntityIndex => -1;
-        }
-
         extension(AlignmentCurve curve)
         {
             /// <summary>The alignment's design speed, the one speed along all its elements.</summary>

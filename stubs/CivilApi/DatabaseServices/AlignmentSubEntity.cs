@@ -12,5 +12,10 @@ namespace Autodesk.Civil.DatabaseServices
         public Point2d StartPoint { get; internal set; }
         public Point2d EndPoint { get; internal set; }
         public abstract double Length { get; }
+
+        /// <summary>The sub-entity's place in its curve group, as text.</summary>
+        public string CurveGroupIndex { get; set; } = string.Empty;
+
+        public string CurveGroupSubEntityIndex { get; set; } = string.Empty;
     }
 }

@@ -9,7 +9,7 @@ namespace Autodesk.Civil.DatabaseServices
     /// Each subassembly's points are placed at the station, at the subassembly's offset from the
     /// assembly plus the point's own offset, and at the point's elevation above the profile.
     /// </summary>
-    public class AppliedAssembly
+    public partial class AppliedAssembly
     {
         private readonly BaselineRegion region;
 
@@ -25,9 +25,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public ObjectId CorridorId => region.CorridorId;
 
-        public IList<AppliedSubassembly> GetAppliedSubassemblies()
+        public AppliedSubassemblyCollection GetAppliedSubassemblies()
         {
-            var result = new List<AppliedSubassembly>();
+            var result = new AppliedSubassemblyCollection();
             var assembly = (Assembly)AssemblyId.GetObject(OpenMode.ForRead);
             foreach (ObjectId subId in assembly.SubassemblyIds)
             {
@@ -37,6 +37,8 @@ namespace Autodesk.Civil.DatabaseServices
                     SubassemblyId = subId,
                     CorridorId = CorridorId,
                     BaselineHookedTo = region.Baseline,
+                    Region = region,
+                    Station = Station,
                     OriginStationOffsetElevationToBaseline = new Point3d(Station, sub.OffsetToAssembly.X, sub.OffsetToAssembly.Y),
                 };
                 var points = new Dictionary<int, CalculatedPoint>();

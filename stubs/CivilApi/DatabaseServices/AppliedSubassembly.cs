@@ -3,10 +3,10 @@ using System.Collections.Generic;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class AppliedSubassembly
+    public partial class AppliedSubassembly
     {
         public List<CalculatedPoint> Points { get; } = new List<CalculatedPoint>();
-        public List<CalculatedLink> Links { get; } = new List<CalculatedLink>();
+        public CalculatedLinkCollection Links { get; } = new CalculatedLinkCollection();
         public List<CalculatedShape> Shapes { get; } = new List<CalculatedShape>();
         public Autodesk.AutoCAD.DatabaseServices.ObjectId SubassemblyId { get; set; }
         public Autodesk.AutoCAD.DatabaseServices.ObjectId CorridorId { get; set; }

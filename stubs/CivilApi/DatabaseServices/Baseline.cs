@@ -7,12 +7,14 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public class Baseline : BaseBaseline
     {
-        private List<BaselineRegion> regions = new List<BaselineRegion>();
+        private BaselineRegionCollection regions = new BaselineRegionCollection();
 
         public Baseline() { }
 
+        public string Name { get; set; } = string.Empty;
+
         /// <summary>The regions in station order.</summary>
-        public List<BaselineRegion> BaselineRegions
+        public BaselineRegionCollection BaselineRegions
         {
             get
             {
@@ -20,7 +22,7 @@ namespace Autodesk.Civil.DatabaseServices
                     region.Baseline = this;
                 return regions;
             }
-            set => regions = value ?? new List<BaselineRegion>();
+            set => regions = value ?? new BaselineRegionCollection();
         }
 
         public override BaselineType BaselineType => BaselineType.None;
@@ -43,6 +45,14 @@ namespace Autodesk.Civil.DatabaseServices
             if (Corridor != null)
                 Corridor.IsOutOfDate = true;
             return region;
+        }
+
+        /// <summary>Applies the assembly anew at the station, adding it to the built stations of the region holding it.</summary>
+        public void UpdateStation(double station)
+        {
+            foreach (var region in BaselineRegions)
+                if (station >= region.StartStation - 1e-9 && station <= region.EndStation + 1e-9 && !region.BuiltStations.Any(s => System.Math.Abs(s - station) < 1e-9))
+                    region.BuiltStations = region.BuiltStations.Concat(new[] { station }).OrderBy(s => s).ToList();
         }
 
         /// <summary>The applied assembly of the region holding the station.</summary>

@@ -6,7 +6,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class BaselineRegion
+    public partial class BaselineRegion
     {
         public BaselineRegion() { }
 

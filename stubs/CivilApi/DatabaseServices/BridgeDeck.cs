@@ -1,4 +1,5 @@
 // Stand-in for the civil layer: a bridge deck.
+using System;
 using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
@@ -6,5 +7,7 @@ namespace Autodesk.Civil.DatabaseServices
     public class BridgeDeck : BridgeStructure
     {
         public BridgeDeck() { }
+
+        public override BridgeStructureType BridgeStructureType => BridgeStructureType.Deck;
     }
 }

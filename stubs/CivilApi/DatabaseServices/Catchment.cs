@@ -1,11 +1,12 @@
 // Stand-in for the civil layer: a catchment area draining to a discharge point.
+using System.Linq;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Catchment : Entity
+    public partial class Catchment : Entity
     {
         [DrawingField]
         private List<Point3d> boundary = new List<Point3d>();
@@ -39,7 +40,11 @@ namespace Autodesk.Civil.DatabaseServices
             boundary = new List<Point3d>(points);
         }
 
-        public Point3dCollection BoundaryPolyline3d => new Point3dCollection(boundary);
+        public Point3dCollection BoundaryPolyline3d
+        {
+            get => new Point3dCollection(boundary);
+            set => boundary = new List<Point3d>(value.Cast<Point3d>());
+        }
 
         /// <summary>Plan area inside the boundary, in square drawing units.</summary>
         public double Area2d
@@ -57,7 +62,7 @@ namespace Autodesk.Civil.DatabaseServices
         }
 
         /// <summary>The time-of-concentration flow path and its segments.</summary>
-        public CatchmentFlowPath FlowPath => new CatchmentFlowPath(flowSegments);
+        public FlowPath FlowPath => new FlowPath(this, flowSegments);
 
         /// <summary>Adds a segment at the end of the flow path.</summary>
         public void AddFlowSegment(FlowSegment segment)
@@ -72,9 +77,9 @@ namespace Autodesk.Civil.DatabaseServices
         public double TimeOfConcentration { get; set; }
         public TimeOfConcentrationCalculationMethod TimeOfConcentrationCalculationMethod { get; set; } = TimeOfConcentrationCalculationMethod.UserDefined;
         public double DurationOfPeak { get; set; }
-        public double CompositeCurveNumber { get; set; }
-        public CatchmentShapeType ShapeType { get; set; } = CatchmentShapeType.Curvilinear;
-        public double ShapeFactor { get; set; }
+        public int CompositeCurveNumber { get; set; }
+        public HydrographShapeType ShapeType { get; set; } = HydrographShapeType.Curvilinear;
+        public int ShapeFactor { get; set; }
         public InitialAbstractionType InitialAbstractionType { get; set; } = InitialAbstractionType.Ratio;
         public double InitialAbstractionDepth { get; set; }
         public double InitialAbstractionFraction { get; set; } = 0.2;

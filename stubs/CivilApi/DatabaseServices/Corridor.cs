@@ -1,6 +1,7 @@
 // Stand-in for the civil layer: a corridor, built from baselines, regions and the assemblies applied along them.
 using System.Collections.Generic;
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.ApplicationServices;
 
 namespace Autodesk.Civil.DatabaseServices
@@ -13,7 +14,7 @@ namespace Autodesk.Civil.DatabaseServices
     public class Corridor : Entity
     {
         [DrawingField]
-        private List<Baseline> baselines = new List<Baseline>();
+        private BaselineCollection baselines = new BaselineCollection();
 
         public Corridor() { }
 
@@ -36,7 +37,7 @@ namespace Autodesk.Civil.DatabaseServices
         public ObjectId FolderId => ObjectId.Null;
 
         /// <summary>The baselines, in the order they were added.</summary>
-        public IList<Baseline> Baselines
+        public BaselineCollection Baselines
         {
             get
             {
@@ -61,6 +62,32 @@ namespace Autodesk.Civil.DatabaseServices
             }
         }
 
+        /// <summary>The extents of the points the applied assemblies placed; a corridor never built has none.</summary>
+        public override Extents3d GeometricExtents
+        {
+            get
+            {
+                var extents = new Extents3d();
+                bool any = false;
+                foreach (var baseline in Baselines)
+                    foreach (var region in baseline.BaselineRegions)
+                        foreach (double station in region.SortedStations())
+                            foreach (var sub in region.AppliedAssemblies.GetItemAt(station).GetAppliedSubassemblies())
+                                foreach (var point in sub.Points)
+                                {
+                                    var xyz = baseline.StationOffsetElevationToXYZ(point.StationOffsetElevationToBaseline);
+                                    if (!any)
+                                        extents = new Extents3d(xyz, xyz);
+                                    else
+                                        extents.AddPoint(xyz);
+                                    any = true;
+                                }
+                if (!any)
+                    throw new Autodesk.AutoCAD.Runtime.Exception(Autodesk.AutoCAD.Runtime.ErrorStatus.NullExtents);
+                return extents;
+            }
+        }
+
         /// <summary>Adds a baseline along the alignment and profile; the corridor is then out of date.</summary>
         public Baseline AddBaseline(ObjectId alignmentId, ObjectId profileId)
         {
@@ -70,6 +97,9 @@ namespace Autodesk.Civil.DatabaseServices
             IsOutOfDate = true;
             return baseline;
         }
+
+        /// <summary>The subassembly targets of every region.</summary>
+        public SubassemblyTargetInfo[] GetTargets() => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.SelectMany(System.Linq.Enumerable.SelectMany(Baselines, b => b.BaselineRegions), r => r.Targets));
 
         /// <summary>Applies the regions' assemblies at their stations anew.</summary>
         public void Rebuild()

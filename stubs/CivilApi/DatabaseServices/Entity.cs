@@ -29,6 +29,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public bool IsReferencedSourceExisting => ReferenceInfo != null && System.IO.File.Exists(ReferenceInfo.SourceDrawing);
 
+        /// <summary>Marks the object's graphics as changed (the stand-in draws none: nothing to redo).</summary>
+        public void RecordGraphicsModified(bool setModified) { }
+
         /// <summary>True while another object is built from this one.</summary>
         public bool IsUsed { get; set; }
 

@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class FeatureLine : Entity
+    public partial class FeatureLine : Entity
     {
         public FeatureLine() { }
 
@@ -38,6 +38,20 @@ namespace Autodesk.Civil.DatabaseServices
 
         public double MinGrade => Grades().DefaultIfEmpty(0).Min();
 
+        /// <summary>The extents of the vertices.</summary>
+        public override Extents3d GeometricExtents
+        {
+            get
+            {
+                if (Vertices.Count == 0)
+                    throw new Autodesk.AutoCAD.Runtime.Exception(Autodesk.AutoCAD.Runtime.ErrorStatus.NullExtents);
+                var extents = new Extents3d(Vertices[0], Vertices[0]);
+                foreach (var p in Vertices)
+                    extents.AddPoint(p);
+                return extents;
+            }
+        }
+
         public Point3dCollection GetPoints(FeatureLinePointType type)
         {
             var points = new Point3dCollection();
@@ -45,6 +59,25 @@ namespace Autodesk.Civil.DatabaseServices
                 foreach (var p in Vertices)
                     points.Add(p);
             return points;
+        }
+
+        /// <summary>The line in plan: the flattened polyline at elevation 0.</summary>
+        public Curve BaseCurve => GetFlattenCurve();
+
+        /// <summary>Sets the elevation of the point at the index (of GetPoints(AllPoints)).</summary>
+        public void SetPointElevation(int index, double elevation) => Vertices[index] = new Point3d(Vertices[index].X, Vertices[index].Y, elevation);
+
+        /// <summary>Adds a PI point, at the point given, on the leg nearest it in plan.</summary>
+        public void InsertPIPoint(Point3d point) => Vertices.Insert(Vertices.Count < 2 ? Vertices.Count : LegAt(point) + 1, point);
+
+        /// <summary>Removes the PI point at the point's plan position.</summary>
+        public void DeletePIPoint(Point3d point) => Vertices.RemoveAt(IndexOf(point));
+
+        /// <summary>The legs between consecutive PI points, for snaps and intersections.</summary>
+        protected override IEnumerable<LineSegment3d> IntersectionSegments()
+        {
+            for (int i = 1; i < Vertices.Count; i++)
+                yield return new LineSegment3d(Vertices[i - 1], Vertices[i]);
         }
 
         private IEnumerable<(double dx, double dy, double dz)> Legs()

@@ -14,6 +14,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public double Station { get; }
 
+        /// <summary>The offset of the point from the baseline.</summary>
+        public double Offset { get; set; }
+
         public Point3d XYZ { get; }
 
         public bool IsBreak { get; }

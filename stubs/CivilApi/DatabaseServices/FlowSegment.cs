@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: one segment of a catchment's time-of-concentration flow path.
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class FlowSegment
+    public partial class FlowSegment
     {
         public int Index { get; set; }
         public TR55FlowSegmentType FlowType { get; set; } = TR55FlowSegmentType.Sheet;

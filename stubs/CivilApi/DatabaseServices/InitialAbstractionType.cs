@@ -5,5 +5,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         Ratio,
         Volume,
+        Fraction = Ratio,
+        Depth = 100,
     }
 }

@@ -18,6 +18,7 @@ namespace Autodesk.Civil.DatabaseServices
                 curveGeometry = value;
                 if (value == null)
                     return;
+                SubEntityType = PipeSubEntityType.Curved;
                 StartPoint = value.StartPoint;
                 EndPoint = value.EndPoint;
                 Radius = value.Radius;

@@ -52,6 +52,9 @@ namespace Autodesk.Civil.DatabaseServices
             return ids;
         }
 
+        /// <summary>The part's body as a solid (the parts keep no body here: an empty solid).</summary>
+        public Solid3d Get3dBody() => new Solid3d();
+
         /// <summary>The station and offset of a point along the reference alignment.</summary>
         protected (double station, double offset) StationOffsetOf(Point3d p)
         {

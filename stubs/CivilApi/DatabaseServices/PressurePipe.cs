@@ -47,6 +47,10 @@ namespace Autodesk.Civil.DatabaseServices
 
         public double Bearing => Math.Atan2(EndPoint.Y - StartPoint.Y, EndPoint.X - StartPoint.X);
 
+        public double Length2DCenterToCenter => IsCurve ? CurveGeometry.GetArc2d().Radius * Math.Abs(CurveGeometry.GetArc2d().EndAngle - CurveGeometry.GetArc2d().StartAngle) : ChordLength;
+
+        public double Length3DCenterToCenter => Math.Sqrt(Length2DCenterToCenter * Length2DCenterToCenter + (EndPoint.Z - StartPoint.Z) * (EndPoint.Z - StartPoint.Z));
+
         public double Slope => ChordLength == 0 ? 0 : (EndPoint.Z - StartPoint.Z) / ChordLength;
 
         public Point3d CenterPointLocation

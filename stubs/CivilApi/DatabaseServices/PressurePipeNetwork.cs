@@ -13,6 +13,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public string PartsListName { get; set; } = string.Empty;
 
+        /// <summary>Creates an empty pressure network in the model space of the drawing.</summary>
+        public static ObjectId Create(Database database, string name) => DrawingObjects.AddToModelSpace(database, new PressurePipeNetwork { Name = name });
+
         public ObjectId ReferenceAlignmentId { get; set; }
 
         public ObjectId ReferenceSurfaceId { get; set; }

@@ -24,17 +24,17 @@ namespace Autodesk.Civil.DatabaseServices
 
         public UpdateModeType UpdateMode { get; set; } = UpdateModeType.Static;
 
-        public bool Plinegen => false;
+        public bool Plinegen { get; set; }
 
         public ObjectId DesignCheckSetId => ObjectId.Null;
 
-        public string DesignCheckSetName => string.Empty;
+        public string DesignCheckSetName { get; set; } = string.Empty;
 
-        public bool DesignSpeedBased => false;
+        public bool DesignSpeedBased { get; set; }
 
-        public bool UseDesignCheckSet => false;
+        public bool UseDesignCheckSet { get; set; }
 
-        public bool UseDesignCriteriaFile => false;
+        public bool UseDesignCriteriaFile { get; set; }
 
         /// <summary>One tangent between each two vertices.</summary>
         public ProfileEntityCollection Entities
@@ -64,7 +64,7 @@ namespace Autodesk.Civil.DatabaseServices
         {
             get
             {
-                var pvis = new List<ProfilePVI>();
+                var pvis = new ProfilePVICollection(this);
                 for (int i = 0; i < vertices.Count; i++)
                 {
                     double gradeIn = i == 0 ? 0 : (vertices[i].Y - vertices[i - 1].Y) / (vertices[i].X - vertices[i - 1].X);
@@ -77,6 +77,8 @@ namespace Autodesk.Civil.DatabaseServices
                         GradeOut = i + 1 == vertices.Count ? gradeIn : gradeOut,
                         EntityBefore = i,
                         EntityAfter = i + 1 < vertices.Count ? i + 1 : 0,
+                        Owner = this,
+                        Index = i,
                     });
                 }
                 return pvis;

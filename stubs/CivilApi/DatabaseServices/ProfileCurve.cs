@@ -13,7 +13,7 @@ namespace Autodesk.Civil.DatabaseServices
         public double GradeChange => GradeOut - GradeIn;
 
         /// <summary>Length per percent of grade change.</summary>
-        public double K => GradeChange == 0 ? 0 : Length / Math.Abs(GradeChange * 100);
+        public double K { get => GradeChange == 0 ? 0 : Length / Math.Abs(GradeChange * 100); set => Length = value * Math.Abs(GradeChange * 100); }
 
         public VerticalCurveType CurveType => GradeChange < 0 ? VerticalCurveType.Crest : VerticalCurveType.Sag;
 
@@ -45,6 +45,6 @@ namespace Autodesk.Civil.DatabaseServices
         public double M => TangentOffsetAtPVI;
 
         /// <summary>The radius at the PVI: length over grade change.</summary>
-        public double Radius => GradeChange == 0 ? double.PositiveInfinity : Length / Math.Abs(GradeChange);
+        public double Radius { get => GradeChange == 0 ? double.PositiveInfinity : Length / Math.Abs(GradeChange); set => Length = value * Math.Abs(GradeChange); }
     }
 }

@@ -17,7 +17,7 @@ namespace Autodesk.Civil.DatabaseServices
         public double EndStation { get; internal set; }
         public double StartElevation { get; internal set; }
         public double EndElevation { get; internal set; }
-        public double Length => EndStation - StartStation;
+        public double Length { get => EndStation - StartStation; set => EndStation = StartStation + value; }
 
         public ProfileEntityConstraintType Constraint1 => ProfileEntityConstraintType.Fixed;
         public ProfileEntityVerticalConstraintType Constraint2 => ProfileEntityVerticalConstraintType.Fixed;

@@ -8,5 +8,7 @@ namespace Autodesk.Civil.DatabaseServices
         ParabolaSymmetric,
         ParabolaAsymmetric,
         SymmetricParabola,
+        UnsymmetricParabola,
+        Vertical,
     }
 }

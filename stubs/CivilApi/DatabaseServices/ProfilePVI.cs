@@ -5,9 +5,25 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public ProfileEntityType PVIType { get; internal set; } = ProfileEntityType.Tangent;
         public double Station { get; internal set; }
-        public double Elevation { get; internal set; }
-        public double GradeIn { get; internal set; }
-        public double GradeOut { get; internal set; }
+
+        /// <summary>The station without station equations.</summary>
+        public double RawStation
+        {
+            get => Station;
+            set
+            {
+                Owner?.MoveVertex(Index, value, Elevation);
+                Station = value;
+            }
+        }
+
+        /// <summary>The profile the PVI was read from, and its vertex there.</summary>
+        internal Profile Owner { get; set; }
+
+        internal int Index { get; set; }
+        public double Elevation { get; set; }
+        public double GradeIn { get; set; }
+        public double GradeOut { get; set; }
         public int EntityBefore { get; internal set; }
         public int EntityAfter { get; internal set; }
 

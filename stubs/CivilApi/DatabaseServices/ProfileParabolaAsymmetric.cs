@@ -5,7 +5,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public override ProfileEntityType EntityType => ProfileEntityType.ParabolaAsymmetric;
 
-        public double AsymmetricLength1 => PVIStation - StartStation;
-        public double AsymmetricLength2 => EndStation - PVIStation;
+        public double AsymmetricLength1 { get => PVIStation - StartStation; set => StartStation = PVIStation - value; }
+        public double AsymmetricLength2 { get => EndStation - PVIStation; set => EndStation = PVIStation + value; }
     }
 }

@@ -9,5 +9,10 @@ namespace Autodesk.Civil.DatabaseServices
         Scs,
         CncDotMethod,
         Swmm,
+        Rational = RationalFormula,
+        ModifiedRational = ModifiedRationalFormula,
+        SoilConservationService = Scs,
+        StormWaterManagementModel = Swmm,
+        SantaBarbaraUrbanHydrograph = 100,
     }
 }

@@ -25,7 +25,20 @@ namespace Autodesk.Civil.DatabaseServices
         public double Station { get; set; }
 
         /// <summary>The plan vertices of the line, left end first.</summary>
-        public Point2dCollection Vertices => new Point2dCollection(vertices.ToArray());
+        public SampleLineVertexCollection Vertices
+        {
+            get
+            {
+                var result = new SampleLineVertexCollection();
+                for (int i = 0; i < vertices.Count; i++)
+                {
+                    int index = i;
+                    var side = i == 0 ? SampleLineVertexSideType.Left : i == vertices.Count - 1 ? SampleLineVertexSideType.Right : SampleLineVertexSideType.Center;
+                    result.Add(new SampleLineVertex(new Point3d(vertices[i].X, vertices[i].Y, 0), side, p => vertices[index] = new Point2d(p.X, p.Y)));
+                }
+                return result;
+            }
+        }
 
         /// <summary>
         /// Creates a sample line through the points in the group; its station is where it

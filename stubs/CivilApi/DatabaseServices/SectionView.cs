@@ -30,6 +30,21 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>Vertical exaggeration of the grid.</summary>
         public double VerticalScale { get; set; } = 1.0;
 
+        /// <summary>Creates a section view of the sample line at the point, spanning its width.</summary>
+        public static ObjectId Create(string name, ObjectId sampleLineId, Point3d location)
+        {
+            var line = (SampleLine)sampleLineId.GetObject(OpenMode.ForRead);
+            var view = new SectionView { Name = name, SampleLineId = sampleLineId, Location = location };
+            var vertices = line.Vertices;
+            if (vertices.Count > 1)
+            {
+                double half = vertices[0].Location.DistanceTo(vertices[vertices.Count - 1].Location) / 2;
+                view.OffsetLeft = -half;
+                view.OffsetRight = half;
+            }
+            return DrawingObjects.AddToModelSpace(line.Database, view);
+        }
+
         public void FindOffsetAndElevationAtXY(double x, double y, ref double offset, ref double elevation)
         {
             offset = x - Location.X;

@@ -11,5 +11,7 @@ namespace Autodesk.Civil.DatabaseServices
         NearlyBare = 5,
         GrassedWaterway = 6,
         ForestHeavyLitter = 7,
+        CultivatedStraightRows = CultivatedStraight,
+        ShortGrassPasture = ShortGrass,
     }
 }

@@ -44,6 +44,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public void AddStageStorage(StageStorageItem item) => stageStorage.Add(item);
 
+        /// <summary>Replaces the stage table (a control works it out from its shape).</summary>
+        protected void SetStageStorage(IEnumerable<StageStorageItem> items) => stageStorage = new List<StageStorageItem>(items);
+
         public IEnumerable<InletDetail> GetInletDetails() => inletDetails;
 
         public void AddInletDetail(InletDetail detail) => inletDetails.Add(detail);

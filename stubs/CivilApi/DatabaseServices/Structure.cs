@@ -24,6 +24,7 @@ namespace Autodesk.Civil.DatabaseServices
         public double? RimToSumpHeight
         {
             get => RimElevation.HasValue && SumpElevation.HasValue ? RimElevation - SumpElevation : null;
+            set => SumpElevation = RimElevation - value;
         }
 
         /// <summary>Known inflow at the structure, in the drawing's flow unit.</summary>

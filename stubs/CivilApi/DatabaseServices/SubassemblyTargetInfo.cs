@@ -5,5 +5,10 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public class SubassemblyTargetInfo
     {
+        public SubassemblyLogicalNameType TargetType { get; set; }
+
+        public string SubassemblyName { get; set; } = string.Empty;
+
+        public ObjectIdCollection TargetIds { get; set; } = new ObjectIdCollection();
     }
 }

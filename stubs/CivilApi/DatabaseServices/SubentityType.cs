@@ -1,11 +1,12 @@
-// Stand-in for the civil layer: the kinds of pipe geometry.
-
+// Stand-in for the civil layer: the kinds of pipe geometry, read against a pipe's sub-entity type.
 namespace Autodesk.Civil.DatabaseServices
 {
-    public enum SubentityType
+    public static class SubentityType
     {
-        Straight,
-        Curve,
-        PressureCurve,
+        public const PipeSubEntityType Straight = PipeSubEntityType.Straight;
+
+        public const PipeSubEntityType Curve = PipeSubEntityType.Curved;
+
+        public const PipeSubEntityType PressureCurve = PipeSubEntityType.Curved;
     }
 }

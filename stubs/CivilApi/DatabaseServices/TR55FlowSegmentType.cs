@@ -6,5 +6,7 @@ namespace Autodesk.Civil.DatabaseServices
         Sheet = 0,
         ShallowConcentrated = 1,
         Channel = 2,
+        Channelized = Channel,
+        ShallowConcentrate = ShallowConcentrated,
     }
 }

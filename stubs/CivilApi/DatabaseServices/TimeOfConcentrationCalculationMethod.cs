@@ -6,5 +6,9 @@ namespace Autodesk.Civil.DatabaseServices
         UserDefined,
         TR55,
         Kirpich,
+        CalculationMethodUserDefined = UserDefined,
+        CalculationMethodTR55 = TR55,
+        CalculationMethodKirpich = Kirpich,
+        CalculationMethodFAA = 100,
     }
 }

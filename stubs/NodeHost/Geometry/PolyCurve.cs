@@ -98,6 +98,12 @@ namespace Autodesk.DesignScript.Geometry
 
         public override double SegmentLengthBetween(double startParam, double endParam) => Math.Abs(endParam - startParam) * Length;
 
+        /// <summary>The polycurve with a line from its end back to its start.</summary>
+        /// <summary>The plane the curve lies in, through its start point.</summary>
+        public Plane BasePlane() => Plane.ByOriginNormal(StartPoint, Normal);
+
+        public PolyCurve CloseWithLine() => new PolyCurve(curves.Concat(new Curve[] { Line.ByStartPointEndPoint(EndPoint, StartPoint) }));
+
         public override Curve Reverse() => new PolyCurve(curves.AsEnumerable().Reverse().Select(c => c.Reverse()));
 
         public override Curve[] ApproximateWithArcAndLineSegments() => curves.SelectMany(c => c.ApproximateWithArcAndLineSegments()).ToArray();

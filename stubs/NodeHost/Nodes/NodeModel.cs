@@ -115,6 +115,17 @@ namespace Dynamo.Graph.Nodes
             RaisePropertyChanged(nameof(State));
         }
 
+        /// <summary>Shows an information message on the node; a node in warning or error keeps that state.</summary>
+        public void Info(string message, bool isPersistent = false)
+        {
+            if (string.IsNullOrEmpty(message))
+                return;
+            warnings.Add(message);
+            if (State == ElementState.Active || State == ElementState.Dead)
+                State = ElementState.Info;
+            RaisePropertyChanged(nameof(State));
+        }
+
         public void Error(string message)
         {
             warnings.Add(message);

@@ -87,5 +87,68 @@ namespace AeccSetFeatureElevCorridor.Domain
 
 			return bGot;
 		}
+
+		/// <summary>
+		/// Collects the TIN surfaces that paste in one of pSurfacesFromCorridor (call
+		/// GetSurfacesFromCorridor first). Returns true if at least one is found. The list is
+		/// rebuilt on every call; a surface is added once however many of them it pastes.
+		/// </summary>
+		public bool GetSurfacesWithPastedCorridorSurface()
+		{
+			bool bGot = false;
+			try
+			{
+				pSurfacesWithPastedCorridorSurface = new List<TinSurface>();
+
+				var acDoc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+				var acDocLck = acDoc.LockDocument();
+				this.pCvDoc = CivilApplication.ActiveDocument;
+
+				using (acDocLck)
+				{
+					var acDb = acDoc.Database;
+
+					using (var acTr = acDb.TransactionManager.StartTransaction())
+					{
+						var corridorSurfaceIds = new List<Autodesk.AutoCAD.DatabaseServices.ObjectId>();
+						if (this.pSurfacesFromCorridor != null)
+						{
+							foreach (TinSurface objCorridorTIN in this.pSurfacesFromCorridor)
+							{
+								corridorSurfaceIds.Add(objCorridorTIN.ObjectId);
+							}
+						}
+
+						foreach (Autodesk.AutoCAD.DatabaseServices.ObjectId objId in this.pCvDoc.GetSurfaceIds())
+						{
+							TinSurface objTIN = objId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as TinSurface;
+
+							// Data-referenced surfaces are skipped, as in GetSurfacesFromCorridor.
+							if (objTIN == null || objTIN.IsReferenceObject)
+							{
+								continue;
+							}
+
+							foreach (SurfaceOperation sfOperation in objTIN.Operations)
+							{
+								var surfOperationPaste = sfOperation as SurfaceOperationPasteSurface;
+								if (surfOperationPaste != null && corridorSurfaceIds.Contains(surfOperationPaste.SurfaceId))
+								{
+									this.pSurfacesWithPastedCorridorSurface.Add(objTIN);
+									bGot = true;
+									break;
+								}
+							}
+						}
+					} // Transaction acTr
+				} // LockDocument
+			}
+			catch (System.Exception ex)
+			{
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ex.ToString());
+			}
+
+			return bGot;
+		}
 	}
 }

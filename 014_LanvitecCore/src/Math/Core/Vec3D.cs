@@ -72,5 +72,11 @@ namespace Lanvitec.Math.Core
         {
             return string.Format(CultureInfo.CurrentCulture, "({0}, {1}, {2})", X, Y, Z);
         }
+
+        /// <summary>The length of the vector.</summary>
+        public double GetLength()
+        {
+            return System.Math.Sqrt(X * X + Y * Y + Z * Z);
+        }
     }
 }

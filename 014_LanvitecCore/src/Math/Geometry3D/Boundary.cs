@@ -69,7 +69,7 @@ namespace Lanvitec.Math.Geometry3D
         }
 
         /// <summary>Grows the boundary to hold the point.</summary>
-        private void Apply(double x, double y, double z)
+        public void Apply(double x, double y, double z)
         {
             if (x < MinX) MinX = x;
             if (y < MinY) MinY = y;

@@ -1,0 +1,16 @@
+// Stand-in for the civil layer: the kinds of a profile PVI, read against the PVI's entity type (a plain PVI is a tangent one).
+using Autodesk.Civil.DatabaseServices;
+
+namespace Autodesk.Civil
+{
+    public static class ProfilePVIType
+    {
+        public const ProfileEntityType Tangent = ProfileEntityType.Tangent;
+
+        public const ProfileEntityType GeneralNonSpiral = ProfileEntityType.Tangent;
+
+        public const ProfileEntityType ParabolicCurve = ProfileEntityType.ParabolaSymmetric;
+
+        public const ProfileEntityType Crest = ProfileEntityType.Circular;
+    }
+}
