@@ -45,13 +45,16 @@ namespace Tests
         [Fact]
         public void AlignmentFromPolylinePointsGivesStationAndOffsetOfAPoint()
         {
-            // An L-shaped centreline: 100 east, then 100 north. The point (110, 50) lies 50 along the
-            // second leg (station 150), 10 to its right.
+            // An L-shaped polyline drawn in the drawing: 100 east, then 100 north; the alignment runs
+            // through its vertices. The point (110, 50) lies 50 along the second leg (station 150), 10 to its right.
             var run = RunGraph("alignment", null,
                 Value("xs", "[0, 100, 100]"),
                 Value("ys", "[0, 0, 100]"),
                 Node("pts", Point, "ByCoordinates", "{ \"x\": { \"Node\": \"xs\" }, \"y\": { \"Node\": \"ys\" }, \"z\": 0 }"),
-                Node("alignment", Civil + "Alignment, Civil3DNodes", "ByPoints", "{ \"points\": { \"Node\": \"pts\" }, \"name\": \"CL\" }"),
+                Node("polyline", "Autodesk.AutoCAD.DynamoNodes.Polyline, AutoCADNodes", "ByPoints", "{ \"points\": { \"Node\": \"pts\" } }"),
+                Node("curve", "Autodesk.AutoCAD.DynamoNodes.Object, AutoCADNodes", "Geometry", "{ \"this\": { \"Node\": \"polyline\" } }"),
+                Node("vertices", "Autodesk.DesignScript.Geometry.PolyCurve, NodeHost", "Points", "{ \"this\": { \"Node\": \"curve\" } }"),
+                Node("alignment", Civil + "Alignment, Civil3DNodes", "ByPoints", "{ \"points\": { \"Node\": \"vertices\" }, \"name\": \"CL\" }"),
                 Node("p", Point, "ByCoordinates", "{ \"x\": 110, \"y\": 50, \"z\": 0 }"),
                 Node("stationOffset", Civil + "Alignment, Civil3DNodes", "StationOffsetByPoint", "{ \"this\": { \"Node\": \"alignment\" }, \"point\": { \"Node\": \"p\" } }", true),
                 Node("end", Civil + "Alignment, Civil3DNodes", "EndStation", "{ \"this\": { \"Node\": \"alignment\" } }", true));
@@ -144,6 +147,43 @@ namespace Tests
                 Node("elevation", Civil + "Profile, Civil3DNodes", "ElevationByStation", "{ \"this\": { \"Node\": \"profile\" }, \"station\": 75 }", true));
 
             Assert.Contains("elevation: 11.5", run.Output);
+        }
+
+        [Fact]
+        public void CorridorAppliesAnImportedAssemblyAlongItsRegion()
+        {
+            // A lane assembly in another drawing: the crown on the baseline, the edge 3.6 right and 0.072 down.
+            string lanes = HostHarness.TempDrawing(
+                "{\"Type\":\"Autodesk.Civil.DatabaseServices.Assembly\",\"Handle\":\"A0\",\"Data\":{\"Name\":\"Lane\",\"SubassemblyIds\":[\"A1\"]}}",
+                "{\"Type\":\"Autodesk.Civil.DatabaseServices.Subassembly\",\"Handle\":\"A1\",\"Data\":{\"Name\":\"LaneRight\",\"AssemblyId\":\"A0\","
+                + "\"Points\":[{\"Index\":0,\"CodeNames\":[\"Crown\"]},{\"Index\":1,\"Offset\":3.6,\"Elevation\":-0.072,\"CodeNames\":[\"ETW\"]}],"
+                + "\"Links\":[{\"Index\":0,\"Points\":[{\"Index\":0},{\"Index\":1,\"Offset\":3.6,\"Elevation\":-0.072}],\"CodeNames\":[\"Top\"]}]}}");
+            var run = RunGraph("corridor", null,
+                Value("xs", "[0, 100]"),
+                Value("ys", "[0, 0]"),
+                Node("pts", Point, "ByCoordinates", "{ \"x\": { \"Node\": \"xs\" }, \"y\": { \"Node\": \"ys\" }, \"z\": 0 }"),
+                Node("alignment", Civil + "Alignment, Civil3DNodes", "ByPoints", "{ \"points\": { \"Node\": \"pts\" }, \"name\": \"CL\" }"),
+                Node("profile", Civil + "Profile, Civil3DNodes", "ByStationsElevations",
+                    "{ \"alignment\": { \"Node\": \"alignment\" }, \"name\": \"FG\", \"pviStations\": [0, 100], \"pviElevations\": [10, 12] }"),
+                Node("origin", Point, "ByCoordinates", "{ \"x\": 0, \"y\": -50, \"z\": 0 }"),
+                Node("assembly", Civil + "Assembly, Civil3DNodes", "Import",
+                    "{ \"drawingFilePath\": " + "\"" + lanes.Replace("\\", "\\\\") + "\"" + ", \"sourceAssemblyName\": \"Lane\", \"assemblyName\": \"Lane\", \"insertionPoint\": { \"Node\": \"origin\" } }"),
+                Node("subassemblies", Civil + "Assembly, Civil3DNodes", "Subassemblies", "{ \"this\": { \"Node\": \"assembly\" } }", true),
+                Node("corridor", Civil + "Corridor, Civil3DNodes", "ByName", "{ \"name\": \"Road\" }"),
+                Node("baseline", Civil + "Corridor, Civil3DNodes", "AddBaselineByAlignmentProfile",
+                    "{ \"this\": { \"Node\": \"corridor\" }, \"baselineName\": \"Main\", \"alignment\": { \"Node\": \"alignment\" }, \"profile\": { \"Node\": \"profile\" } }"),
+                Node("region", Civil + "Baseline, Civil3DNodes", "AddRegion",
+                    "{ \"this\": { \"Node\": \"baseline\" }, \"regionName\": \"R1\", \"assembly\": { \"Node\": \"assembly\" }, \"startStation\": 0, \"endStation\": 100, \"rebuild\": true }"),
+                Node("stations", Civil + "BaselineRegion, Civil3DNodes", "Stations", "{ \"this\": { \"Node\": \"region\" } }", true),
+                Node("added", Civil + "BaselineRegion, Civil3DNodes", "AddSection", "{ \"this\": { \"Node\": \"region\" }, \"station\": 60, \"rebuild\": true }"),
+                Node("addedStations", Civil + "BaselineRegion, Civil3DNodes", "AddedStations", "{ \"this\": { \"Node\": \"added\" } }", true),
+                Node("codes", Civil + "Corridor, Civil3DNodes", "PointCodes", "{ \"this\": { \"Node\": \"corridor\" } }", true));
+
+            Assert.Contains("SCRIPT_RUN_RESULT_WITH_WARNING 0", run.Output);
+            Assert.Contains("subassemblies: [Subassembly(Name = LaneRight)]", run.Output);
+            Assert.Contains("stations: [0, 25, 50, 75, 100]", run.Output);
+            Assert.Contains("addedStations: [60]", run.Output);
+            Assert.Contains("codes: [Crown, ETW]", run.Output);
         }
 
         [Fact]

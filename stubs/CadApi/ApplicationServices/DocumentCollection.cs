@@ -40,7 +40,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public event DocumentCollectionEventHandler DocumentToBeDeactivated;
         public event DocumentCollectionEventHandler DocumentBecameCurrent;
         public event DocumentCollectionEventHandler DocumentToBeDestroyed;
-        public event EventHandler<DocumentDestroyedEventArgs> DocumentDestroyed;
+        public event DocumentDestroyedEventHandler DocumentDestroyed;
 
         /// <summary>Opens a drawing file (the stand-in database's text format) and makes it active.</summary>
         public Document Open(string fileName) => Open(fileName, false, null);

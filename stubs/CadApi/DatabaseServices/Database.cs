@@ -330,7 +330,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public event ObjectErasedEventHandler ObjectErased;
         public event ObjectEventHandler ObjectReappended;
         public event ObjectEventHandler ObjectUnappended;
-        public event EventHandler<DatabaseIOEventArgs> BeginSave;
+        public event DatabaseIOEventHandler BeginSave;
         public event EventHandler<DatabaseIOEventArgs> SaveComplete;
         public event EventHandler<DatabaseIOEventArgs> DatabaseToBeDestroyed;
 

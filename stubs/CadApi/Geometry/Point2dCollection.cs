@@ -20,5 +20,7 @@ namespace Autodesk.AutoCAD.Geometry
         public Point2dCollection(IEnumerable<Point2d> values) : base(values)
         {
         }
+
+        public new Point2dCollectionEnumerator GetEnumerator() => new Point2dCollectionEnumerator(this);
     }
 }

@@ -65,10 +65,10 @@ namespace Autodesk.Civil.ApplicationServices
         /// <summary>The ids of the pipe networks of the drawing.</summary>
         public ObjectIdCollection GetPipeNetworkIds() => new ObjectIdCollection(DrawingObjects.IdsOf<Network>(Database).ToArray());
         /// <summary>The ids of the corridors of the drawing.</summary>
-        public ObjectIdCollection CorridorCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Corridor>(Database).ToArray());
+        public CorridorCollection CorridorCollection => new CorridorCollection(Database);
 
         /// <summary>The ids of the assemblies of the drawing.</summary>
-        public ObjectIdCollection AssemblyCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Assembly>(Database).ToArray());
+        public AssemblyCollection AssemblyCollection => new AssemblyCollection(Database);
 
         /// <summary>The ids of the subassemblies of the drawing.</summary>
         public ObjectIdCollection SubassemblyCollection => new ObjectIdCollection(DrawingObjects.IdsOf<Subassembly>(Database).ToArray());

@@ -73,7 +73,7 @@ namespace Autodesk.Civil.DatabaseServices
 
         public List<SuperelevationCriticalStation> SuperelevationCriticalStations { get; } = new List<SuperelevationCriticalStation>();
 
-        public List<CANTCurve> CANTCurves { get; } = new List<CANTCurve>();
+        public CANTCurveCollection CANTCurves { get; } = new CANTCurveCollection();
 
         public List<CANTCriticalStation> CANTCriticalStaitons { get; } = new List<CANTCriticalStation>();
 

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public abstract class AlignmentSubEntity
+    public abstract partial class AlignmentSubEntity
     {
         public abstract AlignmentSubEntityType SubEntityType { get; }
         public double StartStation { get; internal set; }

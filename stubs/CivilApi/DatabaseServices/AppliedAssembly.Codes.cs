@@ -17,13 +17,15 @@ namespace Autodesk.Civil.DatabaseServices
         }
 
         /// <summary>The shapes of the code; each shape's area is that of the polygon its links' points bound.</summary>
-        public CalculatedShapeCollection get_ShapesByCode(string code)
+        public CalculatedShapeCollection get_ShapesByCode(string code) => ShapesWhere(s => s.CodeNames.Contains(code));
+
+        private CalculatedShapeCollection ShapesWhere(Func<Shape, bool> test)
         {
             var result = new CalculatedShapeCollection();
             foreach (var applied in GetAppliedSubassemblies())
             {
                 var sub = (Subassembly)applied.SubassemblyId.GetObject(OpenMode.ForRead);
-                foreach (var shape in sub.Shapes.Where(s => s.CodeNames.Contains(code)))
+                foreach (var shape in sub.Shapes.Where(test))
                 {
                     var calculated = new CalculatedShape { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
                     calculated.CorridorCodes.AddRange(shape.CodeNames);

@@ -22,7 +22,7 @@ namespace Autodesk.Civil.DatabaseServices
                 foreach (var p in sub.ParamsDouble)
                     result.Add(new AppliedSubassemblyParam<double>(this, p.Key, p.Value));
                 foreach (var p in sub.ParamsLong)
-                    result.Add(new AppliedSubassemblyParam<int>(this, p.Key, p.Value.Value));
+                    result.Add(new AppliedSubassemblyParam<int>(this, p.Key, p.Value));
                 foreach (var p in sub.ParamsBool)
                     result.Add(new AppliedSubassemblyParam<bool>(this, p.Key, p.Value));
                 foreach (var p in sub.ParamsString)

@@ -5,7 +5,7 @@ using Autodesk.Civil.ApplicationServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Assembly : Entity
+    public partial class Assembly : Entity
     {
         public Assembly() { }
 

@@ -7,5 +7,12 @@ namespace Autodesk.Civil.DatabaseServices
         Undefined,
         Generic,
         Corridor,
+        UndividedCrownedRoad,
+        UndividedPlanarRoad,
+        DividedCrownedRoad,
+        DividedPlanarRoad,
+        Railway,
+        Other,
+        OtherAssembly,
     }
 }

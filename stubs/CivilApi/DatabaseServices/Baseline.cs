@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Baseline : BaseBaseline
+    public partial class Baseline : BaseBaseline
     {
         private BaselineRegionCollection regions = new BaselineRegionCollection();
 
@@ -18,6 +18,7 @@ namespace Autodesk.Civil.DatabaseServices
         {
             get
             {
+                regions.Owner = this;
                 foreach (var region in regions)
                     region.Baseline = this;
                 return regions;
@@ -30,9 +31,6 @@ namespace Autodesk.Civil.DatabaseServices
         public override double StartStation => BaselineRegions.Count == 0 ? Alignment.StartingStation : BaselineRegions.Min(r => r.StartStation);
 
         public override double EndStation => BaselineRegions.Count == 0 ? Alignment.EndingStation : BaselineRegions.Max(r => r.EndStation);
-
-        /// <summary>Regions are processed when the corridor rebuilds; none waits here.</summary>
-        public bool NeedsProcessing => false;
 
         public override double[] SortedStations() => BaselineRegions.SelectMany(r => r.SortedStations()).Distinct().OrderBy(s => s).ToArray();
 

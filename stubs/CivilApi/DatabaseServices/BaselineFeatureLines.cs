@@ -23,13 +23,16 @@ namespace Autodesk.Civil.DatabaseServices
 
         public string HardcodedOffsetBaselineName => string.Empty;
 
-        public IList<FeatureLineCollection> FeatureLineCollectionMap
+        /// <summary>The point codes that have feature lines, in code order.</summary>
+        public string[] CodeNames() => FeatureLineCollectionMap.Select(c => c.FeatureLineCodeInfo.CodeName).ToArray();
+
+        public FeatureLineCollectionMap FeatureLineCollectionMap
         {
             get
             {
                 var result = new List<FeatureLineCollection>();
                 if (!(baseline is Baseline main))
-                    return result;
+                    return new FeatureLineCollectionMap(result);
                 var byCode = new Dictionary<string, Dictionary<int, List<FeatureLinePoint>>>();
                 foreach (var region in main.BaselineRegions)
                 {
@@ -59,7 +62,7 @@ namespace Autodesk.Civil.DatabaseServices
                     var lines = entry.Value.Values.Select(points => new CorridorFeatureLine(CorridorId, entry.Key, points));
                     result.Add(new FeatureLineCollection(CorridorId, info, lines));
                 }
-                return result;
+                return new FeatureLineCollectionMap(result);
             }
         }
     }

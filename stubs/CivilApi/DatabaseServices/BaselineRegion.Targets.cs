@@ -1,5 +1,6 @@
 // Stand-in for the civil layer: a baseline region's name, its subassembly targets and the parameter overrides made at its stations.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Civil.DatabaseServices
 {
@@ -9,7 +10,8 @@ namespace Autodesk.Civil.DatabaseServices
 
         public List<SubassemblyTargetInfo> Targets { get; set; } = new List<SubassemblyTargetInfo>();
 
-        public SubassemblyTargetInfo[] GetTargets() => Targets.ToArray();
+        /// <summary>Copies of the targets: a change counts once written back with SetTargets.</summary>
+        public SubassemblyTargetInfo[] GetTargets() => Targets.Select(t => t.Copy()).ToArray();
 
         /// <summary>Overridden parameter values, by station, subassembly and parameter key.</summary>
         internal Dictionary<string, object> ParameterOverrides { get; } = new Dictionary<string, object>();

@@ -16,8 +16,12 @@ namespace Autodesk.Civil.DatabaseServices
 
         public double EndStation { get; set; }
 
-        /// <summary>The distance between applied assemblies along the region.</summary>
-        public double Frequency { get; set; } = 25.0;
+        /// <summary>The distance between applied assemblies along the region (the setting's frequency along tangents).</summary>
+        public double Frequency
+        {
+            get => AppliedAssemblySetting.FrequencyAlongTangents;
+            set => AppliedAssemblySetting.FrequencyAlongTangents = value;
+        }
 
         /// <summary>The stations the assembly was applied at by the last rebuild.</summary>
         public List<double> BuiltStations { get; set; } = new List<double>();
@@ -26,18 +30,19 @@ namespace Autodesk.Civil.DatabaseServices
 
         public ObjectId CorridorId => Baseline?.CorridorId ?? ObjectId.Null;
 
-        public bool NeedsProcessing => false;
+        /// <summary>Whether the corridor's rebuild applies the assembly along this region anew.</summary>
+        public bool NeedsProcessing { get; set; } = true;
 
         public List<OffsetBaseline> OffsetBaselines { get; } = new List<OffsetBaseline>();
 
         public double[] SortedStations() => BuiltStations.OrderBy(s => s).ToArray();
 
-        /// <summary>Stations added by hand beyond the frequency; none here.</summary>
-        public double[] AdditionalStations() => new double[0];
+        /// <summary>Stations added by hand beyond the frequency.</summary>
+        public double[] AdditionalStations() => AdditionalStationList.ToArray();
 
         public AppliedAssemblyCollection AppliedAssemblies => new AppliedAssemblyCollection(this);
 
-        /// <summary>The start, every frequency step after it, and the end.</summary>
+        /// <summary>The start, every frequency step after it, the end, and the added stations within the range.</summary>
         internal void Build()
         {
             var stations = new List<double>();
@@ -45,6 +50,10 @@ namespace Autodesk.Civil.DatabaseServices
             for (double s = StartStation; s < EndStation - 1e-9 && step > 0; s += step)
                 stations.Add(Math.Round(s, 9));
             stations.Add(EndStation);
+            foreach (double added in AdditionalStationList)
+                if (added >= StartStation && added <= EndStation && !stations.Any(s => Math.Abs(s - added) < 1e-9))
+                    stations.Add(added);
+            stations.Sort();
             BuiltStations = stations;
         }
     }

@@ -6,5 +6,7 @@ namespace Autodesk.Civil.DatabaseServices
         Cylinder,
         Box,
         Rectangular,
+        Sphere,
+        Undefined,
     }
 }

@@ -11,7 +11,7 @@ namespace Autodesk.Civil.DatabaseServices
     /// rebuilt; rebuilding applies each region's assembly at its start, every frequency step and
     /// its end, and flags the corridor up to date.
     /// </summary>
-    public class Corridor : Entity
+    public partial class Corridor : Entity
     {
         [DrawingField]
         private BaselineCollection baselines = new BaselineCollection();
@@ -41,6 +41,7 @@ namespace Autodesk.Civil.DatabaseServices
         {
             get
             {
+                baselines.Owner = this;
                 foreach (var baseline in baselines)
                     baseline.Corridor = this;
                 return baselines;
@@ -101,12 +102,13 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>The subassembly targets of every region.</summary>
         public SubassemblyTargetInfo[] GetTargets() => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.SelectMany(System.Linq.Enumerable.SelectMany(Baselines, b => b.BaselineRegions), r => r.Targets));
 
-        /// <summary>Applies the regions' assemblies at their stations anew.</summary>
+        /// <summary>Applies the assemblies anew at the stations of the regions set to build, on the baselines set to build.</summary>
         public void Rebuild()
         {
             foreach (var baseline in Baselines)
                 foreach (var region in baseline.BaselineRegions)
-                    region.Build();
+                    if (baseline.NeedsProcessing && region.NeedsProcessing)
+                        region.Build();
             IsOutOfDate = false;
         }
 

@@ -6,7 +6,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class CorridorFeatureLine
+    public partial class CorridorFeatureLine
     {
         internal CorridorFeatureLine(ObjectId corridorId, string codeName, IEnumerable<FeatureLinePoint> points)
         {

@@ -9,5 +9,9 @@ namespace Autodesk.Civil.DatabaseServices
         PressurePipe,
         PressureFitting,
         PressureAppurtenance,
+        DomainPipe,
+        DomainStructure,
+        Pipes,
+        Structures,
     }
 }

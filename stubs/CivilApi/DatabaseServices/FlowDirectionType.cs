@@ -10,5 +10,6 @@ namespace Autodesk.Civil.DatabaseServices
         Indeterminate,
         Start_To_End = StartToEnd,
         End_To_Start = EndToStart,
+        Bidirectional,
     }
 }

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class GeneralSegmentLabel : Label
+    public partial class GeneralSegmentLabel : Label
     {
         public GeneralSegmentLabel() { }
 

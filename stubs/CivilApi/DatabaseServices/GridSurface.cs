@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class GridSurface : Surface
+    public partial class GridSurface : Surface
     {
         public GridSurface() { }
     }

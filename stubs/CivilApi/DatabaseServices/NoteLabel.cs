@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class NoteLabel : Label
+    public partial class NoteLabel : Label
     {
         public NoteLabel() { }
 

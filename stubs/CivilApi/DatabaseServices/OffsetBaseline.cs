@@ -4,7 +4,7 @@ using System.Linq;
 namespace Autodesk.Civil.DatabaseServices
 {
     /// <summary>An offset baseline runs along its own alignment; its stations match the main baseline's one to one.</summary>
-    public class OffsetBaseline : BaseBaseline
+    public partial class OffsetBaseline : BaseBaseline
     {
         public OffsetBaseline() { }
 

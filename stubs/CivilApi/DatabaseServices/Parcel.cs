@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class Parcel : Entity
+    public partial class Parcel : Entity
     {
         public Parcel() { }
 

@@ -2,7 +2,7 @@
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PartDataField
+    public partial class PartDataField
     {
         public string Name { get; set; } = string.Empty;
 

@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PartDataRecord
+    public partial class PartDataRecord
     {
         public List<PartDataField> Fields { get; } = new List<PartDataField>();
 

@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PartFamily : DBObject
+    public partial class PartFamily : DBObject
     {
         public string Name { get; set; } = string.Empty;
 

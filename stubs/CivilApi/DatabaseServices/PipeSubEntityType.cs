@@ -5,5 +5,8 @@ namespace Autodesk.Civil.DatabaseServices
     {
         Straight,
         Curved,
+        Arc2D,
+        Flexible,
+        Segmented,
     }
 }

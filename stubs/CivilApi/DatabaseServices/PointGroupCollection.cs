@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public sealed class PointGroupCollection : ObjectIdCollection
+    public sealed partial class PointGroupCollection : ObjectIdCollection
     {
         private readonly Database database;
 

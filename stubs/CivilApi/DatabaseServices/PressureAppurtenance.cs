@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PressureAppurtenance : PressurePart
+    public partial class PressureAppurtenance : PressurePart
     {
         public PressureAppurtenance() { }
 

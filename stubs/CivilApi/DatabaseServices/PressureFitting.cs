@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PressureFitting : PressurePart
+    public partial class PressureFitting : PressurePart
     {
         public PressureFitting() { }
 

@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public abstract class PressurePart : Entity
+    public abstract partial class PressurePart : Entity
     {
         private readonly List<ObjectId> profileViewIds = new List<ObjectId>();
 

@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PressurePipe : PressurePart
+    public partial class PressurePipe : PressurePart
     {
         public PressurePipe() { }
 

@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PressurePipeNetwork : Entity
+    public partial class PressurePipeNetwork : Entity
     {
         public PressurePipeNetwork() { }
 

@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: an element of a profile (a tangent or a vertical curve).
 namespace Autodesk.Civil.DatabaseServices
 {
-    public abstract class ProfileEntity
+    public abstract partial class ProfileEntity
     {
         public abstract ProfileEntityType EntityType { get; }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class ProfileEntityCollection : IEnumerable<ProfileEntity>
+    public partial class ProfileEntityCollection : IEnumerable<ProfileEntity>
     {
         private readonly List<ProfileEntity> entities;
 

@@ -6,5 +6,8 @@ namespace Autodesk.Civil.DatabaseServices
         Fixed,
         Floating,
         Free,
+        ThroughPoint1,
+        ThroughPoint2,
+        ThroughPoints,
     }
 }

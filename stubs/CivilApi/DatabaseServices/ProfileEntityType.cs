@@ -10,5 +10,7 @@ namespace Autodesk.Civil.DatabaseServices
         SymmetricParabola,
         UnsymmetricParabola,
         Vertical,
+        TangentTangent,
+        TangentTangentWithAutoCurve,
     }
 }

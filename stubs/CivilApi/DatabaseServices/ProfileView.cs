@@ -6,7 +6,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class ProfileView : Entity
+    public partial class ProfileView : Entity
     {
         public ObjectId AlignmentId { get; set; }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class RailAlignmentInfo
+    public partial class RailAlignmentInfo
     {
         public double TrackWidth { get; set; }
 

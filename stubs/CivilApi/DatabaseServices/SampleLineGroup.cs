@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SampleLineGroup : Entity
+    public partial class SampleLineGroup : Entity
     {
         public SampleLineGroup() { }
 

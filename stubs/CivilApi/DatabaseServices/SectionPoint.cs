@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: a point of a section (offset from the alignment and elevation).
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SectionPoint
+    public partial class SectionPoint
     {
         public SectionPoint(double offset, double elevation)
         {

@@ -10,5 +10,8 @@ namespace Autodesk.Civil.DatabaseServices
         CorridorSurface,
         Pipes,
         Material,
+        Assembly,
+        QuickProfile,
+        SectionView,
     }
 }

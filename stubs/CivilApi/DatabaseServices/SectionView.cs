@@ -6,7 +6,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SectionView : Entity
+    public partial class SectionView : Entity
     {
         public SectionView() { }
 

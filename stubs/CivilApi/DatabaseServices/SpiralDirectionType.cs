@@ -5,5 +5,6 @@ namespace Autodesk.Civil.DatabaseServices
     {
         Left,
         Right,
+        Clockwise,
     }
 }

@@ -12,5 +12,9 @@ namespace Autodesk.Civil.DatabaseServices
         IPPoint = 8,
         SuperTransPoint = 16,
         StationEquation = 32,
+        End = 64,
+        SpiralCurveMidPoint = 128,
+        Sta3DPI = 256,
+        Tangent = 512,
     }
 }

@@ -5,5 +5,7 @@ namespace Autodesk.Civil.DatabaseServices
     {
         ByDepth = 0,
         ByElevation = 1,
+        Depth,
+        Elevation,
     }
 }

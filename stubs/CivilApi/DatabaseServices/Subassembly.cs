@@ -8,7 +8,7 @@ using Autodesk.Civil.Runtime;
 namespace Autodesk.Civil.DatabaseServices
 {
     /// <summary>Point offsets and elevations are relative to the subassembly's origin; the origin sits at OffsetToAssembly (offset, elevation).</summary>
-    public class Subassembly : Entity
+    public partial class Subassembly : Entity
     {
         public Subassembly() { }
 
@@ -49,13 +49,13 @@ namespace Autodesk.Civil.DatabaseServices
 
         public List<Shape> Shapes { get; set; } = new List<Shape>();
 
-        public ParamValueCollection<bool> ParamsBool { get; } = new ParamValueCollection<bool>();
+        public SubassemblyParamCollection<ParamBool> ParamsBool { get; } = new SubassemblyParamCollection<ParamBool>(p => p.Key);
 
-        public ParamValueCollection<double> ParamsDouble { get; } = new ParamValueCollection<double>();
+        public SubassemblyParamCollection<ParamDouble> ParamsDouble { get; } = new SubassemblyParamCollection<ParamDouble>(p => p.Key);
 
-        public ParamValueCollection<ParamLong> ParamsLong { get; } = new ParamValueCollection<ParamLong>();
+        public SubassemblyParamCollection<ParamLong> ParamsLong { get; } = new SubassemblyParamCollection<ParamLong>(p => p.Key);
 
-        public ParamValueCollection<string> ParamsString { get; } = new ParamValueCollection<string>();
+        public SubassemblyParamCollection<ParamString> ParamsString { get; } = new SubassemblyParamCollection<ParamString>(p => p.Key);
 
         /// <summary>Creates a subassembly with the name in the model space of the document's drawing.</summary>
         public static ObjectId Create(CivilDocument document, string subassemblyName)

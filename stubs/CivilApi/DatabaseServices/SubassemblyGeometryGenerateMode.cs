@@ -5,5 +5,11 @@ namespace Autodesk.Civil.DatabaseServices
     {
         UseVBA,
         UseDotNet,
+        COM,
+        DotNetScript,
+        Dynamic,
+        NET,
+        ProcessLinksAndPoints,
+        VBA,
     }
 }

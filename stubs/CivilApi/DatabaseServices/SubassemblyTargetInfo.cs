@@ -10,5 +10,24 @@ namespace Autodesk.Civil.DatabaseServices
         public string SubassemblyName { get; set; } = string.Empty;
 
         public ObjectIdCollection TargetIds { get; set; } = new ObjectIdCollection();
+
+        public string AssemblyGroupName { get; set; } = string.Empty;
+
+        /// <summary>The target's name as the subassembly shows it.</summary>
+        public string DisplayName { get; set; } = string.Empty;
+
+        /// <summary>The subassembly parameter the target feeds.</summary>
+        public string LogicalName { get; set; } = string.Empty;
+
+        public SubassemblyTargetToOption TargetToOption { get; set; } = SubassemblyTargetToOption.Nearest;
+
+        public bool UseSameSideTarget { get; set; }
+
+        internal SubassemblyTargetInfo Copy()
+        {
+            var copy = (SubassemblyTargetInfo)MemberwiseClone();
+            copy.TargetIds = new ObjectIdCollection(TargetIds);
+            return copy;
+        }
     }
 }

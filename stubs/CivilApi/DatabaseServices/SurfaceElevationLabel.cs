@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SurfaceElevationLabel : Label
+    public partial class SurfaceElevationLabel : Label
     {
         public SurfaceElevationLabel() { }
 

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SurfaceSlopeLabel : Label
+    public partial class SurfaceSlopeLabel : Label
     {
         public SurfaceSlopeLabel() { }
 

@@ -9,5 +9,11 @@ namespace Autodesk.Civil.DatabaseServices
         Elliptical,
         Horseshoe,
         Inverted_Elliptical_1,
+        Arched,
+        Custom,
+        EggShaped,
+        HorizontalEllipse,
+        Rectangular,
+        Undefined,
     }
 }

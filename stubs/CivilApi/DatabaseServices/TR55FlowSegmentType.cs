@@ -8,5 +8,7 @@ namespace Autodesk.Civil.DatabaseServices
         Channel = 2,
         Channelized = Channel,
         ShallowConcentrate = ShallowConcentrated,
+        ShallowFlow,
+        SheetFlow,
     }
 }

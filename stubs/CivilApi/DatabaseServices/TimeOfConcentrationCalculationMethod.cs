@@ -10,5 +10,7 @@ namespace Autodesk.Civil.DatabaseServices
         CalculationMethodTR55 = TR55,
         CalculationMethodKirpich = Kirpich,
         CalculationMethodFAA = 100,
+        Kinematic,
+        Manual,
     }
 }

@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class TinSurfaceTriangle
+    public partial class TinSurfaceTriangle
     {
         internal TinSurfaceTriangle(Point3d a, Point3d b, Point3d c)
         {

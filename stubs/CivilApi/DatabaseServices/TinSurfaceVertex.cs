@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class TinSurfaceVertex
+    public partial class TinSurfaceVertex
     {
         internal TinSurfaceVertex(Point3d location)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.Civil.Runtime
 {
-    public class ParamDoubleCollection
+    public class ParamDoubleCollection : IEnumerable<ParamDouble>
     {
         private readonly Dictionary<string, double> values = new Dictionary<string, double>();
 
@@ -18,5 +18,14 @@ namespace Autodesk.Civil.Runtime
         public void Set(string id, double value) => values[id] = value;
 
         public IEnumerable<string> Ids => values.Keys;
+
+        /// <summary>The parameters as key and value pairs, in the order set.</summary>
+        public IEnumerator<ParamDouble> GetEnumerator()
+        {
+            foreach (var kv in values)
+                yield return new ParamDouble { Key = kv.Key, Value = kv.Value };
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.Civil.Runtime
 {
-    public class ParamLongCollection
+    public class ParamLongCollection : IEnumerable<ParamLong>
     {
         private readonly Dictionary<string, long> values = new Dictionary<string, long>();
 
@@ -18,5 +18,14 @@ namespace Autodesk.Civil.Runtime
         public void Set(string id, long value) => values[id] = value;
 
         public IEnumerable<string> Ids => values.Keys;
+
+        /// <summary>The parameters as key and value pairs, in the order set.</summary>
+        public IEnumerator<ParamLong> GetEnumerator()
+        {
+            foreach (var kv in values)
+                yield return new ParamLong { Key = kv.Key, Value = (int)kv.Value };
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

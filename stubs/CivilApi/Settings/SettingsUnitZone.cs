@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 namespace Autodesk.Civil.Settings
 {
     /// <summary>The drawing units follow the drawing's insertion units (INSUNITS).</summary>
-    public sealed class SettingsUnitZone
+    public sealed partial class SettingsUnitZone
     {
         private readonly Database database;
 

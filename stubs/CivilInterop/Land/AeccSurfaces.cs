@@ -24,7 +24,8 @@ namespace Autodesk.AECC.Interop.Land
             return modelSpace.Cast<ObjectId>().Where(id => id.GetObject(OpenMode.ForRead) is Surface s && !s.IsErased).ToList();
         }
 
-        internal static AeccSurface Wrap(ObjectId id) => id.GetObject(OpenMode.ForRead) is TinVolumeSurface ? new AeccTinVolumeSurface(id) : (AeccSurface)new AeccTinSurface(id);
+        internal static AeccSurface Wrap(ObjectId id) => id.GetObject(OpenMode.ForRead) is TinVolumeSurface ? new AeccTinVolumeSurface(id)
+            : id.GetObject(OpenMode.ForRead) is GridVolumeSurface ? new AeccGridVolumeSurface(id) : (AeccSurface)new AeccTinSurface(id);
 
         public int Count => Ids().Count;
 

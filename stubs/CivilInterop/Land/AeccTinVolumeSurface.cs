@@ -18,6 +18,36 @@ namespace Autodesk.AECC.Interop.Land
 
         public AeccSurfaceBoundaries Boundaries => new AeccSurfaceBoundaries(this);
 
+        /// <summary>The base surface's triangles, 9 doubles a triangle (x, y, z of its corners), z being the elevation difference; triangles off the comparison surface are left out.</summary>
+        public object OutputTriangles
+        {
+            get
+            {
+                var volume = VolumeSurface;
+                var corners = ((Autodesk.Civil.DatabaseServices.Surface)volume.BaseSurfaceId.GetObject(OpenMode.ForRead)).TriangleCorners;
+                var values = new System.Collections.Generic.List<double>();
+                for (int i = 0; i + 2 < corners.Count; i += 3)
+                {
+                    var z = new double[3];
+                    bool inside = true;
+                    for (int k = 0; k < 3 && inside; k++)
+                    {
+                        try { z[k] = volume.FindElevationAtXY(corners[i + k].X, corners[i + k].Y); }
+                        catch (Autodesk.Civil.PointNotOnEntityException) { inside = false; }
+                    }
+                    if (!inside)
+                        continue;
+                    for (int k = 0; k < 3; k++)
+                    {
+                        values.Add(corners[i + k].X);
+                        values.Add(corners[i + k].Y);
+                        values.Add(z[k]);
+                    }
+                }
+                return values.ToArray();
+            }
+        }
+
         /// <summary>Volumes are measured whenever they are read, so nothing is pending.</summary>
         public void Rebuild() { }
     }

@@ -16,6 +16,10 @@ namespace Autodesk.AECC.Interop.Land
                 case Alignment _: return new AeccAlignment(obj.ObjectId);
                 case Profile _: return new AeccProfile(obj.ObjectId);
                 case Surface _: return AeccSurfaces.Wrap(obj.ObjectId);
+                case FeatureLine _: return new AeccLandFeatureLine(obj.ObjectId);
+                case Parcel _: return new AeccParcel(obj.ObjectId);
+                case Site _: return new AeccSite(obj.ObjectId);
+                case Autodesk.Civil.DatabaseServices.Styles.ParcelStyle _: return new AeccParcelStyle(obj.ObjectId);
                 default: return null;
             }
         }

@@ -70,9 +70,16 @@ namespace Dynamo.Graph.Nodes
 
         public bool HasRun { get; internal set; }
 
-        /// <summary>Checks the ports a node model added in its constructor.</summary>
+        /// <summary>Adds the ports the node model's InPortNames/OutPortNames declare where it added none itself, and checks them.</summary>
         public void RegisterAllPorts()
         {
+            var type = GetType();
+            if (InPorts.Count == 0 && Attribute.GetCustomAttribute(type, typeof(InPortNamesAttribute)) is InPortNamesAttribute inNames)
+                foreach (var name in inNames.PortNames)
+                    InPorts.Add(new PortModel(PortType.Input, this, new PortData(name, string.Empty)));
+            if (OutPorts.Count == 0 && Attribute.GetCustomAttribute(type, typeof(OutPortNamesAttribute)) is OutPortNamesAttribute outNames)
+                foreach (var name in outNames.PortNames)
+                    OutPorts.Add(new PortModel(PortType.Output, this, new PortData(name, string.Empty)));
             foreach (var port in InPorts.Concat(OutPorts))
                 if (port.Owner != this)
                     throw new InvalidOperationException("Port " + port.Name + " belongs to another node.");

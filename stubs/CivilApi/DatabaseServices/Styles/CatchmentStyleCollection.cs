@@ -3,5 +3,6 @@ namespace Autodesk.Civil.DatabaseServices.Styles
 {
     public sealed class CatchmentStyleCollection : StyleCollectionBase
     {
+        internal override System.Type StyleType => typeof(CatchmentStyle);
     }
 }

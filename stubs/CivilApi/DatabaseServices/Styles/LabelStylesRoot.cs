@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: the label style collections of a drawing.
 namespace Autodesk.Civil.DatabaseServices.Styles
 {
-    public sealed class LabelStylesRoot : TreeOidWrapper
+    public sealed partial class LabelStylesRoot : TreeOidWrapper
     {
         public PointLabelStylesRoot PointLabelStyles { get; } = new PointLabelStylesRoot();
 

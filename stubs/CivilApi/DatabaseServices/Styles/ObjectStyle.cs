@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: a display style of civil objects (alignments, surfaces, pipes...).
 namespace Autodesk.Civil.DatabaseServices.Styles
 {
-    public class ObjectStyle : StyleBase
+    public partial class ObjectStyle : StyleBase
     {
     }
 }

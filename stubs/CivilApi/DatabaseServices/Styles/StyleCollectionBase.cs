@@ -9,6 +9,9 @@ namespace Autodesk.Civil.DatabaseServices.Styles
     {
         protected List<ObjectId> Ids { get; } = new List<ObjectId>();
 
+        /// <summary>The kind of style the collection holds (its "Standard" style is made of it); null for a plain object style.</summary>
+        internal virtual System.Type StyleType => null;
+
         public int Count => Ids.Count;
 
         public ObjectId this[int index] => Ids[index];

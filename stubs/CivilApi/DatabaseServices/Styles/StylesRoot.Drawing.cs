@@ -63,7 +63,7 @@ namespace Autodesk.Civil.DatabaseServices.Styles
                 case MarkerStyleCollection _: return typeof(MarkerStyleBase);
                 case AlignmentDesignCheckSetCollection _: return typeof(AlignmentDesignCheckSet);
                 case PartsListCollection _: return typeof(PartsList);
-                default: return typeof(ObjectStyle);
+                default: return collection.StyleType ?? typeof(ObjectStyle);
             }
         }
     }

@@ -3,5 +3,6 @@ namespace Autodesk.Civil.DatabaseServices.Styles
 {
     public sealed class SurfaceStyleCollection : StyleCollectionBase
     {
+        internal override System.Type StyleType => typeof(SurfaceStyle);
     }
 }

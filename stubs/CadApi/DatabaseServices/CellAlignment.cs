@@ -1,0 +1,16 @@
+// Stand-in for the host CAD program's API: where a table cell's content sits in the cell.
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public enum CellAlignment
+    {
+        TopLeft = 1,
+        TopCenter = 2,
+        TopRight = 3,
+        MiddleLeft = 4,
+        MiddleCenter = 5,
+        MiddleRight = 6,
+        BottomLeft = 7,
+        BottomCenter = 8,
+        BottomRight = 9,
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the civil layer: a text parameter of a subassembly.
+namespace Autodesk.Civil.Runtime
+{
+    public partial class ParamString
+    {
+        public string Key { get; set; } = string.Empty;
+
+        /// <summary>The name shown for the parameter, or the id of its text in the subassembly's resources.</summary>
+        public string DisplayName { get; set; } = string.Empty;
+
+        public string Description { get; set; } = string.Empty;
+
+        public string Value { get; set; } = string.Empty;
+
+        public bool IsReadOnly { get; set; }
+    }
+}
