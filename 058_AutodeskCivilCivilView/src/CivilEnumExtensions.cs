@@ -37,6 +37,8 @@ public static class CivilEnumExtensions
 
     public static CivAlignmentEntityConstraintType Civilize(this AlignmentEntityConstraintType value) => ByName<CivAlignmentEntityConstraintType>(value);
 
+    public static CivAlignmentEntityConstraintType Civilize(this AlignmentEntityParameterType value) => ByName<CivAlignmentEntityConstraintType>(value);
+
     public static CivAlignmentSpiralCurveType Civilize(this SpiralCurveType value) => ByName<CivAlignmentSpiralCurveType>(value);
 
     public static CivAlignmentSpiralDirectionType Civilize(this SpiralDirectionType value) => ByName<CivAlignmentSpiralDirectionType>(value);

@@ -8,7 +8,7 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.AutoCAD.ApplicationServices
 {
-    public sealed class Document : DisposableWrapper
+    public sealed partial class Document : DisposableWrapper
     {
         private readonly string untitledName;
 

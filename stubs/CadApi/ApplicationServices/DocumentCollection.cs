@@ -10,7 +10,7 @@ using Exception = Autodesk.AutoCAD.Runtime.Exception;
 
 namespace Autodesk.AutoCAD.ApplicationServices
 {
-    public sealed class DocumentCollection : IEnumerable<Document>
+    public sealed partial class DocumentCollection : IEnumerable<Document>
     {
         private readonly List<Document> documents = new List<Document>();
         private Document active;

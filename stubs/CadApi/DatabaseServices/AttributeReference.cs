@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class AttributeReference : DBText
+    public partial class AttributeReference : DBText
     {
         public AttributeReference() { }
 

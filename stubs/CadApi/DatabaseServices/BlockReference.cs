@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class BlockReference : Entity
+    public partial class BlockReference : Entity
     {
         [DrawingField]
         private List<ObjectId> attributeIds = new List<ObjectId>();

@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Cell
+    public partial class Cell
     {
         private object value;
 

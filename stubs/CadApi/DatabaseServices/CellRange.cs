@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program's API: the cells of a table, by row and column.
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public sealed class CellRange
+    public sealed partial class CellRange
     {
         private readonly Table table;
 

@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program's API: a table column (width, style).
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Column
+    public partial class Column
     {
         public Column() { }
 

@@ -8,7 +8,7 @@ using Exception = Autodesk.AutoCAD.Runtime.Exception;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public sealed class Database : RXObject
+    public sealed partial class Database : RXObject
     {
         private readonly Dictionary<long, DBObject> objects = new Dictionary<long, DBObject>();
         private long nextHandle = 1;
@@ -52,7 +52,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public int Auprec { get; set; }
         public double Angbase { get; set; }
         public bool Angdir { get; set; }
-        public int Measurement { get; set; } = 1;
+        public MeasurementValue Measurement { get; set; } = MeasurementValue.Metric;
         public string ProjectName { get; set; } = string.Empty;
         public DateTime Tdcreate { get; set; } = DateTime.Now;
         public DateTime Tdupdate { get; set; } = DateTime.Now;

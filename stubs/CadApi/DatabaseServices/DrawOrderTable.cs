@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class DrawOrderTable : DBObject
+    public partial class DrawOrderTable : DBObject
     {
         public DrawOrderTable() { }
 

@@ -9,7 +9,7 @@ using Exception = Autodesk.AutoCAD.Runtime.Exception;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Hatch : Entity
+    public partial class Hatch : Entity
     {
         [DrawingField]
         private List<HatchLoop> loops = new List<HatchLoop>();

@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Colors;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class LayerTableRecord : SymbolTableRecord
+    public partial class LayerTableRecord : SymbolTableRecord
     {
         public LayerTableRecord() { }
 

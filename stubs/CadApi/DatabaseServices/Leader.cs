@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Leader : Curve
+    public partial class Leader : Curve
     {
         [DrawingField]
         private List<Point3d> vertices = new List<Point3d>();

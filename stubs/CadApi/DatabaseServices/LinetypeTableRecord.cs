@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program's API: a linetype.
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class LinetypeTableRecord : SymbolTableRecord
+    public partial class LinetypeTableRecord : SymbolTableRecord
     {
         public LinetypeTableRecord() { }
 

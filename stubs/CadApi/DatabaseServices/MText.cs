@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class MText : Entity
+    public partial class MText : Entity
     {
         /// <summary>Width of an average character against the text height.</summary>
         private const double CharacterWidthFactor = 0.6;

@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program's API: a table row (height, style).
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Row
+    public partial class Row
     {
         public Row() { }
 

@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Spline : Curve
+    public partial class Spline : Curve
     {
         [DrawingField]
         private List<Point3d> controlPoints = new List<Point3d>();

@@ -8,7 +8,7 @@ using Exception = Autodesk.AutoCAD.Runtime.Exception;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Table : BlockReference
+    public partial class Table : BlockReference
     {
         [DrawingField]
         private List<Row> rows = new List<Row> { new Row(0.25) };
@@ -58,7 +58,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             if (row < 0 || row >= rows.Count || column < 0 || column >= columns.Count)
                 throw new Exception(ErrorStatus.InvalidIndex);
-            return cells[row][column];
+            var cell = cells[row][column];
+            cell.Owner = this;
+            cell.RowIndex = row;
+            cell.ColumnIndex = column;
+            return cell;
         }
 
         public void InsertRows(int row, double height, int rowsToInsert)

@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class TableStyle : DBObject
+    public partial class TableStyle : DBObject
     {
         public TableStyle() { }
 

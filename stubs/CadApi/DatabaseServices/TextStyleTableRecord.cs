@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program's API: a text style.
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class TextStyleTableRecord : SymbolTableRecord
+    public partial class TextStyleTableRecord : SymbolTableRecord
     {
         public TextStyleTableRecord() { }
 

@@ -1,5 +1,6 @@
 // Stand-in for the host CAD program's API: starts and tracks the transactions of a drawing database.
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.AutoCAD.DatabaseServices
@@ -21,7 +22,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public Transaction StartTransaction()
         {
-            var tr = new Transaction(this, TopTransaction);
+            // An open-close transaction is no outer transaction: what is done inside stays when it ends without commit.
+            var tr = new Transaction(this, stack.LastOrDefault(t => !(t is OpenCloseTransaction)));
             stack.Add(tr);
             return tr;
         }

@@ -416,9 +416,17 @@ namespace Autodesk.AutoCAD.EditorInput
             return new PromptSelectionResult(PromptStatus.OK, string.Empty, new SelectionSet(ids, SelectionMethod.NonGraphical));
         }
 
-        public void SetImpliedSelection(ObjectId[] selectedObjects) => implied = selectedObjects ?? new ObjectId[0];
+        public void SetImpliedSelection(ObjectId[] selectedObjects)
+        {
+            implied = selectedObjects ?? new ObjectId[0];
+            Document?.OnImpliedSelectionChanged();
+        }
 
-        public void SetImpliedSelection(SelectionSet selectionSet) => implied = selectionSet?.GetObjectIds() ?? new ObjectId[0];
+        public void SetImpliedSelection(SelectionSet selectionSet)
+        {
+            implied = selectionSet?.GetObjectIds() ?? new ObjectId[0];
+            Document?.OnImpliedSelectionChanged();
+        }
 
         public PromptSelectionResult SelectPrevious() => SelectImplied();
 

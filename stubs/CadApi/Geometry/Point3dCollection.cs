@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Autodesk.AutoCAD.Geometry
 {
-    public class Point3dCollection : GeometryCollection<Point3d>
+    public partial class Point3dCollection : GeometryCollection<Point3d>
     {
         public Point3dCollection()
         {

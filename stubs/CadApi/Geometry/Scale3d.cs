@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program's API: scale factors along X, Y and Z.
 namespace Autodesk.AutoCAD.Geometry
 {
-    public struct Scale3d
+    public partial struct Scale3d
     {
         public Scale3d(double factor) : this(factor, factor, factor)
         {

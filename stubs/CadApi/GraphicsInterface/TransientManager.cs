@@ -9,7 +9,7 @@ namespace Autodesk.AutoCAD.GraphicsInterface
     /// Keeps the drawables shown as transient graphics, each with its drawing mode, until they are
     /// erased.
     /// </summary>
-    public sealed class TransientManager
+    public sealed partial class TransientManager
     {
         private readonly List<KeyValuePair<Drawable, TransientDrawingMode>> transients = new List<KeyValuePair<Drawable, TransientDrawingMode>>();
 

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace Autodesk.AutoCAD.Runtime
 {
-    public static class SystemObjects
+    public static partial class SystemObjects
     {
         private static readonly HashSet<string> services = new HashSet<string>();
         private static bool modulesLoaded;

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public sealed class AlignmentArc : AlignmentCurve
+    public sealed partial class AlignmentArc : AlignmentCurve
     {
         public override AlignmentEntityType EntityType => AlignmentEntityType.Arc;
         public Point2d CenterPoint { get; internal set; }

@@ -8,7 +8,7 @@ using Autodesk.AutoCAD.Geometry;
 namespace Autodesk.Civil.DatabaseServices
 {
     /// <summary>Station, offset and elevation are measured along the alignment; elevation is relative to the profile.</summary>
-    public abstract class BaseBaseline
+    public abstract partial class BaseBaseline
     {
         public ObjectId AlignmentId { get; set; }
 

@@ -12,14 +12,14 @@ namespace Autodesk.Civil.DatabaseServices
         {
             CorridorId = corridorId;
             CodeName = codeName;
-            FeatureLinePoints = new List<FeatureLinePoint>(points).AsReadOnly();
+            FeatureLinePoints = new FeatureLinePointCollection(new List<FeatureLinePoint>(points));
         }
 
         public ObjectId CorridorId { get; }
 
         public string CodeName { get; }
 
-        public IList<FeatureLinePoint> FeatureLinePoints { get; }
+        public FeatureLinePointCollection FeatureLinePoints { get; }
 
         /// <summary>
         /// Draws the feature line as a 3D polyline through its points in the model space of the

@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class FeatureLinePoint
+    public partial class FeatureLinePoint
     {
         internal FeatureLinePoint(double station, Point3d xyz, bool isBreak)
         {

@@ -30,7 +30,7 @@ namespace Autodesk.Civil.DatabaseServices
         public DomainType PartDomain => PartType == PressurePartType.Pipe ? DomainType.PressurePipe
             : PartType == PressurePartType.Fitting ? DomainType.PressureFitting : DomainType.PressureAppurtenance;
 
-        public List<PressurePartProperty> PartData { get; } = new List<PressurePartProperty>();
+        public PressurePartPropertyCollection PartData { get; } = new PressurePartPropertyCollection();
 
         public void AddToProfileView(ObjectId profileViewId)
         {

@@ -2,7 +2,7 @@
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class PressurePartProperty
+    public partial class PressurePartProperty
     {
         public string DisplayName { get; set; } = string.Empty;
 

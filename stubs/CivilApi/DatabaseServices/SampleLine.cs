@@ -55,6 +55,7 @@ namespace Autodesk.Civil.DatabaseServices
                 var group = (SampleLineGroup)tr.GetObject(groupId, OpenMode.ForRead);
                 var alignment = (Alignment)tr.GetObject(group.ParentAlignmentId, OpenMode.ForRead);
                 line.Station = line.CrossingStation(alignment);
+                line.Number = group.GetSampleLineIds().Count + 1;
                 line.SetDatabaseDefaults(db);
                 var blockTable = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
                 var modelSpace = (BlockTableRecord)tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);

@@ -38,9 +38,13 @@ namespace Autodesk.Civil.DatabaseServices
             var vertices = line.Vertices;
             if (vertices.Count > 1)
             {
-                double half = vertices[0].Location.DistanceTo(vertices[vertices.Count - 1].Location) / 2;
-                view.OffsetLeft = -half;
-                view.OffsetRight = half;
+                // The ends' offsets from the alignment: the left end's is negative.
+                var alignment = (Alignment)((SampleLineGroup)line.GroupId.GetObject(OpenMode.ForRead)).ParentAlignmentId.GetObject(OpenMode.ForRead);
+                double station = 0, left = 0, right = 0;
+                alignment.StationOffset(vertices[0].Location.X, vertices[0].Location.Y, ref station, ref left);
+                alignment.StationOffset(vertices[vertices.Count - 1].Location.X, vertices[vertices.Count - 1].Location.Y, ref station, ref right);
+                view.OffsetLeft = left;
+                view.OffsetRight = right;
             }
             return DrawingObjects.AddToModelSpace(line.Database, view);
         }

@@ -23,8 +23,15 @@ namespace Autodesk.Civil.DatabaseServices
             return ids;
         }
 
-        /// <summary>The parcels of this site: none is made here.</summary>
-        public ObjectIdCollection GetParcelIds() => new ObjectIdCollection();
+        /// <summary>The parcels of this site.</summary>
+        public ObjectIdCollection GetParcelIds()
+        {
+            var ids = new ObjectIdCollection();
+            var id = ObjectId;
+            foreach (var p in DrawingObjects.Where<Parcel>(Database, p => p.SiteId == id))
+                ids.Add(p.ObjectId);
+            return ids;
+        }
 
         /// <summary>Creates a named site in the drawing.</summary>
         public static ObjectId Create(Autodesk.Civil.ApplicationServices.CivilDocument document, string siteName) => Create(document.Database, siteName);

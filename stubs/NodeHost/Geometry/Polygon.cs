@@ -21,6 +21,9 @@ namespace Autodesk.DesignScript.Geometry
         {
             var result = new System.Collections.Generic.List<Point>();
             int n = Points.Length;
+            // A closing point repeating the first is the same corner, not another edge.
+            if (n > 3 && Points[0].DistanceTo(Points[n - 1]) < 1e-9)
+                n--;
             for (int i = 0; i < n; i++)
                 for (int j = i + 2; j < n; j++)
                 {

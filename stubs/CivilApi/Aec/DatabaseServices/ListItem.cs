@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Aec.DatabaseServices
 {
-    public class ListItem : DBObject
+    public partial class ListItem : DBObject
     {
         public ListItem() { }
 

@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Civil.DatabaseServices.Styles
 {
-    public abstract class StyleCollectionBase : IEnumerable<ObjectId>
+    public abstract partial class StyleCollectionBase : IEnumerable<ObjectId>
     {
         protected List<ObjectId> Ids { get; } = new List<ObjectId>();
 

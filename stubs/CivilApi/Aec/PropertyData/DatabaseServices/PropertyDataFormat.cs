@@ -3,7 +3,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices
 {
-    public class PropertyDataFormat : DBObject
+    public partial class PropertyDataFormat : DBObject
     {
         public PropertyDataFormat() { }
 

@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices
 {
-    public class PropertyDefinition
+    public partial class PropertyDefinition
     {
         public PropertyDefinition() { }
 

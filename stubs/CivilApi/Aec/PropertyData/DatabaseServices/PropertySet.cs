@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices
 {
-    public class PropertySet : DBObject
+    public partial class PropertySet : DBObject
     {
         [DrawingField]
         private Dictionary<int, object> values = new Dictionary<int, object>();

@@ -5,7 +5,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace Autodesk.Aec.PropertyData.DatabaseServices
 {
-    public class PropertySetDefinition : DBObject
+    public partial class PropertySetDefinition : DBObject
     {
         [DrawingField]
         private List<PropertyDefinition> definitions = new List<PropertyDefinition>();

@@ -1,0 +1,10 @@
+// Stand-in for the civil layer: the values an arc was laid out from (its two parameter constraints).
+namespace Autodesk.Civil.DatabaseServices
+{
+    public sealed partial class AlignmentArc
+    {
+        public Autodesk.Civil.AlignmentEntityParameterType Constraint1 { get; set; } = Autodesk.Civil.AlignmentEntityParameterType.Undefined;
+
+        public Autodesk.Civil.AlignmentEntityParameterType Constraint2 { get; set; } = Autodesk.Civil.AlignmentEntityParameterType.Undefined;
+    }
+}
