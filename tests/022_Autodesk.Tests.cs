@@ -48,10 +48,28 @@ namespace Tests
             }
         }
 
-        /// <summary>Runs a report command; when its dialog shows, points its save box at the file and presses Create Report.</summary>
+        /// <summary>Runs a report command on a new drawing, its dialog on a thread of its own.</summary>
         private static void RunReport(string command, string target)
         {
             MakeDrawing();
+            // A thread of its own gives the dialog a message queue of its own: an earlier test whose
+            // message loop met an unhandled exception leaves a quit request (Mono's Application.Exit)
+            // in its thread's queue, and that would end the dialog's loop before it is driven.
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo failure = null;
+            var worker = new System.Threading.Thread(() =>
+            {
+                try { ShowReport(command, target); }
+                catch (Exception e) { failure = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e); }
+            });
+            worker.SetApartmentState(System.Threading.ApartmentState.STA);
+            worker.Start();
+            worker.Join();
+            failure?.Throw();
+        }
+
+        /// <summary>Runs a report command; when its dialog shows, points its save box at the file and presses Create Report.</summary>
+        private static void ShowReport(string command, string target)
+        {
             EventHandler idle = null;
             int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             idle = (s, e) =>
