@@ -28,20 +28,22 @@ namespace Tests
     public class CivilView058Tests
     {
         private static readonly object DrawingLock = new object();
-        private static bool made;
+        private static Autodesk.AutoCAD.ApplicationServices.Document drawing;
 
-        /// <summary>Adds the drawing to the active document (once); corridor "Road" is built every 25.</summary>
+        /// <summary>Makes the drawing in a new document (once) and makes it active; corridor "Road" is built every 25.</summary>
         private static void MakeDrawing()
         {
             lock (DrawingLock)
             {
-                if (made)
-                    return;
-                made = true;
-                // The product key an installed host has; the exporter reads its release under it.
-                Microsoft.Win32.Registry.LocalMachine.CreateSubKey(HostApplicationServices.Current.MachineRegistryProductRootKey)?.Dispose();
-                var doc = CoreApp.DocumentManager.MdiActiveDocument ?? CoreApp.DocumentManager.Add(null);
-                AddRoadwork(doc.Database, new[] { "Road" }, rebuildFirst: true);
+                if (drawing == null)
+                {
+                    // The product key an installed host has; the exporter reads its release under it.
+                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey(HostApplicationServices.Current.MachineRegistryProductRootKey)?.Dispose();
+                    // A drawing of its own: one another test left active would add its items to the export.
+                    drawing = CoreApp.DocumentManager.Add(null);
+                    AddRoadwork(drawing.Database, new[] { "Road" }, rebuildFirst: true);
+                }
+                CoreApp.DocumentManager.MdiActiveDocument = drawing;
             }
         }
 
@@ -100,7 +102,7 @@ namespace Tests
             app.Initialize();
             AppGlobals.ExportVesper = vesper;
             string status = null;
-            bool busy = false;
+            bool busy = false, exporting = false;
             EventHandler idle = (s, e) =>
             {
                 if (busy)
@@ -121,9 +123,9 @@ namespace Tests
                             box.Text = target;
                             AllControls(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                         }
-                        else if (form is ExporterForm exporter)
+                        else if (form is ExporterForm exporter && !exporting)
                         {
-                            // Act once the scan has filled the tree.
+                            // Act once the scan has filled the tree; while its export runs (save dialog, progress) leave it be.
                             if (Field<TreeView>(exporter, "_civilTree").Nodes.Count == 0)
                                 continue;
                             var export = Field<Button>(exporter, "_btnExport");
@@ -132,7 +134,9 @@ namespace Tests
                                 foreach (TreeNode node in Nodes(Field<TreeView>(exporter, "_civilTree").Nodes))
                                     node.Checked = true;
                                 busy = false;
+                                exporting = true;
                                 export.PerformClick();
+                                exporting = false;
                                 busy = true;
                             }
                             status = Field<ToolStripStatusLabel>(exporter, "_statusLabel").Text;
@@ -145,15 +149,27 @@ namespace Tests
                     busy = false;
                 }
             };
+            // A thread of its own gives the form a message queue of its own: an earlier test whose
+            // message loop met an unhandled exception leaves a quit request (Mono's Application.Exit)
+            // in its thread's queue, and that would end the form's loop before it is driven.
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo failure = null;
+            var worker = new System.Threading.Thread(() =>
+            {
+                try { app.CivilViewExporter(); }
+                catch (Exception e) { failure = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e); }
+            });
+            worker.SetApartmentState(System.Threading.ApartmentState.STA);
             WinApp.Idle += idle;
             try
             {
-                app.CivilViewExporter();
+                worker.Start();
+                worker.Join();
             }
             finally
             {
                 WinApp.Idle -= idle;
             }
+            failure?.Throw();
             return status;
         }
 
@@ -177,7 +193,7 @@ namespace Tests
             }
         }
 
-        [Fact(Skip = "The export reads no alignment from the drawing since the civil stand-in's objects became curves; to be found")]
+        [Fact]
         public void ExportWritesACivilizerFileThatReadsBackWithTheDrawingsItems()
         {
             string file = Temp(".civilizer");
@@ -201,7 +217,7 @@ namespace Tests
             Assert.Equal(10.928, edge.XyzFromBaseline.Z, 6);
         }
 
-        [Fact(Skip = "The export reads no alignment from the drawing since the civil stand-in's objects became curves; to be found")]
+        [Fact]
         public void ExportWritesAVesperFileThatReadsBackWithTheDrawingsItems()
         {
             string file = Temp(".pointcloud");

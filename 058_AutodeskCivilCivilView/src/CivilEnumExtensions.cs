@@ -39,6 +39,20 @@ public static class CivilEnumExtensions
 
     public static CivAlignmentEntityConstraintType Civilize(this AlignmentEntityParameterType value) => ByName<CivAlignmentEntityConstraintType>(value);
 
+    public static CivAlignmentEntityConstraintType Civilize(this AlignmentConstraintType value)
+    {
+        switch (value)
+        {
+            case AlignmentConstraintType.FloatOnNext:
+            case AlignmentConstraintType.FloatOnPrevious:
+                return CivAlignmentEntityConstraintType.Floating;
+            default:
+                return ByName<CivAlignmentEntityConstraintType>(value);
+        }
+    }
+
+    public static CivAlignmentEntityConstraintType Civilize(this DirectionConstraintType value) => ByName<CivAlignmentEntityConstraintType>(value);
+
     public static CivAlignmentSpiralCurveType Civilize(this SpiralCurveType value) => ByName<CivAlignmentSpiralCurveType>(value);
 
     public static CivAlignmentSpiralDirectionType Civilize(this SpiralDirectionType value) => ByName<CivAlignmentSpiralDirectionType>(value);

@@ -16,6 +16,12 @@ namespace Autodesk.AutoCAD.DatabaseServices
             EndAngle = endAngle;
         }
 
+        public Arc(Point3d center, Vector3d normal, double radius, double startAngle, double endAngle)
+            : this(center, radius, startAngle, endAngle)
+        {
+            Normal = normal;
+        }
+
         public Point3d Center { get; set; }
         public double Radius { get; set; }
         public double StartAngle { get; set; }

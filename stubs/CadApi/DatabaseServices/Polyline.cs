@@ -18,6 +18,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public Polyline() { }
 
+        /// <summary>An empty polyline with room for the number of vertices given.</summary>
+        public Polyline(int vertices)
+        {
+            points.Capacity = vertices;
+            bulges.Capacity = vertices;
+        }
+
         public new bool Closed { get; set; }
         public Vector3d Normal { get; set; } = Vector3d.ZAxis;
         public double Thickness { get; set; }

@@ -28,6 +28,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return tr;
         }
 
+        /// <summary>Puts a transaction made outside the manager (an open-close transaction made on its own) on top.</summary>
+        internal void Push(Transaction transaction) => stack.Add(transaction);
+
         public OpenCloseTransaction StartOpenCloseTransaction()
         {
             var tr = new OpenCloseTransaction(this, TopTransaction);

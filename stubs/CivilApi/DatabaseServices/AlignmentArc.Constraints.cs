@@ -3,8 +3,8 @@ namespace Autodesk.Civil.DatabaseServices
 {
     public sealed partial class AlignmentArc
     {
-        public Autodesk.Civil.AlignmentEntityParameterType Constraint1 { get; set; } = Autodesk.Civil.AlignmentEntityParameterType.Undefined;
+        public new Autodesk.Civil.AlignmentEntityParameterType Constraint1 { get; set; } = Autodesk.Civil.AlignmentEntityParameterType.Undefined;
 
-        public Autodesk.Civil.AlignmentEntityParameterType Constraint2 { get; set; } = Autodesk.Civil.AlignmentEntityParameterType.Undefined;
+        public new Autodesk.Civil.AlignmentEntityParameterType Constraint2 { get; set; } = Autodesk.Civil.AlignmentEntityParameterType.Undefined;
     }
 }

@@ -2,7 +2,7 @@
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public abstract class AlignmentEntity
+    public abstract partial class AlignmentEntity
     {
         internal AlignmentEntityCollection owner;
 

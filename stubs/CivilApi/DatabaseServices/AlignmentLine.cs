@@ -4,7 +4,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public sealed class AlignmentLine : AlignmentCurve
+    public sealed partial class AlignmentLine : AlignmentCurve
     {
         public override AlignmentEntityType EntityType => AlignmentEntityType.Line;
         public override double Length => StartPoint.GetDistanceTo(EndPoint);

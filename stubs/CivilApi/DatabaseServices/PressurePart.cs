@@ -27,8 +27,8 @@ namespace Autodesk.Civil.DatabaseServices
 
         public abstract PressurePartType PartType { get; }
 
-        public DomainType PartDomain => PartType == PressurePartType.Pipe ? DomainType.PressurePipe
-            : PartType == PressurePartType.Fitting ? DomainType.PressureFitting : DomainType.PressureAppurtenance;
+        public PressurePartDomainType PartDomain => PartType == PressurePartType.Pipe ? PressurePartDomainType.Pipe
+            : PartType == PressurePartType.Fitting ? PressurePartDomainType.Fitting : PressurePartDomainType.Appurtenance;
 
         public PressurePartPropertyCollection PartData { get; } = new PressurePartPropertyCollection();
 

@@ -46,9 +46,9 @@ namespace Autodesk.Civil.DatabaseServices
                 {
                     entities.Add(new ProfileTangent
                     {
-                        EntityId = i + 1,
-                        EntityBefore = i,
-                        EntityAfter = i + 2 < vertices.Count ? i + 2 : 0,
+                        EntityId = (uint)(i + 1),
+                        EntityBefore = (uint)i,
+                        EntityAfter = (uint)(i + 2 < vertices.Count ? i + 2 : 0),
                         StartStation = vertices[i].X,
                         StartElevation = vertices[i].Y,
                         EndStation = vertices[i + 1].X,

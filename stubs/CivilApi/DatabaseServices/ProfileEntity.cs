@@ -5,13 +5,13 @@ namespace Autodesk.Civil.DatabaseServices
     {
         public abstract ProfileEntityType EntityType { get; }
 
-        public int EntityId { get; internal set; }
+        public uint EntityId { get; internal set; }
 
         /// <summary>Id of the element before this one, or 0 at the start.</summary>
-        public int EntityBefore { get; internal set; }
+        public uint EntityBefore { get; internal set; }
 
         /// <summary>Id of the element after this one, or 0 at the end.</summary>
-        public int EntityAfter { get; internal set; }
+        public uint EntityAfter { get; internal set; }
 
         public double StartStation { get; internal set; }
         public double EndStation { get; internal set; }

@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: a symmetric parabolic vertical curve of a profile.
 namespace Autodesk.Civil.DatabaseServices
 {
-    public sealed class ProfileParabolaSymmetric : ProfileCurve
+    public sealed partial class ProfileParabolaSymmetric : ProfileCurve
     {
         public override ProfileEntityType EntityType => ProfileEntityType.ParabolaSymmetric;
 

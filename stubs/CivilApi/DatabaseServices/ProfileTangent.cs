@@ -1,7 +1,7 @@
 // Stand-in for the civil layer: a straight grade of a profile.
 namespace Autodesk.Civil.DatabaseServices
 {
-    public sealed class ProfileTangent : ProfileEntity
+    public sealed partial class ProfileTangent : ProfileEntity
     {
         public override ProfileEntityType EntityType => ProfileEntityType.Tangent;
 

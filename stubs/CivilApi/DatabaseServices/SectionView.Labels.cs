@@ -20,6 +20,7 @@ namespace Autodesk.Civil.DatabaseServices
 
         public ObjectIdCollection GetSectionProjectionLabelIds() => LabelLookup.Of<NoteLabel>(ObjectId);
 
+        /// <summary>Labels of pipes and structures drawn in the view (the stand-in draws no network parts in section views, so a view holds none).</summary>
         public ObjectIdCollection GetPipeSectionLabelIds() => new ObjectIdCollection();
 
         public ObjectIdCollection GetStructureSectionLabelIds() => new ObjectIdCollection();

@@ -29,9 +29,17 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>Depths below the rim of the connected pipe's centreline, invert and outer top at this structure.</summary>
         public double get_PipeCenterDepth(int index) => Rim - EndCentre(index);
 
-        public double get_PipeInvertDepth(int index) => Rim - (EndCentre(index) - PipeAt(index).InnerHeight / 2);
+        public double get_PipeInvertDepth(int index) => Rim - (EndCentre(index) - InsideHeight(PipeAt(index)) / 2);
 
-        public double get_PipeOuterTopDepth(int index) => Rim - (EndCentre(index) + PipeAt(index).OuterHeight / 2);
+        public double get_PipeOuterTopDepth(int index)
+        {
+            var pipe = PipeAt(index);
+            double outside = pipe.OuterHeight > 0 ? pipe.OuterHeight : InsideHeight(pipe) + 2 * pipe.WallThickness;
+            return Rim - (EndCentre(index) + outside / 2);
+        }
+
+        /// <summary>A pipe's inside height: its inner height, or for a circular pipe given by diameter only, that diameter.</summary>
+        private static double InsideHeight(Pipe pipe) => pipe.InnerHeight > 0 ? pipe.InnerHeight : pipe.InnerDiameterOrWidth;
 
         public double get_PipeInnerDiameterOrWidth(int index) => PipeAt(index).InnerDiameterOrWidth;
 

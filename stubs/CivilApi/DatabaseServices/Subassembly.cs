@@ -37,9 +37,9 @@ namespace Autodesk.Civil.DatabaseServices
 
         public bool AttachedToOffsetAssembly { get; set; }
 
-        public Point2d OffsetToAssembly { get; set; }
+        public Vector2d OffsetToAssembly { get; set; }
 
-        public Point2d OffsetToParentAssembly => OffsetToAssembly;
+        public Vector2d OffsetToParentAssembly => OffsetToAssembly;
 
         public SubassemblyGenerator GeometryGenerator { get; set; } = new SubassemblyGenerator();
 

@@ -6,7 +6,7 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class SuperelevationCriticalStation
+    public partial class SuperelevationCriticalStation
     {
         public double Station { get; set; }
 

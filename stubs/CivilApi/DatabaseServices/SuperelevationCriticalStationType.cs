@@ -23,5 +23,9 @@ namespace Autodesk.Civil.DatabaseServices
         EndLevelRail,
         BeginFullCant,
         EndFullCant,
+        BeginSuperelevationTransition,
+        EndSuperelevationTransition,
+        BeginCantCurve,
+        EndCantCurve,
     }
 }
