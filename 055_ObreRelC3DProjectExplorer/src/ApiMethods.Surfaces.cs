@@ -11,6 +11,7 @@ namespace ObreRel.C3D.ProjectExplorer
 	using Autodesk.Civil.ApplicationServices;
 	using Autodesk.Civil.DatabaseServices;
 	using Autodesk.Civil.DatabaseServices.Styles;
+	using Surface = Autodesk.Civil.DatabaseServices.Surface;
 	using static ObreRel.C3D.ProjectExplorer.ComApi;
 	using CvxString = ObreRel.C3D.ProjectExplorer.CvxStringConversions;
 

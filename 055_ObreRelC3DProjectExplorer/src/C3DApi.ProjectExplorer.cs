@@ -140,7 +140,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // Filter by PI type
                     // -------------------------------------
                     //
-                    if (piFilterType != CvxAlignmentPiFilter.All)
+                    if (piFilterType != CvxAlignmentPiFilter.ShowAll)
                     {
                         // Walks backwards so RemoveAt does not shift the items still to be
                         // visited.
@@ -688,8 +688,8 @@ namespace ObreRel.C3D.ProjectExplorer
             cvxSubEntitySpiral.A = c3dSpiral.A;
             //[Unique]
             cvxSubEntitySpiral.Compound = c3dSpiral.Compound
-                ? CvxAlignmentSubEntityCompoundType.Compound
-                : CvxAlignmentSubEntityCompoundType.Simple;
+                ? CvxAlignmentSubEntityCompoundType.Yes
+                : CvxAlignmentSubEntityCompoundType.No;
             //[Unique]
             cvxSubEntitySpiral.SpiralCurveType =
                 CvxUtilities.ConvertAlignmentSpiralCurveType(c3dSpiral.CurveType);

@@ -360,7 +360,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
         }
 
-        internal static string GetFormattedStationStringWithRangeChecks(Autodesk.AutoCAD.DatabaseServices.Transaction ts, Autodesk.Civil.DatabaseServices.Alignment c3dAlignment, double station, string strStationFormat, CvxStationFormatting stationFormatting)
+        internal static string GetFormattedStationStringWithRangeChecks(this Autodesk.AutoCAD.DatabaseServices.Transaction ts, Autodesk.Civil.DatabaseServices.Alignment c3dAlignment, double station, string strStationFormat, CvxStationFormatting stationFormatting)
         {
             // A NaN station formats as an empty string rather than as "NaN".
             if (double.IsNaN(station))
@@ -369,7 +369,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
 
             //Stations Beyond the Station Equation (Stations Ahead) 
-            if (stationFormatting == CvxStationFormatting.AsAlignmentStation && c3dAlignment != null && station >= c3dAlignment.StartingStation && station <= c3dAlignment.EndingStation)
+            if (stationFormatting == CvxStationFormatting.FormattedByCivil3D && c3dAlignment != null && station >= c3dAlignment.StartingStation && station <= c3dAlignment.EndingStation)
             {
                 return c3dAlignment.GetStationStringWithEquations(station);
             }
@@ -383,7 +383,7 @@ namespace ObreRel.C3D.ProjectExplorer
         internal static string GetFormattedStationStringWithRangeChecksAndPreValidatedAlignment(Autodesk.AutoCAD.DatabaseServices.Transaction ts, Autodesk.Civil.DatabaseServices.Alignment c3dAlignment, double station, string strStationFormat, CvxStationFormatting stationFormatting)
         {
             //Stations Beyond the Station Equation (Stations Ahead) 
-            if (stationFormatting == CvxStationFormatting.AsAlignmentStation && station >= c3dAlignment.StartingStation && station <= c3dAlignment.EndingStation)
+            if (stationFormatting == CvxStationFormatting.FormattedByCivil3D && station >= c3dAlignment.StartingStation && station <= c3dAlignment.EndingStation)
             {
                 return c3dAlignment.GetStationStringWithEquations(station);
             }
@@ -400,7 +400,7 @@ namespace ObreRel.C3D.ProjectExplorer
         internal static string GetFormattedStationStringWithoutRangeChecks(Autodesk.AutoCAD.DatabaseServices.Transaction ts, Autodesk.Civil.DatabaseServices.Alignment c3dAlignment, double station, string strStationFormat, CvxStationFormatting stationFormat)
         {
 
-            if (stationFormat == CvxStationFormatting.AsAlignmentStation)
+            if (stationFormat == CvxStationFormatting.FormattedByCivil3D)
             {
                 return c3dAlignment.GetStationStringWithEquations(station);
             }
@@ -528,7 +528,7 @@ namespace ObreRel.C3D.ProjectExplorer
         }
 
  
-        internal static Point2d GetAlignmentPointLocationByStation(Autodesk.AutoCAD.DatabaseServices.Transaction ts, Autodesk.Civil.DatabaseServices.Alignment c3dAlignment, double stationValue, double offsetValue)
+        internal static Point2d GetAlignmentPointLocationByStation(Autodesk.AutoCAD.DatabaseServices.Transaction ts, Autodesk.Civil.DatabaseServices.Alignment c3dAlignment, double stationValue, double offsetValue = 0)
         {
             var x = double.NaN;
             var y = double.NaN;

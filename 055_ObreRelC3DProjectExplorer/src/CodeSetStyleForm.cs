@@ -5,20 +5,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System;
-using ObreRel.C3D.GeneralApi;
 using Autodesk.AutoCAD.Runtime;
-using Cnt = ObreRel.C3D.ProjectExplorer.ProjectApi.ProjectConstants;
 
 
 namespace ObreRel.C3D.ProjectExplorer
 {
-    enum CodeSetStyleFormMode
-    {
-        ForOptions,
-        ForLinks,
-        ForPoints,
-        ForShapes,
-    }
+    // CodeSetStyleFormMode is declared once, in CodeSetStyleFormMode.cs.
 
     partial class CodeSetStyleForm : Form
     {

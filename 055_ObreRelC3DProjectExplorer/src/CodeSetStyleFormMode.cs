@@ -8,6 +8,7 @@ namespace ObreRel.C3D.ProjectExplorer
     {
         ForLinks, //0
         ForPoints, //1
-        ForShapes //2
+        ForShapes, //2
+        ForOptions //3
     }
 }

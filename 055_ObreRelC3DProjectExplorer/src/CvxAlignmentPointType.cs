@@ -24,6 +24,17 @@ namespace ObreRel.C3D.ProjectExplorer
         AlignmentTangentPointSpiralCurve,
         AlignmentTangentPointSpiralCompSpiral,
         AlignmentTangentPointSpiralRevSpiral,
-        SampleLineStation
+        SampleLineStation,
+        AlignmentBeginPoint,
+        TangentBeginPoint,
+        CurveBeginPoint,
+        SpiralBeginPoint,
+        DoubleSpiralComBeginPoint,
+        ReverseSpiralComBeginPoint,
+        ReverseCurveBeginPoint,
+        CompoundCurveBeginPoint,
+        LineToSpiralBeginPoint,
+        SycloidBeginPoint,
+        MlsBeginPoint,
     }
 }

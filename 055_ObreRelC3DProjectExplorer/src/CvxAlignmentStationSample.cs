@@ -172,7 +172,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private string profileRadiusToString(LayoutStyle lStyle)
         {
             // Blank when there is no profile entity or its type is None.
-            if (!HasProfileEntity || ProfileEntity.EntityType == CvxProfileSubEntityType.None)
+            if (!HasProfileEntity || ProfileEntity.EntityType == CvxProfileSubEntityType.Unknown)
                 return string.Empty;
 
             // A tangent has no finite vertical radius, so the style's infinity label is shown

@@ -3,9 +3,7 @@ using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.PlottingServices;
 using Autodesk.AutoCAD.Runtime;
-using ProjectExplorerEx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -42,13 +40,13 @@ namespace ObreRel.C3D.ProjectExplorer
             PreferencesStyle pStyle = new PreferencesStyle();
             // The preferences are read first because their persistence flags decide which of the
             // style files below are loaded. Otherwise the freshly constructed defaults are used.
-            pStyle.ReadPreferencesStyleFromFile(ProjectualExMgd.ProjectExplorerApplication.FilePathForLastUsedSpecialStyles
+            pStyle.ReadPreferencesStyleFromFile(ProjectExplorerApplication.FilePathForLastUsedSpecialStyles
                                                 + "LastUsedPreferencesStyle_MainWindow.xmpp",
                                                         ref pStyle);
 
             LayoutStyle lStyleDefault = new LayoutStyle();
             if (pStyle.UiLayoutStyleIsPersistent)
-                lStyleDefault.ReadLayoutStyleFromFile(ProjectualExMgd.ProjectExplorerApplication.FilePathForLastUsedSpecialStyles 
+                lStyleDefault.ReadLayoutStyleFromFile(ProjectExplorerApplication.FilePathForLastUsedSpecialStyles 
                                                     + "LastUsedLayoutStyle_MainWindow.xmpt",
                                                             ref lStyleDefault, true);
             //First write actual report style and read from file if needed
@@ -57,13 +55,13 @@ namespace ObreRel.C3D.ProjectExplorer
             // even when no report style file is loaded.
             rStyleDefault.InitializeListVariables();
             if (pStyle.UiGlobalReportStyleIsPersistent)
-                rStyleDefault.ReadReportStyleFromFile(ProjectualExMgd.ProjectExplorerApplication.FilePathForLastUsedSpecialStyles 
+                rStyleDefault.ReadReportStyleFromFile(ProjectExplorerApplication.FilePathForLastUsedSpecialStyles 
                                                     + "LastUsedReportStyle_ObjectSets.xmpr", 
                                                             ref rStyleDefault);
             //First write actual table style and read from file if needed
             TableStyle tStyleDefault = new TableStyle();
             if (pStyle.UiGlobalTableStyleIsPersistent)
-                tStyleDefault.ReadTableStyleFromFile(ProjectualExMgd.ProjectExplorerApplication.FilePathForLastUsedSpecialStyles 
+                tStyleDefault.ReadTableStyleFromFile(ProjectExplorerApplication.FilePathForLastUsedSpecialStyles 
                                                     + "LastUsedTableStyle_ObjectSets.xmpa", 
                                                             ref tStyleDefault);
             // The name is shared by ref across all table actions in this run, so a style chosen
@@ -309,7 +307,7 @@ namespace ObreRel.C3D.ProjectExplorer
             if (cset.IsExportingAction)
             {
                 // Every exporting action other than ExportTo2dDWGFile produces a 3D drawing.
-                DwgOutputMode dwgOutputMode = (cset.Action == ObjectSetAction.ExportTo2dDWGFile) ? DwgOutputMode._2dDwg : DwgOutputMode._3dDwg;
+                DwgOutputMode dwgOutputMode = (cset.Action == ObjectSetAction.ExportTo2dDWGFile) ? DwgOutputMode.Export2d : DwgOutputMode.Export3d;
                 string outputFile = cset.OutputPath + CvxStringConversions.SanitizeFileName(outputFilename) + ".dwg";
                 string errorReason;
 

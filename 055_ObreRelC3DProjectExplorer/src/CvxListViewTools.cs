@@ -11,6 +11,7 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
 using System;
 using Application = Autodesk.AutoCAD.ApplicationServices.Application;
+using Point = System.Drawing.Point;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -246,7 +247,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// Performs clean up of ListView items and columns before creating the ListView items content
         /// </summary>
         /// <returns></returns>
-        internal static int[] InitializeListViewContentUpdate(ListView listView, bool rebuildColumns, DataColumnCollection dataColumns, bool showGridLines, CvxListViewContentType contentType, bool isEditable, StatusStrip statusStrip, LayoutStyle lStyle, Image totalsImage)
+        internal static int[] InitializeListViewContentUpdate(ListView listView, bool rebuildColumns, DataColumnCollection dataColumns, bool showGridLines, CvxListViewContentType contentType, bool isEditable, StatusStrip statusStrip, LayoutStyle lStyle, Image totalsImage = null)
         {
             listView.BeginUpdate();
 
@@ -265,10 +266,11 @@ namespace ObreRel.C3D.ProjectExplorer
                 // MultiSelect and VirtualMode are only re-applied when columns are rebuilt. A
                 // content refresh without a rebuild keeps the modes already in use.
                 listView.MultiSelect = ListViewMultiSelectContentTypes.Contains(contentType);
-                listView.VirtualMode = ListViewVirtualModeContentTypes.Contains(contentType);
                 // A fresh sorter resets the sort column and direction whenever columns are
-                // rebuilt.
+                // rebuilt. It is set before VirtualMode: setting a sorter sorts at once, which a
+                // virtual list refuses on some runtimes.
                 listView.ListViewItemSorter = new ListViewColumnSorter();
+                listView.VirtualMode = ListViewVirtualModeContentTypes.Contains(contentType);
 
                 listView.Columns.AddRange(dataColumns.ToColumnHeaders(isEditable)); // adds ColumnHeaders in the sequence originally defined by the TableStyle
                 listView.GridLines = showGridLines;
@@ -1354,7 +1356,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Sets the BorderStyle, BackColor, and ForeColor of a ListView
         /// </summary>
-        internal static void SetLvCommonPropertiesAndColors(ListView listView, BorderStyle borderStyle)
+        internal static void SetLvCommonPropertiesAndColors(this ListView listView, BorderStyle borderStyle = BorderStyle.None)
         {
             listView.ForeColor = SystemColors.InfoText;
             listView.BackColor = SystemColors.Info;
@@ -1710,7 +1712,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Acquires the ObjectId from a selected ListViewItem
         /// </summary>
-        internal static ObjectId GetObjectIdFromSelectedListViewItem(ListView listView)
+        internal static ObjectId GetObjectIdFromSelectedListViewItem(this ListView listView)
         {
             ObjectId oid = ObjectId.Null;
 
@@ -1751,7 +1753,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Acquires the List of ObjectIds from all the selected ListViewItems
         /// </summary>
-        internal static List<ObjectId> GetObjectIdsFromSelectedListViewItems(ListView listView)
+        internal static List<ObjectId> GetObjectIdsFromSelectedListViewItems(this ListView listView)
         {
             var oIds = new List<ObjectId>();
 
@@ -1812,7 +1814,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Acquires the List of ObjectIds from all the selected ListViewItems
         /// </summary>
-        internal static List<ObjectId> GetObjectIdsFromSelectedListViewItems(ListView listView, ref ObjectId singleObjectId, ref string singleObjectLvName, ref bool isSingleObjectSelected)
+        internal static List<ObjectId> GetObjectIdsFromSelectedListViewItems(this ListView listView, ref ObjectId singleObjectId, ref string singleObjectLvName, ref bool isSingleObjectSelected)
         {
             var oIds = new List<ObjectId>();
             var lvNames = new List<string>();
@@ -1931,7 +1933,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Acquires an array of Name values from the currently selected ListViewItem[]
         /// </summary>
-        internal static string[] GetNamesArrayFromSelectedListViewItems(ListView listView)
+        internal static string[] GetNamesArrayFromSelectedListViewItems(this ListView listView)
         {
             var lvNames = new List<string>();
 
@@ -2150,7 +2152,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Uses the selected ListViewItem.Tag to acquire the associated instance of Alignment
         /// </summary>
-        internal static Alignment GetAlignmentForReadFromSelectedListItem(Transaction ts, ListView listView, bool upgradeForWrite)
+        internal static Alignment GetAlignmentForReadFromSelectedListItem(Transaction ts, ListView listView, bool upgradeForWrite = false)
         {
             Alignment align = null;
 
@@ -2194,7 +2196,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Uses the selected ListViewItem.Tag to acquire the associated instance of Profile
         /// </summary>
-        internal static Profile GetProfileForReadFromSelectedListItem(Transaction ts, ListView listView, bool upgradeForWrite)
+        internal static Profile GetProfileForReadFromSelectedListItem(Transaction ts, ListView listView, bool upgradeForWrite = false)
         {
             Profile profile;
 
@@ -2461,7 +2463,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <summary>
         /// Sets the editable value foreground and window background for editable ListViewItem.SubItems
         /// </summary>
-        internal static void SetSubItemStyleForEditableValues(ListViewItem lvItem, int[] parameterIndexes, PreferencesStyle pStyle, bool isDataShortcut)
+        internal static void SetSubItemStyleForEditableValues(ListViewItem lvItem, int[] parameterIndexes, PreferencesStyle pStyle, bool isDataShortcut = false)
         {
             if (isDataShortcut)
             {
@@ -2609,7 +2611,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return controls.SelectMany(ctrl => GetAllListViews(ctrl)).Concat(controls).Where(c => c.GetType() == typeof(ListView));
         }
 
-        internal static void AddTotalsRowToStatusStrip(List<ListViewItem> lvItems, StatusStrip statusStrip, DataColumnCollection dataColumns, LayoutStyle lStyle, Image totalsImage)
+        internal static void AddTotalsRowToStatusStrip(this List<ListViewItem> lvItems, StatusStrip statusStrip, DataColumnCollection dataColumns, LayoutStyle lStyle, Image totalsImage)
         {
             if (statusStrip is null)
             {
@@ -2653,7 +2655,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
         }
 
-        internal static void AddTotalsRowToStatusStrip(IEnumerable<string[]> lvContent, StatusStrip statusStrip, DataColumnCollection dataColumns, LayoutStyle lStyle, Image totalsImage)
+        internal static void AddTotalsRowToStatusStrip(this IEnumerable<string[]> lvContent, StatusStrip statusStrip, DataColumnCollection dataColumns, LayoutStyle lStyle, Image totalsImage)
         {
             if (statusStrip is null)
             {

@@ -8,6 +8,8 @@ using Autodesk.Civil;
 using Autodesk.Civil.DatabaseServices;
 using Telerik.WinControls.UI;
 
+using ObreRel.C3D.ProjectExplorer.EditableParams;
+
 namespace ObreRel.C3D.ProjectExplorer
 {
 	#region CvxObjectSetItem
@@ -117,7 +119,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				// cant data off even when SubObjectType is still Cant.
 				return this.BaseObjectType == CvxBaseObjectType.AlignmentOrProfile 
 					&& this.UseSubObjectTable
-					&& this.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.Cant;
+					&& this.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.CantCurves;
 			}
 		}
 
@@ -194,9 +196,9 @@ namespace ObreRel.C3D.ProjectExplorer
 		
 		internal bool IsReferenceObject { get; set; }
 
-		internal bool UseObjectTable { get { return this.ObjectTableLayout != BaseObjectTableLayout.DoNotUse; } }
+		internal bool UseObjectTable { get { return this.ObjectTableLayout != BaseObjectTableLayout.None; } }
 
-		internal bool UseSubObjectTable { get { return this.SubObjectTableLayout != SubObjectTableLayout.DoNotUse; } }
+		internal bool UseSubObjectTable { get { return this.SubObjectTableLayout != SubObjectTableLayout.None; } }
 
 		/// <summary>
 		/// Gets or sets the compared object ID.
@@ -315,16 +317,16 @@ namespace ObreRel.C3D.ProjectExplorer
 
 			// Replacing a column's index with Unknown makes that column non-editable for this
 			// item.
-			if (!this.HasFilteringSupport(cvxObjectSet)) CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)DataColumnOptions.FilterText, (int)DataColumnOptions.Unknown);
-			if (!this.HasComparedObjectSupport || cvxObjectSet.IsExportingAction) CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)DataColumnOptions.ComparedName, (int)DataColumnOptions.Unknown);
+			if (!this.HasFilteringSupport(cvxObjectSet)) CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)ObjectSetItemParams.ContentFilter, (int)ObjectSetItemParams.None);
+			if (!this.HasComparedObjectSupport || cvxObjectSet.IsExportingAction) CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)ObjectSetItemParams.ComparedObject, (int)ObjectSetItemParams.None);
 
 			// During export the layout and notes columns are locked. This matches the
 			// not-applicable text the matching ToString methods return.
 			if (cvxObjectSet.IsExportingAction)
 			{
-				CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)DataColumnOptions.UseObjectTable, (int)DataColumnOptions.Unknown);
-				CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)DataColumnOptions.UseSubObjectTable, (int)DataColumnOptions.Unknown);
-				CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)DataColumnOptions.Notes, (int)DataColumnOptions.Unknown);
+				CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)ObjectSetItemParams.UseObjectTable, (int)ObjectSetItemParams.None);
+				CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)ObjectSetItemParams.UseSubObjectTable, (int)ObjectSetItemParams.None);
+				CvxListViewTools.OverrideEditableParameter(ref myParamIndexes, (int)ObjectSetItemParams.Notes, (int)ObjectSetItemParams.None);
 			}
 
 			return myParamIndexes;

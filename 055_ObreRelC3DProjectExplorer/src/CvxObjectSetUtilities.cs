@@ -422,85 +422,85 @@ namespace ObreRel.C3D.ProjectExplorer
                 case CvxBaseObjectType.Assembly:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForAssemblies.Default, CvxLocalize.ObjectSetItemSubObjectTypeForAssembliesEnumToText(CvxObjectSetItemSubObjectTypeForAssemblies.Default) },
-                        { (int)CvxObjectSetItemSubObjectTypeForAssemblies.BaseSubassemblies, CvxLocalize.ObjectSetItemSubObjectTypeForAssembliesEnumToText(CvxObjectSetItemSubObjectTypeForAssemblies.BaseSubassemblies) },
-                        { (int)CvxObjectSetItemSubObjectTypeForAssemblies.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForAssembliesEnumToText(CvxObjectSetItemSubObjectTypeForAssemblies.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForAssemblies.Default, CvxLocalize.ObjectSetItemSubObjectTypeForAssembliesEnumToText((int)CvxObjectSetItemSubObjectTypeForAssemblies.Default) },
+                        { (int)CvxObjectSetItemSubObjectTypeForAssemblies.BaseSubassemblies, CvxLocalize.ObjectSetItemSubObjectTypeForAssembliesEnumToText((int)CvxObjectSetItemSubObjectTypeForAssemblies.BaseSubassemblies) },
+                        { (int)CvxObjectSetItemSubObjectTypeForAssemblies.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForAssembliesEnumToText((int)CvxObjectSetItemSubObjectTypeForAssemblies.PropertySets) },
                     };
                 case CvxBaseObjectType.Subassembly:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Shapes, CvxLocalize.ObjectSetItemSubObjectTypeForSubassembliesEnumToText(CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Shapes) },
-                        { (int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Links, CvxLocalize.ObjectSetItemSubObjectTypeForSubassembliesEnumToText(CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Links) },
-                        { (int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSubassembliesEnumToText(CvxObjectSetItemSubObjectTypeForBaseSubassemblies.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Shapes, CvxLocalize.ObjectSetItemSubObjectTypeForSubassembliesEnumToText((int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Shapes) },
+                        { (int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Links, CvxLocalize.ObjectSetItemSubObjectTypeForSubassembliesEnumToText((int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.Links) },
+                        { (int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSubassembliesEnumToText((int)CvxObjectSetItemSubObjectTypeForBaseSubassemblies.PropertySets) },
                     };
                 case CvxBaseObjectType.Corridor:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForCorridors.StationsOffsetsElevs, CvxLocalize.ObjectSetItemSubObjectTypeForCorridorsEnumToText(CvxObjectSetItemSubObjectTypeForCorridors.StationsOffsetsElevs) },
-                        { (int)CvxObjectSetItemSubObjectTypeForCorridors.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForCorridorsEnumToText(CvxObjectSetItemSubObjectTypeForCorridors.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForCorridors.StationsOffsetsElevs, CvxLocalize.ObjectSetItemSubObjectTypeForCorridorsEnumToText((int)CvxObjectSetItemSubObjectTypeForCorridors.StationsOffsetsElevs) },
+                        { (int)CvxObjectSetItemSubObjectTypeForCorridors.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForCorridorsEnumToText((int)CvxObjectSetItemSubObjectTypeForCorridors.PropertySets) },
                     };
                 case CvxBaseObjectType.PointGroup:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForPointGroups.AllPoints, CvxLocalize.ObjectSetItemSubObjectTypeForPointGroupEnumToText(CvxObjectSetItemSubObjectTypeForPointGroups.AllPoints) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPointGroups.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPointGroupEnumToText(CvxObjectSetItemSubObjectTypeForPointGroups.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPointGroups.CogoPoints, CvxLocalize.ObjectSetItemSubObjectTypeForPointGroupEnumToText((int)CvxObjectSetItemSubObjectTypeForPointGroups.CogoPoints) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPointGroups.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPointGroupEnumToText((int)CvxObjectSetItemSubObjectTypeForPointGroups.PropertySets) },
                     };
                 case CvxBaseObjectType.Surface:
                     return getSubObjectDictForSurfaces(objectIds);
                 case CvxBaseObjectType.SiteFeatureLine:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForSiteFeatureLines.AllPoints, CvxLocalize.ObjectSetItemSubObjectTypeForSiteFeatureLinesEnumToText(CvxObjectSetItemSubObjectTypeForSiteFeatureLines.AllPoints) },
-                        { (int)CvxObjectSetItemSubObjectTypeForSiteFeatureLines.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSiteFeatureLinesEnumToText(CvxObjectSetItemSubObjectTypeForSiteFeatureLines.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForSiteFeatureLines.Points, CvxLocalize.ObjectSetItemSubObjectTypeForSiteFeatureLinesEnumToText((int)CvxObjectSetItemSubObjectTypeForSiteFeatureLines.Points) },
+                        { (int)CvxObjectSetItemSubObjectTypeForSiteFeatureLines.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSiteFeatureLinesEnumToText((int)CvxObjectSetItemSubObjectTypeForSiteFeatureLines.PropertySets) },
                     };
                 case CvxBaseObjectType.SiteParcel:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForParcels.AllPoints, CvxLocalize.ObjectSetItemSubObjectTypeForParcelsEnumToText(CvxObjectSetItemSubObjectTypeForParcels.AllPoints) },
-                        { (int)CvxObjectSetItemSubObjectTypeForParcels.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForParcelsEnumToText(CvxObjectSetItemSubObjectTypeForParcels.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForParcels.AllPoints, CvxLocalize.ObjectSetItemSubObjectTypeForParcelsEnumToText((int)CvxObjectSetItemSubObjectTypeForParcels.AllPoints) },
+                        { (int)CvxObjectSetItemSubObjectTypeForParcels.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForParcelsEnumToText((int)CvxObjectSetItemSubObjectTypeForParcels.PropertySets) },
                     };
                 case CvxBaseObjectType.Catchment:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForCatchments.Default, CvxLocalize.ObjectSetItemSubObjectTypeForCatchmentsEnumToText(CvxObjectSetItemSubObjectTypeForCatchments.Default) },
-                        { (int)CvxObjectSetItemSubObjectTypeForCatchments.PondInflows, CvxLocalize.ObjectSetItemSubObjectTypeForCatchmentsEnumToText(CvxObjectSetItemSubObjectTypeForCatchments.PondInflows) },
-                        { (int)CvxObjectSetItemSubObjectTypeForCatchments.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForCatchmentsEnumToText(CvxObjectSetItemSubObjectTypeForCatchments.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForCatchments.Default, CvxLocalize.ObjectSetItemSubObjectTypeForCatchmentsEnumToText((int)CvxObjectSetItemSubObjectTypeForCatchments.Default) },
+                        { (int)CvxObjectSetItemSubObjectTypeForCatchments.PondInflows, CvxLocalize.ObjectSetItemSubObjectTypeForCatchmentsEnumToText((int)CvxObjectSetItemSubObjectTypeForCatchments.PondInflows) },
+                        { (int)CvxObjectSetItemSubObjectTypeForCatchments.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForCatchmentsEnumToText((int)CvxObjectSetItemSubObjectTypeForCatchments.PropertySets) },
                     };
                 case CvxBaseObjectType.PipeNetwork:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Structures, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPipeNetworks.Structures) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PartsList, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPipeNetworks.PartsList) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPipeNetworks.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Structures, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Structures) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PartsList, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PartsList) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPipeNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PropertySets) },
                     };
                 case CvxBaseObjectType.PressureNetwork:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Fittings, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPressureNetworks.Fittings) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Appurtenances, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPressureNetworks.Appurtenances) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PartsList, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPressureNetworks.PartsList) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText(CvxObjectSetItemSubObjectTypeForPressureNetworks.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Fittings, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Fittings) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Appurtenances, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Appurtenances) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PartsList, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PartsList) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPressureNetworksEnumToText((int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PropertySets) },
                     };
                 case CvxBaseObjectType.SampleLineGroup:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForSampleLineGroups.Default, CvxLocalize.ObjectSetItemSubObjectTypeForSampleLineGroupsEnumToText(CvxObjectSetItemSubObjectTypeForSampleLineGroups.Default) },
-                        { (int)CvxObjectSetItemSubObjectTypeForSampleLineGroups.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSampleLineGroupsEnumToText(CvxObjectSetItemSubObjectTypeForSampleLineGroups.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForSampleLineGroups.SampleLines, CvxLocalize.ObjectSetItemSubObjectTypeForSampleLineGroupsEnumToText((int)CvxObjectSetItemSubObjectTypeForSampleLineGroups.SampleLines) },
+                        { (int)CvxObjectSetItemSubObjectTypeForSampleLineGroups.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSampleLineGroupsEnumToText((int)CvxObjectSetItemSubObjectTypeForSampleLineGroups.PropertySets) },
                     };
                 case CvxBaseObjectType.BlockTableRecord:
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForBlocks.AllReferences, CvxLocalize.ObjectSetItemSubObjectTypeForBlocksEnumToText(CvxObjectSetItemSubObjectTypeForBlocks.AllReferences) },
-                        { (int)CvxObjectSetItemSubObjectTypeForBlocks.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForBlocksEnumToText(CvxObjectSetItemSubObjectTypeForBlocks.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForBlocks.BlockReferences, CvxLocalize.ObjectSetItemSubObjectTypeForBlocksEnumToText((int)CvxObjectSetItemSubObjectTypeForBlocks.BlockReferences) },
+                        { (int)CvxObjectSetItemSubObjectTypeForBlocks.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForBlocksEnumToText((int)CvxObjectSetItemSubObjectTypeForBlocks.PropertySets) },
                     };
                 case CvxBaseObjectType.PropertySetDefinition:
                     // Note: list view item will instead show "Category" based on the refType
                     return new Dictionary<int, string>()
                     {
-                        { (int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.Category, CvxLocalize.ObjectSetItemSubObjectTypeForPropertySetDefsEnumToText(CvxObjectSetItemSubObjectTypeForPropertySetDefs.Category) },
-                        { (int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPropertySetDefsEnumToText(CvxObjectSetItemSubObjectTypeForPropertySetDefs.PropertySets) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.Category, CvxLocalize.ObjectSetItemSubObjectTypeForPropertySetDefsEnumToText((int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.Category) },
+                        { (int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForPropertySetDefsEnumToText((int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.PropertySets) },
                     };
                 default:
                     return new Dictionary<int, string>() { };
@@ -527,8 +527,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 }
             }
 
-            dict.Add((int)CvxObjectSetItemSubObjectTypeForSurfaces.Default, CvxLocalize.ObjectSetItemSubObjectTypeForSurfacesEnumToText(CvxObjectSetItemSubObjectTypeForSurfaces.Default, isCompableWithTinSurfaceData));
-            dict.Add((int)CvxObjectSetItemSubObjectTypeForSurfaces.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSurfacesEnumToText(CvxObjectSetItemSubObjectTypeForSurfaces.PropertySets, isCompableWithTinSurfaceData));
+            dict.Add((int)CvxObjectSetItemSubObjectTypeForSurfaces.TrianglesOrCells, CvxLocalize.ObjectSetItemSubObjectTypeForSurfacesEnumToText((int)CvxObjectSetItemSubObjectTypeForSurfaces.TrianglesOrCells, isCompableWithTinSurfaceData));
+            dict.Add((int)CvxObjectSetItemSubObjectTypeForSurfaces.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForSurfacesEnumToText((int)CvxObjectSetItemSubObjectTypeForSurfaces.PropertySets, isCompableWithTinSurfaceData));
             return dict;
         }
 
@@ -543,7 +543,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             var dict = new Dictionary<int, string>();
 
-            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.Default, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.Default));
+            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.Default, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.Default));
 
             // Check if ids are alignments
             bool isAllAlignmentIds = true;
@@ -562,8 +562,8 @@ namespace ObreRel.C3D.ProjectExplorer
             if (isAllAlignmentIds)
             {
                 // Common subObjectTypes
-                dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignPIs, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignPIs));
-                dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentRegions, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentRegions));
+                dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignPIs, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignPIs));
+                dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentRegions, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentRegions));
 
                 // Subobject types specific to Super data type
                 // In the scenario where multiple differing super types are selected, the 
@@ -589,10 +589,10 @@ namespace ObreRel.C3D.ProjectExplorer
                     switch (superTypes[0])
                     {
                         case SuperelevationType.TransitionsOnly:
-                            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.SuperelevationAOR, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.SuperelevationAOR));
+                            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.SuperelevationAOR, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.SuperelevationAOR));
                             break;
                         case SuperelevationType.FulfullSuperelevation:
-                            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PointsOfSuperelevation, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PointsOfSuperelevation));
+                            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PointsOfSuperelevation, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PointsOfSuperelevation));
                             break;
                     }
                 }    
@@ -636,14 +636,14 @@ namespace ObreRel.C3D.ProjectExplorer
                     var profTypesExceptNonDesign = profileTypes.Except(new List<ProfileType>() { ProfileType.FG, ProfileType.EG }).Count();
                     if (profTypesExceptNonDesign == 0)
                     {
-                        dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfilePts, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfilePts));
-                        dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileGeoPts, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileGeoPts));
+                        dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfilePts, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfilePts));
+                        dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileGeoPts, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileGeoPts));
                     }
                 }
             }
 
             // Common to both alignments and profiles
-            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText(CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PropertySets));
+            dict.Add((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PropertySets, CvxLocalize.ObjectSetItemSubObjectTypeForAlignmentsAndProfilesEnumToText((int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.PropertySets));
             return dict;
         }
         #endregion

@@ -75,7 +75,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 xBlockRef.ScaleFactors = exportBlockRef.ScaleFactors;
 
                 // Force 2D output when requested
-                if (exportContainer.OutputMode == ExportObjects2dOr3dEnum.Objects2dXyOrdinatesOnly)
+                if (exportContainer.OutputMode == DwgOutputMode.Export2d)
                 {
                     // Position is assigned after BlockTransform so that it sets the final
                     // insertion point. In 2D mode this drops the elevation from that transform.
@@ -107,7 +107,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // This overwrites the source object's Location, so the flattened point also stays on
             // exportMText.
-            if (exportContainer.OutputMode == ExportObjects2dOr3dEnum.Objects2dXyOrdinatesOnly)
+            if (exportContainer.OutputMode == DwgOutputMode.Export2d)
             {
                 exportMText.Location = new Point3d(exportMText.Location.X, exportMText.Location.Y, 0);
             }
@@ -115,7 +115,7 @@ namespace ObreRel.C3D.ProjectExplorer
             using (MText mText = new MText())
             {
                 NetApi.SetBasicAcadEntityProperties(xStyle, mText, layerId, linetypeId);
-                mText.Attachment = exportMText.Attachment;
+                mText.Attachment = (AttachmentPoint)exportMText.Attachment;
                 mText.UseBackgroundColor = exportMText.UseBackgroundColor;
                 mText.BackgroundFill = exportMText.BackgroundFill;
                 // The background scale, transparency and fill colour are only copied when a
@@ -275,7 +275,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // In 2D mode both endpoints are placed at Z = 0. Otherwise the source elevations
                 // are kept.
-                if(exportContainer.OutputMode == ExportObjects2dOr3dEnum.Objects2dXyOrdinatesOnly)
+                if(exportContainer.OutputMode == DwgOutputMode.Export2d)
                 {
                     pts.Add(new Point3d(exportLine.StartPoint.X, exportLine.StartPoint.Y, 0));
                     pts.Add(new Point3d(exportLine.EndPoint.X, exportLine.EndPoint.Y, 0));

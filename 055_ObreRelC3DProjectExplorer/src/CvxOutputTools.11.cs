@@ -15,13 +15,8 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Geometry;
 
 using Telerik.WinControls;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.Export;
-using Telerik.WinControls.Export.PropertyRendering;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.TableSettings;
 
-using ObreRel.C3D.Common;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -380,7 +375,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
                             // Drawing mode writes the plan line of each sample line; any other
                             // mode writes one 3D polyline per section.
-                            if (exportContainer.OutputMode == DwgExportContainer.OutputModes.Drawing)
+                            if (exportContainer.OutputMode == DwgOutputMode.Export2d)
                             {
                                 GetSampleLineFor2dExport(exportContainer, c3dSampleLine, xStyle);//get plan polyline
                             }

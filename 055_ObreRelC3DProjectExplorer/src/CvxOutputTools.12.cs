@@ -14,7 +14,6 @@ using Telerik.Windows.Documents.Flow.FormatProviders.Txt;
 using Telerik.Windows.Documents.Flow.Model;
 using Telerik.Windows.Documents.Flow.Model.Editing;
 using Telerik.WinControls;
-using Telerik.WinControls.UI.Docking;
 
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.Runtime;

@@ -478,9 +478,9 @@ namespace ObreRel.C3D.ProjectExplorer
             cantCurves = NetApi.GetCantCurvesListByAlignmentId(
                 ts: ts,
                 alignmentId: cvxItem.ObjectId,
-                hasFilter: hasFilter,
-                filterStartStation: startStation,
-                filterEndStation: endStation,
+                isStationRangeFilter: hasFilter,
+                startStationRange: startStation,
+                endStationRange: endStation,
                 lStyle,
                 timerObjectModified: ref timerObjectModified);
 

@@ -5,9 +5,6 @@ using System.Text.Json;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
-using ObreRel.C3D.CommonTools;
-using ObreRel.C3D.UICommon;
-using ObreRel.C3D.UICommonTools.Output;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Autodesk.Civil.Internal;
 using Autodesk.AutoCAD.DatabaseServices;
 using ObreRel.C3D.ProjectExplorer;
-using ObreRel.Core.Utilities;
 using Acad = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using BorderStyle = Telerik.Windows.Documents.Flow.Model.Styles.BorderStyle;
 using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
@@ -15,6 +14,7 @@ using Telerik.Windows.Documents.Flow.Model.Editing;
 using Telerik.Windows.Documents.Flow.Model.Styles;
 using Telerik.Windows.Documents.Media;
 using Telerik.Windows.Documents.Model;
+using Section = Telerik.Windows.Documents.Flow.Model.Section;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -160,7 +160,7 @@ namespace ObreRel.C3D.ProjectExplorer
             var cellValue = CvxUtilities.SetCellTextCase(titleCellText, rStyle.TitleRowForceUpperCase);
             // Real line breaks are turned into a literal backslash-n before the cell splits lines,
             // so the title goes through the same multi-line path as notes cells.
-            cellValue = cellValue.Replace(Environment.NewLine, "\\n", StringComparison.Ordinal);
+            cellValue = cellValue.Replace(Environment.NewLine, "\\n");
 
             // write the table tile row to output document
             writeTableCellToDocument(myTableRow, cellValue, rStyle.TitleRowAlignment,

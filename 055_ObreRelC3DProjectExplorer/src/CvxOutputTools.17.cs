@@ -1,11 +1,10 @@
 using System.Collections.Generic;
-using ObreRel.C3D.CoordinateManagement;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
-    internal class CvxOutputTools
+    internal partial class CvxOutputTools
     {
         /// <summary>
         /// Writes one parcel as a main table followed by its detail tables, each placed below the

@@ -11,10 +11,7 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
 using Telerik.Windows.Documents.Flow.Model;
 using Telerik.Documents.SpreadsheetStreaming;
-using ObreRel.C3D.AssemblyExplorer;
-using ObreRel.C3D.Common;
 using Document = Autodesk.AutoCAD.ApplicationServices.Document;
-using ObreRel.CVXPro;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer

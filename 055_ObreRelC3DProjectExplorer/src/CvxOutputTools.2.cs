@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using API_Accord;
 using ObreRel.C3D.ProjectExplorer;
-using ObreRel.C3D.ProjectExplorer.ExtensionMethods;
 
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
@@ -603,7 +601,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // Both Structures and Pipes		
             if ((cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.StructuresAndPipes)
-            || (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.StructuresOnly))
+            || (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Structures))
             {
                 if (lStyle.StructureDataColumns.HasCheckedColumns)
                 {
@@ -615,7 +613,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 
             if ((cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.StructuresAndPipes)
-            || (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PipesOnly))
+            || (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes))
             {
                 if (lStyle.GravityPipeDataColumns.HasCheckedColumns)
                 {
@@ -627,7 +625,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 
             // PipeRuns
-            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.GravityPipeRunSamplePoints)
+            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.PipeRun)
             {
                 if (!lStyle.GravityPipeRunDataColumns.HasCheckedColumns) { return; }
                 // A pipe run needs both a valid start id and a valid end id. Without them the

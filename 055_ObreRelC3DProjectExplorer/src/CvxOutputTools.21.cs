@@ -101,7 +101,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // Line breaks in the title are replaced with a literal backslash-n before writing.
                 // The cell writer below is called with multi-line support and may break text again
                 // from its own markers.
-                cellText = cellText.Replace(Environment.NewLine, "\\n", StringComparison.Ordinal);
+                cellText = cellText.Replace(Environment.NewLine, "\\n");
                 writeTableCellToSpreadsheet(row, lStyle, cellText, rStyle.TitleRowAlignment,
                     rStyle.TitleRowIsBold, titleRowFgColor, titleRowBgFill, titleRowFont, cellBorder, cellValign,
                     rStyle, columnCount, true, rStyle.TitleRowFontSize, DataColumnValueType.StringValue);

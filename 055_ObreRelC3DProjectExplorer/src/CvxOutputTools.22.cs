@@ -18,7 +18,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
-    internal class CvxOutputTools
+    internal partial class CvxOutputTools
     {
         private static void WriteCivil3dContentToXML(XmlWriter xmlWriter, List<CvxObjectSetItem> cvxItems, ObreRel.C3D.ProjectExplorer.ReportStyle rStyle, LayoutStyle lStyle, ref Timer timerObjectModified)
         {

@@ -10,12 +10,10 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
 using Autodesk.Aec.PropertyData.DatabaseServices;
-using Telerik.WinControls.Data;
 
-using ObreRel.C3D.Applications;
 using System.Xml;
+using Surface = Autodesk.Civil.DatabaseServices.Surface;
 
-using PipeType = Autodesk.Civil.DatabaseServices.PipeType;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -8,7 +8,7 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
 using Telerik.Windows.Documents.Flow.Model;
-using ObreRel.ADP.CommandCCC;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -141,9 +141,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
                         var subObjectCits = NetApi.GetPropertySetReferencesByDefinition(ts, cvxItem.ObjectId, lStyle);
                         // References are removed by walking backwards so RemoveAt does not shift
-                        // the indices still to be checked; PropertySetRefType.All keeps every
+                        // the indices still to be checked; PropertySetRefType.None keeps every
                         // reference.
-                        if (refTypeFilter != PropertySetRefType.All)
+                        if (refTypeFilter != PropertySetRefType.None)
                         {
                             for (int i = subObjectCits.Count - 1; i >= 0; i--)
                             {

@@ -4,7 +4,6 @@ using System.IO;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.Civil.DatabaseServices;
-using DictionaryRecord = Autodesk.Aec.DatabaseServices.DictionaryRecord;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
 using FileStream = System.IO.FileStream;
 using Autodesk.AutoCAD.Runtime;
@@ -62,7 +61,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // writes nothing after the summary table.
                     switch (cmKeys)
                     {
-                        case CvxObjectSetItemSubObjectTypeForPressureNetworks.PressurePipes:
+                        case CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes:
                             foreach (var entry in pipeRunSamplePointDividedTable)
                             {
                                 formatReportFromStringArrayList(false, reportStyle, streamWriter, entry, reportOutputType, lStyle.PressurePipeDataColumns, reportStyle.TableHeaderRowIsShown, htmlWriter, telerikDoc, false, false, CvxUsingPreFilteredData.Yes, lStyle, new List<string>(), actualTableCaption);

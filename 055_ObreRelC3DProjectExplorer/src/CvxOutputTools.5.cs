@@ -4,14 +4,12 @@ using System.Linq;
 using System.Text.Json;
 using System.Web.UI;
 using System.Xml.Serialization;
-using Telerik.Windows.Documents.Core.Data;
 using Telerik.Windows.Documents.Flow.FormatProviders.Docx;
 using Telerik.Windows.Documents.Flow.FormatProviders.Html;
 using Telerik.Windows.Documents.Flow.FormatProviders.Pdf;
 using Telerik.Windows.Documents.Flow.FormatProviders.Rtf;
 using Telerik.Windows.Documents.Flow.FormatProviders.Txt;
 using Telerik.Windows.Documents.Flow.Model;
-using Telerik.Windows.Documents.Flow.Model.Collections;
 using Telerik.Windows.Documents.Flow.Model.Editing;
 using Telerik.Windows.Documents.Flow.Model.Styles;
 using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
@@ -617,7 +615,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // Each entry is an inclusive start and end row index, so the loop below uses <=. For
             // example, 25 rows with a maximum of 10 would give ranges such as 0–9, 10–19 and
             // 20–24.
-            Dictionary<int, int> tableIndexRanges = NetApi.GetSubTableIndexRangesByMaxRowsPerTable(tableRowsContent.Count, maxRowsPerTable);
+            List<KeyValuePair<int, int>> tableIndexRanges = NetApi.GetSubTableIndexRangesByMaxRowsPerTable(tableRowsContent.Count, maxRowsPerTable);
             foreach (KeyValuePair<int, int> tableIndexRange in tableIndexRanges)
             {
                 List<string[]> tableRows = new List<string[]>();
@@ -876,7 +874,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     // In Auto mode, a different main window handle than the one recorded starts a
                     // new version, so each new application session gets its own version.
-                    case (int)IncrementReportVersionByOptions.Auto:
+                    case (int)CvxReportVersionIncrementStyle.EachAutoCADSession:
                         {
                             if (currentOutputHistory[5] != NetApi.GetAcadMainWindowHandle())
                             {
@@ -884,7 +882,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
                             break;
                         }
-                    case (int)IncrementReportVersionByOptions.Day:
+                    case (int)CvxReportVersionIncrementStyle.EachDay:
                         {
                             // Only the day of year is compared, so the same day in a different
                             // year does not start a new version.
@@ -894,7 +892,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
                             break;
                         }
-                    case (int)IncrementReportVersionByOptions.Week:
+                    case (int)CvxReportVersionIncrementStyle.EachWeek:
                         {
                             // Only the week number is compared, so the same week number in a
                             // different year does not start a new version.
@@ -905,7 +903,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             break;
                         }
 
-                    case (int)IncrementReportVersionByOptions.Month:
+                    case (int)CvxReportVersionIncrementStyle.EachMonth:
                         {
                             // Only the month is compared, so the same month in a different year
                             // does not start a new version.
@@ -915,7 +913,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
                             break;
                         }
-                    case (int)IncrementReportVersionByOptions.Year:
+                    case (int)CvxReportVersionIncrementStyle.EachYear:
                         {
                             if (currentOutputHistory[4] != rightNow.Year)
                             {

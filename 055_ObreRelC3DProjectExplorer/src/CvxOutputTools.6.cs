@@ -14,13 +14,11 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
-using Autodesk.Civil.DatabaseServices.DataExchange;
 using Autodesk.Civil.DatabaseServices.Styles;
 using Autodesk.Civil.Internal;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using DataTable = System.Data.DataTable;
 using Exception = System.Exception;
-using OrthographicView = Autodesk.Civil.OrthographicView;
 using Telerik.WinControls.UI;
 
 namespace ObreRel.C3D.ProjectExplorer

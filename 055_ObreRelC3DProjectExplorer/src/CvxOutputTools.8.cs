@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
 using AcCo = Autodesk.AutoCAD.Colors;
-using AcCoreInterop = Autodesk.AutoCAD.Runtime.Interop;
 using AcDb = Autodesk.AutoCAD.DatabaseServices;
 using AcDm = Autodesk.AutoCAD;
 using AcGe = Autodesk.AutoCAD.Geometry;
 using AcGi = Autodesk.AutoCAD.GraphicsInterface;
-using AcGs = Autodesk.AutoCAD.GraphicsSystem;
-using AlCe = Autodesk.AutoCAD.LayerManager;
 using AlUi = Autodesk.AutoCAD.Windows;
 using CivDb = Autodesk.Civil.DatabaseServices;
 using CivUi = Autodesk.Civil.DatabaseServices.Styles;
@@ -311,7 +308,7 @@ internal partial class CvxOutputTools
         }
         // OutputMode decides whether the general polyline list is written as 2D or 3D polylines.
         // The Polylines2d list below is always written as 2D.
-        if (exportContainer.OutputMode == OutputMode.Polyline2d)
+        if (exportContainer.OutputMode == DwgOutputMode.Export2d)
         {
             foreach (ExportPolyline exportPolyline in exportContainer.Polylines)
             {

@@ -408,7 +408,7 @@ namespace ObreRel.C3D.ProjectExplorer
             
             // In plan mode this writes the flattened center back into the export record itself, so
             // it stays at Z = 0 after this call.
-            if (exportContainer.OutputMode == DocumentMode.Plan)
+            if (exportContainer.OutputMode == DwgOutputMode.Export2d)
                 exportCircle.CenterPt = new Autodesk.AutoCAD.Geometry.Point3d(exportCircle.CenterPt.X, exportCircle.CenterPt.Y, 0);
 
             //
@@ -458,7 +458,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 tr.Origin = exportHatch.Origin;
                 tr.ShadeTintValue = exportHatch.ShadeTintValue;
 
-                tr.SetHatchPattern(exportHatch.PatternType, exportHatch.PatternName);
+                tr.SetHatchPattern((HatchPatternType)exportHatch.PatternType, exportHatch.PatternName);
                 tr.PatternScale = exportHatch.PatternScale;
                 tr.PatternAngle = exportHatch.PatternAngle;
                 tr.PatternDouble = exportHatch.PatternDouble;
@@ -544,7 +544,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                 // In plan mode every vertex is dropped to Z = 0; the export record is not changed,
                 // unlike the circle and face cases.
-                if (exportContainer.OutputMode == DocumentMode.Plan)
+                if (exportContainer.OutputMode == DwgOutputMode.Export2d)
                 {
                     for (int i = 0; i < exportLeader.NumVertices; i++)
                     {
@@ -598,7 +598,7 @@ namespace ObreRel.C3D.ProjectExplorer
             
             // In plan mode the points are flattened in place, so the export record keeps Z = 0
             // after this call.
-            if (exportContainer.OutputMode == DocumentMode.Plan)
+            if (exportContainer.OutputMode == DwgOutputMode.Export2d)
             {
                 for (int i = 0; i < exportFace.Points.Count; i++)
                 {

@@ -2,9 +2,7 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.GraphicsSystem;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.Aec.ApplicationServices;
 using Autodesk.Aec.DatabaseServices;
 using Autodesk.Aec.PropertyData;
 using Autodesk.Aec.PropertyData.DatabaseServices;
@@ -52,7 +50,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     //-- Divide the data for each Surface into smaller tables ("chunks") to make them more manageable -
                     //   especially if the surface has many, many triangles or cells
-                    List<List<List<List<string>>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(surfaceTable, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(surfaceTable, reportStyle.MaximumRowsPerReportTable);
 
                     // The worksheet name is generated against the workbook so that two objects
                     // with the same name still get separate sheets. Everything written to this
@@ -86,7 +84,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         switch (cvxItemSubObjectNET)
                         {
                             case CvxObjectSetItemSubObjectTypeForSurfaces.TrianglesOrCells:
-                                foreach (List<List<List<string>>> oneList in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneList in tablesDividedIntoMultipleTables)
                                 {
                                     // Triangle columns serve TIN and TIN volume surfaces, and cell
                                     // columns serve grid and grid volume surfaces. A surface of
@@ -111,7 +109,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 break;
 
                             case CvxObjectSetItemSubObjectTypeForSurfaces.PropertySets:
-                                foreach (List<List<List<string>>> oneList in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneList in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneList, lStyle.PropertySetDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -164,7 +162,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     //-- Divide the data for each PropertySetDefinition into smaller tables ("chunks") to make them more manageable -
                     //   especially if the PSetDef has many, many property set references or property sets
-                    List<List<List<List<string>>>> divisionsToExecuteInLoop = divideSubObjectTableIntoMultipleTables(psetDefTable, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> divisionsToExecuteInLoop = divideSubObjectTableIntoMultipleTables(psetDefTable, reportStyle.MaximumRowsPerReportTable);
 
                     // The caption is computed from the plain name before any suffix is added. This
                     // first caption is the one used for the definition table and the reference
@@ -205,7 +203,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         switch (cvxItemSubObjectNET)
                         {
                             case CvxObjectSetItemSubObjectTypeForPropertySetDefs.PropertySetReferences:
-                                foreach (List<List<List<string>>> oneCollectionOfItems in divisionsToExecuteInLoop)
+                                foreach (List<List<string>> oneCollectionOfItems in divisionsToExecuteInLoop)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PropertySetReferenceDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -221,7 +219,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // suffixed caption.
                                 actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
 
-                                foreach (List<List<List<string>>> oneCollectionOfItems in divisionsToExecuteInLoop)
+                                foreach (List<List<string>> oneCollectionOfItems in divisionsToExecuteInLoop)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PropertySetDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -277,7 +275,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     //-- Divide the data for each block into smaller tables ("chunks") to make them more manageable -
                     //   especially if the block has many, many block references
-                    List<List<List<List<string>>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(blockTable, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(blockTable, reportStyle.MaximumRowsPerReportTable);
 
                     string worksheetName = blockTableRecord.Name;
                     string actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
@@ -314,7 +312,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 //-- The issue now becomes how to format the data properly for blockReferences  - there can be an unlimited number of sub-tables for each block
                                 if (blockTableRecord.HasAttributeDefinitions == false)
                                 {
-                                    foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                    foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                     {
                                         formatSpreadsheetFromStringArrayList(
                                             false, reportStyle, oneCollectionOfItems, lStyle.BlockReferenceDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -360,7 +358,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // the possibly suffixed sheet name.
                                 actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
 
-                                foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PropertySetDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -435,7 +433,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // and the loop body never runs.
                                 if (pointReport.Count == 0)
                                 {
-                                    List<List<List<List<string>>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(slgTable, reportStyle.MaximumRowsPerReportTable);
+                                    List<List<List<string>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(slgTable, reportStyle.MaximumRowsPerReportTable);
 
                                     //-- This if test is to account for the odd case where there are sampleLine groups with no sample lines
                                     for (int outerLoopIndex = 0; outerLoopIndex < tablesDividedIntoMultipleTables.Count; outerLoopIndex++)
@@ -451,7 +449,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                     //-- psuedo-code:
                                     //-- report slgtable array to worksheet
                                     //-- meanwhile, for each element in this array, do a report on each set of sample line points
-                                    List<List<List<List<string>>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(slgTable, 1);
+                                    List<List<List<string>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(slgTable, 1);
 
                                     for (int outerLoopIndex = 0; outerLoopIndex < tablesDividedIntoMultipleTables.Count; outerLoopIndex++)
                                     {
@@ -469,9 +467,9 @@ namespace ObreRel.C3D.ProjectExplorer
                                             //-- A List of SampleLinePoint count
                                             //-- Subdivide each list of sample line points, given that the output routine is for the case where each SL sub-object property set
                                             //   is present in the SL group
-                                            List<List<List<List<string>>>> pointsDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(pointReport[outerLoopIndex][sampleLineLoopIndex], reportStyle.MaximumRowsPerReportTable);
+                                            List<List<List<string>>> pointsDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(pointReport[outerLoopIndex][sampleLineLoopIndex], reportStyle.MaximumRowsPerReportTable);
 
-                                            foreach (List<List<List<string>>> oneCollectionOfPoints in pointsDividedIntoMultipleTables)
+                                            foreach (List<List<string>> oneCollectionOfPoints in pointsDividedIntoMultipleTables)
                                             {
                                                 formatSpreadsheetFromStringArrayList(
                                                    false, reportStyle, oneCollectionOfPoints, lStyle.SampleLinePointDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -487,9 +485,9 @@ namespace ObreRel.C3D.ProjectExplorer
                             case CvxObjectSetItemSubObjectTypeForSampleLineGroups.PropertySets:
                                 // For property sets, slgTable itself holds the property set rows
                                 // and is chunked by the normal row limit.
-                                List<List<List<List<string>>>> divisionsToExecuteInLoop = divideSubObjectTableIntoMultipleTables(slgTable, reportStyle.MaximumRowsPerReportTable);
+                                List<List<List<string>>> divisionsToExecuteInLoop = divideSubObjectTableIntoMultipleTables(slgTable, reportStyle.MaximumRowsPerReportTable);
 
-                                foreach (List<List<List<string>>> oneCollectionOfItems in divisionsToExecuteInLoop)
+                                foreach (List<List<string>> oneCollectionOfItems in divisionsToExecuteInLoop)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PropertySetDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -542,7 +540,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     //-- Divide the data for each PressurePipeNetwork into smaller tables ("chunks") to make them more manageable -
                     //   especially if the network has many, many pipes and fittings 
-                    List<List<List<List<string>>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(pressureNetwork, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> tablesDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(pressureNetwork, reportStyle.MaximumRowsPerReportTable);
                     string worksheetName = network.Name;
                     string actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
 
@@ -575,7 +573,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         switch (cvxItemSubObjectNET)
                         {
                             case CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes:
-                                foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PressurePipeDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -586,7 +584,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 break;
 
                             case CvxObjectSetItemSubObjectTypeForPressureNetworks.Fittings:
-                                foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PressureFittingDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -597,7 +595,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 break;
 
                             case CvxObjectSetItemSubObjectTypeForPressureNetworks.Appurtenances:
-                                foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PressureAppurtenanceDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -608,7 +606,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 break;
 
                             case CvxObjectSetItemSubObjectTypeForPressureNetworks.PipeRunSamplePoints:
-                                foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PressurePipeRunDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -623,7 +621,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // the possibly suffixed sheet name.
                                 actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
 
-                                foreach (List<List<List<string>>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in tablesDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PropertySetDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -679,9 +677,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     //-- Divide the data for each PipeNetwork into smaller tables ("chunks") to make them more manageable -
                     //   especially if the network has many, many pipes and structures 
-                    List<List<List<List<string>>>> pipeDataDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(pipeNetwork, reportStyle.MaximumRowsPerReportTable);
-                    List<List<List<List<string>>>> structDataDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(structures, reportStyle.MaximumRowsPerReportTable);
-                    List<List<List<List<string>>>> pipeRunDataDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(gravityPipeRun, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> pipeDataDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(pipeNetwork, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> structDataDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(structures, reportStyle.MaximumRowsPerReportTable);
+                    List<List<List<string>>> pipeRunDataDividedIntoMultipleTables = divideSubObjectTableIntoMultipleTables(gravityPipeRun, reportStyle.MaximumRowsPerReportTable);
 
                     string worksheetName = network.Name;
                     string actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
@@ -715,7 +713,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         if (cvxItemSubObjectNET == CvxObjectSetItemSubObjectTypeForPipeNetworks.Structures ||
                             cvxItemSubObjectNET == CvxObjectSetItemSubObjectTypeForPipeNetworks.StructuresAndPipes)
                         {
-                            foreach (List<List<List<string>>> oneCollectionOfItems in pipeDataDividedIntoMultipleTables)
+                            foreach (List<List<string>> oneCollectionOfItems in pipeDataDividedIntoMultipleTables)
                             {
                                 formatSpreadsheetFromStringArrayList(
                                     false, reportStyle, oneCollectionOfItems, lStyle.StructureDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -727,7 +725,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         if (cvxItemSubObjectNET == CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes ||
                             cvxItemSubObjectNET == CvxObjectSetItemSubObjectTypeForPipeNetworks.StructuresAndPipes)
                         {
-                            foreach (List<List<List<string>>> oneCollectionOfItems in structDataDividedIntoMultipleTables)
+                            foreach (List<List<string>> oneCollectionOfItems in structDataDividedIntoMultipleTables)
                             {
                                 formatSpreadsheetFromStringArrayList(
                                     false, reportStyle, oneCollectionOfItems, lStyle.GravityPipeDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -743,7 +741,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             ((NetApi.IsValidObjectId(pipeObjId) &&
                             NetApi.IsValidObjectId(structureObjId))))
                         {
-                            foreach (List<List<List<string>>> oneCollectionOfItems in pipeRunDataDividedIntoMultipleTables)
+                            foreach (List<List<string>> oneCollectionOfItems in pipeRunDataDividedIntoMultipleTables)
                             {
                                 formatSpreadsheetFromStringArrayList(
                                     false, reportStyle, oneCollectionOfItems, lStyle.GravityPipeRunDataColumns, reportStyle.TableHeaderRowIsShown,
@@ -761,7 +759,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // the possibly suffixed sheet name.
                                 actualTableCaption = CvxUtilities.GetActualTableCaption(titleCellText, worksheetName);
 
-                                foreach (List<List<List<string>>> oneCollectionOfItems in pipeRunDataDividedIntoMultipleTables)
+                                foreach (List<List<string>> oneCollectionOfItems in pipeRunDataDividedIntoMultipleTables)
                                 {
                                     formatSpreadsheetFromStringArrayList(
                                         false, reportStyle, oneCollectionOfItems, lStyle.PropertySetDataColumns, reportStyle.TableHeaderRowIsShown,

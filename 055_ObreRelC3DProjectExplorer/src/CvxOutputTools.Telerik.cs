@@ -1,9 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.Land.DatabaseServices;
-using Autodesk.Aec.Land.Styles;
-using Autodesk.Aec.Land.Styles.Descriptions;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.Civil.DatabaseServices;
@@ -22,7 +19,6 @@ using System.Windows.Forms;
 using System.Data;
 using Telerik.Windows.Documents.Flow.Model;
 using Telerik.Windows.Documents.Flow.Model.Styles;
-using Telerik.Windows.Documents.Spreadsheet.Model;
 using static System.Windows.Forms.DataFormats;
 using Telerik.Windows.Documents.Flow.Model.Editing;
 using System.Windows.Media;
@@ -30,6 +26,7 @@ using TelerikThemableColor = Telerik.Documents.Common.Model.ThemableColor;
 using TelerikParagraph = Telerik.Windows.Documents.Flow.Model.Paragraph;
 using Table = Telerik.Windows.Documents.Flow.Model.Table;
 using Section = Telerik.Windows.Documents.Flow.Model.Section;
+using Color = System.Windows.Media.Color;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -464,8 +461,8 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // later columns of the same group add no further cell to this row.
                                 writeTableCellToDocument(myGroupedHeaderRow, columnGroupTitle,
                                     dataColumn.GroupAlignment, reportStyle.TableHeaderRowIsBold, fgColorHeaderRow, themeColorHeaderRow,
-                                    0, columnGroupIndexes.Length, reportStyle, isHeaderCell: true, fontSize: reportStyle.FontHeaderSize,
-                                    font: reportStyle.PreferredHeaderFont);
+                                    0, columnGroupIndexes.Length, reportStyle, supportMultipleLines: true, fontSize: reportStyle.FontHeaderSize,
+                                    fontName: reportStyle.PreferredHeaderFont);
 
                                 // mark all these columns as already processed
                                 processedIndexes.AddRange(columnGroupIndexes);
@@ -476,7 +473,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                 string columnHeaderName = dataColumn.GetFormattedLabelName(reportStyle.ForceUpperCaseHeaderRows);
                                 writeTableCellToDocument(myGroupedHeaderRow, columnHeaderName, dataColumn.LabelAlignment,
                                     reportStyle.TableHeaderRowIsBold, fgColorHeaderRow, themeColorHeaderRow, 2, 0, reportStyle,
-                                    isHeaderCell: true, fontSize: reportStyle.FontHeaderSize, font: reportStyle.PreferredHeaderFont);
+                                    supportMultipleLines: true, fontSize: reportStyle.FontHeaderSize, fontName: reportStyle.PreferredHeaderFont);
                             }
                         }
                     }
@@ -501,7 +498,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         string columnHeaderName = dataColumn.GetFormattedLabelName(reportStyle.ForceUpperCaseHeaderRows);
                         writeTableCellToDocument(myGroupHeaderRow, columnHeaderName, dataColumn.LabelAlignment,
                             reportStyle.TableHeaderRowIsBold, fgColorHeaderRow, themeColorHeaderRow, 0, 0, reportStyle,
-                            isHeaderCell: true, fontSize: reportStyle.FontHeaderSize, font: reportStyle.PreferredHeaderFont);
+                            supportMultipleLines: true, fontSize: reportStyle.FontHeaderSize, fontName: reportStyle.PreferredHeaderFont);
                     }
                 }
 
@@ -587,7 +584,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         // write as a header cell (bold row)
                         string myValue = CvxUtilities.SetCellTextCase(myTableRow[j], reportStyle.ForceUpperCaseHeaderRows);
                         writeTableCellToDocument(myRow, myValue, HorizontalAlignment.Left, reportStyle.TableHeaderRowIsBold, headerForeColor,
-                            headerRowsColor, 0, 0, reportStyle, isHeaderCell: true, fontSize: reportStyle.FontHeaderSize, font: reportStyle.PreferredHeaderFont).PreferredWidth =
+                            headerRowsColor, 0, 0, reportStyle, supportMultipleLines: true, fontSize: reportStyle.FontHeaderSize, fontName: reportStyle.PreferredHeaderFont).PreferredWidth =
                                     new TableWidthUnit(TableWidthUnitType.Fixed, headerColumnFixedWidth);
                     }
                     else if (j == myTableRow.Count - 1 && dataColumns.HasTotalsRow)
@@ -603,7 +600,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         string myValue = getFormattedTotalsCellValue(tableContent, dataColumns.FilteredDataColumns[i], i,
                             reportStyle.ForceUpperCaseTotalsRow, lStyle, out columnAlignment);
                         writeTableCellToDocument(myRow, myValue, columnAlignment, reportStyle.TableTotalsRowIsBold, totalsForeColor,
-                            totalRowBackColor, 0, 0, reportStyle, isHeaderCell: false, fontSize: reportStyle.FontSizeTotalsRow, font: reportStyle.PreferredTotalsRowFont).PreferredWidth =
+                            totalRowBackColor, 0, 0, reportStyle, supportMultipleLines: false, fontSize: reportStyle.FontSizeTotalsRow, fontName: reportStyle.PreferredTotalsRowFont).PreferredWidth =
                                new TableWidthUnit(TableWidthUnitType.Fixed, flexColumnWidth);
                     }
                     else
@@ -615,7 +612,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         // an even myTableIndex gets the odd-row colours.
                         writeTableCellToDocument(myRow, myValue, filteredCellAlignments[i], reportStyle.TableDataRowsAreBold,
                             myTableIndex % 2 == 0 ? oddForeColor : evenForeColor, myTableIndex % 2 == 0 ? oddRowsColor : evenRowsColor, 0, 0, reportStyle,
-                            isHeaderCell: false, fontSize: reportStyle.FontSize, font: reportStyle.PreferredFont).PreferredWidth =
+                            supportMultipleLines: false, fontSize: reportStyle.FontSize, fontName: reportStyle.PreferredFont).PreferredWidth =
                                new TableWidthUnit(TableWidthUnitType.Fixed, flexColumnWidth);
                     }
                 }
@@ -636,8 +633,8 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (showHeaderRows)
                     {
                         writeTableCellToDocument(notesRow, string.Empty, HorizontalAlignment.Left, reportStyle.TableHeaderRowIsBold, headerForeColor,
-                            headerRowsColor, 0, 0, reportStyle, isHeaderCell: true, fontSize: reportStyle.FontHeaderSize,
-                            font: reportStyle.PreferredHeaderFont).PreferredWidth = new TableWidthUnit(TableWidthUnitType.Fixed, headerColumnFixedWidth);
+                            headerRowsColor, 0, 0, reportStyle, supportMultipleLines: true, fontSize: reportStyle.FontHeaderSize,
+                            fontName: reportStyle.PreferredHeaderFont).PreferredWidth = new TableWidthUnit(TableWidthUnitType.Fixed, headerColumnFixedWidth);
                     }
 
                     // loop thru all data columns in this table
@@ -648,16 +645,16 @@ namespace ObreRel.C3D.ProjectExplorer
                         // Note cells reuse the totals bold setting but have their own colours,
                         // font and case option, independent of the data cells.
                         writeTableCellToDocument(notesRow, noteValue, reportStyle.NotesRowAlignment, reportStyle.TableTotalsRowIsBold,
-                            notesForeColor, notesRowBackColor, 0, 0, reportStyle, isHeaderCell: true, fontSize: reportStyle.FontSizeNotesRow,
-                            font: reportStyle.PreferredNotesFont).PreferredWidth = new TableWidthUnit(TableWidthUnitType.Fixed, flexColumnWidth);
+                            notesForeColor, notesRowBackColor, 0, 0, reportStyle, supportMultipleLines: true, fontSize: reportStyle.FontSizeNotesRow,
+                            fontName: reportStyle.PreferredNotesFont).PreferredWidth = new TableWidthUnit(TableWidthUnitType.Fixed, flexColumnWidth);
                     }
 
                     // totals column notes will be blank
                     if (dataColumns.HasTotalsRow)
                     {
                         writeTableCellToDocument(notesRow, string.Empty, reportStyle.NotesRowAlignment, reportStyle.TableTotalsRowIsBold,
-                            totalsForeColor, totalRowBackColor, 0, 0, reportStyle, isHeaderCell: false, fontSize: reportStyle.FontSizeTotalsRow,
-                            font: reportStyle.PreferredTotalsRowFont).PreferredWidth = new TableWidthUnit(TableWidthUnitType.Fixed, flexColumnWidth);
+                            totalsForeColor, totalRowBackColor, 0, 0, reportStyle, supportMultipleLines: false, fontSize: reportStyle.FontSizeTotalsRow,
+                            fontName: reportStyle.PreferredTotalsRowFont).PreferredWidth = new TableWidthUnit(TableWidthUnitType.Fixed, flexColumnWidth);
                     }
                 }
             }

@@ -105,10 +105,10 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private static void ExportPressurePipeToDwg(Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection explosionIds, ObreRel.C3D.ProjectExplorer.DwgExportContainer exportContainer, Autodesk.Civil.DatabaseServices.PressurePipe c3dPipe)
         {
-            // Meshed3D output draws no geometry for the pipe; its id only joins explosionIds, so
+            // Explode3d output draws no geometry for the pipe; its id only joins explosionIds, so
             // the exploded object supplies the shape. Every other mode builds a polyline here
             // instead.
-            if (exportContainer.OutputMode == DwgExportOutputMode.Meshed3D)
+            if (exportContainer.OutputMode == DwgOutputMode.Explode3d)
             {
                 if (!explosionIds.Contains(c3dPipe.Id))
                 {

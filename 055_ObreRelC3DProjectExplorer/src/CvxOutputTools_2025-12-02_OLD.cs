@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms.VisualStyles;
 using System.Web.UI;
-using Telerik.Windows.Documents.Flow.Model.Editing.Tables;
 using Telerik.Windows.Documents.Flow.Model.Styles;
 using Telerik.Windows.Documents.Flow.Model;
 
@@ -68,17 +67,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Add the base table for the CvxObjectSetItem.
                     formatReportFromStringArrayList(
-                        addHeaderRow: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
+                        doTranspose: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
                         reportStyle,
                         streamWriter: streamWriter,
                         objectTableContent,
                         reportOutputType,
                         lStyle.CorridorRegionDataColumns,
-                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                         htmlWriter: htmlWriter,
                         telerikDoc,
-                        hasFooterRow: false,
-                        pushesDataToNextObjectTable: pushesDataToNextObjectTable,
+                        hasHeaderColumn: false,
+                        pushDataToNextObject: pushesDataToNextObjectTable,
                         CvxUsingPreFilteredData.No,
                         lStyle,
                         objectTableInlineNotes,
@@ -99,7 +98,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             {
                                 // Presentation is not of feature line points but of the sta/ofst table field.
                                 List<List<List<string>>> dividedCorridorTableWithActiveStaOffsetItems = divideSubObjectTableIntoMultipleTables(
-                                    subObjectTableContent: featureLinesInCorridor,
+                                    tableRowsContent: featureLinesInCorridor,
                                     reportStyle.MaximumRowsPerReportTable);
 
                                 // Each split table is written with the same caption and column
@@ -108,20 +107,20 @@ namespace ObreRel.C3D.ProjectExplorer
                                 for (int i = 0; i < dividedCorridorTableWithActiveStaOffsetItems.Count; i++)
                                 {
                                     formatReportFromStringArrayList(
-                                        addHeaderRow: false,
+                                        doTranspose: false,
                                         reportStyle,
                                         streamWriter: streamWriter,
-                                        objectTableContent: dividedCorridorTableWithActiveStaOffsetItems[i],
+                                        tableContent: dividedCorridorTableWithActiveStaOffsetItems[i],
                                         reportOutputType,
                                         lStyle.CorridorLineDataColumns,
-                                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                         htmlWriter: htmlWriter,
                                         telerikDoc,
-                                        hasFooterRow: false,
+                                        hasHeaderColumn: false,
                                         false,
-                                        usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                        isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                         lStyle,
-                                        objectTableInlineNotes: new List<string>(),
+                                        inlineNotes: new List<string>(),
                                         actualTableCaption);
                                 }
                             }
@@ -133,26 +132,26 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // feature line and its points would be written under the wrong
                                 // line.
                                 List<List<List<string>>> dividedCorridorTableWithActiveStaOffsetItems = divideSubObjectTableIntoMultipleTables(
-                                    subObjectTableContent: featureLinesInCorridor,
+                                    tableRowsContent: featureLinesInCorridor,
                                     1);
 
                                 for (int i = 0; i < dividedCorridorTableWithActiveStaOffsetItems.Count; i++)
                                 {
                                     formatReportFromStringArrayList(
-                                        addHeaderRow: false,
+                                        doTranspose: false,
                                         reportStyle,
                                         streamWriter: streamWriter,
-                                        objectTableContent: dividedCorridorTableWithActiveStaOffsetItems[i],
+                                        tableContent: dividedCorridorTableWithActiveStaOffsetItems[i],
                                         reportOutputType,
                                         lStyle.CorridorLineDataColumns,
-                                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                         htmlWriter: htmlWriter,
                                         telerikDoc,
-                                        hasFooterRow: false,
+                                        hasHeaderColumn: false,
                                         false,
-                                        usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                        isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                         lStyle,
-                                        objectTableInlineNotes: new List<string>(),
+                                        inlineNotes: new List<string>(),
                                         actualTableCaption);
 
                                     // Uses the same index i as the one-row split above, which
@@ -166,20 +165,20 @@ namespace ObreRel.C3D.ProjectExplorer
                                     foreach (List<List<string>> splitTable in dividedCorridorTableWithPoints)
                                     {
                                         formatReportFromStringArrayList(
-                                            addHeaderRow: false,
+                                            doTranspose: false,
                                             reportStyle,
                                             streamWriter: streamWriter,
-                                            objectTableContent: splitTable,
+                                            tableContent: splitTable,
                                             reportOutputType,
                                             lStyle.CorridorPointDataColumns,
-                                            includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                            showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                             htmlWriter: htmlWriter,
                                             telerikDoc,
-                                            hasFooterRow: false,
+                                            hasHeaderColumn: false,
                                             false,
-                                            usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                            isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                             lStyle,
-                                            objectTableInlineNotes: new List<string>(),
+                                            inlineNotes: new List<string>(),
                                             actualTableCaption);
                                     }
                                 }
@@ -191,26 +190,26 @@ namespace ObreRel.C3D.ProjectExplorer
                             // sub-object type, so the same list is split and written with the
                             // property set columns instead.
                             List<List<List<string>>> dividedCorridorTableWithFeatureLinePointsItems = divideSubObjectTableIntoMultipleTables(
-                                subObjectTableContent: featureLinesInCorridor,
+                                tableRowsContent: featureLinesInCorridor,
                                 reportStyle.MaximumRowsPerReportTable);
 
                             for (int i = 0; i < dividedCorridorTableWithFeatureLinePointsItems.Count; i++)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: dividedCorridorTableWithFeatureLinePointsItems[i],
+                                    tableContent: dividedCorridorTableWithFeatureLinePointsItems[i],
                                     reportOutputType,
                                     lStyle.PropertySetDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -298,17 +297,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Add the base table for the CvxObjectSetItem.
                     formatReportFromStringArrayList(
-                        addHeaderRow: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
+                        doTranspose: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
                         reportStyle,
                         streamWriter: streamWriter,
                         objectTableContent,
                         reportOutputType,
                         lStyle.PointGroupDataColumns,
-                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                         htmlWriter: htmlWriter,
                         telerikDoc,
-                        hasFooterRow: false,
-                        pushesDataToNextObjectTable: pushesDataToNextObjectTable,
+                        hasHeaderColumn: false,
+                        pushDataToNextObject: pushesDataToNextObjectTable,
                         CvxUsingPreFilteredData.No,
                         lStyle,
                         objectTableInlineNotes,
@@ -324,20 +323,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedCogoPointsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.CogoPointDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -359,20 +358,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedCogoPointsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.PropertySetDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -447,17 +446,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Add the base table for the CvxObjectSetItem.
                     formatReportFromStringArrayList(
-                        addHeaderRow: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
+                        doTranspose: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
                         reportStyle,
                         streamWriter: streamWriter,
                         objectTableContent,
                         reportOutputType,
                         lStyle.SiteFeatureLineDataColumns,
-                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                         htmlWriter: htmlWriter,
                         telerikDoc,
-                        hasFooterRow: false,
-                        pushesDataToNextObjectTable: pushesDataToNextObjectTable,
+                        hasHeaderColumn: false,
+                        pushDataToNextObject: pushesDataToNextObjectTable,
                         CvxUsingPreFilteredData.No,
                         lStyle,
                         objectTableInlineNotes,
@@ -471,20 +470,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedSiteFeaturelineTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.SiteFeatureLinePointDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -493,20 +492,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedSiteFeaturelineTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.PropertySetDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -581,17 +580,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Add the base table for the CvxObjectSetItem.
                     formatReportFromStringArrayList(
-                        addHeaderRow: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
+                        doTranspose: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
                         reportStyle,
                         streamWriter: streamWriter,
                         objectTableContent,
                         reportOutputType,
                         lStyle.ParcelDataColumns,
-                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                         htmlWriter: htmlWriter,
                         telerikDoc,
-                        hasFooterRow: false,
-                        pushesDataToNextObjectTable: pushesDataToNextObjectTable,
+                        hasHeaderColumn: false,
+                        pushDataToNextObject: pushesDataToNextObjectTable,
                         CvxUsingPreFilteredData.No,
                         lStyle,
                         objectTableInlineNotes,
@@ -605,20 +604,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedParcelSegmentsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.ParcelSegmentDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -627,20 +626,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedParcelSegmentsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.PropertySetDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -713,17 +712,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Add the base table for the CvxObjectSetItem.
                     formatReportFromStringArrayList(
-                        addHeaderRow: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
+                        doTranspose: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
                         reportStyle,
                         streamWriter: streamWriter,
                         objectTableContent,
                         reportOutputType,
                         lStyle.CatchmentDataColumns,
-                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                         htmlWriter: htmlWriter,
                         telerikDoc,
-                        hasFooterRow: false,
-                        pushesDataToNextObjectTable: pushesDataToNextObjectTable,
+                        hasHeaderColumn: false,
+                        pushDataToNextObject: pushesDataToNextObjectTable,
                         CvxUsingPreFilteredData.No,
                         lStyle,
                         objectTableInlineNotes,
@@ -737,20 +736,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedCatchmentSegmentsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.CatchmentFlowSegmentDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -759,20 +758,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedCatchmentSegmentsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.CatchmentBoundaryDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -781,20 +780,20 @@ namespace ObreRel.C3D.ProjectExplorer
                             foreach (List<List<string>> splitTable in dividedCatchmentSegmentsTable)
                             {
                                 formatReportFromStringArrayList(
-                                    addHeaderRow: false,
+                                    doTranspose: false,
                                     reportStyle,
                                     streamWriter: streamWriter,
-                                    objectTableContent: splitTable,
+                                    tableContent: splitTable,
                                     reportOutputType,
                                     lStyle.PropertySetDataColumns,
-                                    includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                    showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                     htmlWriter: htmlWriter,
                                     telerikDoc,
-                                    hasFooterRow: false,
+                                    hasHeaderColumn: false,
                                     false,
-                                    usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                    isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                     lStyle,
-                                    objectTableInlineNotes: new List<string>(),
+                                    inlineNotes: new List<string>(),
                                     actualTableCaption);
                             }
                             break;
@@ -885,17 +884,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Add the base table for the CvxObjectSetItem.
                     formatReportFromStringArrayList(
-                        addHeaderRow: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
+                        doTranspose: cvxItem.ObjectTableLayout == BaseObjectTableLayout.UseDataRows,
                         reportStyle,
                         streamWriter: streamWriter,
                         objectTableContent,
                         reportOutputType,
                         lStyle.PipeNetworkDataColumns,
-                        includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                        showHeaderRows: reportStyle.TableHeaderRowIsShown,
                         htmlWriter: htmlWriter,
                         telerikDoc,
-                        hasFooterRow: false,
-                        pushesDataToNextObjectTable: pushesDataToNextObjectTable,
+                        hasHeaderColumn: false,
+                        pushDataToNextObject: pushesDataToNextObjectTable,
                         CvxUsingPreFilteredData.No,
                         lStyle,
                         objectTableInlineNotes,
@@ -913,20 +912,20 @@ namespace ObreRel.C3D.ProjectExplorer
                         foreach (List<List<string>> splitTable in dividedStructureLinesTable)
                         {
                             formatReportFromStringArrayList(
-                                addHeaderRow: false,
+                                doTranspose: false,
                                 reportStyle,
                                 streamWriter: streamWriter,
-                                objectTableContent: splitTable,
+                                tableContent: splitTable,
                                 reportOutputType,
                                 lStyle.StructureDataColumns,
-                                includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                 htmlWriter: htmlWriter,
                                 telerikDoc,
-                                hasFooterRow: false,
+                                hasHeaderColumn: false,
                                 false,
-                                usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                 lStyle,
-                                objectTableInlineNotes: new List<string>(),
+                                inlineNotes: new List<string>(),
                                 actualTableCaption);
                         }
                     }
@@ -937,20 +936,20 @@ namespace ObreRel.C3D.ProjectExplorer
                         foreach (List<List<string>> splitTable in dividedPipeLinesTable)
                         {
                             formatReportFromStringArrayList(
-                                addHeaderRow: false,
+                                doTranspose: false,
                                 reportStyle,
                                 streamWriter: streamWriter,
-                                objectTableContent: splitTable,
+                                tableContent: splitTable,
                                 reportOutputType,
                                 lStyle.GravityPipeDataColumns,
-                                includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                 htmlWriter: htmlWriter,
                                 telerikDoc,
-                                hasFooterRow: false,
+                                hasHeaderColumn: false,
                                 false,
-                                usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                 lStyle,
-                                objectTableInlineNotes: new List<string>(),
+                                inlineNotes: new List<string>(),
                                 actualTableCaption);
                         }
                     }
@@ -964,20 +963,20 @@ namespace ObreRel.C3D.ProjectExplorer
                         foreach (List<List<string>> splitTable in dividedPipeRunRefsTable)
                         {
                             formatReportFromStringArrayList(
-                                addHeaderRow: false,
+                                doTranspose: false,
                                 reportStyle,
                                 streamWriter: streamWriter,
-                                objectTableContent: splitTable,
+                                tableContent: splitTable,
                                 reportOutputType,
                                 lStyle.GravityPipeRunDataColumns,
-                                includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                 htmlWriter: htmlWriter,
                                 telerikDoc,
-                                hasFooterRow: false,
+                                hasHeaderColumn: false,
                                 false,
-                                usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                 lStyle,
-                                objectTableInlineNotes: new List<string>(),
+                                inlineNotes: new List<string>(),
                                 actualTableCaption);
                         }
                     }
@@ -993,20 +992,20 @@ namespace ObreRel.C3D.ProjectExplorer
                         foreach (List<List<string>> splitTable in dividedPipeRunRefsTable)
                         {
                             formatReportFromStringArrayList(
-                                addHeaderRow: false,
+                                doTranspose: false,
                                 reportStyle,
                                 streamWriter: streamWriter,
-                                objectTableContent: splitTable,
+                                tableContent: splitTable,
                                 reportOutputType,
                                 lStyle.PropertySetDataColumns,
-                                includeColumnTitlesRow: reportStyle.TableHeaderRowIsShown,
+                                showHeaderRows: reportStyle.TableHeaderRowIsShown,
                                 htmlWriter: htmlWriter,
                                 telerikDoc,
-                                hasFooterRow: false,
+                                hasHeaderColumn: false,
                                 false,
-                                usingPreFilteredData: CvxUsingPreFilteredData.Yes,
+                                isDataPreFiltered: CvxUsingPreFilteredData.Yes,
                                 lStyle,
-                                objectTableInlineNotes: new List<string>(),
+                                inlineNotes: new List<string>(),
                                 actualTableCaption);
                         }
                     }

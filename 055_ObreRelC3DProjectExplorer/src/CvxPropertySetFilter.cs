@@ -68,7 +68,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return
                 ((int)SearchType).ToString() +
                 "|" +
-                SearchString.Replace("|", string.Empty, StringComparison.OrdinalIgnoreCase);
+                SearchString.Replace("|", string.Empty);
         }
 
         internal string ToSubObjectRawFilterString()

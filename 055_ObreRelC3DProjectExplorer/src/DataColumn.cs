@@ -304,7 +304,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         internal static string GetGroupAlignmentSubItemText(DataColumnGroupMode groupMode, HorizontalAlignment groupAlignment)
         {
-            if (groupMode != DataColumnGroupMode.CreateHeaderGroup)
+            if (groupMode != DataColumnGroupMode.StartNewHeaderGroup)
             {
                 // do not display when NOT in use
                 return string.Empty;
@@ -314,7 +314,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         internal static string GetGroupNameSubItemText(DataColumnGroupMode groupMode, string strLabel)
         {
-            if (groupMode != DataColumnGroupMode.CreateHeaderGroup)
+            if (groupMode != DataColumnGroupMode.StartNewHeaderGroup)
             {
                 // do not display when NOT in use
                 return string.Empty;

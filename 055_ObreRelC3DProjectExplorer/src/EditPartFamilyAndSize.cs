@@ -6,6 +6,8 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using Point = System.Drawing.Point;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

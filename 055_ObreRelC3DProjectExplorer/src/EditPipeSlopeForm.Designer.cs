@@ -33,7 +33,7 @@ namespace ObreRel.C3D.ProjectExplorer
             btnCancel = new Button();
             btnOk = new Button();
             lbSlopePercent = new Label();
-            nmSlopePercent = new RentadorNumericUpDownWithUnits();
+            nmSlopePercent = new CvxNumericUpDownWithUnits();
             nmElevationChange = new NumericUpDown();
             nmEndElevation = new NumericUpDown();
             nmStartElevation = new NumericUpDown();
@@ -549,7 +549,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private System.Windows.Forms.RadioButton rbHoldStart;
         private System.Windows.Forms.RadioButton rbHoldEnd;
         private System.Windows.Forms.RadioButton rbHoldSlope;
-        private RentadorNumericUpDownWithUnits nmSlopePercent;
+        private CvxNumericUpDownWithUnits nmSlopePercent;
         private System.Windows.Forms.StatusStrip ssStatus;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.DatabaseServices;
+using ObreRel.C3D.ProjectExplorer.EditableParams;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -183,12 +184,12 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // The ranges must be in place before updateValues assigns values. Assigning a
             // NumericUpDown.Value outside Minimum and Maximum throws.
-            RentadorNumericUpDownTools.SetNumericUpDownRangeForSlopes(nmSlopePercent);
-            RentadorNumericUpDownTools.SetNumericUpDownRangeForRuns(nmSlopeRun);
-            RentadorNumericUpDownTools.SetNumericUpDownRangeForElevations(nmPipeDrop);
-            RentadorNumericUpDownTools.SetNumericUpDownRangeForElevations(nmElevationChange);
-            RentadorNumericUpDownTools.SetNumericUpDownRangeForElevations(nmStartElevation);
-            RentadorNumericUpDownTools.SetNumericUpDownRangeForElevations(nmEndElevation);
+            CvxNumericUpDownTools.SetNumericUpDownRangeForSlopes(nmSlopePercent);
+            CvxNumericUpDownTools.SetNumericUpDownRangeForRuns(nmSlopeRun);
+            CvxNumericUpDownTools.SetNumericUpDownRangeForElevations(nmPipeDrop);
+            CvxNumericUpDownTools.SetNumericUpDownRangeForElevations(nmElevationChange);
+            CvxNumericUpDownTools.SetNumericUpDownRangeForElevations(nmStartElevation);
+            CvxNumericUpDownTools.SetNumericUpDownRangeForElevations(nmEndElevation);
 
             // At this point the elevation-type CheckedChanged handlers are not attached yet.
             // Checking a button here only sets the display and does not call GetElevationsFromUI.
@@ -378,7 +379,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // flag chooses between them.
             if (usePipeRunEditMode)
             {
-                this.Text = RentadorUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_EditPipeRun"));
+                this.Text = CvxUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_EditPipeRun"));
                 toolStripStatusLabel4.ToolTipText = Localizer.GetString("ESUI_Pipe_Run_Length_3D");
                 toolStripStatusLabel3.ToolTipText = Localizer.GetString("ESUI_Pipe_Run_Length_2D");
                 gbElevationType.Text = Localizer.GetString("ESUI_Set_and_Hold_Pipe_Elevations_By");
@@ -394,7 +395,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             else
             {
-                this.Text = RentadorUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_EditPipeSlope"));
+                this.Text = CvxUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_EditPipeSlope"));
                 toolStripStatusLabel4.ToolTipText = Localizer.GetString("ESUI_Pipe_Length_3D");
                 toolStripStatusLabel3.ToolTipText = Localizer.GetString("ESUI_Pipe_Length_2D");
                 gbElevationType.Text = Localizer.GetString("ESUI_Set_Pipe_Elevations_By");
@@ -438,7 +439,7 @@ namespace ObreRel.C3D.ProjectExplorer
             switch (this.intEditType)
             {
                 case 0://end elevation checked
-                    nmSlopePercent.Value = RentadorUtilities.SetNmSlopePercentValue(
+                    nmSlopePercent.Value = CvxUtilities.SetNmSlopePercentValue(
                         -nmSlopeRise.Value, nmSlopeRun.Value);
                     // The elevation change must be recomputed from the new percent before the free
                     // end elevation, because the end elevation is derived from the change.
@@ -446,7 +447,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     nmEndElevation.Value = setnmEndElevation();
                     break;
                 case 1://start elevation checked
-                    nmSlopePercent.Value = RentadorUtilities.SetNmSlopePercentValue(
+                    nmSlopePercent.Value = CvxUtilities.SetNmSlopePercentValue(
                         -nmSlopeRise.Value, nmSlopeRun.Value);
                     nmElevationChange.Value = setnmElevationChangeBySlope();
                     nmStartElevation.Value = setnmStartElevation();
@@ -478,13 +479,13 @@ namespace ObreRel.C3D.ProjectExplorer
             switch (this.intEditType)
             {
                 case 0://end elevation checked
-                    nmSlopePercent.Value = RentadorUtilities.SetNmSlopePercentValue(
+                    nmSlopePercent.Value = CvxUtilities.SetNmSlopePercentValue(
                         -nmSlopeRise.Value, nmSlopeRun.Value);
                     nmElevationChange.Value = setnmElevationChangeBySlope();
                     nmEndElevation.Value = setnmEndElevation();
                     break;
                 case 1://start elevation checked
-                    nmSlopePercent.Value = RentadorUtilities.SetNmSlopePercentValue(
+                    nmSlopePercent.Value = CvxUtilities.SetNmSlopePercentValue(
                         -nmSlopeRise.Value, nmSlopeRun.Value);
                     nmElevationChange.Value = setnmElevationChangeBySlope();
 
@@ -524,14 +525,14 @@ namespace ObreRel.C3D.ProjectExplorer
                     nmElevationChange.Value = setnmElevationChangeBySlope();
                     nmEndElevation.Value = setnmEndElevation();
                     // Set rise and run from slope percent.
-                    RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+                    CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                         nmSlopeRise, nmSlopeRun, true);
                     break;
                 case 1://start elevation checked
                     nmElevationChange.Value = setnmElevationChangeBySlope();
                     nmStartElevation.Value = setnmStartElevation();
                     // Set rise and run from slope percent.
-                    RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+                    CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                         nmSlopeRise, nmSlopeRun, true);
                     break;
             }
@@ -569,14 +570,14 @@ namespace ObreRel.C3D.ProjectExplorer
                     nmSlopePercent.Value = setnmSlopePercentByElevationChange(elevationChange);
                     nmEndElevation.Value = setnmEndElevation();
                     // Set rise and run from slope percent.
-                    RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+                    CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                         nmSlopeRise, nmSlopeRun, true);
                     break;
                 case 1://start elevation checked
                     nmSlopePercent.Value = setnmSlopePercentByElevationChange(elevationChange);
                     nmStartElevation.Value = setnmStartElevation();
                     // Set rise and run from slope percent.
-                    RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+                    CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                         nmSlopeRise, nmSlopeRun, true);
                     break;
             }
@@ -618,7 +619,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     nmSlopePercent.Value = setnmSlopePercentByElevationChange(elevationChange);
 
                     // Set rise and run from slope percent.
-                    RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+                    CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                         nmSlopeRise, nmSlopeRun, true);
                     break;
                 case 2://hold slope checked
@@ -664,7 +665,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     nmSlopePercent.Value = setnmSlopePercentByElevationChange(elevationChange);
 
                     // Set rise and run from slope percent.
-                    RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+                    CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                         nmSlopeRise, nmSlopeRun, true);
                     break;
                 case 1://start elevation checked
@@ -844,7 +845,7 @@ namespace ObreRel.C3D.ProjectExplorer
             nmSlopePercent.Value = setnmSlopePercentByElevationChange(elevationChange);
 
             // Set rise and run from slope percent.
-            RentadorUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
+            CvxUtilities.SetnmSlopeRiseRunByPercent(nmSlopePercent,
                 nmSlopeRise, nmSlopeRun, true);
 
             // The handlers are attached again before the labels are set. Label text does not raise
@@ -1002,22 +1003,22 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void nmGeneric_KeyDown(object sender, KeyEventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_KeyDown(sender, e);
+            CvxNumericUpDownTools.nmGeneric_KeyDown(sender, e);
         }
 
         private void nmGeneric_KeyUp(object sender, KeyEventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_KeyUp(sender, e);
+            CvxNumericUpDownTools.nmGeneric_KeyUp(sender, e);
         }
 
         private void nmGeneric_Click(object sender, EventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_Click(sender, e);
+            CvxNumericUpDownTools.nmGeneric_Click(sender, e);
         }
 
         private void nmGeneric_Enter(object sender, EventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_Enter(sender, e);
+            CvxNumericUpDownTools.nmGeneric_Enter(sender, e);
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
-using CvxGeneralLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -38,7 +37,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // The pipe character is stripped from the search text; for example "a|b" is stored as
             // "ab". The search type comes from the combo box key, which is the integer value of
             // the enum.
-            pSetFilter.SearchString = tbFilterString.Text.Replace("|", string.Empty, StringComparison.Ordinal);
+            pSetFilter.SearchString = tbFilterString.Text.Replace("|", string.Empty);
 
             // Outside sub-object mode the filter's existing sub-object ids are left as they were
             // rather than cleared.

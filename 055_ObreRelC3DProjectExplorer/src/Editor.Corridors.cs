@@ -7,7 +7,7 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
-using ObreRel.C3D.ProjectExplorer.Exceptions;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer;
 

@@ -1,6 +1,5 @@
 using Acaps = Autodesk.Aec.PropertyData.DatabaseServices;
 using AcmAecPe = Autodesk.Aec.PropertyData.DatabaseServices;
-using AcmAeccPe = Autodesk.Civil.PropertyData.DatabaseServices;
 using Acmds = Autodesk.Aec.DatabaseServices;
 using Acmgam = Autodesk.Civil.ApplicationServices;
 using Acms = Autodesk.Civil.DatabaseServices;

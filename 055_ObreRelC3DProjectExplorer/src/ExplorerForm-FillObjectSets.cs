@@ -21,8 +21,6 @@ using Surface = Autodesk.Civil.DatabaseServices.Surface;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Data;
-using Telerik.WinControls.Layouts;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -246,7 +244,7 @@ namespace ObreRel.C3D.ProjectExplorer
             List<ObjectSetAction> actionList = objectSetsCollection.Select(x => x.Action).Distinct().ToList();
 
             btnRunActions.Enabled = actionList.Count > 1 ||
-                (actionList.Count == 1 && actionList[0] != ObjectSetAction.DoNothing)
+                (actionList.Count == 1 && actionList[0] != ObjectSetAction.None)
                     ? true
                     : false;
 
@@ -256,7 +254,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // get index of selected list item
                 CvxObjectSet objectSet = objectSetsCollection[(int)myContentLv.SelectedItems[0].Tag];
-                btnRunThisAction.Enabled = (objectSet.Action != ObjectSetAction.DoNothing)
+                btnRunThisAction.Enabled = (objectSet.Action != ObjectSetAction.None)
                     ? true
                     : false;
                 btnDeleteObjectSet.Enabled = true;
@@ -322,7 +320,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 setTabPageLabel(tPageObjectSetItemDetails, 132, String.Empty);
             }
 
-            btnRunThisAction.Enabled = cvxObjectSet.Action != ObjectSetAction.DoNothing
+            btnRunThisAction.Enabled = cvxObjectSet.Action != ObjectSetAction.None
                 ? true
                 : false;
             btnDeleteObjectSet.Enabled = true;

@@ -7,6 +7,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.DatabaseServices;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using ObreRel.C3D.ProjectExplorer.EditableParams;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -132,33 +133,33 @@ namespace ObreRel.C3D.ProjectExplorer
                 // The run-level size context is used when the part supports it; otherwise the size
                 // is set per section.
                 if (supportedContexts.Contains(PartContextType.PressurePipesInnerDiameterOrWidthRun))
-                    editPipePartContextType(paramName: myColumnTitle,
+                    editPipePartContextType(myColumnTitle: myColumnTitle,
                                             pipeId: pipeObjectId,
-                                            partComponentContext: PartContextType.PressurePipesInnerDiameterOrWidthRun,
-                                            dialogResult: ref dialogResult,
-                                            formLengthDecimalPlaces: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
+                                            myContextType: PartContextType.PressurePipesInnerDiameterOrWidthRun,
+                                            myResult: ref dialogResult,
+                                            strNumberFormat: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
                 else 
-                    editPipePartContextType(paramName: myColumnTitle,
+                    editPipePartContextType(myColumnTitle: myColumnTitle,
                                             pipeId: pipeObjectId,
-                                            partComponentContext: PartContextType.PressurePipesInnerDiameterOrWidthSection,
-                                            dialogResult: ref dialogResult,
-                                            formLengthDecimalPlaces: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
+                                            myContextType: PartContextType.PressurePipesInnerDiameterOrWidthSection,
+                                            myResult: ref dialogResult,
+                                            strNumberFormat: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
             }
             else if (columnEpp == EditableParams.PipeParams.InnerHeight)
             {
-                editPipePartContextType(paramName: myColumnTitle,
+                editPipePartContextType(myColumnTitle: myColumnTitle,
                                         pipeId: pipeObjectId,
-                                        partComponentContext: PartContextType.PressurePipesInnerHeightSection,
-                                        dialogResult: ref dialogResult,
-                                        formLengthDecimalPlaces: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
+                                        myContextType: PartContextType.PressurePipesInnerHeightSection,
+                                        myResult: ref dialogResult,
+                                        strNumberFormat: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
             }
             else if (columnEpp == EditableParams.PipeParams.WallThickness)
             {
-                editPipePartContextType(paramName: myColumnTitle,
+                editPipePartContextType(myColumnTitle: myColumnTitle,
                                         pipeId: pipeObjectId,
-                                        partComponentContext: PartContextType.PressurePipesWallThicknessSection,
-                                        dialogResult: ref dialogResult,
-                                        formLengthDecimalPlaces: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
+                                        myContextType: PartContextType.PressurePipesWallThicknessSection,
+                                        myResult: ref dialogResult,
+                                        strNumberFormat: this.layoutStyle_explorerUI.StrElevationDisplayFormat);
             }
             else if (columnEpp == EditableParams.PipeParams.StartEasting ||
                      columnEpp == EditableParams.PipeParams.StartNorthing ||
@@ -175,10 +176,10 @@ namespace ObreRel.C3D.ProjectExplorer
                 // shown with world decimal places. Negative entries are not offered.
                 var d = NetApi.GetPipePropertyDoubleByPipeObjectId(pipeObjectId, columnEpp);
 
-                dialogResult = this.showEditDoubleForm(paramName: myColumnTitle,
-                                                       formLengthDecimalPlaces: layoutStyle_explorerUI.WorldDecimalPlaces,
-                                                       value: ref d,
-                                                       forPositiveOnlyValue: true
+                dialogResult = this.showEditDoubleForm(myParamName: myColumnTitle,
+                                                       myDecimalPlaces: layoutStyle_explorerUI.WorldDecimalPlaces,
+                                                       myIncomingDouble: ref d,
+                                                       isEditable: true
                                                        );
                 if (dialogResult == DialogResult.OK)
                     NetApi.SetPipePropertyDouble(pipeObjectId, columnEpp, d);
@@ -199,10 +200,10 @@ namespace ObreRel.C3D.ProjectExplorer
                 // Convert.ToInt32 rounds halves to even, so 2.5 becomes 2 and 3.5 becomes 4.
                 var d = Convert.ToDouble(NetApi.GetPipeReturnPeriod(pipeObjectId));
 
-                dialogResult = this.showEditDoubleForm(paramName: myColumnTitle,
-                                                       formLengthDecimalPlaces: 0,
-                                                       value: ref d,
-                                                       forPositiveOnlyValue: true
+                dialogResult = this.showEditDoubleForm(myParamName: myColumnTitle,
+                                                       myDecimalPlaces: 0,
+                                                       myIncomingDouble: ref d,
+                                                       isEditable: true
                                                        );
                 if (dialogResult == DialogResult.OK)
                     NetApi.SetPipeReturnPeriod(pipeObjectId, Convert.ToInt32(d));
@@ -238,7 +239,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                 // I should mark the fact we need to update this tab (because of the new tree view with labels attached) so when we go (back) to the 2nd tab we do the update
                 this.bl_tabPipeRun_NeedsUpdating = true;
-                updateNetworkViewCacheAndPipeRunListView(forceReloadFromAutocad: true, selectedPipes: CvxListViewTools.GetNamesArrayFromSelectedListViewItems(this.lvNetworkPipeRun));
+                updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, strSelectedPartNames: CvxListViewTools.GetNamesArrayFromSelectedListViewItems(this.lvNetworkPipeRun));
 
                 this.processStaleDynamicObjectSetActions();
 
@@ -578,7 +579,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                             // The dialog is asked to report OK only for a valid changed value, so
                             // an unchanged style commits nothing.
-                            dialogResult = this.showEditEnumForm(Localizer.GetString("UICaption_SetStyle"), paramName, ref newValue, availableToChooseFromStyles, writeOnValidDifferentValueOnly: true);
+                            dialogResult = this.showEditEnumForm(Localizer.GetString("UICaption_SetStyle"), paramName, ref newValue, availableToChooseFromStyles, isEditable: true);
                             if (dialogResult == DialogResult.OK)
                             {
                                 pipe.RuleSetStyleId = availableStyles[newValue].Key;
@@ -617,7 +618,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                     newValue = i;
                             }
 
-                            dialogResult = this.showEditEnumForm(Localizer.GetString("UICaption_SetStyle"), paramName, ref newValue, availableToChooseFromStyles, writeOnValidDifferentValueOnly: true);
+                            dialogResult = this.showEditEnumForm(Localizer.GetString("UICaption_SetStyle"), paramName, ref newValue, availableToChooseFromStyles, isEditable: true);
                             if (dialogResult == DialogResult.OK)
                             {
                                 pipe.StyleId = availableStyles[newValue].Key;

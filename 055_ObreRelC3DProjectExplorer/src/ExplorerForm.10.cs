@@ -14,8 +14,6 @@ using acApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
 
-using ATAWRed;
-using ObreRel.C3D.ProjectExplorer.Cogo;
 using ObreRel.C3D.ProjectExplorer;
 
 namespace ObreRel.C3D.ProjectExplorer
@@ -252,7 +250,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			setTabPageLabel(tPagePropertySetRefs, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_PropertySetReferences"), objectCount.ToString()));
 			
 			// set the tab count (and category filter count)
-			if ((PropertySetRefType)ddPropertySetRefsFilter.Tag != PropertySetRefType.Null)
+			if ((PropertySetRefType)ddPropertySetRefsFilter.Tag != PropertySetRefType.None)
 			{
 				ddPropertySetRefsFilter.Text = string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetRefTypeToCategoryString((PropertySetRefType)ddPropertySetRefsFilter.Tag), lvPropertySetRefs.Items.Count);
 			}
@@ -511,7 +509,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			// profile view
 			if (alignmentsStringDict.Count == 0 && myContentLv == lvAlignments)
 			{
-				CvxViewerTools.SetProfileViewerZoomFactorToZoomExtents(pBoxProfileView, preferencesStyle.ProfileViewScaleExaggeration, profileView_AlignmentLength, Convert.ToDouble(100), profileView_MinElevation, profileView_MaxElevation, ref profileView_HorizontalScale, ref profileView_VerticalScale);
+				CvxViewerTools.SetProfileViewerZoomFactorToZoomExtents(pBoxProfileView, preferencesStyle.ProfileViewScaleExaggeration, profileView_AlignmentLength, 100, profileView_MinElevation, profileView_MaxElevation, ref profileView_HorizontalScale, ref profileView_VerticalScale);
 				profileView_DragCoords = CvxViewerTools.GetViewerCenterPoint(pBoxProfileView.Width, pBoxProfileView.Height);
 				redrawProfileView(profileView_DragCoords, false);
 			}

@@ -109,7 +109,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // The center point is computed both before and after the zoom reset, so dragging
                 // starts from the center at the new scale.
                 CvxViewerTools.SetProfileViewerZoomFactorToZoomExtents(pBoxProfileView,
-                    preferencesStyle.ProfileViewScaleExaggeration, this.profileView_AlignmentLength, 100d,
+                    preferencesStyle.ProfileViewScaleExaggeration, this.profileView_AlignmentLength, 100,
                     this.profileView_MinElevation, this.profileView_MaxElevation,
                     ref profileView_HorizontalScale, ref profileView_VerticalScale);
                 profileView_DragCoords = CvxViewerTools.GetViewerCenterPoint(pBoxProfileView.Width, pBoxProfileView.Height);

@@ -376,7 +376,7 @@ namespace ObreRel.C3D.ProjectExplorer
             List<ListViewItem> listViewItemsList = new();
             // eAny skips the per-item type test; any other filter keeps only references of that
             // exact type.
-            if (refFilterType == PropertySetRefType.eAny)
+            if (refFilterType == PropertySetRefType.None)
             {
                 foreach (CvxPropertySetReference pSetRefItem in pSetRefs)
                 {

@@ -1,4 +1,3 @@
-using Autodesk.Aec.Landscape.DatabaseServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil;
@@ -17,14 +16,13 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.ApplicationServices.PreferencesTools;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.EditorInput;
 using AcApp = Autodesk.AutoCAD.ApplicationServices.Application;
 using DbEntity = Autodesk.AutoCAD.DatabaseServices.Entity;
 using Autodesk.AutoCAD.Colors;
-using Autodesk.AutoCAD.PlottingServices;
+using ObreRel.C3D.ProjectExplorer.EditableParams;
 
 namespace ObreRel.C3D.ProjectExplorer
 
@@ -314,7 +312,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return rtn;
         }
 
-        private DialogResult showEditEnumForm(string myCaption, string myParamName, ref int myValue, Dictionary<int, string> paramsDict, bool isEditable) {
+        private DialogResult showEditEnumForm(string myCaption, string myParamName, ref int myValue, Dictionary<int, string> paramsDict, bool isEditable = true) {
 
             DialogResult rtn = DialogResult.Cancel;
 
@@ -353,14 +351,14 @@ namespace ObreRel.C3D.ProjectExplorer
             // The base type and the incoming filter come from the first item only. All items are
             // taken to share a base type.
             using (SubObjectModeForm openForm = new SubObjectModeForm(
-                baseObjectType: cvxItems[0].BaseObjectType,
-                subObjectType: subObjectType,
-                incomingFilter : cvxItems[0].RawFilterString,
-                objectIds: cvxObjectIds,
-                useNextButton: useNextButton,
-                preferencesStyle: preferencesStyle,
-                layoutStyle_explorerUI: layoutStyle_explorerUI,
-                imgList_16Ref: imageList_16)) {
+                _baseObjectType: cvxItems[0].BaseObjectType,
+                _subObjectType: subObjectType,
+                _rawFilterString : cvxItems[0].RawFilterString,
+                _objectIds: cvxObjectIds,
+                _useNextButton: useNextButton,
+                _pStyle: preferencesStyle,
+                _lStyle: layoutStyle_explorerUI,
+                _imageList_16: imageList_16)) {
 
                 rtn = showModalDialogFromExplorerWindow(openForm);
                 if (rtn == DialogResult.OK) {

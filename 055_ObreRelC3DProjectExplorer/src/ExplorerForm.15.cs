@@ -12,7 +12,6 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Runtime;
-using BuildingBlocks;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
@@ -88,19 +87,19 @@ namespace ObreRel.C3D.ProjectExplorer
             // The list is refilled after the commit so the new elevations show, and the names
             // captured before the edit are passed back so the same rows stay selected.
             fillSurfaceListView(
-                bl_fillCache:                                false,
-                listViewSurfaces:                            lvSurfaces,
-                tabControlSurfaces:                          tCtrlSurfaces,
-                statusStripSurfaces:                         ssSurfaces,
-                previouslySelectedNamesArray:                selectedNames,
-                surfaceContextMenu:                          lvSurfacesMenu,
-                bl_showTinSurfaces:                          preferencesStyle.ShowTinSurfaces,
-                bl_showGridSurfaces:                         preferencesStyle.ShowGridSurfaces,
-                bl_showTinVolumeSurfaces:                    preferencesStyle.ShowTinVolumeSurfaces,
-                bl_showGridVolumeSurfaces:                   preferencesStyle.ShowGridVolumeSurfaces,
-                bl_isCaseSensitive:                          true,
-                theLayoutStyle:                              layoutStyle_explorerUI,
-                bl_showEditableParametersInMainUI:           preferencesStyle.ShowEditableParametersInMainUI);
+                rebuildColumns:                                false,
+                myContentLv:                            lvSurfaces,
+                subObjectTabCtrl:                          tCtrlSurfaces,
+                statusStrip:                         ssSurfaces,
+                selectedObjectHandles:                selectedNames,
+                myMenu:                          lvSurfacesMenu,
+                showTinSurfaces:                          preferencesStyle.ShowTinSurfaces,
+                showGridSurfaces:                         preferencesStyle.ShowGridSurfaces,
+                showTinVolumeSurfaces:                    preferencesStyle.ShowTinVolumeSurfaces,
+                showGridVolumeSurfaces:                   preferencesStyle.ShowGridVolumeSurfaces,
+                applySelection:                          true,
+                lStyle:                              layoutStyle_explorerUI,
+                isEditable:           preferencesStyle.ShowEditableParametersInMainUI);
             // Dynamic object sets may depend on surface elevations, so they are refreshed once the
             // list is current.
             processStaleDynamicObjectSetActions();
@@ -452,7 +451,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
                             // Connected structures are refreshed along with the pipe for the same
                             // reason, so both ends of the pipe stay current in the cache.
-                            NetApi.UpdatePipeAndConnectedStructuresInCache(tr, pipe, pipes_forMainUI, structures_forMainUI, network_PartFamilies, layoutStyle_explorerUI);
+                            NetApi.UpdatePipeAndConnectedStructuresInCache(tr, pipe, pipes_forMainUI, structures_forMainUI, network_PartFamilies, layoutStyle_explorerUI, false, new List<ObjectId>());
                         }
                     }
                 }
@@ -497,11 +496,11 @@ namespace ObreRel.C3D.ProjectExplorer
                 }
             }
             if (showEditEnumForm(
-                dialogCaption:      Localizer.GetString("EXUI_Set_Rule_Set_Style"),
-                descriptionTitle:   Localizer.GetString("EXUI_Rule_Set_Style"),
-                range:              ref indexVal,
-                strValueDict:       ruleSetStyleDict, 
-                bl_isCaseSensitive: true) != DialogResult.OK)
+                myCaption:      Localizer.GetString("EXUI_Set_Rule_Set_Style"),
+                myParamName:   Localizer.GetString("EXUI_Rule_Set_Style"),
+                myValue:              ref indexVal,
+                paramsDict:       ruleSetStyleDict, 
+                isEditable: true) != DialogResult.OK)
             { return; }
 
             // Here we proceed with setting RuleSetStyleId
@@ -566,11 +565,11 @@ namespace ObreRel.C3D.ProjectExplorer
                 }
             }
             if (showEditEnumForm(
-                dialogCaption: Localizer.GetString("EXUI_Set_Rule_Set_Style"),
-                descriptionTitle: Localizer.GetString("EXUI_Rule_Set_Style"),
-                range: ref indexVal,
-                strValueDict: ruleSetStyleDict,
-                bl_isCaseSensitive: true) != DialogResult.OK)
+                myCaption: Localizer.GetString("EXUI_Set_Rule_Set_Style"),
+                myParamName: Localizer.GetString("EXUI_Rule_Set_Style"),
+                myValue: ref indexVal,
+                paramsDict: ruleSetStyleDict,
+                isEditable: true) != DialogResult.OK)
             { return; }
 
             // Here we proceed with setting RuleSetStyleId
@@ -591,7 +590,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         if (pipe.RuleSetStyleId != ruleSetStyleList[indexVal].Key )
                         {
                             pipe.RuleSetStyleId = ruleSetStyleList[indexVal].Key;
-                            NetApi.UpdatePipeAndConnectedStructuresInCache(tr, pipe, pipes_forMainUI, structures_forMainUI, network_PartFamilies, layoutStyle_explorerUI);
+                            NetApi.UpdatePipeAndConnectedStructuresInCache(tr, pipe, pipes_forMainUI, structures_forMainUI, network_PartFamilies, layoutStyle_explorerUI, false, new List<ObjectId>());
                         }
                     }
                 }

@@ -11,7 +11,6 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.Windows;
 using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.ApplicationServices;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Telerik.WinControls.UI;
@@ -78,7 +77,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				}
 				// The list includes a null-ObjectId entry, so the user can pick "no style"; its
 				// position becomes a dictionary key like any other style.
-				list = NetApi.GetStructureStylesList(transaction, bl_withNullObjectId: true);
+				list = NetApi.GetStructureStylesList(transaction, doSort: true);
 				// Keys are the list positions 0..n-1, so the index returned by the dialog maps
 				// straight back into list[selectedIndex].
 				int num = -1;
@@ -94,7 +93,7 @@ namespace ObreRel.C3D.ProjectExplorer
 					}
 				}
 			}
-			if (showEditEnumForm(Localizer.GetString("EXUI_Set_Structure_Style"), Localizer.GetString("EXUI_Structure_Style"), ref selectedIndex, dictionary, bl_withCancel: true) != DialogResult.OK)
+			if (showEditEnumForm(Localizer.GetString("EXUI_Set_Structure_Style"), Localizer.GetString("EXUI_Structure_Style"), ref selectedIndex, dictionary, isEditable: true) != DialogResult.OK)
 			{
 				return;
 			}
@@ -123,7 +122,7 @@ namespace ObreRel.C3D.ProjectExplorer
 							structure2.StyleId = list[selectedIndex].Key;
 							// Changing a structure style can change its geometry, so the structure
 							// and its connected pipes are refreshed in the cached UI collections.
-							NetApi.UpdateStructureAndConnectedPipesInCache(transaction2, structure2, structures_forMainUI, pipes_forMainUI, network_PartFamilies, layoutStyle_explorerUI, bl_processDynamicRims: false, ObjectId.Null);
+							NetApi.UpdateStructureAndConnectedPipesInCache(transaction2, structure2, structures_forMainUI, pipes_forMainUI, network_PartFamilies, layoutStyle_explorerUI, structureNameWasChanged: false, ObjectId.Null);
 						}
 					}
 					transaction2.Commit();
@@ -132,7 +131,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			// Marks the pipe-run tab stale before the refresh so it is rebuilt from the updated
 			// cache.
 			bl_tabPipeRun_NeedsUpdating = true;
-			updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+			updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 			processStaleDynamicObjectSetActions();
 		}
 
@@ -175,7 +174,7 @@ namespace ObreRel.C3D.ProjectExplorer
 						Point3d point3d2 = new Point3d(pipePropertyDoubleByPipe7, pipePropertyDoubleByPipe5, pipePropertyDoubleByPipe3);
 						string structureNameByObjectId = NetApi.GetStructureNameByObjectId(transaction, pipe.StartStructureId);
 						string structureNameByObjectId2 = NetApi.GetStructureNameByObjectId(transaction, pipe.EndStructureId);
-						dialogResult = showEditPipeSlopeForm(layoutStyle_explorerUI.ElevationDecimalPlaces, layoutStyle_explorerUI.SlopeDecimalPlaces, pipePropertyDoubleByPipe, ref num, ref point3d, ref point3d2, ref propertyToEdit, PipeParams.Slope, bl_forMultipleUpdate: false, ref slopeRatioDefault, ref bl_maintainSlope, structureNameByObjectId, structureNameByObjectId2, 0, 0);
+						dialogResult = showEditPipeSlopeForm(layoutStyle_explorerUI.ElevationDecimalPlaces, layoutStyle_explorerUI.SlopeDecimalPlaces, pipePropertyDoubleByPipe, ref num, ref point3d, ref point3d2, ref propertyToEdit, PipeParams.Slope, showValuesForPipeRun: false, ref slopeRatioDefault, ref bl_maintainSlope, structureNameByObjectId, structureNameByObjectId2, 0, 0);
 						if (dialogResult == DialogResult.OK)
 						{
 							// The pipe was opened for read to fill the dialog; it must be upgraded
@@ -208,7 +207,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			if (dialogResult == DialogResult.OK)
 			{
 				bl_tabPipeRun_NeedsUpdating = true;
-				updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+				updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 				processStaleDynamicObjectSetActions();
 			}
 		}
@@ -233,7 +232,7 @@ namespace ObreRel.C3D.ProjectExplorer
 						objectId = pipe.StyleId;
 					}
 				}
-				list = NetApi.GetPipeStylesList(transaction, bl_withNullObjectId: true);
+				list = NetApi.GetPipeStylesList(transaction, doSort: true);
 				int num = -1;
 				foreach (KeyValuePair<ObjectId, string> item in list)
 				{
@@ -245,7 +244,7 @@ namespace ObreRel.C3D.ProjectExplorer
 					}
 				}
 			}
-			if (showEditEnumForm(Localizer.GetString("EXUI_Set_Pipe_Style"), Localizer.GetString("EXUI_Pipe_Style"), ref selectedIndex, dictionary, bl_withCancel: true) != DialogResult.OK)
+			if (showEditEnumForm(Localizer.GetString("EXUI_Set_Pipe_Style"), Localizer.GetString("EXUI_Pipe_Style"), ref selectedIndex, dictionary, isEditable: true) != DialogResult.OK)
 			{
 				return;
 			}
@@ -268,14 +267,14 @@ namespace ObreRel.C3D.ProjectExplorer
 							pipe2.StyleId = list[selectedIndex].Key;
 							// Mirrors the structure case: the pipe and the structures it connects
 							// to are refreshed in the cache.
-							NetApi.UpdatePipeAndConnectedStructuresInCache(transaction2, pipe2, pipes_forMainUI, structures_forMainUI, network_PartFamilies, layoutStyle_explorerUI, bl_processDynamicRims: false, new List<ObjectId>());
+							NetApi.UpdatePipeAndConnectedStructuresInCache(transaction2, pipe2, pipes_forMainUI, structures_forMainUI, network_PartFamilies, layoutStyle_explorerUI, reSortStructuresByName: false, new List<ObjectId>());
 						}
 					}
 					transaction2.Commit();
 				}
 			}
 			bl_tabPipeRun_NeedsUpdating = true;
-			updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+			updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 			processStaleDynamicObjectSetActions();
 		}
 
@@ -323,11 +322,11 @@ namespace ObreRel.C3D.ProjectExplorer
 			double defaultValue = 0.0;
 			// The dialog starts at 0 with three decimal places rather than reading any pipe's
 			// current cover.
-			if (showEditDoubleForm(Localizer.GetString("EXUI_Set_Constant_Pipe_Depth"), 3, ref defaultValue, bl_withCancel: true) == DialogResult.OK)
+			if (showEditDoubleForm(Localizer.GetString("EXUI_Set_Constant_Pipe_Depth"), 3, ref defaultValue, isEditable: true) == DialogResult.OK)
 			{
 				NetApi.SetPipesToConstantCover(myObjectIdList, defaultValue, network_PartFamilies, pipes_forMainUI, structures_forMainUI, layoutStyle_explorerUI);
 				bl_tabPipeRun_NeedsUpdating = true;
-				updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+				updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 				processStaleDynamicObjectSetActions();
 			}
 		}
@@ -350,7 +349,7 @@ namespace ObreRel.C3D.ProjectExplorer
 						defaultValue = pipe.RefSurfaceId;
 					}
 				}
-				dictionary = NetApi.GetTinAndGridSurfaceDictionary(transaction, bl_withNullObjectId: true);
+				dictionary = NetApi.GetTinAndGridSurfaceDictionary(transaction, addNullId: true);
 			}
 			if (showEditObjectIdForm(Localizer.GetString("EXUI_Set_Reference_Surface"), Localizer.GetString("EXUI_Reference_Surface"), ref defaultValue, dictionary) == DialogResult.OK)
 			{
@@ -360,7 +359,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				{
 					NetApi.SetPipesReferenceSurface(value, defaultValue, network_PartFamilies, pipes_forMainUI, structures_forMainUI, layoutStyle_explorerUI);
 					bl_tabPipeRun_NeedsUpdating = true;
-					updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+					updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 					processStaleDynamicObjectSetActions();
 				}
 			}
@@ -383,7 +382,7 @@ namespace ObreRel.C3D.ProjectExplorer
 						defaultValue = structure.RefSurfaceId;
 					}
 				}
-				dictionary = NetApi.GetTinAndGridSurfaceDictionary(transaction, bl_withNullObjectId: true);
+				dictionary = NetApi.GetTinAndGridSurfaceDictionary(transaction, addNullId: true);
 			}
 			if (showEditObjectIdForm(Localizer.GetString("EXUI_Set_Reference_Surface"), Localizer.GetString("EXUI_Reference_Surface"), ref defaultValue, dictionary) == DialogResult.OK)
 			{
@@ -391,7 +390,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				{
 					NetApi.SetStructuresReferenceSurface(value, defaultValue, network_PartFamilies, pipes_forMainUI, structures_forMainUI, layoutStyle_explorerUI);
 					bl_tabPipeRun_NeedsUpdating = true;
-					updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+					updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 					processStaleDynamicObjectSetActions();
 				}
 			}
@@ -427,12 +426,12 @@ namespace ObreRel.C3D.ProjectExplorer
 					Localizer.GetString("EUI_Yes")
 				}
 			};
-			if (showEditEnumForm(Localizer.GetString("UICaption_SetValue"), Localizer.GetString("LAYS_Auto_Surface_Adjust"), ref selectedIndex, enumDictionary, bl_withCancel: true) == DialogResult.OK)
+			if (showEditEnumForm(Localizer.GetString("UICaption_SetValue"), Localizer.GetString("LAYS_Auto_Surface_Adjust"), ref selectedIndex, enumDictionary, isEditable: true) == DialogResult.OK)
 			{
 				// selectedIndex is passed on as 0 or 1, not as a bool.
 				NetApi.SetStructuresAutoSurfaceAdjustment(value, selectedIndex, network_PartFamilies, pipes_forMainUI, structures_forMainUI, layoutStyle_explorerUI);
 				bl_tabPipeRun_NeedsUpdating = true;
-				updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+				updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 				processStaleDynamicObjectSetActions();
 			}
 		}
@@ -455,11 +454,11 @@ namespace ObreRel.C3D.ProjectExplorer
 				}
 			}
 			// The adjustment is shown with the elevation precision of the layout style.
-			if (showEditDoubleForm(Localizer.GetString("UICaption_SetValue"), layoutStyle_explorerUI.ElevationDecimalPlaces, ref defaultValue, bl_withCancel: true) == DialogResult.OK)
+			if (showEditDoubleForm(Localizer.GetString("UICaption_SetValue"), layoutStyle_explorerUI.ElevationDecimalPlaces, ref defaultValue, isEditable: true) == DialogResult.OK)
 			{
 				NetApi.SetStructuresSurfaceAdjustmentValue(value, defaultValue, network_PartFamilies, pipes_forMainUI, structures_forMainUI, layoutStyle_explorerUI);
 				bl_tabPipeRun_NeedsUpdating = true;
-				updateNetworkViewCacheAndPipeRunListView(bl_refreshNetworkView: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+				updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 				processStaleDynamicObjectSetActions();
 			}
 		}

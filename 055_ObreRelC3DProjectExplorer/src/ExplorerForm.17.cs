@@ -14,7 +14,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.ApplicationServices;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using Autodesk.Civil.DatabaseServices;
-using Autodesk.AutoCAD.GraphicsSystem;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.EditorInput;
 
@@ -56,7 +55,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             // A null id is accepted along with a valid one, so the user can clear the reference
             // alignment as well as set it.
-            if (showEditObjectIdForm(Localizer.GetString("EXUI_Set_Reference_Alignment"), Localizer.GetString("EXUI_Reference_Alignment"), ref objectId, alignments) == System.Windows.Forms.DialogResult.OK && (IsValidObjectId(objectId) || objectId.IsNull))
+            if (showEditObjectIdForm(Localizer.GetString("EXUI_Set_Reference_Alignment"), Localizer.GetString("EXUI_Reference_Alignment"), ref objectId, alignments) == System.Windows.Forms.DialogResult.OK && (NetApi.IsValidObjectId(objectId) || objectId.IsNull))
             {
                 // The change applies to every selected pipe, not just the first one used for the
                 // preselection.
@@ -95,7 +94,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             // As with pipes, a null id here clears the reference alignment of all selected
             // structures.
-            if (showEditObjectIdForm(Localizer.GetString("EXUI_Set_Reference_Alignment"), Localizer.GetString("EXUI_Reference_Alignment"), ref objectId, alignments) == System.Windows.Forms.DialogResult.OK && (IsValidObjectId(objectId) || objectId.IsNull))
+            if (showEditObjectIdForm(Localizer.GetString("EXUI_Set_Reference_Alignment"), Localizer.GetString("EXUI_Reference_Alignment"), ref objectId, alignments) == System.Windows.Forms.DialogResult.OK && (NetApi.IsValidObjectId(objectId) || objectId.IsNull))
             {
                 SetStructuresReferenceAlignment(objectIdList, objectId, this.network_PartFamilies, this.pipes_forMainUI, this.structures_forMainUI, this.layoutStyle_explorerUI);
                 this.bl_tabPipeRun_NeedsUpdating = true;
@@ -170,7 +169,7 @@ namespace ObreRel.C3D.ProjectExplorer
             string name = toolStripMenuItem.Name;
             // The corridor is selected only when the id is still valid and the corridors tab page
             // actually opened.
-            if (IsValidObjectId(objectId) && this.openTabControlPage(this.tCtrlExplorerForm, this.tPageCorridors, true))
+            if (NetApi.IsValidObjectId(objectId) && this.openTabControlPage(this.tCtrlExplorerForm, this.tPageCorridors, true))
                 CvxListViewTools.SelectListViewItemByName(this.lvCorridors, name);
         }
 
@@ -354,7 +353,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ObjectId subassemblyId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(this.lvSubAssemblies);
             // Exactly one cached subassembly must match the selected id. A missing or duplicated
             // cache entry aborts silently.
-            if (!IsValidObjectId(subassemblyId) || this.baseSubassemblies_forMainUI.Where<CvxSubassembly>((Func<CvxSubassembly, bool>)(x => x.Id == subassemblyId)).ToList<CvxSubassembly>().Count != 1)
+            if (!NetApi.IsValidObjectId(subassemblyId) || this.baseSubassemblies_forMainUI.Where<CvxSubassembly>((Func<CvxSubassembly, bool>)(x => x.Id == subassemblyId)).ToList<CvxSubassembly>().Count != 1)
                 return;
             CvxSubassembly subassembly = this.baseSubassemblies_forMainUI.First<CvxSubassembly>((Func<CvxSubassembly, bool>)(x => x.Id == subassemblyId));
             // Subassemblies whose status is Error are never edited.

@@ -76,8 +76,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // Exit if user cancelled...
             if (showEditEnumForm(
-                           myTitle: Localizer.GetString("EXUI_Set_Alignment_Style"),
-                           myLabel: Localizer.GetString("EXUI_Alignment_Style"),
+                           myCaption: Localizer.GetString("EXUI_Set_Alignment_Style"),
+                           myParamName: Localizer.GetString("EXUI_Alignment_Style"),
                            ref iResultIndex,
                            iIndexedMySelectionSet) != DialogResult.OK)
             {
@@ -192,8 +192,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // Exit if user cancelled...
             if (showEditEnumForm(
-                           myTitle: Localizer.GetString("EXUI_Set_Profile_Style"),
-                           myLabel: Localizer.GetString("EXUI_Profile_Style"),
+                           myCaption: Localizer.GetString("EXUI_Set_Profile_Style"),
+                           myParamName: Localizer.GetString("EXUI_Profile_Style"),
                            ref iResultIndex,
                            iIndexedMySelectionSet) != DialogResult.OK)
             {

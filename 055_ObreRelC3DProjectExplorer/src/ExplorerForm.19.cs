@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Autodesk.Civil;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
-using Autodesk.Civil.Land;
 using Autodesk.Civil.Settings;
 using Autodesk.Civil.ApplicationServices;
 
@@ -25,10 +24,7 @@ using AecPropDataMgd = Autodesk.Aec.PropertyData.DatabaseServices;
 using AeccDbMgd = Autodesk.Aec.DatabaseServices;
 
 using acApp = Autodesk.AutoCAD.ApplicationServices.Application;
-using acMgd = Autodesk.AutoCAD.ManagedInterface;
 using acCmpn = Autodesk.AutoCAD.Windows;
-using f3m = ObreRel.C3D.ProjectExplorer.File3AM;
-using cvxGenProp = ObreRel.C3D.ProjectExplorer.CvxGenericPropertyForm;
 
 namespace ObreRel.C3D.ProjectExplorer {
     partial class ExplorerForm : System.Windows.Forms.Form {

@@ -14,7 +14,6 @@ using System.Text.Json;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using static ObreRel.C3D.ProjectExplorer.ExplorerConstants;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -79,7 +78,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // The search list is cleared before it is repopulated for the new search mode, and its
             // selected index is reset.
             cbCvSearchList.Items.Clear();
-            populate_cbCvSearchList(resetSelectedIndex: true);
+            populate_cbCvSearchList(updateText: true);
             redrawCorridorView(corridorView_DragCoords, corridorView_LastElevationDatum, false, cbCvSearchList.Text);
         }
 

@@ -46,7 +46,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         objectId = cogoPoint.LabelStyleId;
                     }
                 }
-                labelStylesListByType = NetApi.GetLabelStylesListByType(transaction, civilDocument.Styles.LabelStyles.PointLabelStyles.LabelStyles, vectorize: true);
+                labelStylesListByType = NetApi.GetLabelStylesListByType(transaction, civilDocument.Styles.LabelStyles.PointLabelStyles.LabelStyles, doSort: true);
 				// Index 0 is the "none" entry with ObjectId.Null, so choosing it clears the label
 				// style. It is also the fallback: labelStyle stays 0 when the first point's style
 				// is not in the list.
@@ -77,8 +77,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 using Transaction transaction2 = mdiActiveDocument.Database.TransactionManager.StartTransaction();
                 // These lookups use vectorize: false, unlike the dialog list. They exist only to
                 // rebuild each row's details by style id.
-                Dictionary<ObjectId, string> pointStyles = NetApi.GetPointStylesList(transaction2, vectorize: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
-                Dictionary<ObjectId, string> labelStyles = NetApi.GetLabelStylesListByType(transaction2, civilDocument.Styles.LabelStyles.PointLabelStyles.LabelStyles, vectorize: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
+                Dictionary<ObjectId, string> pointStyles = NetApi.GetPointStylesList(transaction2, doSort: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
+                Dictionary<ObjectId, string> labelStyles = NetApi.GetLabelStylesListByType(transaction2, civilDocument.Styles.LabelStyles.PointLabelStyles.LabelStyles, doSort: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
                 // The i-th id is written back to the row at the i-th selected index. This assumes
                 // the tag's point numbers and the selected indices come in the same order and have
                 // the same count.
@@ -218,7 +218,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         objectId = cogoPoint.StyleId;
                     }
                 }
-                pointStylesList = NetApi.GetPointStylesList(transaction, vectorize: true);
+                pointStylesList = NetApi.GetPointStylesList(transaction, doSort: true);
 				// As with label styles, index 0 is the "none" entry with ObjectId.Null, and it is
 				// also the fallback when the current style is not found.
 				pointStylesList.Insert(0, new KeyValuePair<ObjectId, string>(ObjectId.Null, CvxStringConversions.strNone));
@@ -241,8 +241,8 @@ namespace ObreRel.C3D.ProjectExplorer
             using (mdiActiveDocument.LockDocument())
             {
                 using Transaction transaction2 = mdiActiveDocument.Database.TransactionManager.StartTransaction();
-                Dictionary<ObjectId, string> pointStyles = NetApi.GetPointStylesList(transaction2, vectorize: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
-                Dictionary<ObjectId, string> labelStyles = NetApi.GetLabelStylesListByType(transaction2, civilDocument.Styles.LabelStyles.PointLabelStyles.LabelStyles, vectorize: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
+                Dictionary<ObjectId, string> pointStyles = NetApi.GetPointStylesList(transaction2, doSort: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
+                Dictionary<ObjectId, string> labelStyles = NetApi.GetLabelStylesListByType(transaction2, civilDocument.Styles.LabelStyles.PointLabelStyles.LabelStyles, doSort: false).ToDictionary((KeyValuePair<ObjectId, string> x) => x.Key, (KeyValuePair<ObjectId, string> x) => x.Value);
                 for (int i = 0; i < pointObjectIdListFromPointNumbersList.Count; i++)
                 {
                     ObjectId objectId2 = pointObjectIdListFromPointNumbersList[i];
@@ -350,7 +350,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 transaction.Commit();
             }
             // The selected names are passed back in so the rebuilt list keeps the same selection.
-            fillSiteFeatureLinesListView(fixColumnsWidth: false, lvSiteFeaturelines, tCtrlFeatureLines, ssSiteFeaturelines, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvSiteFeaturelines), (ObjectId)ddSiteFilterFeatureLines.Tag, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
+            fillSiteFeatureLinesListView(rebuildColumns: false, lvSiteFeaturelines, tCtrlFeatureLines, ssSiteFeaturelines, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvSiteFeaturelines), (ObjectId)ddSiteFilterFeatureLines.Tag, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
             processStaleDynamicObjectSetActions();
         }
 
@@ -401,7 +401,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 }
                 transaction.Commit();
             }
-            fillSiteFeatureLinesListView(fixColumnsWidth: false, lvSiteFeaturelines, tCtrlFeatureLines, ssSiteFeaturelines, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvSiteFeaturelines), (ObjectId)ddSiteFilterFeatureLines.Tag, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
+            fillSiteFeatureLinesListView(rebuildColumns: false, lvSiteFeaturelines, tCtrlFeatureLines, ssSiteFeaturelines, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvSiteFeaturelines), (ObjectId)ddSiteFilterFeatureLines.Tag, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
             processStaleDynamicObjectSetActions();
         }
 
@@ -503,7 +503,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 resetFeatureLineViewElevationRange();
                 // The profile is redrawn without starting a drag action, so no drag is left in
                 // progress.
-                redrawFeatureLineView(featureLineView_DragCoords, actionStarted: false);
+                redrawFeatureLineView(featureLineView_DragCoords, isToClipboard: false);
                 processStaleDynamicObjectSetActions();
             }
         }

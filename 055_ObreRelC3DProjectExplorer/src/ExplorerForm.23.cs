@@ -6,40 +6,21 @@ using Autodesk.Civil.DatabaseServices;
 using ObreRel.C3D.ProjectExplorer.EditableParams;
 using System;
 // With Autodesk.AutoCAD namespaces added, the application's Exception class requires full path.
-using ObreRel.C3D.ProjectExplorer.Exceptions;
 using System.Windows.Forms;
 using System.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.Colors;
-using ObreRel.C3D.ProjectExplorer.EditableParamsBuiltIn.StructureParams;
-using ObreRel.C3D.ProjectExplorer.Enums;
-using CNFIGR = ObreRel.C3D.ProjectExplorer.CustomControls; // Just for Hovering Datetime
 
 using Autodesk.AutoCAD.Windows;
 using Autodesk.Civil.DatabaseServices.Styles;
 using System.Xml.Serialization;
-using ObreRel.C3D.ProjectExplorer.C3D_API_Helper;
-using ObreRel.C3D.ProjectExplorer.CustomClasses;
 using System.Text;
-using ObreRel.C3D.ProjectExplorer.ModelessForm;
 using rt = Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil;
 
-using Autodesk.Gis.Map.ObjectData;
-using IListViewItems = ObreRel.C3D.ProjectExplorer.Interfaces.IAttributesPickedFrom_ListViewItemSet;
 
-using Autodesk.AutoCAD.Customization;
-using ObreRel.C3D.ProjectExplorer.ProcessingProfile;
-using static Autodesk.AutoCAD.Private.PlottingTransactionManager.PlottingTransactionNative;
-using ObreRel.C3D.ProjectExplorer.CvxObjectSets;
-using ObreRel.C3D.ProjectExplorer.ProceduralMenus;
-using ObreRel.C3D.ProjectExplorer.Interfaces;
-using ObreRel.C3D.ProjectExplorer.Activators;
-using ObreRel.C3D.ProjectExplorer.Boq;
-using ObreRel.C3D.ProjectExplorer.Boq.Api;
-using ObreRel.C3D.ProjectExplorer.Boq.Entities;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -712,7 +693,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // as doc above.
             CivilDocument civilDoc = CivilApplication.ActiveDocument;
 
-            ObjectIdCollection LabelStyleListAll = civilDoc.Styles.LabelStyles.StructureLabelStyles.LabelStyles;
+            Autodesk.Civil.DatabaseServices.Styles.LabelStyleCollection LabelStyleListAll = civilDoc.Styles.LabelStyles.StructureLabelStyles.LabelStyles;
 
             int selectedIndex = 0;
             Dictionary<int, string> items = new Dictionary<int, string>();

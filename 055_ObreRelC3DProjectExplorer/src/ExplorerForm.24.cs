@@ -499,9 +499,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     if ( assembly != null )
                     {
-                        // The style id is read through the Aec Entity base type, and the same cast
+                        // The style id is read through the civil Entity base type, and the same cast
                         // is used when the style is written.
-                        currentStyleId = ( (Autodesk.Aec.DatabaseServices.Entity) assembly ).StyleId;
+                        currentStyleId = ( (Autodesk.Civil.DatabaseServices.Entity) assembly ).StyleId;
                     }
                 }
 
@@ -534,9 +534,9 @@ namespace ObreRel.C3D.ProjectExplorer
                                     {
                                         // As with networks, only assemblies whose style differs
                                         // are changed.
-                                        if ( ( (Autodesk.Aec.DatabaseServices.Entity) cvxObject ).StyleId != styleCollection[ selectionIndex ].Key )
+                                        if ( ( (Autodesk.Civil.DatabaseServices.Entity) cvxObject ).StyleId != styleCollection[ selectionIndex ].Key )
                                         {
-                                            ( (Autodesk.Aec.DatabaseServices.Entity) cvxObject ).StyleId = styleCollection[ selectionIndex ].Key;
+                                            ( (Autodesk.Civil.DatabaseServices.Entity) cvxObject ).StyleId = styleCollection[ selectionIndex ].Key;
                                         }
                                     }
                                 }

@@ -4,18 +4,15 @@ using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Internal;
 using Autodesk.Civil.Settings;
-using Autodesk.Civil.Settings.UI;
 using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ObreRel.CAD.TBA;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -15,21 +15,11 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.Civil;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Aec;
-using Autodesk.Aec.Runtime;
 using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.Geometry;
-using Autodesk.Aec.Civil.ApplicationServices;
-using Autodesk.Aec.PropertyData.ApplicationServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
-using Autodesk.Aec.Civil.PropertyData;
-using Autodesk.Aec.Civil.PropertyData.DatabaseServices;
-using Autodesk.Aec.Land;
-using Autodesk.Aec.Land.DatabaseServices;
 using Autodesk.Civil.Runtime;
 using Autodesk.Civil.Settings;
-using Autodesk.Aec.ApplicationServices;
 using Autodesk.Aec.PropertyData;
-using static ObreRel.C3D.ProjectExplorer.ObreRel_001CommandLine;
 using Autodesk.AutoCAD.Runtime;
 
 namespace ObreRel.C3D.ProjectExplorer
@@ -238,7 +228,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     // The loop reopens the editor until SetObjectDescription succeeds, the user
                     // cancels, or the text is left unchanged.
-                    result = showEditDescriptionForm(ref value, true, caption: Localizer.GetString("UICaption_SetDescription"), descriptionCaption: Localizer.GetString("EDUI_Description"));
+                    result = showEditDescriptionForm(ref value, true, strCaption: Localizer.GetString("UICaption_SetDescription"), strLabel: Localizer.GetString("EDUI_Description"));
                     if (result != DialogResult.OK || originalValue == value)
                     {
                         return;

@@ -18,14 +18,14 @@ namespace ObreRel.C3D.ProjectExplorer
 		private void lvCorridorRegions_DoubleClick(object sender, EventArgs e)
 		{
 			Document activeDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			int columnIndex = RentadorListViewTools.GetHitListViewColumnIndex(lvCorridorRegions);
+			int columnIndex = CvxListViewTools.GetHitListViewColumnIndex(lvCorridorRegions);
 			if (columnIndex < 0)
 			{
 				return;
 			}
 			int paramId = (int)lvCorridorRegions.Columns[columnIndex].Tag;
 			string columnTitle = lvCorridorRegions.Columns[columnIndex].Text;
-			ObjectId corridorId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvCorridorRegions);
+			ObjectId corridorId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvCorridorRegions);
 			// Positive parameter ids are refused for corridors referenced from a data shortcut.
 			// The absolute value is used below, so the sign of the id decides only this check.
 			if (!NetApi.IsValidObjectId(corridorId) || (NetApi.IsObjectReferencedFromDataShortcut(corridorId) && paramId > 0))
@@ -44,7 +44,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				string name = lvCorridorRegions.SelectedItems[0].SubItems[columnIndex].Text;
 				// Placeholder labels for "no name" are turned into an empty string so the editor
 				// does not offer the placeholder text as the name.
-				if (name == RentadorStringConversions.strNoName || name == layoutStyle_explorerUI.GenericLabelNoName)
+				if (name == CvxStringConversions.strNoName || name == layoutStyle_explorerUI.GenericLabelNoName)
 				{
 					name = string.Empty;
 				}
@@ -314,7 +314,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			if (result == DialogResult.OK)
 			{
 				UpdateCorridorViolations();
-				fillCorridorRegionsListView(myCorridorSelectionChanged: false, lvCorridors, lvCorridorRegions, null, new string[1] { RentadorListViewTools.GetSelectedItemNameFromLv(lvCorridorRegions) }, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
+				fillCorridorRegionsListView(rebuildColumns: false, lvCorridors, lvCorridorRegions, null, new string[1] { CvxListViewTools.GetSelectedItemNameFromLv(lvCorridorRegions) }, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
 				processStaleDynamicObjectSetActions();
 			}
 		}

@@ -8,6 +8,7 @@ using System.Reflection;
 using Telerik.WinControls.UI;
 using app = Autodesk.AutoCAD.ApplicationServices.Application;
 using Exception = System.Exception;
+using Point = System.Drawing.Point;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

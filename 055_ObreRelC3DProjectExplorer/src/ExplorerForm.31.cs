@@ -13,8 +13,8 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using ObreRel.C3D.ProjectExplorer.EditableParams;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

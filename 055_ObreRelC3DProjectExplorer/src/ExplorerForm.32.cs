@@ -8,7 +8,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.DatabaseServices;
-using ObreRel.C3D.ProjectExplorer.CacheObjects;
 using ObreRel.C3D.ProjectExplorer.EditableParams;
 using ObreRel.C3D.ProjectExplorer.Properties;
 using Telerik.WinControls.UI;
@@ -16,6 +15,7 @@ using DialogResult = System.Windows.Forms.DialogResult;
 using Document = Autodesk.AutoCAD.ApplicationServices.Document;
 using Exception = System.Exception;
 using TelerikWinControlsListItem = Telerik.WinControls.UI.RadListDataItem;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer;
 

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Reflection.Emit;
 using System.Linq;
 using Autodesk.AutoCAD;
-using Autodesk.AutoCAD.PlottingServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
@@ -16,28 +15,17 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Windows;
 using Autodesk.AutoCAD.GraphicsInterface;
-using Autodesk.AutoCAD.Interop;
-using Autodesk.AutoCAD.Interop.Common;
 
 using Autodesk.Aec;
 using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.Geometry;
-using Autodesk.Aec.ApplicationServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 
 using Autodesk.Civil;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
-using Autodesk.Civil.BuildingSite;
 
-using Telerik.WinControls.Keyboard;
-using Telerik.WinControls.Styles;
 using Telerik.WinControls.UI;
 
-using ObreRel.C3D.API;
-using ObreRel.CUI.Common;
-using ObreRel.CUI.Common.ProgressForm;
-using static ObreRel.CUI.Common.UI.ListViewTools;
 
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 

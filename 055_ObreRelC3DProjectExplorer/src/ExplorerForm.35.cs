@@ -1,13 +1,13 @@
 #nullable enable
+using Autodesk.AutoCAD.DatabaseServices;
 using ADSK = Autodesk.AutoCAD.Windows;
 using AutoCADCore=Autodesk.AutoCAD.ApplicationServices.Core;
 using Civil = Autodesk.Civil;
 using Telerik.WinControls;
-using ObreRel.C3D.ProjectExplorer.Preferences;
 using Windows = System.Windows.Forms;
-using DataGridViewEditingControlShowingEventArgs = Telerik.WinControls.UI.DataGridViewEditingControlShowingEventArgs;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Gauge;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.Civil.ApplicationServices;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -86,7 +86,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     using (Transaction tx = acDoc.Database.TransactionManager.StartTransaction())
                     {
                         // Obtain pressure appurtenance styles
-                        var stylesDictionary = NetApi.GetPressureAppurtenanceStylesList(tx, includeLayerZero: true);
+                        var stylesDictionary = NetApi.GetPressureAppurtenanceStylesList(tx, doSort: true);
 
                         // Populate dictionary using an arbitrary style index
                         Dictionary<int, string> stylesIndexedDictionary = new Dictionary<int, string>();
@@ -372,7 +372,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     string[] namesSelectedBeforeRefresh = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvBlockReferences);
                     blockReferences_forMainUI = NetApi.GetBlockReferencesByBtrId(tx, tableRecordId, NetApi.acadBlocks_directOnly, NetApi.acadBlocks_forceValidity, layoutStyle_explorerUI,
                         (ObjectId)ddBlockRefCompareTo.Tag); // includes objectid for getting associated alignment station
-                    fillBlockReferencesListView(blockReferences_forMainUI, false, lvBlockReferences, ssBlockReferences, arrNamesSelectedBeforeRefresh: namesSelectedBeforeRefresh, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
+                    fillBlockReferencesListView(blockReferences_forMainUI, false, lvBlockReferences, ssBlockReferences, selectedObjectHandles: namesSelectedBeforeRefresh, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
                 }
                 processStaleDynamicObjectSetActions();
             }
@@ -468,8 +468,8 @@ namespace ObreRel.C3D.ProjectExplorer
             if (outcome == DialogResult.OK)
             {
                 fillSampleLineGroupListView(
-                    onlyUpdateValues: false, lvSampleLineGroups, ssSampleLineGroups,
-                    arrNamesSelectedBeforeRefresh: CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvSampleLineGroups), layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
+                    rebuildColumns: false, lvSampleLineGroups, ssSampleLineGroups,
+                    selectedObjectHandles: CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvSampleLineGroups), layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
                 processStaleDynamicObjectSetActions();
             }
         }
@@ -590,8 +590,8 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // The list is refilled with only the edited line's name selected again.
                 fillSampleLineListView(
-                    onlyUpdateValues: false, arrLvwSampleLineGroups: lvSampleLineGroups, arrLvwSampleLine: lvSampleLines,
-                    arrSublvWSampleLine: ssSampleLines, useSelectedObjectIds: true, ref sectionView_sectionLines,
+                    rebuildColumns: false, myParentLv: lvSampleLineGroups, myContentLv: lvSampleLines,
+                    statusStrip: ssSampleLines, myUpdateCbSvStationList: true, ref sectionView_sectionLines,
                     new string[] { CvxListViewTools.GetSelectedItemNameFromLv(lvw) }, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI);
                 processStaleDynamicObjectSetActions();
             }

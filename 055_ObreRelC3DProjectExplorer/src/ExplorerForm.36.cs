@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using OpenMode = Autodesk.AutoCAD.DatabaseServices.OpenMode;
 using PropertySetDefinition = Autodesk.Aec.PropertyData.DatabaseServices.PropertySetDefinition;
-using ObreRel.CAD.Core;
 using ObreRel.C3D.ProjectExplorer.EditableParams;
 
 namespace ObreRel.C3D.ProjectExplorer;
@@ -419,16 +418,16 @@ internal partial class ExplorerForm : Form
                     // For the Profile sub-type, only the property-set filter is cleared. For the
                     // other sub-types, the profile filter is switched off, and the PI or
                     // reference-profile part is reset for Pi or Station.
-                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignments.Profile)
+                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileDesignEntities)
                         pSetFilter = new CvxPropertySetFilter();
 
-                    if (cvxItem.SubObjectType != (int)CvxObjectSetItemSubObjectTypeForAlignments.Profile)
+                    if (cvxItem.SubObjectType != (int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileDesignEntities)
                         useProfileFilter = false;
 
-                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignments.Pi)
+                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignPIs)
                         alignmentPI = CvxAlignmentPiFilter.ShowAll;
 
-                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignments.Station)
+                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentStationSamples)
                         referenceProfileId = ObjectId.Null;
 
                     cvxItem.RawFilterString =
@@ -460,7 +459,7 @@ internal partial class ExplorerForm : Form
                     UpdateObjectSetLvItemForCorridor(cvxObjectSet, itm, cvxItem);
                 }
                 else if (cvxItem.BaseObjectType == CvxBaseObjectType.PointGroup &&
-                         cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPointGroups.SubPointGroup)
+                         cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPointGroups.CogoPoints)
                 {
                     var pSetFilter = new CvxPropertySetFilter();
                     cvxItem.RawFilterString = pSetFilter.ToSubObjectRawFilterString();
@@ -474,7 +473,7 @@ internal partial class ExplorerForm : Form
                     // For a Pipe in a set that is not exporting, only the property-set filter is
                     // cleared. For Profile, only the profile and alignment are cleared. Other
                     // sub-types are rewritten unchanged.
-                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipe &&
+                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Pipes &&
                         !cvxObjectSet.IsExportingAction)
                         pSetFilterForPipes = new CvxPropertySetFilter();
                     else if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPipeNetworks.Profile)
@@ -494,10 +493,10 @@ internal partial class ExplorerForm : Form
                                                                                     out var pSetFilterForPipes);
                     // For a PressurePipe in a set that is not exporting, the property-set filter
                     // is cleared. For Fitting, the alignment is cleared.
-                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.PressurePipe &&
+                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Pipes &&
                         !cvxObjectSet.IsExportingAction)
                         pSetFilterForPipes = new CvxPropertySetFilter();
-                    else if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Fitting)
+                    else if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPressureNetworks.Fittings)
                         pipeAlignmentId = ObjectId.Null;
 
                     cvxItem.RawFilterString =
@@ -507,7 +506,7 @@ internal partial class ExplorerForm : Form
                     UpdateObjectSetLvItemForPressureNetwork(t, cvxObjectSet, itm, cvxItem, pipeAlignmentId, pSetFilterForPipes);
                 }
                 else if (cvxItem.BaseObjectType == CvxBaseObjectType.BlockTableRecord &&
-                         cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlocks.BlockReference)
+                         cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlocks.BlockReferences)
                 {
                     var pSetFilter = new CvxPropertySetFilter();
                     cvxItem.RawFilterString = pSetFilter.ToSubObjectRawFilterString();
@@ -520,7 +519,7 @@ internal partial class ExplorerForm : Form
                     // The property-set filter is cleared only for the definition sub-type in a set
                     // that is not exporting. In every other case, the reference type is reset to
                     // None.
-                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPropertySetDefinitions.PropertySetDefinition &&
+                    if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForPropertySetDefs.Definition &&
                         !cvxObjectSet.IsExportingAction)
                         pSetFilter = new CvxPropertySetFilter();
                     else
@@ -681,7 +680,7 @@ internal partial class ExplorerForm : Form
 
         // Revert the 'new line' literal to the original one
         cvxObjectSetNote =
-            cvxObjectSetNote.Replace(Environment.NewLine, "\\n", StringComparison.Ordinal);
+            cvxObjectSetNote.Replace(Environment.NewLine, "\\n");
 
         foreach (var cvxItem in cvxObjectSetItems)
             cvxItem.Notes = cvxObjectSetNote;

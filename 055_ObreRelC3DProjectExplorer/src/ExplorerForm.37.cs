@@ -1,10 +1,7 @@
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Internal.DatabaseServices;
-using Autodesk.AutoCAD.ObjectModel;
 using Autodesk.Civil.Internal;
-using Autodesk.Civil.PixelProvider;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -118,7 +115,7 @@ namespace ObreRel.C3D.ProjectExplorer
             CvxListViewTools.SetSubItemByEditableParameter(lvObjectSetItems, 1, comparedNameString);
 
             // Re-check color of image used for the 'Compared Item' column.
-            fillObjectSetItemDetailsLv(showIconIfColumnEmpty: false, layoutStyle_objectSets);
+            fillObjectSetItemDetailsLv(rebuildColumns: false, layoutStyle_objectSets);
 
             processDynamicObjectSetActions(objectSetIndex);
         }
@@ -456,7 +453,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     // Passing clearListViews: false keeps the list contents, and the gather call
                     // that follows refills them using the captured selection.
-                    initializeUI(changeOpacity: true, clearListViews: false, layoutStyle_explorerUI);
+                    initializeUI(rebuildColumns: true, clearCompareToSelections: false, layoutStyle_explorerUI);
                     gatherObjectsFromDWGtoForm(listView, listItemName, layoutStyle_explorerUI);
 
                     // Set any dynamic object sets which have NOT overriden the Report & Table Style to be stale for updating (needs to be updated for all dynamic object sets)

@@ -22,19 +22,10 @@ using Autodesk.Civil.Internal;
 using Autodesk.Civil.Settings;
 using Autodesk.Civil.Runtime;
 
-using AstFormsLib;
-using CUILib;
-using CUILib.Api;
-using CUILib.Core;
-using NetTools;
-using STools = ObreRel.C3D.ProjectExplorer.NetTools.NetTools;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Enumerations;
 
 using AcColor = Autodesk.AutoCAD.Colors.Color;
-using AcCharacter = Autodesk.AutoCAD.GraphicsInterface.Character;
-using WndApp = Autodesk.AutoCAD.Windows.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -303,7 +294,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // Reopens the saved tab while the handler is still detached, so no tab-change refresh
             // runs for it.
-            openTabControlPage(tCtrlAlignments, SelectedTab);
+            openTabControlPage(tCtrlAlignments, SelectedTab, true);
 
             // Reattached in the same place as it was detached, so the handler is never subscribed
             // twice.

@@ -7,15 +7,8 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Windows;
-using ObreRel.C3D.General.Utilities;
-using ObreRel.C3D.General.DataStructures;
-using ObreRel.C3D.General.Drawing;
-using ObreRel.C3D.Civil.Tools;
-using ObreRel.C3D.General.Controls;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
-using ObreRel.Blox.NetWrappers3;
-using ObreRel.CivilAPI.External;
 using ObreRel.C3D.ProjectExplorer.Properties;
 
 namespace ObreRel.C3D.ProjectExplorer;

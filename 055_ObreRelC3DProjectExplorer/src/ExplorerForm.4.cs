@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Layouts;
 using Asc = Autodesk.AutoCAD.Windows;
 using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
-using Aec = Autodesk.Aec.ApplicationServices;
 using Ed = Autodesk.AutoCAD.EditorInput;
 using Ap = Autodesk.AutoCAD.ApplicationServices;
 using Db = Autodesk.AutoCAD.DatabaseServices;
-using ObreRel.CVCommon;
-using NetApi = ObreRel.CVCommon.Utilities;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

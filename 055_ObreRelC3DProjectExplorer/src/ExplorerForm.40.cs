@@ -11,7 +11,6 @@ using Autodesk.Aec.DatabaseServices;
 
 using Autodesk.AutoCAD.Internal;
 using Autodesk.Civil.DatabaseServices;
-using Autodesk.Aec.Arch.DatabaseServices;
 using Autodesk.Aec.PropertyData;
 
 using System.Windows.Forms;
@@ -19,10 +18,7 @@ using System.Drawing;
 
 
 using ObreRel.C3D.ProjectExplorer.EditableParams;
-using static ObreRel.C3D.ProjectExplorer.EnumClassification;
 using AutocadApp = Autodesk.AutoCAD.ApplicationServices.Application;
-using ObreRel.CAPort.PressurePipesApi;
-using ObreRel.C3D.ProjectExplorer.Models;
 using Curve = Autodesk.AutoCAD.DatabaseServices.Curve;
 using Point3d = Autodesk.AutoCAD.Geometry.Point3d;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
@@ -30,8 +26,6 @@ using Surface = Autodesk.Civil.DatabaseServices.Surface;
 
 using Telerik.WinControls.UI;
 using Telerik.Windows.Documents.Model;
-using Telerik.Windows.Documents.Spreadsheet.Model;
-using LayoutStyle = ObreRel.C3D.ProjectExplorer.EnumClassification.LayoutStyle;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.ApplicationServices;
 using MgdAcCommandFlags = Autodesk.AutoCAD.Runtime.CommandFlags;
@@ -149,7 +143,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			// columns are tagged NoParameter.
 			var paramType = (CatchmentParams)senderListView.Columns[columnIndex].Tag;
 
-			if (paramType == CatchmentParams.NoParameter)
+			if (paramType == CatchmentParams.None)
 			{
 				//double click on divider header or non-editable field; do nothing
 				return;
@@ -560,7 +554,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 			var paramType = (CatchmentFlowSegmentParams)senderListView.Columns[columnIndex].Tag;
 
-			if (paramType == CatchmentFlowSegmentParams.NoParameter)
+			if (paramType == CatchmentFlowSegmentParams.None)
 			{
 				//double click on divider header or non-editable field; do nothing
 				return;

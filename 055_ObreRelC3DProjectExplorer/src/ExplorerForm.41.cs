@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
+using Entity = Autodesk.AutoCAD.DatabaseServices.Entity;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -118,7 +119,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // rejects negatives.
             double minValue = 0;
             double maxValue = 1e+24;
-            dialogResult = showEditDoubleFormWithRangeCheck(ref myValue, layoutStyle_explorerUI.WorldDecimalPlaces, Localizer.GetString("LAYS_2yr_24hr_Rainfall"), minValue, maxValue, isSupported: doesRainfallSupportCurrentValue);
+            dialogResult = showEditDoubleFormWithRangeCheck(ref myValue, layoutStyle_explorerUI.WorldDecimalPlaces, Localizer.GetString("LAYS_2yr_24hr_Rainfall"), minValue, maxValue, isEnabled: doesRainfallSupportCurrentValue);
             if (dialogResult == DialogResult.OK)
             {
                 using (myDWG.LockDocument())
@@ -363,7 +364,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         pipeRunSamples_forMainUI = NetApi.GetPipeNetworkPipeRunDetails(myT, CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvPipeNetworks), networkView_PartIds, (ObjectId)ddNetworkCompareTo.Tag, network_PartFamilies, layoutStyle_explorerUI);
                     }
-                    fillNetworkPipeRunListView(pipeRunSamples_forMainUI, false, lvNetworkPipeRun, strSelectedPartNames, layoutStyle: layoutStyle_explorerUI, showDesignerEditableParameters: preferencesStyle.ShowEditableParametersInMainUI);
+                    fillNetworkPipeRunListView(pipeRunSamples_forMainUI, false, lvNetworkPipeRun, strSelectedPartNames, lStyle: layoutStyle_explorerUI, isEditable: preferencesStyle.ShowEditableParametersInMainUI);
                     redrawNetworkView(networkView_DragCoords, false);
                     // The flag is cleared only after the fill succeeds. If it throws, the next
                     // visit tries again.
@@ -408,7 +409,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (bl_tabStructures_NeedsUpdating)
                 {
                     fillNetworkStructuresListView(structures_forMainUI, false, lvStructures, ssStructures, strSelectedStructureNames,
-                        layoutStyle: layoutStyle_explorerUI, addTotalRowToStatus: true, showDesignerEditableParameters: preferencesStyle.ShowEditableParametersInMainUI);
+                        lStyle: layoutStyle_explorerUI, applySelection: true, isEditable: preferencesStyle.ShowEditableParametersInMainUI);
                     bl_tabStructures_NeedsUpdating = false;
                 }
                 else
@@ -422,7 +423,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (bl_tabPipes_NeedsUpdating)
                 {
                     fillNetworkPipesListView(pipes_forMainUI, false, lvPipes, ssPipes, strSelectedPipeNames,
-                        layoutStyle: layoutStyle_explorerUI, addTotalRowToStatus: true, showDesignerEditableParameters: preferencesStyle.ShowEditableParametersInMainUI);
+                        lStyle: layoutStyle_explorerUI, applySelection: true, isEditable: preferencesStyle.ShowEditableParametersInMainUI);
                     bl_tabPipes_NeedsUpdating = false;
                 }
                 else
@@ -439,7 +440,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         pipeRunSamples_forMainUI = NetApi.GetPipeNetworkPipeRunDetails(myT, CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvPipeNetworks), networkView_PartIds, (ObjectId)ddNetworkCompareTo.Tag, network_PartFamilies, layoutStyle_explorerUI);
                     }
-                    fillNetworkPipeRunListView(pipeRunSamples_forMainUI, false, lvNetworkPipeRun, strSelectedPartNames, layoutStyle: layoutStyle_explorerUI, showDesignerEditableParameters: preferencesStyle.ShowEditableParametersInMainUI);
+                    fillNetworkPipeRunListView(pipeRunSamples_forMainUI, false, lvNetworkPipeRun, strSelectedPartNames, lStyle: layoutStyle_explorerUI, isEditable: preferencesStyle.ShowEditableParametersInMainUI);
                     bl_tabPipeRun_NeedsUpdating = false;
                 }
                 else
@@ -509,10 +510,10 @@ namespace ObreRel.C3D.ProjectExplorer
                 }                
             }
 
-            ddStartStructure.SetText(startStructureText, verifyText: true);
+            ddStartStructure.SetText(startStructureText, doSetWidth: true);
             ddStartStructure.Tag = startStructureId;
 
-            ddEndStructure.SetText(endStructureText, verifyText: true);
+            ddEndStructure.SetText(endStructureText, doSetWidth: true);
             ddEndStructure.Tag = endStructureId;
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using ACATDM;
 using Autodesk.Aec.DatabaseServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.AutoCAD.ApplicationServices;
@@ -9,7 +8,6 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Windows;
-using ProjectExplorer.Docking;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,12 +18,7 @@ using System.Xml.Serialization;
 using Telerik.Windows.Documents.Flow.FormatProviders.Pdf;
 using Telerik.Windows.Documents.Flow.FormatProviders.Txt;
 using Telerik.WinControls;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.Localization;
-using ObreRel.C3D.DynamicValues;
-using ObreRel.C3D.DynamicValues.NetApi;
 
 namespace ObreRel.C3D.ProjectExplorer;
 

@@ -20,10 +20,8 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
-using CivDataTable = Autodesk.Civil.DataTable;
 using Autodesk.Aec.PropertyData;
 using Autodesk.Aec.PropertyData.DatabaseServices;
-using Autodesk.Aec.PropertyData.Services;
 
 using ObreRel.C3D.ProjectExplorer.CvxUiLayouts;
 using ObreRel.C3D.ProjectExplorer;
@@ -128,8 +126,8 @@ namespace ObreRel.C3D.ProjectExplorer {
                 }
             }
             // finally
-            fillObjectSetItemsLv(lvObjectSetItems, lvObjectSets, CvxListViewTools.GetSelectedItemNameFromLv(lvObjectSetItems));
-            clearToolStripSelections(tsObjectSetItems);
+            fillObjectSetItemsLv(lvObjectSetItems, lvObjectSets, new string[] { CvxListViewTools.GetSelectedItemNameFromLv(lvObjectSetItems) });
+            clearToolStripSelections.Invoke(tsObjectSetItems, null);
             // The snapshot collection is disposed only on this path; the early returns above leave
             // it to the garbage collector.
             oldObjectIdCollection.Dispose();
@@ -382,7 +380,7 @@ namespace ObreRel.C3D.ProjectExplorer {
             // because an out-of-date surface is already flagged.
             if (!c3dSurface.IsOutOfDate && !c3dSurface.IsReferenceStale) {
                 try {
-                    SurfaceGeneralProperties mySurfGenProps = c3dSurface.GetGeneralProperties();
+                    GeneralSurfaceProperties mySurfGenProps = c3dSurface.GetGeneralProperties();
                     if (mySurfGenProps.NumberOfPoints == 0) {
                         itmViolations.Add(CvxListViewTools.FormatStringForViolationToolTip(Localizer.GetString("EXUI_VIOL_no_triangles_or_cells")));
                     }

@@ -96,7 +96,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.lbCorridorCompareTo.Visible = true;
                     this.ddCorridorCompareTo.Visible = true;
 
-                    this.setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
+                    setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
                        (int)myLayout, this.splCorridors1, this.splCorridors2, this.ssCorridorView);
 
                     // Runs after the outer splitters are arranged so it halves the inner
@@ -121,7 +121,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.lbCorridorCompareTo.Visible = true;
                     this.ddCorridorCompareTo.Visible = true;
 
-                    this.setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
+                    setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
                        (int)myLayout, this.splCorridors1, this.splCorridors2, this.ssCorridorView);
 
                     this.splCorridors3.SplitterDistance = this.splCorridors3.Height / 2;
@@ -143,7 +143,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.lbCorridorCompareTo.Visible = true;
                     this.ddCorridorCompareTo.Visible = true;
 
-                    this.setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
+                    setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
                        (int)myLayout, this.splCorridors1, this.splCorridors2, this.ssCorridorView);
 
                     this.splCorridors3.SplitterDistance = this.splCorridors3.Height / 2;
@@ -167,7 +167,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.lbCorridorCompareTo.Visible = true;
                     this.ddCorridorCompareTo.Visible = true;
 
-                    this.setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
+                    setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
                        (int)myLayout, this.splCorridors1, this.splCorridors2, this.ssCorridorView);
 
                     this.splCorridors3.SplitterDistance = this.splCorridors3.Height / 2;
@@ -191,7 +191,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.lbCorridorCompareTo.Visible = false;
                     this.ddCorridorCompareTo.Visible = false;
 
-                    this.setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
+                    setSplitterContainerLayoutForTabsWithViewPane(controlWidth, controlHeight,
                        (int)myLayout, this.splCorridors1, this.splCorridors2, this.ssCorridorView);
 
                     this.splCorridors3.SplitterDistance = this.splCorridors3.Height / 2;
@@ -225,7 +225,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.toolStripSeparator8.Visible = true;
                     this.lbPointGroupCompareTo.Visible = true;
                     this.ddPointGroupCompareTo.Visible = true;
-                    this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                    setSplitterContainerLayoutForTabsWithoutViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splPointGroups1);
                     break;
 
@@ -235,7 +235,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.toolStripSeparator8.Visible = true;
                     this.lbPointGroupCompareTo.Visible = true;
                     this.ddPointGroupCompareTo.Visible = true;
-                    this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                    setSplitterContainerLayoutForTabsWithoutViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splPointGroups1);
                     break;
 
@@ -245,7 +245,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.toolStripSeparator8.Visible = false;
                     this.lbPointGroupCompareTo.Visible = false;
                     this.ddPointGroupCompareTo.Visible = false;
-                    this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                    setSplitterContainerLayoutForTabsWithoutViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splPointGroups1);
                     break;
 
@@ -276,7 +276,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         this.btnApplyTriangleFilter.Visible = true;
                         this.btnRemoveTriangleFilter.Visible = true;
                         this.toolStripSeparator6.Visible = true;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splSurfaces1);
                         break;
                     }
@@ -285,7 +285,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         this.btnApplyTriangleFilter.Visible = true;
                         this.btnRemoveTriangleFilter.Visible = true;
                         this.toolStripSeparator6.Visible = true;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splSurfaces1);
                         break;
                     }
@@ -294,7 +294,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         this.btnApplyTriangleFilter.Visible = false;
                         this.btnRemoveTriangleFilter.Visible = false;
                         this.toolStripSeparator6.Visible = false;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splSurfaces1);
                         break;
                     }
@@ -320,7 +320,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         this.lbSiteParcelCompareTo.Visible = true;
                         this.ddSiteParcelCompareTo.Visible = true;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splParcels1);
                         break;
                     }
@@ -328,7 +328,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         this.lbSiteParcelCompareTo.Visible = true;
                         this.ddSiteParcelCompareTo.Visible = true;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splParcels1);
                         break;
                     }
@@ -336,7 +336,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         this.lbSiteParcelCompareTo.Visible = false;
                         this.ddSiteParcelCompareTo.Visible = false;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splParcels1);
                         break;
                     }
@@ -363,7 +363,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         // layout change on either tab also changes their visibility for the other.
                         this.lbSiteParcelCompareTo.Visible = true;
                         this.ddSiteParcelCompareTo.Visible = true;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splCatchments);
                         break;
                     }
@@ -371,7 +371,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         this.lbSiteParcelCompareTo.Visible = true;
                         this.ddSiteParcelCompareTo.Visible = true;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splCatchments);
                         break;
                     }
@@ -379,7 +379,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         this.lbSiteParcelCompareTo.Visible = false;
                         this.ddSiteParcelCompareTo.Visible = false;
-                        this.setSplitterContainerLayoutForTabsWithoutViewPane(
+                        setSplitterContainerLayoutForTabsWithoutViewPane(
                             controlWidth, controlHeight, (int)myLayout, this.splCatchments);
                         break;
                     }
@@ -458,28 +458,28 @@ namespace ObreRel.C3D.ProjectExplorer
                 case CvxUiLayouts.FeatureLinesPanesLayout.ViewWithFeatureLinesAndPoints:
                     this.lbSiteFeatureLineCompareTo.Visible = true;
                     this.ddSiteFeatureLineCompareTo.Visible = true;
-                    this.setSplitterContainerLayoutForTabsWithViewPane(
+                    setSplitterContainerLayoutForTabsWithViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splFeatureLines1, this.splFeatureLines2, this.ssFeatureLineView);
                     break;
 
                 case CvxUiLayouts.FeatureLinesPanesLayout.ViewWithFeatureLinesAndPointsAlt:
                     this.lbSiteFeatureLineCompareTo.Visible = true;
                     this.ddSiteFeatureLineCompareTo.Visible = true;
-                    this.setSplitterContainerLayoutForTabsWithViewPane(
+                    setSplitterContainerLayoutForTabsWithViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splFeatureLines1, this.splFeatureLines2, this.ssFeatureLineView);
                     break;
 
                 case CvxUiLayouts.FeatureLinesPanesLayout.ViewWithFeatureLinesOnly:
                     this.lbSiteFeatureLineCompareTo.Visible = true;
                     this.ddSiteFeatureLineCompareTo.Visible = true;
-                    this.setSplitterContainerLayoutForTabsWithViewPane(
+                    setSplitterContainerLayoutForTabsWithViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splFeatureLines1, this.splFeatureLines2, this.ssFeatureLineView);
                     break;
 
                 case CvxUiLayouts.FeatureLinesPanesLayout.FeatureLinesAndPointsOnly:
                     this.lbSiteFeatureLineCompareTo.Visible = true;
                     this.ddSiteFeatureLineCompareTo.Visible = true;
-                    this.setSplitterContainerLayoutForTabsWithViewPane(
+                    setSplitterContainerLayoutForTabsWithViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splFeatureLines1, this.splFeatureLines2, this.ssFeatureLineView);
                     break;
 
@@ -488,7 +488,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 case CvxUiLayouts.FeatureLinesPanesLayout.FeatureLinesOnly:
                     this.lbSiteFeatureLineCompareTo.Visible = false;
                     this.ddSiteFeatureLineCompareTo.Visible = false;
-                    this.setSplitterContainerLayoutForTabsWithViewPane(
+                    setSplitterContainerLayoutForTabsWithViewPane(
                         controlWidth, controlHeight, (int)myLayout, this.splFeatureLines1, this.splFeatureLines2, this.ssFeatureLineView);
                     break;
 

@@ -4,16 +4,12 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.AutoCAD.Interop;
-using Autodesk.AutoCAD.Interop.Common;
 using Autodesk.AutoCAD.Windows;
 using Autodesk.Civil;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Exception = System.Exception;
 using Image = System.Drawing.Image;
-using LayoutStyle = ObreRel.C3D.ProjectExplorer.StylesUI.LayoutStyle;
-using PreferencesStyle = ObreRel.C3D.ProjectExplorer.StylesUI.PreferencesStyle;
 using SampleLine = Autodesk.Civil.DatabaseServices.SampleLine;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
 using System;
@@ -24,8 +20,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ObreRel.C3D.ProjectExplorer.EditableParams;
-using ObreRel.C3D.ProjectExplorer.UI;
-using SizeSource = ObreRel.C3D.ProjectExplorer.RichClasses.SizeSource;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -89,8 +84,8 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // is the centre mirrored about the invert. So a rim of 105, an
                                 // invert depth of 3 and a centre depth of 2.7 give an invert of
                                 // 102, a centre of 102.3 and a crown of 102.6.
-                                d_StartInvertLevel = str.RimElevation - str.PipeInvertDepth[i];
-                                d_StartCenterLevel = str.RimElevation - str.PipeCenterDepth[i];
+                                d_StartInvertLevel = str.RimElevation.Value - str.PipeInvertDepth[i];
+                                d_StartCenterLevel = str.RimElevation.Value - str.PipeCenterDepth[i];
                                 d_StartCrownLevel = d_StartCenterLevel + (d_StartCenterLevel - d_StartInvertLevel);
                             }
                         }
@@ -116,8 +111,8 @@ namespace ObreRel.C3D.ProjectExplorer
                             {
                                 if (str.ConnectedPipe[i] != id_EndPipe) continue;
 
-                                d_EndInvertLevel = str.RimElevation - str.PipeInvertDepth[i];
-                                d_EndCenterLevel = str.RimElevation - str.PipeCenterDepth[i];
+                                d_EndInvertLevel = str.RimElevation.Value - str.PipeInvertDepth[i];
+                                d_EndCenterLevel = str.RimElevation.Value - str.PipeCenterDepth[i];
                                 d_EndCrownLevel = d_EndCenterLevel + (d_EndCenterLevel - d_EndInvertLevel);
                             }
                         }
@@ -630,7 +625,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             dropDown.DropDown.Items.Add(miFeaturelines);
 
-            Dictionary<ObjectId, KeyValuePair<string, int>> dict_containersAndCounts
+            List<KeyValuePair<ObjectId, KeyValuePair<string, int>>> dict_containersAndCounts
                 = NetApi.GetSitesDictionary(ts, CvxSiteContentToGet.FeatureLinesCount, false);
 
             foreach (KeyValuePair<ObjectId, KeyValuePair<string, int>> kvp in dict_containersAndCounts)

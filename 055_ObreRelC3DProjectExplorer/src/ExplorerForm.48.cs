@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Text;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Enumerations;
 using System.Runtime.CompilerServices;
 
 using Autodesk.AutoCAD.Runtime;
@@ -14,7 +13,6 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.Aec.ApplicationServices;
 using Autodesk.Aec.DatabaseServices;
 using Autodesk.AutoCAD.Windows;
 using Autodesk.AutoCAD.Colors;
@@ -22,29 +20,13 @@ using Autodesk.AutoCAD.Colors;
 using Autodesk.Civil;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
-using RentadorDecls;
 
-using HC = Helpers.CommonTools;
-using DT = Helpers.DatabaseTools;
-using W = Helpers.WrapperTools;
-using R = Helpers.RelationshipTools;
-using I = Helpers.InformationTools;
-using HG = Helpers.GuiTools;
-using Telerik.Windows.Controls;
 using Autodesk.AutoCAD.Windows.Data;
-using Document = Helpers.Document;
 using Telerik.Windows;
-using HD = Helpers.DocumentTools;
-using System.Runtime.Intrinsics.Arm;
-using HPlg;
-using Helpers;
-using Telerik.WinControls.UI.Localization;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 
 using Microsoft.Win32;
 using Autodesk.AutoCAD.Windows.Data;
-using Telerik.WinControls.Data;
-using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using System.Text.Json;
 
 namespace ObreRel.C3D.ProjectExplorer
@@ -119,7 +101,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                             string strProfileName;
                                             // An empty profile name would give a blank menu entry,
                                             // so a placeholder name is shown instead.
-                                            strProfileName = string.IsNullOrEmpty(profile.Name) ? RentadorStringConversions.strNoName : profile.Name;
+                                            strProfileName = string.IsNullOrEmpty(profile.Name) ? CvxStringConversions.strNoName : profile.Name;
 
                                             ToolStripMenuItem profileMenuItem = createMenuItemForCompareToMenu(
                                                 oId: pId,
@@ -234,11 +216,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             ToolStripDropDownButton ddAlignmentCompareTo = sender as ToolStripDropDownButton;
             ObjectId alignmentId = (ObjectId)ddAlignmentCompareTo.Tag;
-            ObjectId comparedId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvAlignments);
+            ObjectId comparedId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvAlignments);
 
             addObjectsToDropDownButtonCompareToMenu(
                 dropDown: ddAlignmentCompareTo,
-                baseObjectType: RentadorBaseObjectType.Alignment,
+                baseObjectType: CvxBaseObjectType.AlignmentOrProfile,
                  disabledIds: [comparedId],
                     checkedIds: [alignmentId],
                 eventHandler: ddAlignmentCompareToItem_Click);
@@ -249,11 +231,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             ToolStripDropDownButton ddCorridorCompareTo = sender as ToolStripDropDownButton;
             ObjectId corridorId = (ObjectId)ddCorridorCompareTo.Tag;
-            ObjectId comparedId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvCorridors);
+            ObjectId comparedId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvCorridors);
 
             addObjectsToDropDownButtonCompareToMenu(
                 dropDown: ddCorridorCompareTo,
-                baseObjectType: RentadorBaseObjectType.Corridor,
+                baseObjectType: CvxBaseObjectType.Corridor,
                 disabledIds: [comparedId],
                 checkedIds: [corridorId],
                 eventHandler: ddCorridorCompareToItem_Click);
@@ -262,11 +244,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             ToolStripDropDownButton dropDown = sender as ToolStripDropDownButton;
             ObjectId featurelineId = (ObjectId)dropDown.Tag;
-            ObjectId comparedId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvSiteFeaturelines);
+            ObjectId comparedId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvSiteFeaturelines);
 
             addObjectsToDropDownButtonCompareToMenu(
                 dropDown: dropDown,
-                baseObjectType: RentadorBaseObjectType.FeatureLineSite,
+                baseObjectType: CvxBaseObjectType.SiteFeatureLine,
                 disabledIds: [comparedId],
                 checkedIds: [featurelineId],
                 eventHandler: ddSiteFeatureLineCompareToItem_Click);
@@ -275,11 +257,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             ToolStripDropDownButton dropDown = sender as ToolStripDropDownButton;
             ObjectId pointgroupId = (ObjectId)dropDown.Tag;
-            ObjectId comparedId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvPointGroups);
+            ObjectId comparedId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvPointGroups);
 
             addObjectsToDropDownButtonCompareToMenu(
                 dropDown: dropDown,
-                baseObjectType: RentadorBaseObjectType.PointGroup,
+                baseObjectType: CvxBaseObjectType.PointGroup,
                 disabledIds: [comparedId],
                 checkedIds: [pointgroupId],
                 eventHandler: ddPointGroupCompareToItem_Click);
@@ -288,11 +270,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             ToolStripDropDownButton dropDown = sender as ToolStripDropDownButton;
             ObjectId networkId = (ObjectId)dropDown.Tag;
-            ObjectId comparedId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvPipeNetworks);
+            ObjectId comparedId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvPipeNetworks);
 
             addObjectsToDropDownButtonCompareToMenu(
                 dropDown: dropDown,
-                baseObjectType: RentadorBaseObjectType.PipeNetwork,
+                baseObjectType: CvxBaseObjectType.PipeNetwork,
                 disabledIds: [comparedId],
                 checkedIds: [networkId],
                 eventHandler: ddNetworkCompareToItem_Click);
@@ -301,11 +283,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             ToolStripDropDownButton dropDown = sender as ToolStripDropDownButton;
             ObjectId networkId = (ObjectId)dropDown.Tag;
-            ObjectId comparedId = RentadorListViewTools.GetObjectIdFromSelectedListViewItem(lvPressureNetworks);
+            ObjectId comparedId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvPressureNetworks);
 
             addObjectsToDropDownButtonCompareToMenu(
                 dropDown: dropDown,
-                baseObjectType: RentadorBaseObjectType.PressureNetwork,
+                baseObjectType: CvxBaseObjectType.PressureNetwork,
                 disabledIds: [comparedId],
                 checkedIds: [networkId],
                 eventHandler: ddPressureNetworkCompareToItem_Click);
@@ -320,10 +302,10 @@ namespace ObreRel.C3D.ProjectExplorer
                 return;
 
             int iIndex = getSelectedObjectSetIndex(lvObjectSets.SelectedItems[0]);
-            RentadorObjectSet objectSet = objectSetsCollection[iIndex];
-            List<RentadorObjectSetItem> selectedObjSetItems = getSelectedObjectSetItems(iIndex);
+            CvxObjectSet objectSet = objectSetsCollection[iIndex];
+            List<CvxObjectSetItem> selectedObjSetItems = getSelectedObjectSetItems(iIndex);
 
-            List<RentadorBaseObjectType> baseObjTypes = selectedObjSetItems
+            List<CvxBaseObjectType> baseObjTypes = selectedObjSetItems
                 .Select(x => x.BaseObjectType)
                 .Distinct()
                 .ToList();
@@ -354,12 +336,12 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             if (tCtrlAssemblies.SelectedTab == tPageSubassemblies)
             {
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.Subassemblies;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.Subassemblies;
             }
 
             if (tCtrlAssemblies.SelectedTab == tPageAssemblyCorridorRefs)
             {
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.AssemblyCorridorRefs;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.AssemblyCorridorRefs;
             }
 
             addContentToPropertySetsListView();
@@ -369,12 +351,12 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             if (tCtrlBaseSubassemblies.SelectedTab == tPageBaseSubassemblyParams)
             {
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.BaseSubassemblyParameters;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.BaseSubassemblyParameters;
             }
 
             if (tCtrlBaseSubassemblies.SelectedTab == tPageBaseSubassemblyRefs)
             {
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.BaseSubassemblyCorridorRefs;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.BaseSubassemblyCorridorRefs;
             }
 
             addContentToPropertySetsListView();
@@ -417,23 +399,23 @@ namespace ObreRel.C3D.ProjectExplorer
             if (tCtrlPipeNetworks.SelectedTab == tPageStructures)
             {
                 networkView_FocussedListView = lvStructures;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.Structures;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.Structures;
             }
             if (tCtrlPipeNetworks.SelectedTab == tPagePipes)
             {
                 networkView_FocussedListView = lvPipes;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.Pipes;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.Pipes;
             }
 
             if (tCtrlPipeNetworks.SelectedTab == tPagePipeRun)
             {
                 networkView_FocussedListView = lvNetworkPipeRun;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.PipeRunPointSamples;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.PipeRunPointSamples;
             }
 
-            string[] selectedStructures = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvStructures);
-            string[] selectedPipes = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvPipes);
-            string[] selectedRunPoints = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun);
+            string[] selectedStructures = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvStructures);
+            string[] selectedPipes = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPipes);
+            string[] selectedRunPoints = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun);
 
             // The selections are read before this call because the refresh rebuilds the list views
             // and would otherwise lose them.
@@ -468,31 +450,31 @@ namespace ObreRel.C3D.ProjectExplorer
             if (tCtrlPressureNetworks.SelectedTab == tPagePressurePipes)
             {
                 pressureView_FocussedListView = lvPressurePipes;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.PressurePipes;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.PressurePipes;
             }
 
             if (tCtrlPressureNetworks.SelectedTab == tPagePressureFittings)
             {
                 pressureView_FocussedListView = lvPressureFittings;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.PressureFittings;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.PressureFittings;
             }
 
             if (tCtrlPressureNetworks.SelectedTab == tPagePressureAppurtenances)
             {
                 pressureView_FocussedListView = lvPressureAppurtenances;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.PressureAppurtenances;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.PressureAppurtenances;
             }
 
             if (tCtrlPressureNetworks.SelectedTab == tPagePressurePipeRun)
             {
                 pressureView_FocussedListView = lvPressurePipeRunSamples;
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.PressurePipeRunSamples;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.PressurePipeRunSamples;
             }
 
-            string[] selectedPressurePipes = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressurePipes);
-            string[] selectedPressureFittings = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressureFittings);
-            string[] selectedPressureAppurtenances = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressureAppurtenances);
-            string[] selectedPressureRunPoints = RentadorListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressurePipeRunSamples);
+            string[] selectedPressurePipes = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressurePipes);
+            string[] selectedPressureFittings = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressureFittings);
+            string[] selectedPressureAppurtenances = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressureAppurtenances);
+            string[] selectedPressureRunPoints = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPressurePipeRunSamples);
 
             updatePressurePartsCacheAndListViews(false, selectedPressurePipes, selectedPressureFittings, selectedPressureAppurtenances, selectedPressureRunPoints);
 
@@ -524,7 +506,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             if (tCtrlPropertySetDefs.SelectedTab == tPagePropertySetRefs)
             {
-                lastClickedContentTypeForLayoutStyleForm = RentadorListViewContentType.PropertySetReferences;
+                lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.PropertySetReferences;
             }
 
             if (tCtrlPropertySetDefs.SelectedTab == tPagePropertySetRefs)
@@ -541,33 +523,33 @@ namespace ObreRel.C3D.ProjectExplorer
         /// </summary>
         private void lvCogoPoints_SelectedIndexChanged(object sender, EventArgs e)
         {
-            RentadorListViewTools.StartListViewSelectionTimer(sender as ListView, timerLvCogoPointsSelectionManager);
+            CvxListViewTools.StartListViewSelectionTimer(sender as ListView, timerLvCogoPointsSelectionManager);
         }
         private void timerLvCogoPointsSelectionManager_Tick(object sender, EventArgs e)
         {
             // The timer is stopped first so the refresh runs once per burst of selection changes,
             // not repeatedly.
-            RentadorListViewTools.StopListViewSelectionTimer(timerLvCogoPointsSelectionManager);
+            CvxListViewTools.StopListViewSelectionTimer(timerLvCogoPointsSelectionManager);
             addContentToPropertySetsListView();
         }
         private void lvSiteFeaturelinePoints_SelectedIndexChanged(object sender, EventArgs e)
         {
-            RentadorListViewTools.StartListViewSelectionTimer(sender as ListView, timerLvSiteFeaturelinePointsSelectionManager);
+            CvxListViewTools.StartListViewSelectionTimer(sender as ListView, timerLvSiteFeaturelinePointsSelectionManager);
         }
         private void timerLvSiteFeaturelinePointsSelectionManager_Tick(object sender, EventArgs e)
         {
-            RentadorListViewTools.StopListViewSelectionTimer(timerLvSiteFeaturelinePointsSelectionManager);
+            CvxListViewTools.StopListViewSelectionTimer(timerLvSiteFeaturelinePointsSelectionManager);
             redrawFeatureLineView(featureLineView_DragCoords, false);
         }
 
         private void lvParcelSegments_SelectedIndexChanged(object sender, EventArgs e)
         {
-            RentadorListViewTools.StartListViewSelectionTimer(sender as ListView, timerLvParcelSegmentsSelectionManager);
+            CvxListViewTools.StartListViewSelectionTimer(sender as ListView, timerLvParcelSegmentsSelectionManager);
         }
         private void timerLvParcelSegmentsSelectionManager_Tick(object sender, EventArgs e)
         {
             // Only the timer is stopped here, so a segment selection triggers no refresh.
-            RentadorListViewTools.StopListViewSelectionTimer(timerLvParcelSegmentsSelectionManager);
+            CvxListViewTools.StopListViewSelectionTimer(timerLvParcelSegmentsSelectionManager);
         }
     }
 }

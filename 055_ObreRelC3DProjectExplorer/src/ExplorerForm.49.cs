@@ -6,20 +6,12 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 
-using micros = Autodesk.AutoCAD.Internal.Utility;
 
-using ObreRel.C3D.Utils;
 
 namespace ObreRel.C3D.ProjectExplorer;
 
-using static ListViewItemComparer;
-using static CvxListViewTools;
-using static CvxEnumToDescriptionConverter;
-using static CvxUtilities;
-using static CvxMessageBoxes;
-using static CvxSettings;
-using static CvxListViewComboItem;
-using static UtilsTT;
+using static ObreRel.C3D.ProjectExplorer.CvxListViewTools;
+using static ObreRel.C3D.ProjectExplorer.CvxUtilities;
 using System.Linq;
 using System.Text.Json;
 using System.Runtime.CompilerServices;
@@ -29,7 +21,6 @@ using Telerik.WinControls.UI;
 using CvxListViewObjectType = CvxListViewContentType;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using Autodesk.AutoCAD.Geometry;
-using Autodesk.Civil.Land;
 
 internal partial class ExplorerForm : Form {
 
@@ -345,10 +336,10 @@ internal partial class ExplorerForm : Form {
 	private void ddBlockRefCompareTo_DropDownOpening(object sender, EventArgs e) {
 		var ddBtn = (ToolStripDropDownButton)sender;
 		var objectId = (ObjectId)ddBtn.Tag;
-		var objectIdDefaultToUse = GetObjectIdFromSelectedListViewItem(lvBlockTableRecords);
+		var objectIdDefaultToUse = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvBlockTableRecords);
 		// The selected object is offered as the default entry, and the button's own object is
 		// passed in the second array.
-		addObjectsToDropDownButtonCompareToMenu(ddBtn, CvxBaseObjectType.BlockRef, [objectIdDefaultToUse], [objectId], ddBlockRefCompareToItem_Click);
+		addObjectsToDropDownButtonCompareToMenu(ddBtn, CvxBaseObjectType.BlockTableRecord, [objectIdDefaultToUse], [objectId], ddBlockRefCompareToItem_Click);
 	}
 
 	private void ddBlockRefCompareToItem_Click(object sender, EventArgs e) {
@@ -367,7 +358,7 @@ internal partial class ExplorerForm : Form {
 	private void ddSiteParcelCompareTo_DropDownOpening(object sender, EventArgs e) {
 		var ddBtn = (ToolStripDropDownButton)sender;
 		var objectId = (ObjectId)ddBtn.Tag;
-		var objectIdDefaultToUse = GetObjectIdFromSelectedListViewItem(lvParcels);
+		var objectIdDefaultToUse = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvParcels);
 		addObjectsToDropDownButtonCompareToMenu(ddBtn, CvxBaseObjectType.SiteParcel, [objectIdDefaultToUse], [objectId], ddSiteParcelCompareToItem_Click);
 	}
 
@@ -388,8 +379,8 @@ internal partial class ExplorerForm : Form {
 	private void ddSampleLineCompareTo_DropDownOpening(object sender, EventArgs e) {
 		var ddBtn = (ToolStripDropDownButton)sender;
 		var objectId = (ObjectId)ddBtn.Tag;
-		var objectIdDefaultToUse = GetObjectIdFromSelectedListViewItem(lvSampleLineGroups);
-		addObjectsToDropDownButtonCompareToMenu(ddBtn, CvxBaseObjectType.SampleLine, [objectIdDefaultToUse], [objectId], ddSampleLineCompareToItem_Click);
+		var objectIdDefaultToUse = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvSampleLineGroups);
+		addObjectsToDropDownButtonCompareToMenu(ddBtn, CvxBaseObjectType.SampleLineGroup, [objectIdDefaultToUse], [objectId], ddSampleLineCompareToItem_Click);
 	}
 
 	private void ddSampleLineCompareToItem_Click(object sender, EventArgs e) {

@@ -8,10 +8,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CsvHelper;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Colors;
-using Autodesk.AutoCAD.DocData;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.GraphicsInterface;
 using Autodesk.AutoCAD.Geometry;
@@ -19,19 +17,9 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Windows;
 using AcApplication = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using Telerik.WinControls.UI;
-using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
-using Telerik.Windows.Documents.Spreadsheet.Model;
-using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
-using Telerik.Windows.Documents.Spreadsheet.Theming;
-using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf;
 using DXF = Autodesk.AutoCAD.DatabaseServices.DxfCode;
-using DATAOBJECTTYPE = Autodesk.Aec.PropertyData.DataObjectType;
-using DATAOBJECTENUM = Autodesk.Aec.PropertyData.PropertyDataObjectEnum;
-using static ObreRel.C3D.ProjectExplorer.LandXmlMerge;
-using static ObreRel.C3D.ProjectExplorer.PlotControl;
-using static ObreRel.C3D.ProjectExplorer.LandXmlTools;
-using static Manipulate_Polyline_Or_3dpoly;
 using Autodesk.Civil.DatabaseServices;
+using Color = System.Drawing.Color;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -191,7 +179,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // An empty list raises no selection event that would redraw the preview, so
                     // the redraw is done here. Otherwise the preview could keep showing geometry
                     // from the previously selected alignment.
-                    if (this.lvAlignmentStations.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvAlignmentStations.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabAlignmentStations_NeedsUpdating = false;
                 }
@@ -200,7 +188,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // The data is unchanged, so only a repaint is needed before the preview
                     // redraw.
                     this.lvAlignmentStations.Invalidate();
-                    redrawProfileView((PointF)this.profileView_DragCoords, false);
+                    redrawProfileView(this.profileView_DragCoords, false);
                 }
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageAlignmentDesignSubEntities)
@@ -210,11 +198,11 @@ namespace ObreRel.C3D.ProjectExplorer
                     fillAlignmentDesignEntitiesListView(this.alignmentSubEntities_forMainUI, false, this.lvAlignmentDesignSubEntities, this.ssAlignmentEntities,
                                                         this.layoutStyle_explorerUI, this.preferencesStyle.ShowEditableParametersInMainUI);
 
-                    if (this.lvAlignmentDesignSubEntities.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvAlignmentDesignSubEntities.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabAlignmentDesignEntities_NeedsUpdating = false;
                 }
-                else redrawProfileView((PointF)this.profileView_DragCoords, false);
+                else redrawProfileView(this.profileView_DragCoords, false);
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageAlignmentDesignPIs)
             {
@@ -231,11 +219,11 @@ namespace ObreRel.C3D.ProjectExplorer
                     fillAlignmentDesignPIsListView(this.alignmentPIs_forMainUI, false, this.lvAlignmentDesignPIs, this.ssAlignmentPis, 
                                                     this.layoutStyle_explorerUI, this.preferencesStyle.ShowEditableParametersInMainUI);
 
-                    if (this.lvAlignmentDesignPIs.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvAlignmentDesignPIs.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabAlignmentDesignPIs_NeedsUpdating = false;
                 }
-                else redrawProfileView((PointF)this.profileView_DragCoords, false);
+                else redrawProfileView(this.profileView_DragCoords, false);
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageProfileDesignEntities)
             {
@@ -244,11 +232,11 @@ namespace ObreRel.C3D.ProjectExplorer
                     fillProfileDesignEntitiesListView(this.profileEntities_forMainUI, false, this.lvProfileDesignEntities, this.ssProfileEntities, 
                                                         this.layoutStyle_explorerUI, this.preferencesStyle.ShowEditableParametersInMainUI);
 
-                    if (this.lvProfileDesignEntities.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvProfileDesignEntities.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabProfileDesignEntities_NeedsUpdating = false;
                 }
-                else redrawProfileView((PointF)this.profileView_DragCoords, false);
+                else redrawProfileView(this.profileView_DragCoords, false);
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageProfileDesignPVIs)
             {
@@ -264,11 +252,11 @@ namespace ObreRel.C3D.ProjectExplorer
                         
                     fillProfileDesignPVIsListView(this.profilePVIs_forMainUI, false, this.lvProfileDesignPVIs, this.ssProfilePvis, this.layoutStyle_explorerUI, this.preferencesStyle.ShowEditableParametersInMainUI);
 
-                    if (this.lvProfileDesignPVIs.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvProfileDesignPVIs.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabProfileDesignPVIs_NeedsUpdating = false;
                 }
-                else redrawProfileView((PointF)this.profileView_DragCoords, false);
+                else redrawProfileView(this.profileView_DragCoords, false);
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageSuperelevation)
             {
@@ -278,11 +266,11 @@ namespace ObreRel.C3D.ProjectExplorer
                         this.superelevationCriticalStations_forMainUI = NetApi.GetSuperelevationCriticalStationsListByAlignmentId(acTrans, CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvAlignments), this.layoutStyle_explorerUI, false, 0, 0);
                     fillSuperelevationCriticalStationsListView(this.superelevationCriticalStations_forMainUI, false, this.lvSuperelevation, this.ssSuperelevationStations, this.layoutStyle_explorerUI, this.preferencesStyle.ShowEditableParametersInMainUI);
                     
-                    if (this.lvSuperelevation.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvSuperelevation.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabSuperelevation_NeedsUpdating = false;
                 }
-                else redrawProfileView((PointF)this.profileView_DragCoords, false);
+                else redrawProfileView(this.profileView_DragCoords, false);
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageCantCurves)
             {
@@ -296,14 +284,14 @@ namespace ObreRel.C3D.ProjectExplorer
                     fillCantCurvesListView(this.cantCurves_forMainUI, false, this.lvCantCurves, this.ssCantCurves, 
                                             this.layoutStyle_explorerUI, this.preferencesStyle.ShowEditableParametersInMainUI);
 
-                    if (this.lvCantCurves.Items.Count == 0) redrawProfileView((PointF)this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
+                    if (this.lvCantCurves.Items.Count == 0) redrawProfileView(this.profileView_DragCoords, false);   // <--- Additional redraw required in case of profile display updates in current alignment
 
                     this.bl_tabCantCurves_NeedsUpdating = false;
                 }
-                else redrawProfileView((PointF)this.profileView_DragCoords, false);
+                else redrawProfileView(this.profileView_DragCoords, false);
             }
             else if (this.tCtrlAlignments.SelectedTab == this.tPageAlignmentPropertySets) 
-                redrawProfileView((PointF)this.profileView_DragCoords, false);
+                redrawProfileView(this.profileView_DragCoords, false);
 
             // Runs on every path, including tabs that were not refilled, so the property set list
             // and the tab titles always match the current selection.
@@ -350,7 +338,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // The timer is stopped first so the tick acts only once for each burst of selection
             // changes.
             CvxListViewTools.StopListViewSelectionTimer(this.timerLvAlignmentDesignEntitiesSelectionManager);
-            redrawProfileView((PointF)this.profileView_DragCoords, false); 
+            redrawProfileView(this.profileView_DragCoords, false); 
         }
 
         private void lvAlignmentDesignPIs_SelectedIndexChanged(object sender, EventArgs e)
@@ -362,7 +350,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private void timerLvAlignmentDesignPIsSelectionManager_Tick(object sender, EventArgs e)
         {
             CvxListViewTools.StopListViewSelectionTimer(this.timerLvAlignmentDesignPIsSelectionManager);
-            redrawProfileView((PointF)this.profileView_DragCoords, false); 
+            redrawProfileView(this.profileView_DragCoords, false); 
         }
 
         private void lvProfileDesignEntities_SelectedIndexChanged(object sender, EventArgs e)
@@ -374,7 +362,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private void timerLvProfileDesignEntitiesSelectionManager_Tick(object sender, EventArgs e)
         {
             CvxListViewTools.StopListViewSelectionTimer(this.timerLvProfileDesignEntitiesSelectionManager);
-            redrawProfileView((PointF)this.profileView_DragCoords, false); 
+            redrawProfileView(this.profileView_DragCoords, false); 
         }
 
         private void lvProfileDesignPVIs_SelectedIndexChanged(object sender, EventArgs e)
@@ -386,7 +374,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private void timerLvProfileDesignPVIsSelectionManager_Tick(object sender, EventArgs e)
         {
             CvxListViewTools.StopListViewSelectionTimer(this.timerLvProfileDesignPVIsSelectionManager);
-            redrawProfileView((PointF)this.profileView_DragCoords, false); 
+            redrawProfileView(this.profileView_DragCoords, false); 
         }
 
 
@@ -398,7 +386,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private void timerLvCantCurvesSelectionManager_Tick(object sender, EventArgs e)
         {
             CvxListViewTools.StopListViewSelectionTimer(this.timerLvCantCurvesSelectionManager);
-            redrawProfileView((PointF)this.profileView_DragCoords, false);
+            redrawProfileView(this.profileView_DragCoords, false);
         }
 
 
@@ -410,7 +398,7 @@ namespace ObreRel.C3D.ProjectExplorer
         private void timerLvSuperelevationSelectionManager_Tick(object sender, EventArgs e)
         {
             CvxListViewTools.StopListViewSelectionTimer(this.timerLvSuperelevationSelectionManager);
-            redrawProfileView((PointF)this.profileView_DragCoords, false);
+            redrawProfileView(this.profileView_DragCoords, false);
         }
 
         #endregion SUPPORTING FUNCTIONS

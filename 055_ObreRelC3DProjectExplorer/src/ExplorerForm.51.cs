@@ -577,7 +577,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // refreshed list opens the groups of the objects just changed.
                     fillPropertySetRefsListView(appendList,
                                                 lvPropertySetRefs,
-                                                classFilter,
+                                                null,
                                                 entityTypeCategories.ToArray(),
                                                 propertySetReferences_forMainUI,
                                                 layoutStyle_explorerUI,
@@ -641,7 +641,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // row gets focus after the removal.
             fillPropertySetRefsListView(appendList,
                                         lvPropertySetRefs,
-                                        classFilter,
+                                        null,
                                         new[] { nextToSelectInGrid },   // Need to focus on the next unselected list view item. Otherwise ALL items are focused
                                         propertySetReferences_forMainUI,
                                         layoutStyle_explorerUI,

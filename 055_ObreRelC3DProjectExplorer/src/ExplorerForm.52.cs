@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using ObreRel.C3D.ProjectExplorer;
-using ObreRel.C3D.PipeNetworks;
-using ObreRel.C3D.Careless;
 
 using RXApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using RXDoc = Autodesk.AutoCAD.ApplicationServices.Document;

@@ -1,8 +1,6 @@
 using static Autodesk.Civil.DatabaseServices.TinSurface;
-using ErrorCodes = Autodesk.AutoCAD.EditorInput.ErrorCodes;
 using ProgressBar = System.Windows.Forms.ProgressBar;
 using Status = Autodesk.AutoCAD.EditorInput.PromptStatus;
-using LoadMethod = Autodesk.AutoCAD.Runtime.LoadMethod;
 using Telerik.WinControls;
 
 namespace ObreRel.C3D.ProjectExplorer;

@@ -8,7 +8,7 @@ using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using static ObreRel.C3D.ProjectExplorer.CvxUiLayouts;
+using ObreRel.C3D.ProjectExplorer.CvxUiLayouts;
 using static ObreRel.C3D.ProjectExplorer.CvxViewerTools;
 using static ObreRel.C3D.ProjectExplorer.CvxUtilities;
 
@@ -16,59 +16,22 @@ namespace ObreRel.C3D.ProjectExplorer
 {
     internal partial class ExplorerForm : System.Windows.Forms.Form
     {
-        private float views_FontAscentPx;
-        private Font fontProfileViews;
 
-        private LayoutStyle layoutStyle_explorerUI;
-        private ReportStyle reportStyle_objectSetsGlobal;
-        private TableStyle tableStyle_objectSetsGlobal;
-        private PreferencesStyle preferencesStyle;
 
-        private TabControl tCtrlExplorerForm;
-        private ImageList imageList_16;
 
-        private TabPage tPageFeatureLines;
-        private ListView lvSiteFeaturelines;
-        private ListView lvSiteFeaturelinePoints;
-        private ToolStripDropDownButton ddSiteFeatureLineCompareTo;
 
         private void LvBaseSubassemblyParams_DoubleClick(object sender, EventArgs e)
         {
         }
-        private PictureBox pBoxFeatureLineView;
-
-        private ToolStripDropDownButton ddFvScaleFactor;
-        private ToolStripDropDownButton ddbtnFvZoomMode;
-        private ToolStripMenuItem ddItmFvZoomModeAll;
-        private ToolStripMenuItem ddItmFvZoomModeStationOnly;
-        private ToolStripMenuItem ddItmFvZoomModeElevOnly;
-
-        private ToolStripButton btnFvShowGrid;
-        private ToolStripButton btnFvShowAxis;
-        private ToolStripButton btnFvShowText;
-        private ToolStripButton btnFvShowVOrds;
-        private ToolStripButton btnFvShowTicks;
-        private ToolStripButton btnFvShowShading;
-
-        private ToolStripStatusLabel lblFvCursorCoords;
-
-        private double featureLineView_MinElevation;
-        private List<CvxSiteFeatureLinePoint> siteFeatureLinePoints_forMainUI;
-        private SmoothingMode views_SmoothingMode;
 
 
-        private double featureLineView_LineLength;
-        private double featureLineView_MaxElevation;
 
-        private double featureLineView_HorizontalScale;
-        private double featureLineView_VerticalScale;
 
-        private bool featureLineView_ZoomAffectsHorizAxis;
-        private bool featureLineView_ZoomAffectsVertAxis;
 
-        private int[] featureLineView_DragCoords;
-        private int[] featureLineView_DragStart;
-        private List<Point2d> featureLineView_ComparedPointsList;
+
+
+
+
 
         #region drawing and rendering methods - feature line view
         /// <summary>

@@ -11,10 +11,7 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using System.Text;
-using Autodesk.Aec.Arch.DatabaseServices;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Export;
-using Telerik.WinControls.UI.Export.HtmlML;
 using TelerikGridView = Telerik.WinControls.UI.RadGridView;
 using System.Drawing.Drawing2D;
 
@@ -105,7 +102,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // The handle text for this row comes from the name chosen by profile type, not
                 // from the profile's handle as in the other builders. The object id is taken from
                 // the opened profile.
-                var lvItem = CvxListViewTools.CreateItemForConfigurableListView(0, profileType, myProfile.ObjectId, subItems, this.preferencesStyle, this.objectSetItemDataColumns, false, getRandomHandleString(this.setListViewItemNameByProfileType(myProfile), handleRandomizer), parameterIndexes);
+                var lvItem = CvxListViewTools.CreateItemForConfigurableListView(0, profileType, myProfile.ObjectId, subItems, this.preferencesStyle, this.objectSetItemDataColumns, false, getRandomHandleString(setListViewItemNameByProfileType(myProfile), handleRandomizer), parameterIndexes);
                 // The parent alignment is looked up from the profile's id. The cast gives null
                 // when the id does not open as an Alignment, and the profile checks receive that
                 // null.
@@ -172,7 +169,7 @@ namespace ObreRel.C3D.ProjectExplorer
             using (Corridor myCorridor = ts.GetObject(cvxObjectSetItem.ObjectId, OpenMode.ForRead) as Corridor)
             {
                 if (myCorridor == null) return;
-                string baselineGUID;
+                string[] baselineGUID;
                 int myBaselineIndex;
                 CvxPropertySetFilter pSetFilter;
                 int myBaselineShapeOption;
@@ -341,7 +338,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // structure warnings.
             if (subObjectType == CvxObjectSetItemSubObjectTypeForPipeNetworks.PropertySets)
             {
-                this.updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
+                updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
             }
             // Called even when the list is empty, so the network's own violations are still
             // applied to the row.
@@ -385,7 +382,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             if (subObjectType == CvxObjectSetItemSubObjectTypeForPressureNetworks.PropertySets)
             {
-                this.updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
+                updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
             }
             this.applyPressureNetworkViolationsToListViewItem(ts, c3dNetwork, itm, myViolations);
         }
@@ -397,9 +394,9 @@ namespace ObreRel.C3D.ProjectExplorer
         private void updateBlockTableRecordViolationsForObjectSetItem(Transaction ts, CvxObjectSet cvxObjectSet, CvxObjectSetItem cvxItem, BlockTableRecord c3dBlock, CvxPropertySetFilter pSetFilter, ListViewItem itm)
         {
             var myViolations = new List<string>();
-            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlockTableRecords.PropertySets)
+            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlocks.PropertySets)
             {
-                this.updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
+                updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
             }
             this.applyBlockTableRecordViolationsToListViewItem(ts, c3dBlock, itm, myViolations);
         }
@@ -410,9 +407,9 @@ namespace ObreRel.C3D.ProjectExplorer
             // The sub-object type is checked against the block table record enum here, and in the
             // point group method as well. Changing that enum's PropertySets value changes which
             // stored items get property set checks in all three methods.
-            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlockTableRecords.PropertySets)
+            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlocks.PropertySets)
             {
-                this.updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
+                updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
             }
             // Unlike the other update methods, this one calls the apply step only when at least
             // one violation was found. A property set definition with a clean filter gets no apply
@@ -427,9 +424,9 @@ namespace ObreRel.C3D.ProjectExplorer
             // This compares against the block table record enum, not a point group enum, so the
             // property set check runs only when the stored sub-object type has the same integer
             // value as that member.
-            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlockTableRecords.PropertySets)
+            if (cvxItem.SubObjectType == (int)CvxObjectSetItemSubObjectTypeForBlocks.PropertySets)
             {
-                this.updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
+                updateSubObjectPropertySetViolations(cvxObjectSet, pSetFilter, ref myViolations);
             }
             this.applyPointGroupViolationsToListViewItem(ts, c3dPointGroup, itm, myViolations);
         }

@@ -460,12 +460,12 @@ namespace ObreRel.C3D.ProjectExplorer
 				e.SuppressKeyPress = true;
 			}
 			// The run's parts stay highlighted while any key is held and are cleared on KeyUp.
-			CvxListViewTools.HighlightByObjectIdList(networkView_PartIds, highlight: true);
+			CvxListViewTools.HighlightByObjectIdList(networkView_PartIds, highlightStatus: true);
 		}
 
 		private void pBoxNetworkView_KeyUp(object sender, KeyEventArgs e)
 		{
-			CvxListViewTools.HighlightByObjectIdList(networkView_PartIds, highlight: false);
+			CvxListViewTools.HighlightByObjectIdList(networkView_PartIds, highlightStatus: false);
 		}
 
 		private void networkViewScaleFactor_Click(object sender, EventArgs e)
@@ -564,7 +564,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			bl_tabPipeRun_NeedsUpdating = true;
 			// The compare-to cache is refreshed before the ADP data is collected, and the current
 			// pipe-run selection is passed by name so it can be restored.
-			updateNetworkViewCacheAndPipeRunListView(refreshCompareToCache: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
+			updateNetworkViewCacheAndPipeRunListView(geometryCacheUpdateIsReqd: true, CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvNetworkPipeRun));
 			collectAdpDataFromCompareToFunction((ObjectId)toolStripMenuItem.Tag);
 		}
 

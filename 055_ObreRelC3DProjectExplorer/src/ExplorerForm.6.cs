@@ -28,7 +28,7 @@ internal partial class ExplorerForm : Form
         // start with a list that still holds a nonzero virtual size. Only list views whose Tag is
         // a content type listed in ListViewVirtualModeContentTypes are touched, and those with a
         // null Tag are skipped, so the cast is never applied to null.
-        foreach (var listView in CvxListViewTools.GetAllListViews(tCtrlExplorerForm))
+        foreach (ListView listView in CvxListViewTools.GetAllListViews(tCtrlExplorerForm))
         {
             // If VirtualMode is BEFORE set VirtualListSize to 0, it stays in VirtualMode causing ugly behavior upon program re-run
 

@@ -19,7 +19,6 @@ using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using ObreRel.C3D.Common;
 
 namespace ObreRel.C3D.ProjectExplorer;
 

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ObreRel.Friends;
 
 namespace ObreRel.C3D.ProjectExplorer {
    partial class ExplorerForm : Form {

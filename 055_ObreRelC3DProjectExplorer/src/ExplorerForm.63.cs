@@ -8,14 +8,9 @@ using Autodesk.AutoCAD.Colors;
 using Microsoft.Win32;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Layouts;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.RichTextEditor.UI;
-using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Flow;
 using Telerik.Windows.Documents.Flow.Model;
 using Telerik.Windows.Documents.Flow.Model.Styles;
-using Telerik.WinControls.UI.Docking;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
@@ -29,17 +24,7 @@ namespace ObreRel.C3D.ProjectExplorer
 {
     internal partial class ExplorerForm : Form
     {
-        private TabPage tPageBaseSubassemblies;
-        private PictureBox pBoxSubassemblyView;
-        private ToolStripDropDownButton ddbtnUvZoomMode;
-        private ToolStripMenuItem ddItmUvZoomModeElevOnly;
 
-        private bool subassemblyView_ZoomAffectsHorizAxis;
-        private bool subassemblyView_ZoomAffectsVertAxis;
-        private int[] subassemblyView_DragCoords;
-        private PreferencesStyle preferencesStyle;
-        private ReportStyle reportStyle_objectSetsGlobal;
-        private TableStyle tableStyle_objectSetsGlobal;
 
         private void ddItmUvZoomModeElevOnly_Click(object sender, EventArgs e)
         {

@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Autodesk.Aec.ApplicationServices;
 using Autodesk.Aec.DatabaseServices;
-using Autodesk.Aec.Interop.Land;
-using Autodesk.Aec.Interop.Land.UI;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Interop;
-using Autodesk.AutoCAD.Interop.Common;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Windows;
-using ObreRel.C3D.Integration.Windows.Forms.Layouts;
-using ObreRel.C3D.Integration.Windows.Forms.Properties;
 using TelerikW = Telerik.WinControls;
 using WinForm = System.Windows.Forms;
 
@@ -282,7 +275,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvBlockTableRecords, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvBlockTableRecords, bl_WriteToBackupFile);
 
                 // The flag is cleared only after the fill and focus, so later calls only refresh
                 // property sets until something flags the tab again.
@@ -306,7 +299,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 CvxListViewTools.ClearSubObjectListViews(this.tCtrlPropertySetDefs, layoutStyle_explorerUI, this.totalsImage);
 
                 // NOTE: The selectedBaseObjecHandles for PSetDefs might be handles to the refs in PSetRefs. 
-                string[] selectedPSetDefHandles = this.getBaseObjectHandlesFromLvSelection(
+                string[] selectedPSetDefHandles = getBaseObjectHandlesFromLvSelection(
                 this.lvPropertySetDefs, listView, selectedNameInListView);
 
                 // gather those PSet Ref Handles
@@ -372,7 +365,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvSampleLineGroups, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvSampleLineGroups, bl_WriteToBackupFile);
 
                 this.bl_tabSampleLines_NeedsUpdating = false;
             }
@@ -417,7 +410,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvPressureNetworks, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvPressureNetworks, bl_WriteToBackupFile);
 
                 this.bl_tabPressureNetworks_NeedsUpdating = false;
             }
@@ -461,7 +454,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvPipeNetworks, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvPipeNetworks, bl_WriteToBackupFile);
                 
                 this.bl_tabPipeNetworks_NeedsUpdating = false;
             }
@@ -486,7 +479,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     if (kvp.Key == (ObjectId)ddCatchmentFilter.Tag)
                     {
-                        this.ddCatchmentFilter.Text = this.setSiteFilterText(kvp.Key, kvp.Value.Key, kvp.Value.Value.Count);
+                        this.ddCatchmentFilter.Text = setSiteFilterText(kvp.Key, kvp.Value.Key, kvp.Value.Value.Count);
                         siteFilterFound = true;
                         break;
                     }
@@ -496,7 +489,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // Fallback when the stored filter id is absent from the site list: show the
                     // first entry's text and reset the Tag to ObjectId.Null. This indexes
                     // siteList[0], so an empty list from GetCatchmentGroupDictionary throws here.
-                    this.ddCatchmentFilter.Text = this.setSiteFilterText(siteList[0].Key, siteList[0].Value.Key, siteList[0].Value.Value.Count);
+                    this.ddCatchmentFilter.Text = setSiteFilterText(siteList[0].Key, siteList[0].Value.Key, siteList[0].Value.Value.Count);
                     this.ddCatchmentFilter.Tag = ObjectId.Null;
                 }
 
@@ -515,7 +508,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvCatchments, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvCatchments, bl_WriteToBackupFile);
 
                 this.bl_tabCatchments_NeedsUpdating = false;
             }
@@ -547,7 +540,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     if (kvp.Key == (ObjectId)this.ddSiteFilterParcels.Tag)
                     {
-                        this.ddSiteFilterParcels.Text = this.setSiteFilterText(kvp.Key, kvp.Value.Key, kvp.Value.Value);
+                        this.ddSiteFilterParcels.Text = setSiteFilterText(kvp.Key, kvp.Value.Key, kvp.Value.Value);
                         siteFilterFound = true;
                         break;
                     }
@@ -558,7 +551,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // fillParcelsListView still receives the old filter id while the text shows
                     // the first site. Indexing siteList[0] assumes GetSitesDictionary returned at
                     // least one entry.
-                    this.ddSiteFilterParcels.Text = this.setSiteFilterText(siteList[0].Key, siteList[0].Value.Key, siteList[0].Value.Value);
+                    this.ddSiteFilterParcels.Text = setSiteFilterText(siteList[0].Key, siteList[0].Value.Key, siteList[0].Value.Value);
                 }
 
                 string[] parcelHandlesChecked;
@@ -576,7 +569,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvParcels, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvParcels, bl_WriteToBackupFile);
 
                 this.bl_tabParcels_NeedsUpdating = false;
             }
@@ -606,7 +599,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     if (kvp.Key == (ObjectId)this.ddSiteFilterFeatureLines.Tag)
                     {
-                        this.ddSiteFilterFeatureLines.Text = this.setSiteFilterText(kvp.Key, kvp.Value.Key, kvp.Value.Value);
+                        this.ddSiteFilterFeatureLines.Text = setSiteFilterText(kvp.Key, kvp.Value.Key, kvp.Value.Value);
                         siteFilterFound = true;
                         break;
                     }
@@ -616,7 +609,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // As with parcels, only the text falls back to the first site; the Tag keeps
                     // its previous id and is still passed as the filter below. An empty siteList
                     // throws on this index.
-                    this.ddSiteFilterFeatureLines.Text = this.setSiteFilterText(siteList[0].Key, siteList[0].Value.Key, siteList[0].Value.Value);
+                    this.ddSiteFilterFeatureLines.Text = setSiteFilterText(siteList[0].Key, siteList[0].Value.Key, siteList[0].Value.Value);
                 }
 
                 string[] siteFLHandlesChecked;
@@ -634,7 +627,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvSiteFeaturelines, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvSiteFeaturelines, bl_WriteToBackupFile);
 
                 this.bl_tabFeatureLines_NeedsUpdating = false;
             }
@@ -669,7 +662,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvSurfaces, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvSurfaces, bl_WriteToBackupFile);
 
                 this.bl_tabSurfaces_NeedsUpdating = false;
             }
@@ -701,7 +694,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvPointGroups, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvPointGroups, bl_WriteToBackupFile);
 
                 this.bl_tabPointGroups_NeedsUpdating = false;
             }
@@ -745,7 +738,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvCorridors, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvCorridors, bl_WriteToBackupFile);
 
                 this.bl_tabCorridors_NeedsUpdating = false;
             }
@@ -794,7 +787,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     this.addContentToPropertySetsListView();
                 }
 
-                this.setListViewFocusFromPickSet(this.lvBaseSubassemblies, bl_WriteToBackupFile);
+                setListViewFocusFromPickSet(this.lvBaseSubassemblies, bl_WriteToBackupFile);
 
                 this.bl_tabBaseSubassemblies_NeedsUpdating = false;
             }

@@ -53,7 +53,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // property sets pane is refreshed here directly.
                 if (this.lvAssemblies.Items.Count == 0)
                 {
-                    this.enableAssembliesMainToolbarControls(false);
+                    enableAssembliesMainToolbarControls(false);
                     this.addContentToPropertySetsListView();
                 }
 

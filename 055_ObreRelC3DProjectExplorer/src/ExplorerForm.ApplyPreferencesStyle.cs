@@ -2,8 +2,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.Civil.DatabaseServices;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.TouchUI;
 using System.Drawing.Imaging;
 using DbException = System.Data.Common.DbException;
 using System.Text;

@@ -14,10 +14,6 @@ using Autodesk.Aec.PropertyData.DatabaseServices;
 using Exception = Autodesk.AutoCAD.Runtime.Exception;
 using ErrorStatus = Autodesk.AutoCAD.Runtime.ErrorStatus;
 using Autodesk.Civil;
-using ObreRel.C3D.ProjectExplorer.MessageBoxes;
-using Civil.ProjectExplorer.Objects.Content;
-using ObreRel.C3D.ProjectExplorer.SupportObjects;
-using Civil.ProjectExplorer.C3D;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -6,9 +6,6 @@ using ObjectId = Autodesk.AutoCAD.DatabaseServices.ObjectId;
 using Autodesk.AutoCAD.ApplicationServices;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using System.Windows.Forms;
-using ObreRel.C3D.ProjectExplorer.MessageBoxes;
-using Civil.ProjectExplorer.Objects.Content;
-using ObreRel.C3D.ProjectExplorer.SupportObjects;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -7,10 +7,6 @@ using ObjectId = Autodesk.AutoCAD.DatabaseServices.ObjectId;
 using Autodesk.AutoCAD.ApplicationServices;
 using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using System.Windows.Forms;
-using ObreRel.C3D.ProjectExplorer.MessageBoxes;
-using Civil.ProjectExplorer.Objects.Content;
-using ObreRel.C3D.ProjectExplorer.SupportObjects;
-using Civil.ProjectExplorer.C3D;
 using Autodesk.Civil.ApplicationServices;
 
 namespace ObreRel.C3D.ProjectExplorer

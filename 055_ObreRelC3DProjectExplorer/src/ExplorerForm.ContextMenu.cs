@@ -496,18 +496,18 @@ namespace ObreRel.C3D.ProjectExplorer
             string value = listView.SelectedItems[0].SubItems[1].Text;
 
             // Cancelling the dialog leaves the attribute as it was.
-            if (showEditStringForm(Localizer.GetString("UICaption_SetValue"), variableName, ref value, bl_regexValidateValueInteger: true) != DialogResult.OK) return;
+            if (showEditStringForm(Localizer.GetString("UICaption_SetValue"), variableName, ref value, isEditable: true) != DialogResult.OK) return;
             // When the write fails, the list is not refilled and keeps what it showed.
             if (!NetApi.SetBlockAttributeValue(objectId, value)) return;
 
             // The list is refilled from the drawing and the previously selected name is passed
             // back, so the same row stays selected after the edit.
-            fillBlockAttributesListView(bl_radioSelectBlocks:   false,
-                                                lv_blockReferences:   this.lvBlockReferences,
-                                                lv_blockAttributes:   listView,
-                                                prevSelectedNames:  new[] { CvxListViewTools.GetSelectedItemNameFromLv(listView) },
-                                                layoutStyle:          this.layoutStyle_explorerUI,
-                                                bl_showEditableColumns: preferencesStyle.ShowEditableParametersInMainUI);
+            fillBlockAttributesListView(rebuildColumns:   false,
+                                                myParentLv:   this.lvBlockReferences,
+                                                myContentLv:   listView,
+                                                selectedObjectHandles:  new[] { CvxListViewTools.GetSelectedItemNameFromLv(listView) },
+                                                lStyle:          this.layoutStyle_explorerUI,
+                                                isEditable: preferencesStyle.ShowEditableParametersInMainUI);
         }
 
         void lvSubAssemblyParams_DoubleClick(object? sender, EventArgs e)
@@ -518,7 +518,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // A Tag of 1 marks an editable column. Double-clicking any other column does nothing.
             if ((int)(this.lvSubAssemblyParams.Columns[colIndex].Tag) == 1)
             {
-                editSubassemblyParameterValue(PropertyType: CvxBaseObjectType.Assembly);
+                editSubassemblyParameterValue(baseObjectType: CvxBaseObjectType.Assembly);
                 processStaleDynamicObjectSetActions();
             }
         }
@@ -526,7 +526,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             if (e.KeyCode != System.Windows.Forms.Keys.Enter) return;
 
-            editSubassemblyParameterValue(PropertyType: CvxBaseObjectType.Assembly);
+            editSubassemblyParameterValue(baseObjectType: CvxBaseObjectType.Assembly);
             processStaleDynamicObjectSetActions();
         }
         void lvSubAssemblies_DoubleClick(object? sender, EventArgs e)
@@ -571,7 +571,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // returns without any refresh.
                 while (!isDone)
                 {
-                    DR = showEditStringForm(Localizer.GetString("UICaption_SetValue"), Localizer.GetString("LAYS_Subassembly_Name"), ref sName, bl_regexValidateValueInteger: true);
+                    DR = showEditStringForm(Localizer.GetString("UICaption_SetValue"), Localizer.GetString("LAYS_Subassembly_Name"), ref sName, isEditable: true);
                     if (DR != DialogResult.OK)  return;
 
                     // The pattern needs at least one character and rejects < > / \ + " : ; = | , *
@@ -588,7 +588,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // cancelled.
                 while (!isDone)
                 {
-                    DR = showEditDescriptionForm(ref oDescription, bl_regexValidateValueInteger: true, commentValue: Localizer.GetString("UICaption_SetDescription"), replacedString: Localizer.GetString("EDUI_Description"));
+                    DR = showEditDescriptionForm(ref oDescription, isEditable: true, strCaption: Localizer.GetString("UICaption_SetDescription"), strLabel: Localizer.GetString("EDUI_Description"));
                     if (DR != DialogResult.OK) return;
 
                     isDone = NetApi.SetObjectDescriptions(subassemblyIds, oDescription);
@@ -601,13 +601,13 @@ namespace ObreRel.C3D.ProjectExplorer
                 // the list shows the new name or description rather than the old values.
                 this.baseSubassemblies_forMainUI = NetApi.GetSubassemblies(this.layoutStyle_explorerUI);
 
-                fillSubAssembliesListView(bl_radioSelectSubassemblies:  false,
-                                                lv_assemblies:           this.lvAssemblies,
-                                                lv_subAssemblies:        this.lvSubAssemblies,
-                                                status_subAssemblies:    this.ssSubassemblies,
-                                                prevSelectedNames:      selectedNames,
-                                                layoutStyle:             this.layoutStyle_explorerUI,
-                                                bl_showEditableColumns:  preferencesStyle.ShowEditableParametersInMainUI);
+                fillSubAssembliesListView(rebuildColumns:  false,
+                                                myParentLv:           this.lvAssemblies,
+                                                myContentLv:        this.lvSubAssemblies,
+                                                statusStrip:    this.ssSubassemblies,
+                                                selectedObjectHandles:      selectedNames,
+                                                lStyle:             this.layoutStyle_explorerUI,
+                                                isEditable:  preferencesStyle.ShowEditableParametersInMainUI);
 
                 // Runs only after a confirmed edit. A cancelled dialog has already returned.
                 processStaleDynamicObjectSetActions();

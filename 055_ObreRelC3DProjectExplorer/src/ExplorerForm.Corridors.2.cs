@@ -233,7 +233,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                                                    out int myFeaturelineCount);
 
             // Set the tabpage titles
-            this.setTabPageLabel(this.tPageCorridorFeaturelines, 16, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"),
+            setTabPageLabel(this.tPageCorridorFeaturelines, 16, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"),
                                                                                     Localizer.GetString("UITP_CorridorFeatureLines"),
                                                                                     myFeaturelineCount.ToString()));
 

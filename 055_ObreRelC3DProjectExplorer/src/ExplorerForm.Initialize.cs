@@ -4,7 +4,7 @@ using Autodesk.Civil.DatabaseServices;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
-    public partial class ExplorerForm
+    internal partial class ExplorerForm
     {
         /// <summary>
         /// Puts the main window back into its empty state: tab labels, totals strips, list columns,

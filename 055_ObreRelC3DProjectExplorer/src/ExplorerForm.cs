@@ -78,7 +78,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// NONE means no list view has been clicked yet, so a layout style form opened before any click
     /// has no content type to style.
     /// </summary>
-    private CvxListViewContentType lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.NONE;
+    private CvxListViewContentType lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.Null;
 
     /// <summary>
     /// A GDI font handle owned by the form, so it has to be disposed with the form and not shared

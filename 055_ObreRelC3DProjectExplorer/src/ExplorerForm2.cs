@@ -19,40 +19,7 @@ namespace ObreRel.C3D.ProjectExplorer
 {
     partial class ExplorerForm : Form
     {
-        private CvxListViewContentType lastClickedContentTypeForLayoutStyleForm = CvxListViewContentType.Unknown;
-        private LayoutStyle layoutStyle_explorerUI;
-        private LayoutStyle layoutStyle_quickReport;
-        private LayoutStyle layoutStyle_quickTable;
-        private ReportStyle reportStyle_quickReport;
-        private TableStyle tableStyle_quickTable;
-        private PreferencesStyle preferencesStyle;
-        private bool quickReport_useSpecificLayoutStyle = false;
-        private bool quickReport_SpecificLayoutStyleOptionWasUsedInThisSession = false;
-        private bool quickTable_useSpecificLayoutStyle = false;
-        private bool quickTable_useSpecificTableStyle = false;
-        private bool quickTable_SpecificLayoutStyleOptionWasUsedInThisSession = false;
-        private bool quickTable_WasUsedInThisSession = false;
 
-        private TabControl tCtrlExplorerForm;
-        private ListView lvAlignments;
-        private ContextMenuStrip lvAlignmentsMenu;
-        private ContextMenuStrip lvPropertySetsMenu;
-        private TabPage tPageObjectSets;
-        private ListView lvObjectSetItemDetails;
-        private ToolStripDropDownButton ddAlignmentCompareTo;
-        private TabControl tCtrlAlignments;
-        private TabPage tPageAlignmentDesignSubEntities;
-        private TabPage tPageProfileDesignEntities;
-        private TabPage tPageSuperelevation;
-        private TabPage tPageCantCurves;
-        private TabPage tPageAlignmentDesignPIs;
-        private TabPage tPageProfileDesignPVIs;
-        private System.Windows.Forms.Timer timerObjectModified;
-        private StatusStrip ssAlignments;
-        private TabPage tPageAlignmentPropertySets;
-        private ListView lvPropertySets;
-        private ToolStripComboBox cbAlignmentPiFilter;
-        private ToolStripDropDownButton ddFilterStationsBySLG;
 
         #region Quick Table
 
@@ -77,10 +44,6 @@ namespace ObreRel.C3D.ProjectExplorer
             generateQuickTable(cvxItems, objectName);
         }
 
-        private Dictionary<CvxBaseObjectType, CvxPropertySetFilter> propertySetFilters_ForMainUI;
-        private string lastUsedAutocadTableStyleName = string.Empty;
-        private List<ObjectId> generatedAutoCADTableIds;
-        private List<int[]> objectSetsOutputHistory;
 
         private void generateQuickTable(List<CvxObjectSetItem> cvxItems, string objectName)
         {

@@ -4,8 +4,7 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.DatabaseServices;
-using ObreRel.C3D.ProjectExplorer.Civil3D;
-using ObreRel.C3D.ProjectExplorer.General;
+using Surface = Autodesk.Civil.DatabaseServices.Surface;
 using ObreRel.C3D.ProjectExplorer.Properties;
 using Telerik.WinControls.UI;
 
@@ -15,49 +14,7 @@ namespace ObreRel.C3D.ProjectExplorer
     {
         #region Declarations
 
-        /// <summary>
-        /// The object sets list; the sample line case passes it to fillSampleLineListView along
-        /// with the detail list.
-        /// </summary>
-        private ListView lvObjectSetItems;
-        /// <summary>
-        /// The detail list every method here fills; each sub-object case adds its own event
-        /// handlers to it before filling.
-        /// </summary>
-        private ListView lvObjectSetItemDetails;
-        private TabPage tPageObjectSetItemDetails;
-        private StatusStrip ssObjectSetItemDetails;
 
-        /// <summary>
-        /// Readonly, so it is set only in a constructor; every fill call here passes it through
-        /// unchanged.
-        /// </summary>
-        private readonly bool showEditableParametersForObjectSets;
-        /// <summary>
-        /// These lists keep the last fetched sub-objects in fields rather than locals, so they
-        /// outlive the fill call that first receives them.
-        /// </summary>
-        private List<CvxSurfaceTriangle> surfaceTriangles_forObjectSets;
-        private List<CvxSurfaceCell> surfaceCells_forObjectSets;
-        private List<CvxSiteParcelSegment> siteParcelSegments_forObjectSets;
-        private List<CvxCatchmentBdryPoint> catchmentBdryPoints_forObjectSets;
-        private List<CvxCatchmentFlowSegment> catchmentFlowSegments_forObjectSets;
-        private List<CvxStructure> structures_forObjectSets;
-        private List<CvxPipe> pipes_forObjectSets;
-        private List<CvxPipeRunSamplePoint> pipeRunSamples_forObjectSets;
-        private List<CvxPressurePipe> pressurePipes_forObjectSets;
-        private List<CvxPressureFitting> pressureFittings_forObjectSets;
-        private List<CvxPressureAppurtenance> pressureAppurtenances_forObjectSets;
-        private List<CvxPressurePipeRunSample> pressurePipeRunSamples_forObjectSets;
-        private List<CvxBlockReference> blockReferences_forObjectSets;
-        private List<CvxPropertySetReference> propertySetReferences_forObjectSets;
-        /// <summary>
-        /// Id lists fetched before the switch in their fill methods, whatever sub-object type the
-        /// item asks for.
-        /// </summary>
-        private List<ObjectId> networkPartIds_forObjectSets;
-        private List<ObjectId> pressurePartIds_forObjectSets;
-        private List<ObjectId> sampleLineIds_forObjectSets;
 
         #endregion
 

@@ -77,9 +77,9 @@ namespace ObreRel.C3D.ProjectExplorer
 			lvSubAssemblyParamsMenu.Items.Add( addSubAssemblyParametersMenuItem_Edit( paramIsEditable ) );
 
 			lvSubAssemblyParamsMenu.Items.Add( new ToolStripSeparator() );
-			// Only link-type parameters get the code pickers, which draw on the code set style of
+			// Only string parameters (they hold the codes) get the code pickers, which draw on the code set style of
 			// the owning subassembly.
-			if( thisObjectParameter.ParameterType == SubassemblyParameterType.Link )
+			if( thisObjectParameter.ParameterType == CvxSubAssemblyParameterType.String )
 			{
 				ObjectId codeSetStyleId = NetApi.GetCodeSetStyleIdBySubAssemblyId( subassemblyId );
 

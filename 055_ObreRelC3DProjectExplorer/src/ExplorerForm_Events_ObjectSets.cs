@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Telerik.WinControls;
-using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Colors;
@@ -15,31 +14,11 @@ internal partial class ExplorerForm : Form
 {
     #region Fields
 
-    private LayoutStyle layoutStyle_explorerUI;
-    private LayoutStyle layoutStyle_objectSets;
-    private ReportStyle reportStyle_objectSetsGlobal;
-    private TableStyle tableStyle_objectSetsGlobal;
-    private PreferencesStyle preferencesStyle;
 
-    private TabPage tPageObjectSets;
-    private ListView lvObjectSetItems;
-    private ListView lvObjectSetItemDetails;
-    private ToolStrip tsObjectSetItems;
-    private System.Windows.Forms.Timer timerlvObjectSetItemsSelectionManager;
-    private ToolStrip tsObjectSets;
-    private ListView lvObjectSets;
-    private System.Windows.Forms.Timer timerObjectModified;
 
-    private string lastUsedAutocadTableStyleName;
 
-    private bool bl_tabObjectSets_NeedsUpdating;
 
-    private List<CvxObjectSet> objectSetsCollection;
-    private List<List<CvxObjectSetItem>> objectSetItemsCollection;
-    private List<int[]> objectSetsOutputHistory;
 
-    System.Reflection.MethodInfo? clearToolStripSelections;
-    private readonly string clipboardName;
 
     #endregion Fields
 
@@ -678,7 +657,7 @@ internal partial class ExplorerForm : Form
                 if (set.IsExportingAction)
                 {
                     // Any exporting action other than 2D export writes a 3D drawing.
-                    DwgOutputMode dwgOutputMode = set.Action == ObjectSetAction.ExportTo2dDWGFile ? DwgOutputMode.Standard2d : DwgOutputMode.Standard3d;
+                    DwgOutputMode dwgOutputMode = set.Action == ObjectSetAction.ExportTo2dDWGFile ? DwgOutputMode.Export2d : DwgOutputMode.Export3d;
 
                     string outputFileStr = this.GetDwgOutputPath(set.OutputPath, fileNameString, ref pStyle);
                     // A null path means no output location was obtained, and this set is skipped

@@ -10,14 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Autodesk.Aec.LandDesktop.DatabaseServices;
-using ACET.C3D.UserControls;
-using ObreRel.C3D.ProjectExplorer.Utilities;
 using Autodesk.Aec.DatabaseServices;
 using Autodesk.Aec.PropertyData.DatabaseServices;
-using AeccDbMgd = Autodesk.Civil.Interop.AeccDbMgd;
-using AeccPressurePipesMgd = Autodesk.Aec.Interop.AeccPressurePipesMgd;
-using PressurePipesMgd = Autodesk.Aec.Interop.Civil.PressurePipes;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -454,7 +448,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // The dialog edits comboBoxSelectedIndex in place. The result is valid only as an
             // index into parcelStyleKvpList.
-            var result = showEditEnumForm(Localizer.GetString("EXUI_Set_Parcel_Style"), Localizer.GetString("EXUI_Parcel_Style"), ref comboBoxSelectedIndex, parcelStyleDict, allowMultiples: true);
+            var result = showEditEnumForm(Localizer.GetString("EXUI_Set_Parcel_Style"), Localizer.GetString("EXUI_Parcel_Style"), ref comboBoxSelectedIndex, parcelStyleDict, isEditable: true);
 
             if (result != DialogResult.OK)
             {

@@ -27,8 +27,8 @@ namespace ObreRel.C3D.ProjectExplorer
                         // The compared id is handed on with the feature line, so the points are
                         // loaded against the object the item is compared to.
                         siteFeatureLinePoints_forObjectSets = NetApi.GetSiteFeaturelinePointsByFeatureLineId(ts, cvxItem.ObjectId, lStyle, cvxItem.ComparedId);
-                        fillSiteFeatureLinePointsListView(rebuildColumns: rebuildColumns, lvO: lvObjectSetItemDetails, ssO: ssObjectSetItemDetails, siteFeatureLinePoints: siteFeatureLinePoints_forObjectSets, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 51, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_SiteFeatureLinePoints"), siteFeatureLinePoints_forObjectSets.Count.ToString()));
+                        fillSiteFeatureLinePointsListView(rebuildColumns: rebuildColumns, myContentLv: lvObjectSetItemDetails, statusStrip: ssObjectSetItemDetails, pointsList: siteFeatureLinePoints_forObjectSets, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 51, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_SiteFeatureLinePoints"), siteFeatureLinePoints_forObjectSets.Count.ToString()));
 
                         break;
                     }
@@ -54,8 +54,8 @@ namespace ObreRel.C3D.ProjectExplorer
                         // The compared id goes to the point-group query as well, in the same way
                         // as for site feature line points.
                         cogoPoints_forObjectSets = NetApi.GetPointGroupPointsList(ts, cvxItem.ObjectId, cvxItem.ComparedId, lStyle);
-                        fillCogoPointsListView(rebuildColumns, lvO: lvObjectSetItemDetails, cogoPoints: cogoPoints_forObjectSets, lStyle: lStyle, columnNames: new string[] { }, showEditableParameters: showEditableParametersForObjectSets);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 13, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_CogoPoints"), cogoPoints_forObjectSets.Count.ToString()));
+                        fillCogoPointsListView(rebuildColumns, myContentLv: lvObjectSetItemDetails, pointsList: cogoPoints_forObjectSets, lStyle: lStyle, selectedObjectHandles: new string[] { }, isEditable: showEditableParametersForObjectSets);
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 13, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_CogoPoints"), cogoPoints_forObjectSets.Count.ToString()));
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForPointGroups.PropertySets):
@@ -89,9 +89,9 @@ namespace ObreRel.C3D.ProjectExplorer
                         lvObjectSetItemDetails.KeyDown += new KeyEventHandler(this.lvVirtualGeneric_KeyDown);
                         lvObjectSetItemDetails.KeyUp += new KeyEventHandler(this.lvVirtualGeneric_KeyUp);
 
-                        corridorLines_forObjectSets = NetApi.GetCorridorFeatureLinesByBaselineIndex(ts, cvxItem.ObjectId, minIdx, maxIdx, regionIdx, subassOccs, guidIdx, lStyle, combReg);
-                        fillCorridorLinesListView(rebuildColumns: rebuildColumns, lvO: lvObjectSetItemDetails, ssO: ssObjectSetItemDetails, corridorLines: corridorLines_forObjectSets, isFullStyle: false, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 16, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_CorridorFeatureLines"), corridorLines_forObjectSets.Count.ToString()));
+                        corridorLines_forObjectSets = NetApi.GetCorridorFeatureLinesByBaselineIndex(ts, cvxItem.ObjectId, minIdx, maxIdx, regionIdx, subassOccs, guidIdx, lStyle, combReg, false);
+                        fillCorridorLinesListView(rebuildColumns: rebuildColumns, myContentLv: lvObjectSetItemDetails, statusStrip: ssObjectSetItemDetails, linesList: corridorLines_forObjectSets, clearPointsLv: false, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 16, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_CorridorFeatureLines"), corridorLines_forObjectSets.Count.ToString()));
 
                         break;
                     }
@@ -120,14 +120,14 @@ namespace ObreRel.C3D.ProjectExplorer
                                 // drawing, so its cost grows with the drawing, not with this one
                                 // subassembly.
                                 Dictionary<ObjectId, List<ObjectId>> cidAndRefIds = NetApi.GetCorridorIdsAndReferencedAssemblyIds(ts);
-                                singleSubassList.Add(NetApi.GetSubassemblyProperties(ts, ass, cidAndRefIds, lStyle));
+                                singleSubassList.Add(NetApi.GetSubassemblyProperties(ts, ass, cidAndRefIds, lStyle, string.Empty));
                             }
                         }
 
-                        fillBaseSubassemblyParamsListView(rebuildColumns: rebuildColumns, subList: singleSubassList, lvO: lvObjectSetItemDetails, columnNames: new string[] { }, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets);
+                        fillBaseSubassemblyParamsListView(rebuildColumns: rebuildColumns, selectedSubasms: singleSubassList, contentLv: lvObjectSetItemDetails, selectedObjectHandles: new string[] { }, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
                         // The count comes from the list view rather than a data list, so it is
                         // read after the fill and matches whatever rows the fill made.
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 4, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_SubassemblyParams"), lvObjectSetItemDetails.Items.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 4, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_SubassemblyParams"), lvObjectSetItemDetails.Items.Count.ToString()));
 
                         break;
                     }
@@ -143,15 +143,15 @@ namespace ObreRel.C3D.ProjectExplorer
                             if (ass != null)
                             {
                                 Dictionary<ObjectId, List<ObjectId>> cidAndRefIds = NetApi.GetCorridorIdsAndReferencedAssemblyIds(ts);
-                                singleSubassList.Add(NetApi.GetSubassemblyProperties(ts, ass, cidAndRefIds, lStyle));
+                                singleSubassList.Add(NetApi.GetSubassemblyProperties(ts, ass, cidAndRefIds, lStyle, string.Empty));
                             }
                         }
 
                         // This is built from the one-entry (or empty) list above; an id that is
                         // not a subassembly gives an empty region list and a count of zero.
                         baseSubassemblyCorridorRegions_forObjectSets = NetApi.GetCorridorRegionsFromCorridorIdsByAssemblyId(singleSubassList, false, lStyle);
-                        fillBaseSubassemblyCorridorReferencesListView(rebuildColumns, lvO: lvObjectSetItemDetails, corridorRegions: baseSubassemblyCorridorRegions_forObjectSets, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 0, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AssemblyCorridorRefs"), baseSubassemblyCorridorRegions_forObjectSets.Count.ToString()));
+                        fillBaseSubassemblyCorridorReferencesListView(rebuildColumns, myContentLv: lvObjectSetItemDetails, regionsList: baseSubassemblyCorridorRegions_forObjectSets, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 0, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AssemblyCorridorRefs"), baseSubassemblyCorridorRegions_forObjectSets.Count.ToString()));
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForBaseSubassemblies.PropertySets):
@@ -176,13 +176,13 @@ namespace ObreRel.C3D.ProjectExplorer
 
                         // Subassemblies are listed in the object-set items view, and their
                         // parameters in the details view.
-                        fillSubAssembliesListView(rebuildColumns: rebuildColumns, lvWithSubassembly: lvObjectSetItems, lvWith_subassemblyParameters: lvObjectSetItemDetails, ssO: ssObjectSetItemDetails, columnNames: new string[] { }, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets);
+                        fillSubAssembliesListView(rebuildColumns: rebuildColumns, myParentLv: lvObjectSetItems, myContentLv: lvObjectSetItemDetails, statusStrip: ssObjectSetItemDetails, selectedObjectHandles: new string[] { }, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
 
                         //NOTE: We could build this via GetAssemblySubassemblyCids, and retrieving the ids and the counts of the collection using
                         //      AecCreateObject.ArrayListOfAssemblySubassemblyObjectContainer.CreateObject(), and the DictionaryOfAssemblySubassemblyObjectContainer.GetSubassemblyIdsByPlanName()
                         //      but we prefer to use only trusted mehtods if at all possible.
                         int subassCount = NetApi.GetSubAssemblyCountByAssemblyId(ts, cvxItem.ObjectId);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 4, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_Subassemblies"), subassCount.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 4, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_Subassemblies"), subassCount.ToString()));
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAssemblies.AssemblyCorridorRegionReferences):
@@ -196,8 +196,8 @@ namespace ObreRel.C3D.ProjectExplorer
                         // this call, but only the region list is used for the label.
                         assemblyAssociatedCorridorRegions_forObjectSets = NetApi.GetCorridorRegionsReferencedToAssemblyId(ts, cvxItem.ObjectId, false, ref referencingAlignmentIds, out int totalRegionCount, lStyle);
 
-                        fillAssemblyCorridorReferencesListView(rebuildColumns, lvO: lvObjectSetItemDetails, corridorRegions: assemblyAssociatedCorridorRegions_forObjectSets, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 0, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AssemblyCorridorRefs"), assemblyAssociatedCorridorRegions_forObjectSets.Count.ToString()));
+                        fillAssemblyCorridorReferencesListView(rebuildColumns, myContentLv: lvObjectSetItemDetails, regionsList: assemblyAssociatedCorridorRegions_forObjectSets, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 0, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AssemblyCorridorRefs"), assemblyAssociatedCorridorRegions_forObjectSets.Count.ToString()));
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAssemblies.PropertySets):
@@ -254,7 +254,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         // Station samples are built from the full entity lists: the trailing false
                         // is passed here instead of the region flag and station range used by the
                         // other branches.
-                        alignmentEntities_forObjectSets = NetApi.GetAlignmentSubEntitiesListByAlignmentId(ts, alignmentId, lStyle, false);
+                        alignmentEntities_forObjectSets = NetApi.GetAlignmentSubEntitiesListByAlignmentId(ts, alignmentId, lStyle, false, 0, 0);
                         profileEntities_forObjectSets = NetApi.GetProfileEntitiesListByProfileId(ts, profileId, lStyle, false);
                         // This call fills the station samples, the grouped lists and the out
                         // alignment type; the label and list fill below must come after it, since
@@ -263,42 +263,42 @@ namespace ObreRel.C3D.ProjectExplorer
 
                         // In this method the tab label is set before the list is filled, while the
                         // other item types fill first and label afterwards.
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 51, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AlignmentStations"), alignmentStationSamples_forObjectSets.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 51, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AlignmentStations"), alignmentStationSamples_forObjectSets.Count.ToString()));
                         fillAlignmentStationsListView(alignmentStationSamples_forObjectSets, rebuildColumns, lvObjectSetItemDetails, lStyle, showEditableParametersForObjectSets, altType);
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignEntities):
                     {
                         alignmentEntities_forObjectSets = NetApi.GetAlignmentSubEntitiesListByAlignmentId(ts, alignmentId, lStyle, combReg, minSta, maxSta);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 141, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AlignmentEntities"), alignmentEntities_forObjectSets.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 141, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AlignmentEntities"), alignmentEntities_forObjectSets.Count.ToString()));
                         fillAlignmentDesignEntitiesListView(alignmentEntities_forObjectSets, rebuildColumns, lvObjectSetItemDetails, ssObjectSetItemDetails, lStyle, showEditableParametersForObjectSets);
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.AlignmentDesignPIs):
                     {
                         alignmentPIs_forObjectSets = NetApi.GetAlignmentPIListByAlignmentId(ts, alignmentId, lStyle, combReg, minSta, maxSta, piFilter);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 148, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AlignmentPIs"), alignmentPIs_forObjectSets.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 148, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_AlignmentPIs"), alignmentPIs_forObjectSets.Count.ToString()));
                         fillAlignmentDesignPIsListView(alignmentPIs_forObjectSets, rebuildColumns, lvObjectSetItemDetails, ssObjectSetItemDetails, lStyle, showEditableParametersForObjectSets);
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileDesignEntities):
                     {
                         profileEntities_forObjectSets = NetApi.GetProfileEntitiesListByProfileId(ts, profileId, lStyle, combReg, minSta, maxSta);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 141, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_ProfileEntities"), profileEntities_forObjectSets.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 141, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_ProfileEntities"), profileEntities_forObjectSets.Count.ToString()));
                         fillProfileDesignEntitiesListView(profileEntities_forObjectSets, rebuildColumns, lvObjectSetItemDetails, ssObjectSetItemDetails, lStyle, showEditableParametersForObjectSets);
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.ProfileDesignPVIs):
                     {
                         profilePVIs_forObjectSets = NetApi.GetProfilePVIListByProfileID(ts, profileId, lStyle, combReg, minSta, maxSta);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 146, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_ProfilePVIs"), profilePVIs_forObjectSets.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 146, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_ProfilePVIs"), profilePVIs_forObjectSets.Count.ToString()));
                         fillProfileDesignPVIsListView(profilePVIs_forObjectSets, rebuildColumns, lvObjectSetItemDetails, ssObjectSetItemDetails, lStyle, showEditableParametersForObjectSets);
                         break;
                     }
                 case (CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles.SuperelevationCriticalStations):
                     {
                         superelevationCriticalStations_forObjectSets = NetApi.GetSuperelevationCriticalStationsListByAlignmentId(ts, alignmentId, lStyle, combReg, minSta, maxSta);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 145, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_SuperelevationCurves"), superelevationCriticalStations_forObjectSets.Count.ToString()));
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 145, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_SuperelevationCurves"), superelevationCriticalStations_forObjectSets.Count.ToString()));
                         fillSuperelevationCriticalStationsListView(superelevationCriticalStations_forObjectSets, rebuildColumns, lvObjectSetItemDetails, ssObjectSetItemDetails, lStyle, showEditableParametersForObjectSets);
                         break;
                     }
@@ -306,8 +306,8 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         // The rebuild timer is passed by ref, so this call can change the timer
                         // the form uses to rebuild the list.
-                        cantCurves_forObjectSets = NetApi.GetCantCurvesListByAlignmentId(ts, alignmentId, combReg, minSta, maxSta, lStyle, timerRebuildListView: ref timerObjectModified);
-                        setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 58, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_CantCurves"), cantCurves_forObjectSets.Count.ToString()));
+                        cantCurves_forObjectSets = NetApi.GetCantCurvesListByAlignmentId(ts, alignmentId, combReg, minSta, maxSta, lStyle, timerObjectModified: ref timerObjectModified);
+                        setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 58, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), Localizer.GetString("UITP_CantCurves"), cantCurves_forObjectSets.Count.ToString()));
                         fillCantCurvesListView(cantCurves_forObjectSets, rebuildColumns, lvObjectSetItemDetails, ssObjectSetItemDetails, lStyle, showEditableParametersForObjectSets);
                         break;
                     }
@@ -347,8 +347,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 propertySets_forObjectSets = NetApi.GetPropertySetsByObjectId(ts, cvxItem.ObjectId, lStyle, showPXRefs);
             }
 
-            fillPropertySetsListView(propertySets_forObjectSets, rebuildColumns, lvO: lvObjectSetItemDetails, columnNames: new string[] { }, lStyle: lStyle, showEditableParameters: showEditableParametersForObjectSets, pSetFilter: pSetFilter);
-            setTabPageLabel(tabPage: tPageObjectSetItemDetails, index: 166, text: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), tabPageLabel, propertySets_forObjectSets.Count.ToString()));
+            fillPropertySetsListView(propertySets_forObjectSets, rebuildColumns, listView: lvObjectSetItemDetails, selectedNames: new string[] { }, lStyle: lStyle, isEditable: showEditableParametersForObjectSets, pSetFilter: pSetFilter);
+            setTabPageLabel(tPage: tPageObjectSetItemDetails, imageIndex: 166, strText: string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), tabPageLabel, propertySets_forObjectSets.Count.ToString()));
         }
 
         private void UpdateObjectSetItemCompareToButton(ToolStripDropDownButton ddButtton, CvxObjectSet cvxObjectSet, bool hasComparedObjectSupport, List<ObjectId> comparedIds)
@@ -456,7 +456,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 string[] columnValues = cvxObjectSetItem.ToArray(ts, cvxObjectSet, itemIndex, surf.Name, layoutStyle_explorerUI);
                 int[] idxs = cvxObjectSetItem.GetParameterIndexes(cvxObjectSet, objectSetItemDataColumns);
 
-                int iIdx = NetApi.SetImageIndexBySurfaceType(ts, surf);
+                int iIdx = NetApi.SetImageIndexBySurfaceType(ts, surf, true);
                 ListViewItem lvItem = CvxListViewTools.CreateItemForConfigurableListView(0, iIdx, cvxObjectSetItem.ObjectId, columnValues, preferencesStyle, objectSetItemDataColumns, false, getRandomHandleString(surf.Handle.ToString(), handleRandomizer), idxs);
                 // An empty list is passed for the violations so that none beyond what this call
                 // applies end up on the item.

@@ -408,7 +408,7 @@ namespace ObreRel.C3D.ProjectExplorer
             bl_tabPressurePipeRun_NeedsUpdating = true;
             // This must run after the drop-down button is set from the item, because the run is
             // read back from the button's Tag.
-            updatePressureViewCacheAndPressurePipeRunListView(updateUI_FromCache: true, (CvxPressurePipeRun)ddPressurePipeRun.Tag);
+            updatePressureViewCacheAndPressurePipeRunListView(geometryCacheUpdateIsReqd: true, (CvxPressurePipeRun)ddPressurePipeRun.Tag);
 
             // Stale object set actions are processed after the cache and list view have been
             // refreshed.
@@ -513,7 +513,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // Update the profile view UI and caches
                 bl_tabPressurePipeRun_NeedsUpdating = true;
-                updatePressureViewCacheAndPressurePipeRunListView(updateUI_FromCache: true, (CvxPressurePipeRun)ddPressurePipeRun.Tag);
+                updatePressureViewCacheAndPressurePipeRunListView(geometryCacheUpdateIsReqd: true, (CvxPressurePipeRun)ddPressurePipeRun.Tag);
 
                 // The compare-to data is collected after the view cache is rebuilt. The item's Tag
                 // must be an ObjectId.
@@ -547,7 +547,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         if (profile != null)
                         {
-                            lbRvPipeRunProfileName.Image = imageList_16.Images[NetApi.SetImageIndexByProfileType(tr, profile, isPlanProfile: true)];
+                            lbRvPipeRunProfileName.Image = imageList_16.Images[NetApi.SetImageIndexByProfileType(tr, profile, isValid: true)];
                         }
                     }
                 }
@@ -561,7 +561,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         if (profile != null)
                         {
-                            lbRvReferenceProfileName.Image = imageList_16.Images[NetApi.SetImageIndexByProfileType(tr, profile, isPlanProfile: true)];
+                            lbRvReferenceProfileName.Image = imageList_16.Images[NetApi.SetImageIndexByProfileType(tr, profile, isValid: true)];
                         }
                     }
                 }

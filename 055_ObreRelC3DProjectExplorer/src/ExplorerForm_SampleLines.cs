@@ -10,7 +10,6 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
-using TenManApi;
 using Exception = System.Exception;
 using Section = Autodesk.Civil.DatabaseServices.Section;
 

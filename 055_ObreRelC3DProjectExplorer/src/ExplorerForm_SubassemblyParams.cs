@@ -24,7 +24,7 @@ namespace ObreRel.C3D.ProjectExplorer
             int clickedColumnID = (int)this.lvBaseSubassemblyParams.Columns[clickedColumnIndex].Tag; //warning -- this tag is set to whatever units the tag should be expressed in :( try to avoid a 2-way lookup
 
             //if they clicked the value column we work our magic
-            if (clickedColumnID == (int)EditableParams.BaseSubassemblyParamParams.Value)
+            if (clickedColumnID == (int)EditableParams.BaseSubassemblyParameterParams.Value)
             {
                 editSubassemblyParameterValue(CvxBaseObjectType.Subassembly);
                 processStaleDynamicObjectSetActions();

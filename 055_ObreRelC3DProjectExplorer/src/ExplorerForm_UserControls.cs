@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.AutoCAD.DatabaseServices;
 using System;
-using RentadorAutoCADAttributes;
 using Autodesk.AutoCAD.Geometry;
 using System.Windows.Forms;
 using System.Linq;
@@ -10,29 +9,17 @@ using System.Drawing.Imaging;
 using Autodesk.AutoCAD.ApplicationServices;
 using CivilDrawing = Autodesk.Civil.ApplicationServices.CivilDocument;
 using Autodesk.Civil.ApplicationServices;
-using RentadorAutoCADObjectValidation;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using RentadorPipeNetworkPartFamilies;
 using Autodesk.Civil.Settings;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Autodesk.Civil.DatabaseServices;
-using RentadorUtils;
-using RentadorStringConversions;
 using RegexRecognizeFunction = System.Func<System.Text.RegularExpressions.Regex, string, bool>;
 using TelerikUIComp = Telerik.WinControls.UI;
-using RentadorLineStyleConversion;
-using RentadorVector2dCollectionFunctions;
-using Autodesk.AutoCAD.GraphicsSystem;
-using RentadorAutoCADSurface;
-using RentadorExtents3dCollectionFunction;
-using RentadorPoint3dCollectionFunction;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.Aec.PropertyData;
-using RentadorReadCadObjectDataMethods;
-using static RentadorReadCadObjectDataMethods.RentadorObjectDataRelated;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -93,7 +80,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // not keep showing a run from the previous selection.
             if ((isValidNetwork == false) || (hasPipeRuns == false))
             {
-                RentadorUtilities.ResetDropDownButton(ddPressurePipeRun, imageList_16, null);
+                CvxUtilities.ResetDropDownButton(ddPressurePipeRun, imageList_16, null);
             }
         }
 
@@ -109,7 +96,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // Restores the property-set find-by drop-down to its first entry. This requires
                 // ddPropertySetFindBy to have at least one item, otherwise indexing [0] throws.
-                RentadorUtilities.SetDropDownButtonFromSelectedItem(ddPropertySetFindBy, (ToolStripMenuItem)ddPropertySetFindBy.DropDownItems[0], imageList_16);
+                CvxUtilities.SetDropDownButtonFromSelectedItem(ddPropertySetFindBy, (ToolStripMenuItem)ddPropertySetFindBy.DropDownItems[0], imageList_16);
             }
         }
 
@@ -151,13 +138,13 @@ namespace ObreRel.C3D.ProjectExplorer
                 cbCorridorCodeFilter.SelectedIndexChanged += cbCorridorCodeFilter_SelectedIndexChanged;
 
                 //Reset search controls
-                RentadorUtilities.SetDropDownButtonFromSelectedItem(ddCvSearchBy, (ToolStripMenuItem)ddCvSearchBy.DropDownItems[0], imageList_16);
+                CvxUtilities.SetDropDownButtonFromSelectedItem(ddCvSearchBy, (ToolStripMenuItem)ddCvSearchBy.DropDownItems[0], imageList_16);
                 cbCvSearchList.Text = string.Empty;
 
                 //Reset labels
-                lbCvBaselineName.Text = RentadorStringConversions.strNone;
-                lbCvRegionName.Text = RentadorStringConversions.strNone;
-                lbCvAssemblyName.Text = RentadorStringConversions.strNone;
+                lbCvBaselineName.Text = CvxStringConversions.strNone;
+                lbCvRegionName.Text = CvxStringConversions.strNone;
+                lbCvAssemblyName.Text = CvxStringConversions.strNone;
             }
         }
 
@@ -198,10 +185,10 @@ namespace ObreRel.C3D.ProjectExplorer
             if (isEnabled && lvObjectSets.SelectedItems.Count == 1 && lvObjectSetItems.SelectedItems.Count > 0)
             {
                 int objectSetIndex = getSelectedObjectSetIndex(lvObjectSets.SelectedItems[0]);
-                RentadorObjectSet objectSet = objectSetsCollection[objectSetIndex];
-                List<RentadorObjectSetItem> items = getSelectedObjectSetItems(objectSetIndex);
+                CvxObjectSet objectSet = objectSetsCollection[objectSetIndex];
+                List<CvxObjectSetItem> items = getSelectedObjectSetItems(objectSetIndex);
 
-                List<RentadorBaseObjectType> types = items.Select(x => x.BaseObjectType).Distinct().ToList();
+                List<CvxBaseObjectType> types = items.Select(x => x.BaseObjectType).Distinct().ToList();
                 // All() returns true for an empty sequence and Any() returns false. Compare
                 // support therefore needs every item to support it, and the remove filter needs
                 // only one item that does.
@@ -226,7 +213,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             else
             {
-                RentadorUtilities.ResetDropDownButton(ddObjectSetItemCompareTo, imageList_16, ObjectId.Null);
+                CvxUtilities.ResetDropDownButton(ddObjectSetItemCompareTo, imageList_16, ObjectId.Null);
             }
 
             btnObjectSetItemUseObjectTable.Enabled = add;
@@ -305,26 +292,26 @@ namespace ObreRel.C3D.ProjectExplorer
 
             clearPropertySetDefinitionParameters();
 
-            foreach (RentadorPropertySetFilter propertySetFilter in propertySetFilters_ForMainUI.Values)
+            foreach (CvxPropertySetFilter propertySetFilter in propertySetFilters_ForMainUI.Values)
             {
                 propertySetFilter.Initialize();
             }
 
             //Surface members
-            foreach (RentadorSurfaceTriangle surfaceTriangle in surfaceTriangles_forMainUI)
+            foreach (CvxSurfaceTriangle surfaceTriangle in surfaceTriangles_forMainUI)
             {
                 surfaceTriangle.Dispose();
             }
             surfaceTriangles_forMainUI.Clear();
 
-            foreach (RentadorSurfaceCell surfaceCell in surfaceCells_forMainUI)
+            foreach (CvxSurfaceCell surfaceCell in surfaceCells_forMainUI)
             {
                 surfaceCell.Dispose();
             }
             surfaceCells_forMainUI.Clear();
 
             //Cogo point members
-            foreach (RentadorCogoPoint cogoPoint in cogoPoints_forMainUI)
+            foreach (CvxCogoPoint cogoPoint in cogoPoints_forMainUI)
             {
                 cogoPoint.Dispose();
             }
@@ -334,20 +321,20 @@ namespace ObreRel.C3D.ProjectExplorer
             clearSiteFeatureLineGlobalParameters();
 
             //Parcel members
-            foreach (RentadorSiteParcelSegment siteParcelSegment in siteParcelSegments_forMainUI)
+            foreach (CvxSiteParcelSegment siteParcelSegment in siteParcelSegments_forMainUI)
             {
                 siteParcelSegment.Dispose();
             }
             siteParcelSegments_forMainUI.Clear();
 
             //Catchment members
-            foreach (RentadorCatchmentBdryPoint catchmentBdryPoint in catchmentBdryPoints_forMainUI)
+            foreach (CvxCatchmentBdryPoint catchmentBdryPoint in catchmentBdryPoints_forMainUI)
             {
                 catchmentBdryPoint.Dispose();
             }
             catchmentBdryPoints_forMainUI.Clear();
 
-            foreach (RentadorCatchmentFlowSegment catchmentFlowSegment in catchmentFlowSegments_forMainUI)
+            foreach (CvxCatchmentFlowSegment catchmentFlowSegment in catchmentFlowSegments_forMainUI)
             {
                 catchmentFlowSegment.Dispose();
             }
@@ -360,7 +347,7 @@ namespace ObreRel.C3D.ProjectExplorer
             clearAssemblyGlobalParameters();
 
             //Subassembly members
-            foreach (RentadorSubassembly baseSubassembly in baseSubassemblies_forMainUI)
+            foreach (CvxSubassembly baseSubassembly in baseSubassemblies_forMainUI)
             {
                 baseSubassembly.Dispose();
             }
@@ -398,7 +385,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// </summary>
         private void clearPropertySetDefinitionParameters()
         {
-            foreach (RentadorPropertySetReference propertySetReference in propertySetReferences_forMainUI)
+            foreach (CvxPropertySetReference propertySetReference in propertySetReferences_forMainUI)
             {
                 propertySetReference.Dispose();
             }
@@ -407,43 +394,43 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearAlignmentGlobalParameters()
         {
-            foreach (RentadorAlignmentStationSample alignmentStationSample in alignmentStationSamples_forMainUI)
+            foreach (CvxAlignmentStationSample alignmentStationSample in alignmentStationSamples_forMainUI)
             {
                 alignmentStationSample.Dispose();
             }
             alignmentStationSamples_forMainUI.Clear();
 
-            foreach (RentadorAlignmentSubEntity alignmentSubEntity in alignmentSubEntities_forMainUI)
+            foreach (CvxAlignmentSubEntity alignmentSubEntity in alignmentSubEntities_forMainUI)
             {
                 alignmentSubEntity.Dispose();
             }
             alignmentSubEntities_forMainUI.Clear();
 
-            foreach (RentadorAlignmentPI alignmentPI in alignmentPIs_forMainUI)
+            foreach (CvxAlignmentPI alignmentPI in alignmentPIs_forMainUI)
             {
                 alignmentPI.Dispose();
             }
             alignmentPIs_forMainUI.Clear();
 
-            foreach (RentadorSuperelevationCriticalStation superelevationCriticalStation in superelevationCriticalStations_forMainUI)
+            foreach (CvxSuperelevationCriticalStation superelevationCriticalStation in superelevationCriticalStations_forMainUI)
             {
                 superelevationCriticalStation.Dispose();
             }
             superelevationCriticalStations_forMainUI.Clear();
 
-            foreach (RentadorCantCurve cantCurve in cantCurves_forMainUI)
+            foreach (CvxCantCurve cantCurve in cantCurves_forMainUI)
             {
                 cantCurve.Dispose();
             }
             cantCurves_forMainUI.Clear();
 
-            foreach (RentadorProfileEntity profileEntity in profileEntities_forMainUI)
+            foreach (CvxProfileEntity profileEntity in profileEntities_forMainUI)
             {
                 profileEntity.Dispose();
             }
             profileEntities_forMainUI.Clear();
 
-            foreach (RentadorProfilePVI profilePVI in profilePVIs_forMainUI)
+            foreach (CvxProfilePVI profilePVI in profilePVIs_forMainUI)
             {
                 profilePVI.Dispose();
             }
@@ -453,7 +440,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // above.
             profileView_StationSamples.Clear();
 
-            RentadorUtilities.ResetDropDownButton(ddFilterStationsBySLG, imageList_16, ObjectId.Null);
+            CvxUtilities.ResetDropDownButton(ddFilterStationsBySLG, imageList_16, ObjectId.Null);
 
             //Alignment information values used for the graphical user interface & subassembly matching
             profileView_AlignmentStartStation = 0;
@@ -470,7 +457,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearAssemblyGlobalParameters()
         {
-            foreach (RentadorCorridorRegion assemblyCorridorRegion in assemblyAssociatedCorridorRegions_forMainUI)
+            foreach (CvxCorridorRegion assemblyCorridorRegion in assemblyAssociatedCorridorRegions_forMainUI)
             {
                 assemblyCorridorRegion.Dispose();
             }
@@ -486,7 +473,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearBaseSubassemblyGlobalParameters()
         {
-            foreach (RentadorCorridorRegion subassemblyCorridorRegion in baseSubassemblyCorridorRegions_forMainUI)
+            foreach (CvxCorridorRegion subassemblyCorridorRegion in baseSubassemblyCorridorRegions_forMainUI)
             {
                 subassemblyCorridorRegion.Dispose();
             }
@@ -501,7 +488,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearCorridorGlobalParameters()
         {
-            foreach (RentadorCorridorLine corridorLine in corridorLines_forMainUI)
+            foreach (CvxCorridorLine corridorLine in corridorLines_forMainUI)
             {
                 corridorLine.Dispose();
             }
@@ -533,7 +520,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearSiteFeatureLineGlobalParameters()
         {
-            foreach (RentadorSiteFeatureLinePoint siteFeatureLinePoint in siteFeatureLinePoints_forMainUI)
+            foreach (CvxSiteFeatureLinePoint siteFeatureLinePoint in siteFeatureLinePoints_forMainUI)
             {
                 siteFeatureLinePoint.Dispose();
             }
@@ -550,19 +537,19 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearPipeNetworkGlobalParameters()
         {
-            foreach (RentadorStructure structure in structures_forMainUI)
+            foreach (CvxStructure structure in structures_forMainUI)
             {
                 structure.Dispose();
             }
             structures_forMainUI.Clear();
 
-            foreach (RentadorPipe pipe in pipes_forMainUI)
+            foreach (CvxPipe pipe in pipes_forMainUI)
             {
                 pipe.Dispose();
             }
             pipes_forMainUI.Clear();
 
-            foreach (RentadorPipeRunSamplePoint pipeRunSample in pipeRunSamples_forMainUI)
+            foreach (CvxPipeRunSamplePoint pipeRunSample in pipeRunSamples_forMainUI)
             {
                 pipeRunSample.Dispose();
             }
@@ -592,31 +579,31 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearPressureNetworkGlobalParameters()
         {
-            foreach (RentadorPressurePipe pressurePipe in pressurePipes_forMainUI)
+            foreach (CvxPressurePipe pressurePipe in pressurePipes_forMainUI)
             {
                 pressurePipe.Dispose();
             }
             pressurePipes_forMainUI.Clear();
 
-            foreach (RentadorPressureFitting pressureFitting in pressureFittings_forMainUI)
+            foreach (CvxPressureFitting pressureFitting in pressureFittings_forMainUI)
             {
                 pressureFitting.Dispose();
             }
             pressureFittings_forMainUI.Clear();
 
-            foreach (RentadorPressureAppurtenance pressureAppurtenance in pressureAppurtenances_forMainUI)
+            foreach (CvxPressureAppurtenance pressureAppurtenance in pressureAppurtenances_forMainUI)
             {
                 pressureAppurtenance.Dispose();
             }
             pressureAppurtenances_forMainUI.Clear();
 
-            foreach (RentadorPressurePipeRun pressurePipeRun in pressurePipeRuns_forMainUI)
+            foreach (CvxPressurePipeRun pressurePipeRun in pressurePipeRuns_forMainUI)
             {
                 pressurePipeRun.Dispose();
             }
             pressurePipeRuns_forMainUI.Clear();
 
-            foreach (RentadorPressurePipeRunSample pressurePipeRunSample in pressurePipeRunSamples_forMainUI)
+            foreach (CvxPressurePipeRunSample pressurePipeRunSample in pressurePipeRunSamples_forMainUI)
             {
                 pressurePipeRunSample.Dispose();
             }
@@ -626,7 +613,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // The pipe run segments for the pressure view are disposed here, though the other
             // pressureView lists below are only cleared.
-            foreach (RentadorPressurePipeRunSegment pipeSegment in pressureView_pipeSegments)
+            foreach (CvxPressurePipeRunSegment pipeSegment in pressureView_pipeSegments)
             {
                 pipeSegment.Dispose();
             }
@@ -646,14 +633,14 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // Labels show the shared "none" text, so the pressure profile panel reads as empty
             // after a reset.
-            lbRvPipeRunProfileName.Text = RentadorStringConversions.strNone;
-            lbRvProfileOffset.Text = RentadorStringConversions.strNone;
-            lbRvReferenceProfileName.Text = RentadorStringConversions.strNone;
+            lbRvPipeRunProfileName.Text = CvxStringConversions.strNone;
+            lbRvProfileOffset.Text = CvxStringConversions.strNone;
+            lbRvReferenceProfileName.Text = CvxStringConversions.strNone;
         }
 
         private void clearSampleLineGroupGlobalParameters()
         {
-            foreach (RentadorSampleLineSectionPoint sampleLineSectionPoint in sampleLineSectionPoints_forMainUI)
+            foreach (CvxSampleLineSectionPoint sampleLineSectionPoint in sampleLineSectionPoints_forMainUI)
             {
                 sampleLineSectionPoint.Dispose();
             }
@@ -678,7 +665,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void clearBlockGlobalParameters()
         {
-            foreach (RentadorBlockReference blockReference in blockReferences_forMainUI)
+            foreach (CvxBlockReference blockReference in blockReferences_forMainUI)
             {
                 blockReference.Dispose();
             }
@@ -691,163 +678,163 @@ namespace ObreRel.C3D.ProjectExplorer
         /// </summary>
         private void clearCurrentObjectSetParameters()
         {
-            foreach (RentadorAlignmentStationSample alignmentStationSample in alignmentStationSamples_forObjectSets)
+            foreach (CvxAlignmentStationSample alignmentStationSample in alignmentStationSamples_forObjectSets)
             {
                 alignmentStationSample.Dispose();
             }
             alignmentStationSamples_forObjectSets.Clear();
 
-            foreach (RentadorAlignmentSubEntity alignmentEntity in alignmentEntities_forObjectSets)
+            foreach (CvxAlignmentSubEntity alignmentEntity in alignmentEntities_forObjectSets)
             {
                 alignmentEntity.Dispose();
             }
             alignmentEntities_forObjectSets.Clear();
 
-            foreach (RentadorAlignmentPI alignmentPI in alignmentPIs_forObjectSets)
+            foreach (CvxAlignmentPI alignmentPI in alignmentPIs_forObjectSets)
             {
                 alignmentPI.Dispose();
             }
             alignmentPIs_forObjectSets.Clear();
 
-            foreach (RentadorSuperelevationCriticalStation superelevationCriticalStation in superelevationCriticalStations_forObjectSets)
+            foreach (CvxSuperelevationCriticalStation superelevationCriticalStation in superelevationCriticalStations_forObjectSets)
             {
                 superelevationCriticalStation.Dispose();
             }
             superelevationCriticalStations_forObjectSets.Clear();
 
-            foreach (RentadorCantCurve cantCurve in cantCurves_forObjectSets)
+            foreach (CvxCantCurve cantCurve in cantCurves_forObjectSets)
             {
                 cantCurve.Dispose();
             }
             cantCurves_forObjectSets.Clear();
 
-            foreach (RentadorProfileEntity profileEntity in profileEntities_forObjectSets)
+            foreach (CvxProfileEntity profileEntity in profileEntities_forObjectSets)
             {
                 profileEntity.Dispose();
             }
             profileEntities_forObjectSets.Clear();
 
-            foreach (RentadorProfilePVI profilePVI in profilePVIs_forObjectSets)
+            foreach (CvxProfilePVI profilePVI in profilePVIs_forObjectSets)
             {
                 profilePVI.Dispose();
             }
             profilePVIs_forObjectSets.Clear();
 
-            foreach (RentadorCorridorRegion assemblyCorridorRegion in assemblyAssociatedCorridorRegions_forObjectSets)
+            foreach (CvxCorridorRegion assemblyCorridorRegion in assemblyAssociatedCorridorRegions_forObjectSets)
             {
                 assemblyCorridorRegion.Dispose();
             }
             assemblyAssociatedCorridorRegions_forObjectSets.Clear();
 
-            foreach (RentadorCorridorRegion baseSubassemblyCorridorRegion in baseSubassemblyCorridorRegions_forObjectSets)
+            foreach (CvxCorridorRegion baseSubassemblyCorridorRegion in baseSubassemblyCorridorRegions_forObjectSets)
             {
                 baseSubassemblyCorridorRegion.Dispose();
             }
             baseSubassemblyCorridorRegions_forObjectSets.Clear();
 
-            foreach (RentadorCorridorLine corridorLine in corridorLines_forObjectSets)
+            foreach (CvxCorridorLine corridorLine in corridorLines_forObjectSets)
             {
                 corridorLine.Dispose();
             }
             corridorLines_forObjectSets.Clear();
 
-            foreach (RentadorCogoPoint cogoPoint in cogoPoints_forObjectSets)
+            foreach (CvxCogoPoint cogoPoint in cogoPoints_forObjectSets)
             {
                 cogoPoint.Dispose();
             }
             cogoPoints_forObjectSets.Clear();
 
-            foreach (RentadorSurfaceTriangle surfaceTriangle in surfaceTriangles_forObjectSets)
+            foreach (CvxSurfaceTriangle surfaceTriangle in surfaceTriangles_forObjectSets)
             {
                 surfaceTriangle.Dispose();
             }
             surfaceTriangles_forObjectSets.Clear();
 
-            foreach (RentadorSurfaceCell surfaceCell in surfaceCells_forObjectSets)
+            foreach (CvxSurfaceCell surfaceCell in surfaceCells_forObjectSets)
             {
                 surfaceCell.Dispose();
             }
             surfaceCells_forObjectSets.Clear();
 
-            foreach (RentadorSiteFeatureLinePoint siteFeatureLinePoint in siteFeatureLinePoints_forObjectSets)
+            foreach (CvxSiteFeatureLinePoint siteFeatureLinePoint in siteFeatureLinePoints_forObjectSets)
             {
                 siteFeatureLinePoint.Dispose();
             }
             siteFeatureLinePoints_forObjectSets.Clear();
 
-            foreach (RentadorSiteParcelSegment siteParcelSegment in siteParcelSegments_forObjectSets)
+            foreach (CvxSiteParcelSegment siteParcelSegment in siteParcelSegments_forObjectSets)
             {
                 siteParcelSegment.Dispose();
             }
             siteParcelSegments_forObjectSets.Clear();
 
-            foreach (RentadorCatchmentBdryPoint catchmentBdryPoint in catchmentBdryPoints_forObjectSets)
+            foreach (CvxCatchmentBdryPoint catchmentBdryPoint in catchmentBdryPoints_forObjectSets)
             {
                 catchmentBdryPoint.Dispose();
             }
             catchmentBdryPoints_forObjectSets.Clear();
 
-            foreach (RentadorCatchmentFlowSegment catchmentFlowSegment in catchmentFlowSegments_forObjectSets)
+            foreach (CvxCatchmentFlowSegment catchmentFlowSegment in catchmentFlowSegments_forObjectSets)
             {
                 catchmentFlowSegment.Dispose();
             }
             catchmentFlowSegments_forObjectSets.Clear();
 
-            foreach (RentadorStructure structure in structures_forObjectSets)
+            foreach (CvxStructure structure in structures_forObjectSets)
             {
                 structure.Dispose();
             }
             structures_forObjectSets.Clear();
 
-            foreach (RentadorPipe pipe in pipes_forObjectSets)
+            foreach (CvxPipe pipe in pipes_forObjectSets)
             {
                 pipe.Dispose();
             }
             pipes_forObjectSets.Clear();
 
-            foreach (RentadorPipeRunSamplePoint pipeRunSample in pipeRunSamples_forObjectSets)
+            foreach (CvxPipeRunSamplePoint pipeRunSample in pipeRunSamples_forObjectSets)
             {
                 pipeRunSample.Dispose();
             }
             pipeRunSamples_forObjectSets.Clear();
 
-            foreach (RentadorPressurePipe pressurePipe in pressurePipes_forObjectSets)
+            foreach (CvxPressurePipe pressurePipe in pressurePipes_forObjectSets)
             {
                 pressurePipe.Dispose();
             }
             pressurePipes_forObjectSets.Clear();
 
-            foreach (RentadorPressureFitting pressureFitting in pressureFittings_forObjectSets)
+            foreach (CvxPressureFitting pressureFitting in pressureFittings_forObjectSets)
             {
                 pressureFitting.Dispose();
             }
             pressureFittings_forObjectSets.Clear();
 
-            foreach (RentadorPressureAppurtenance pressureAppurtenance in pressureAppurtenances_forObjectSets)
+            foreach (CvxPressureAppurtenance pressureAppurtenance in pressureAppurtenances_forObjectSets)
             {
                 pressureAppurtenance.Dispose();
             }
             pressureAppurtenances_forObjectSets.Clear();
 
-            foreach (RentadorPressurePipeRunSample pressurePipeRunSample in pressurePipeRunSamples_forObjectSets)
+            foreach (CvxPressurePipeRunSample pressurePipeRunSample in pressurePipeRunSamples_forObjectSets)
             {
                 pressurePipeRunSample.Dispose();
             }
             pressurePipeRunSamples_forObjectSets.Clear();
 
-            foreach (RentadorBlockReference blockReference in blockReferences_forObjectSets)
+            foreach (CvxBlockReference blockReference in blockReferences_forObjectSets)
             {
                 blockReference.Dispose();
             }
             blockReferences_forObjectSets.Clear();
 
-            foreach (RentadorPropertySetReference propertySetReference in propertySetReferences_forObjectSets)
+            foreach (CvxPropertySetReference propertySetReference in propertySetReferences_forObjectSets)
             {
                 propertySetReference.Dispose();
             }
             propertySetReferences_forObjectSets.Clear();
 
-            foreach (RentadorPropertySet propertySet in propertySets_forObjectSets)
+            foreach (CvxPropertySet propertySet in propertySets_forObjectSets)
             {
                 propertySet.Dispose();
             }
@@ -859,7 +846,7 @@ namespace ObreRel.C3D.ProjectExplorer
             sampleLineIds_forObjectSets.Clear();
         }
 
-        private void hideOrShowExplorerTab(bool show, TabPage tabPage, bool forceSelect)
+        private void hideOrShowExplorerTab(bool show, TabPage tabPage, bool forceSelect = false)
         {
             if (show)
             {

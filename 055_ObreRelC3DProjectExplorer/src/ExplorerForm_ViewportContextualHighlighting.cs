@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using DB = Autodesk.AutoCAD.DatabaseServices;
 using AEC = Autodesk.Aec.DatabaseServices;
-using AECC = Autodesk.Aec.Modeler;
 using AECPROPDATA = Autodesk.Aec.PropertyData.DatabaseServices;
 using CADAPPSERV = Autodesk.AutoCAD.ApplicationServices;
 using CIVILDB = Autodesk.Civil.DatabaseServices;
@@ -46,19 +45,19 @@ namespace ObreRel.C3D.ProjectExplorer
                     // marker collection must be used for both, or key-up cannot find what key-down
                     // drew.
                     CvxListViewTools.HighlightByVirtualStationSample(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        stationSampleElevations: alignmentStationSamples_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        samplesDict: alignmentStationSamples_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualStationSample(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        stationSampleElevations: alignmentStationSamples_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        samplesDict: alignmentStationSamples_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -144,19 +143,19 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualSiteFeatureLinePoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        sitefeaturelinepoints: siteFeatureLinePoints_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        pointsList: siteFeatureLinePoints_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualSiteFeatureLinePoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        sitefeaturelinepoints: siteFeatureLinePoints_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        pointsList: siteFeatureLinePoints_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -166,19 +165,19 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualParcelSegment(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        parcelsegments: siteParcelSegments_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        segmentsList: siteParcelSegments_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualParcelSegment(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        parcelsegments: siteParcelSegments_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        segmentsList: siteParcelSegments_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -188,19 +187,19 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualCatchmentBdryPoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        catchmentBdrypoints: catchmentBdryPoints_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        pointsList: catchmentBdryPoints_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualCatchmentBdryPoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        catchmentBdrypoints: catchmentBdryPoints_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        pointsList: catchmentBdryPoints_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -223,19 +222,19 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualCogoPoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        cogopoints: cogoPoints_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        pointsList: cogoPoints_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualCogoPoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        cogopoints: cogoPoints_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        pointsList: cogoPoints_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -269,19 +268,19 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualPipeRunSamplePoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        prspoints: pipeRunSamples_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        samplesDict: pipeRunSamples_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualPipeRunSamplePoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        prspoints: pipeRunSamples_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        samplesDict: pipeRunSamples_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -327,19 +326,19 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualPressurePipeRunSamplePoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        prsppoints: pressurePipeRunSamples_forObjectSets,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        samplesDict: pressurePipeRunSamples_forObjectSets,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualPressurePipeRunSamplePoint(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        transientViewportMarkers: transientViewportMarkers,
-                        prsppoints: pressurePipeRunSamples_forMainUI,
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        myDbObjects: transientViewportMarkers,
+                        samplesDict: pressurePipeRunSamples_forMainUI,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
                 return;
@@ -357,16 +356,16 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (listView == lvObjectSetItemDetails)
                 {
                     CvxListViewTools.HighlightByVirtualBlockReference(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        blockrefs: blockReferences_forObjectSets);
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        blocksList: blockReferences_forObjectSets);
                 }
                 else
                 {
                     CvxListViewTools.HighlightByVirtualBlockReference(
-                        lv: listView,
-                        isKeyDown: isKeyDown,
-                        blockrefs: blockReferences_forMainUI);
+                        listView: listView,
+                        highlightStatus: isKeyDown,
+                        blocksList: blockReferences_forMainUI);
                 }
             }
         }
@@ -388,9 +387,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (col.Count > 0)
                 {
                     NetApi.HighlightViewportByPoint3dCollection(
-                        p3dc: col,
-                        isHighlightOn: isKeyDown,
-                        ongoingviewportHighlights: transientViewportMarkers,
+                        myPoints: col,
+                        myHighlightState: isKeyDown,
+                        markers: transientViewportMarkers,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
             }
@@ -413,9 +412,9 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (p3dcList.Count > 0)
                     {
                         NetApi.HighlightViewportByPolylines(
-                            p3dlist: p3dcList,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
+                            pointCollectionList: p3dcList,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
                             highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -425,9 +424,9 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (p3dcList.Count > 0)
                     {
                         NetApi.HighlightViewportByPolylines(
-                            p3dlist: p3dcList,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
+                            pointCollectionList: p3dcList,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
                             highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -455,9 +454,9 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (col.Count > 0)
                     {
                         NetApi.HighlightViewportByPoint3dCollection(
-                            p3dc: col,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
+                            myPoints: col,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
                             highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -480,10 +479,10 @@ namespace ObreRel.C3D.ProjectExplorer
                         // hatchPatType is passed through to NetApi as given. Triangles use 3 and
                         // cells use 4, and these values must match what NetApi accepts.
                         NetApi.HighlightViewportWithHatchingToPoint3dCollection(
-                            p3dc: col,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
-                            hatchPatType: 3,
+                            myPoints: col,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
+                            vertsPerFace: 3,
                             highlightColor: preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -493,10 +492,10 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (col.Count > 0)
                     {
                         NetApi.HighlightViewportWithHatchingToPoint3dCollection(
-                            p3dc: col,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
-                            hatchPatType: 3,
+                            myPoints: col,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
+                            vertsPerFace: 3,
                             highlightColor: preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -518,10 +517,10 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (col.Count > 0)
                     {
                         NetApi.HighlightViewportWithHatchingToPoint3dCollection(
-                            p3dc: col,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
-                            hatchPatType: 4,
+                            myPoints: col,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
+                            vertsPerFace: 4,
                             highlightColor: preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -531,10 +530,10 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (col.Count > 0)
                     {
                         NetApi.HighlightViewportWithHatchingToPoint3dCollection(
-                            p3dc: col,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
-                            hatchPatType: 4,
+                            myPoints: col,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
+                            vertsPerFace: 4,
                             highlightColor: preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -561,9 +560,9 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (col.Count > 0)
                     {
                         NetApi.HighlightViewportByPoint3dCollection(
-                            p3dc: col,
-                            isHighlightOn: isKeyDown,
-                            ongoingviewportHighlights: transientViewportMarkers,
+                            myPoints: col,
+                            myHighlightState: isKeyDown,
+                            markers: transientViewportMarkers,
                             highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                     }
                 }
@@ -582,9 +581,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (col.Count > 0)
                 {
                     NetApi.HighlightViewportByPoint3dCollection(
-                        p3dc: col,
-                        isHighlightOn: isKeyDown,
-                        ongoingviewportHighlights: transientViewportMarkers,
+                        myPoints: col,
+                        myHighlightState: isKeyDown,
+                        markers: transientViewportMarkers,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
             }
@@ -602,9 +601,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (col.Count > 0)
                 {
                     NetApi.HighlightViewportByPoint3dCollection(
-                        p3dc: col,
-                        isHighlightOn: isKeyDown,
-                        ongoingviewportHighlights: transientViewportMarkers,
+                        myPoints: col,
+                        myHighlightState: isKeyDown,
+                        markers: transientViewportMarkers,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
             }
@@ -622,9 +621,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (col.Count > 0)
                 {
                     NetApi.HighlightViewportByPoint3dCollection(
-                        p3dc: col,
-                        isHighlightOn: isKeyDown,
-                        ongoingviewportHighlights: transientViewportMarkers,
+                        myPoints: col,
+                        myHighlightState: isKeyDown,
+                        markers: transientViewportMarkers,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
             }
@@ -642,9 +641,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 if (col.Count > 0)
                 {
                     NetApi.HighlightViewportByPoint3dCollection(
-                        p3dc: col,
-                        isHighlightOn: isKeyDown,
-                        ongoingviewportHighlights: transientViewportMarkers,
+                        myPoints: col,
+                        myHighlightState: isKeyDown,
+                        markers: transientViewportMarkers,
                         highlightColor: this.preferencesStyle.ContextualHighlightColor.Color);
                 }
             }

@@ -69,11 +69,11 @@ namespace ObreRel.C3D.ProjectExplorer
                         // note: id is a key, id.Value is a string value
                         if (!NetApi.IsValidObjectId(id.Key)) continue;
                         int numberOfReferencingSubassemblies = 0;
-                        KeyValuePair<string, string[]> idValues = NetApi.GetAssemblyPropertiesByObjectId(tempTS, id.Key, out numberOfReferencingSubassemblies, assemblyFilter, lStyle);
+                        KeyValuePair<string, string[]> idValues = NetApi.GetAssemblyPropertiesByObjectId(tempTS, id.Key, ref numberOfReferencingSubassemblies, assemblyFilter, lStyle);
                         // An empty property array means the assembly is excluded by the filter or
                         // yields nothing to show, so it gets no row.
                         if (idValues.Value.Length == 0) continue;
-                        ListViewItem item = CvxListViewTools.CreateItemForConfigurableListView(0, 3, id.Key, idValues.Value, preferencesStyle, lStyle.AssemblyDataColumns, isEditable: false, namePropertyValue: idValues.Key, totalsArray: zeroCounts);
+                        ListViewItem item = CvxListViewTools.CreateItemForConfigurableListView(0, 3, id.Key, idValues.Value, preferencesStyle, lStyle.AssemblyDataColumns, isDataShortcut: false, nameValue: idValues.Key, parameterIndexes: zeroCounts);
 
                         List<string> violations = new List<string>();
 
@@ -112,9 +112,9 @@ namespace ObreRel.C3D.ProjectExplorer
             // text, so it does not keep drawing the last assembly.
             if (updateAssemblyViewCache && tempCacheForCorridorLookup.Count == 0)
             {
-                CvxViewerTools.SetSectionViewerZoomFactorToZoomExtents(false, this.pBoxAssemblyView, this.preferencesStyle.AssemblyViewScaleExaggeration, this.assemblyView_MaxOffset - this.assemblyView_MinOffset, 100, this.assemblyView_MinElevation, this.assemblyView_MaxElevation, out this.assemblyView_HorizontalScale, out this.assemblyView_VerticalScale);
+                CvxViewerTools.SetSectionViewerZoomFactorToZoomExtents(false, this.pBoxAssemblyView, this.preferencesStyle.AssemblyViewScaleExaggeration, this.assemblyView_MaxOffset - this.assemblyView_MinOffset, 100, this.assemblyView_MinElevation, this.assemblyView_MaxElevation, ref this.assemblyView_HorizontalScale, ref this.assemblyView_VerticalScale);
                 this.assemblyView_DragCoords = CvxViewerTools.GetViewerCenterPoint(this.pBoxAssemblyView.Width, this.pBoxAssemblyView.Height);
-                this.redrawAssemblyView(this.assemblyView_DragCoords, renderText: false);
+                this.redrawAssemblyView(this.assemblyView_DragCoords, isToClipboard: false);
             }
         }
 
@@ -195,7 +195,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             this.setAssemblyViewExtents();
 
-            CvxListViewTools.FinalizeListViewContentUpdate(myContentLv, items, file: false, numberOfViolatedObjects: 0, autoResizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvSubAssembliesMenu, lStyle.SubassemblyDataColumns, lStyle, statusStrip, totalsImage);
+            CvxListViewTools.FinalizeListViewContentUpdate(myContentLv, items, doSort: false, sortingColumnIndex: 0, resizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvSubAssembliesMenu, lStyle.SubassemblyDataColumns, lStyle, statusStrip, totalsImage);
             return true;
         }
 
@@ -264,7 +264,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             if (!NetApi.IsValidObjectId(subassemblyId))
             {
-                CvxListViewTools.ClearAllListViewItems(myContentLv, file: true);
+                CvxListViewTools.ClearAllListViewItems(myContentLv, doBeginEndUpdate: true);
                 return;
             }
 
@@ -274,7 +274,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // the list is cleared instead of guessing.
             if (subasmList.Count != 1) // if != 1 this means the subassembly was not found or is not unique, in both cases there is nothing to show
             {
-                CvxListViewTools.ClearAllListViewItems(myContentLv, file: true);
+                CvxListViewTools.ClearAllListViewItems(myContentLv, doBeginEndUpdate: true);
                 return;
             }
 
@@ -294,7 +294,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 items.Add(param.ToListViewItem(this.preferencesStyle, this.layoutStyle_explorerUI, isEditable, CvxBaseObjectType.Assembly));
             }
 
-            CvxListViewTools.FinalizeListViewContentUpdate(myContentLv, items, file: false, numberOfViolatedObjects: 2, autoResizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvSubAssemblyParamsMenu, lStyle.SubassemblyParameterDataColumns, lStyle, yardstickSubItems: null, totalsImage);
+            CvxListViewTools.FinalizeListViewContentUpdate(myContentLv, items, doSort: false, sortingColumnIndex: 2, resizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvSubAssemblyParamsMenu, lStyle.SubassemblyParameterDataColumns, lStyle, statusStrip: null, totalsImage);
         }
 
         private void fillAssemblyCorridorReferencesListView(bool rebuildColumns, ListView myContentLv, List<CvxCorridorRegion> regionsList, LayoutStyle lStyle, bool isEditable)
@@ -327,7 +327,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 items.Add(cvxSubassembly.ToListViewItem(preferencesStyle, lStyle, isEditable, CvxBaseObjectType.Subassembly));
             }
 
-            CvxListViewTools.FinalizeListViewContentUpdate(contentListView, items, file: true, numberOfViolatedObjects: 0, autoResizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvBaseSubassembliesMenu, lStyle.BaseSubassemblyDataColumns, lStyle, statusStrip, totalsImage);
+            CvxListViewTools.FinalizeListViewContentUpdate(contentListView, items, doSort: true, sortingColumnIndex: 0, resizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvBaseSubassembliesMenu, lStyle.BaseSubassemblyDataColumns, lStyle, statusStrip, totalsImage);
 
             // The preview is reset only when the list shown is the main base-subassembly list and
             // the source list is empty. Another list view given an empty source leaves the preview
@@ -335,9 +335,9 @@ namespace ObreRel.C3D.ProjectExplorer
             // does not trigger the reset.
             if (cvxSubassemblies.Count == 0 && (object)contentListView == (object)lvBaseSubassemblies)
             {
-                CvxViewerTools.SetSectionViewerZoomFactorToZoomExtents(false, this.pBoxSubassemblyView, this.preferencesStyle.SubassemblyViewScaleExaggeration, this.subassemblyView_MaxOffset - this.subassemblyView_MinOffset, 100, this.subassemblyView_MinElevation, this.subassemblyView_MaxElevation, out this.subassemblyView_HorizontalScale, out this.subassemblyView_VerticalScale);
+                CvxViewerTools.SetSectionViewerZoomFactorToZoomExtents(false, this.pBoxSubassemblyView, this.preferencesStyle.SubassemblyViewScaleExaggeration, this.subassemblyView_MaxOffset - this.subassemblyView_MinOffset, 100, this.subassemblyView_MinElevation, this.subassemblyView_MaxElevation, ref this.subassemblyView_HorizontalScale, ref this.subassemblyView_VerticalScale);
                 this.subassemblyView_DragCoords = CvxViewerTools.GetViewerCenterPoint(this.pBoxSubassemblyView.Width, this.pBoxSubassemblyView.Height);
-                this.redrawSubassemblyView(this.subassemblyView_DragCoords, renderText: false);
+                this.redrawSubassemblyView(this.subassemblyView_DragCoords, isToClipboard: false);
             }
         }
 
@@ -354,7 +354,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 items.Add(param.ToListViewItem(this.preferencesStyle, this.layoutStyle_explorerUI, isEditable, CvxBaseObjectType.Subassembly));
             }
 
-            CvxListViewTools.FinalizeListViewContentUpdate(contentLv, items, file: false, numberOfViolatedObjects: 2, autoResizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvBaseSubassemblyParamsMenu, lStyle.BaseSubassemblyParameterDataColumns, lStyle, yardstickSubItems: null, totalsImage);
+            CvxListViewTools.FinalizeListViewContentUpdate(contentLv, items, doSort: false, sortingColumnIndex: 2, resizeColumns: this.preferencesStyle.UiAutoResizeColumns, selectedObjectHandles, true, lvBaseSubassemblyParamsMenu, lStyle.BaseSubassemblyParameterDataColumns, lStyle, statusStrip: null, totalsImage);
         }
 
         /// <summary>

@@ -14,8 +14,6 @@ using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using CivilApplication = Autodesk.Civil.ApplicationServices.CivilApplication;
 using CivilDocument = Autodesk.Civil.ApplicationServices.CivilDocument;
 
-using ObreRel.C3D.ProjectExplorer.DataTypes;
-using ObreRel.C3D.ProjectExplorer.Enums;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
-using ObreRel.C3D;
 using Application = Autodesk.AutoCAD.ApplicationServices.Application;
 
 namespace ObreRel.C3D.ProjectExplorer

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ObreRel.C3D.ProjectExplorer.Properties;
-using static ObreRel.C3D.ProjectExplorer.MyGlobals;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Config;
 using Autodesk.Civil.DatabaseServices;
-using LayoutStyleData;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -70,7 +70,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // This runs after the tab is selected because SetListContentSelectedIndex decides what
             // to set from SelectedTab. Unknown leaves every list content selection as it is.
-            if (lastClickedContentType != CvxListViewContentType.Unknown)
+            if (lastClickedContentType != CvxListViewContentType.Null)
             {
                 SetListContentSelectedIndex(lastClickedContentType);
             }

@@ -1,4 +1,3 @@
-using ObreRel.ADAPT.Forms;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -17,12 +16,12 @@ namespace ObreRel.C3D.ProjectExplorer
         // Assemblies Tab
         #region Assembly Tab
 
-        private void btnAssemblyColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvAssemblyColumnOrder, check: true); }
+        private void btnAssemblyColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvAssemblyColumnOrder, myCheckedValue: true); }
         /// <summary>
         /// Check All and Clear All go through checkOrUncheckAllListViewItems, not through
         /// updateItemCheckedFromContextMenu, so any ItemCheck handling there is up to that helper.
         /// </summary>
-        private void btnAssemblyColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvAssemblyColumnOrder, check: false); }
+        private void btnAssemblyColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvAssemblyColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -41,8 +40,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnBaseSubassemblyColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvBaseSubassemblyColumnOrder); }
 
-        private void btnBaseSubassemblyColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBaseSubassemblyColumnOrder, check: true); }
-        private void btnBaseSubassemblyColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBaseSubassemblyColumnOrder, check: false); }
+        private void btnBaseSubassemblyColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBaseSubassemblyColumnOrder, myCheckedValue: true); }
+        private void btnBaseSubassemblyColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBaseSubassemblyColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -57,8 +56,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnCorridorColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvCorridorColumnOrder); }
 
-        private void btnCorridorColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCorridorColumnOrder, check: true); }
-        private void btnCorridorColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCorridorColumnOrder, check: false); }
+        private void btnCorridorColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCorridorColumnOrder, myCheckedValue: true); }
+        private void btnCorridorColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCorridorColumnOrder, myCheckedValue: false); }
         #endregion
 
         // Point Group Tab
@@ -72,8 +71,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnPointGroupColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvPointGroupColumnOrder); }
 
-        private void btnPointGroupColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPointGroupColumnOrder, check: true); }
-        private void btnPointGroupColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPointGroupColumnOrder, check: false); }
+        private void btnPointGroupColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPointGroupColumnOrder, myCheckedValue: true); }
+        private void btnPointGroupColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPointGroupColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -88,8 +87,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnSurfaceColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvSurfaceColumnOrder); }
 
-        private void btnSurfaceColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSurfaceColumnOrder, check: true); }
-        private void btnSurfaceColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSurfaceColumnOrder, check: false); }
+        private void btnSurfaceColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSurfaceColumnOrder, myCheckedValue: true); }
+        private void btnSurfaceColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSurfaceColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -104,8 +103,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnFeatureLineColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvFeatureLinesColumnOrder); }
 
-        private void btnFeatureLineColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvFeatureLinesColumnOrder, check: true); }
-        private void btnFeatureLineColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvFeatureLinesColumnOrder, check: false); }
+        private void btnFeatureLineColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvFeatureLinesColumnOrder, myCheckedValue: true); }
+        private void btnFeatureLineColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvFeatureLinesColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -119,8 +118,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnParcelColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvParcelsColumnOrder); }
 
-        private void btnParcelColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvParcelsColumnOrder, check: true); }
-        private void btnParcelColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvParcelsColumnOrder, check: false); }
+        private void btnParcelColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvParcelsColumnOrder, myCheckedValue: true); }
+        private void btnParcelColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvParcelsColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -135,8 +134,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnCatchmentColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvCatchmentsColumnOrder); }
 
-        private void btnCatchmentColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCatchmentsColumnOrder, check: true); }
-        private void btnCatchmentColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCatchmentsColumnOrder, check: false); }
+        private void btnCatchmentColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCatchmentsColumnOrder, myCheckedValue: true); }
+        private void btnCatchmentColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvCatchmentsColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -151,8 +150,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnNetworkColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvNetworkColumnOrder); }
 
-        private void btnNetworkColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvNetworkColumnOrder, check: true); }
-        private void btnNetworkColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvNetworkColumnOrder, check: false); }
+        private void btnNetworkColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvNetworkColumnOrder, myCheckedValue: true); }
+        private void btnNetworkColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvNetworkColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -167,8 +166,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnPressureColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvPressureColumnOrder); }
 
-        private void btnPressureColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPressureColumnOrder, check: true); }
-        private void btnPressureColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPressureColumnOrder, check: false); }
+        private void btnPressureColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPressureColumnOrder, myCheckedValue: true); }
+        private void btnPressureColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPressureColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -183,8 +182,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnSampleLineGroupColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvSampleLineGroupColumnOrder); }
 
-        private void btnSampleLineGroupColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSampleLineGroupColumnOrder, check: true); }
-        private void btnSampleLineGroupColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSampleLineGroupColumnOrder, check: false); }
+        private void btnSampleLineGroupColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSampleLineGroupColumnOrder, myCheckedValue: true); }
+        private void btnSampleLineGroupColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvSampleLineGroupColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -199,8 +198,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnPropSetDefColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvPropSetDefColumnOrder); }
 
-        private void btnPropSetDefColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPropSetDefColumnOrder, check: true); }
-        private void btnPropSetDefColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPropSetDefColumnOrder, check: false); }
+        private void btnPropSetDefColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPropSetDefColumnOrder, myCheckedValue: true); }
+        private void btnPropSetDefColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvPropSetDefColumnOrder, myCheckedValue: false); }
 
         #endregion
 
@@ -215,8 +214,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void btnBlockTableColumnMoveBottom_Click(object sender, EventArgs e) { CvxListViewTools.SelectedListViewItemsToBottom(this.lvBlockTableColumnChooser); }
 
-        private void btnBlockTableColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBlockTableColumnChooser, check: true); }
-        private void btnBlockTableColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBlockTableColumnChooser, check: false); }
+        private void btnBlockTableColumnCheckAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBlockTableColumnChooser, myCheckedValue: true); }
+        private void btnBlockTableColumnClearAll_Click(object sender, EventArgs e) { checkOrUncheckAllListViewItems(this.lvBlockTableColumnChooser, myCheckedValue: false); }
 
         #endregion
         #endregion

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using WelveTecDNProjectExplorer;
 
 namespace ObreRel.C3D.ProjectExplorer;
 
@@ -69,7 +68,7 @@ internal partial class LayoutStyleForm : Form
         // Formatted stations with equality signs disable the station decimal places control and
         // its label, and raw values enable them. For any other format the Enabled state is left
         // unchanged from before the call.
-        if (layoutStyle.AlignmentStationFormat == CvxStationFormatting.FormattedStationsWithEqualitySigns)
+        if (layoutStyle.AlignmentStationFormat == CvxStationFormatting.FormattedByCivil3D)
         {
             rbFormattedStations.Checked = true;
             // This control is given its value above even when it ends up disabled here, so the
@@ -114,7 +113,7 @@ internal partial class LayoutStyleForm : Form
 
         // Only None maps to adding sample line stations. Every other filter type checks "show
         // sample line stations only".
-        if (layoutStyle.CalculatedStationsFilterType == CvxCalculatedStationsFilterType.None)
+        if (layoutStyle.CalculatedStationsFilterType == CvxCalculatedStationsFilterType.AddToCalculatedStations)
         {
             rbAddSampleLineStations.Checked = true;
         }

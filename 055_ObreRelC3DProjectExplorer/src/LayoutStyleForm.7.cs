@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ObreRel.C3D.Helpers;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -10,15 +10,9 @@ using System.Data.Common;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
-using Autodesk.AutoCAD.Aec.Interop.AecPressurePipes;
-using Autodesk.Aec.PropertyData.Interop;
 using System.Runtime.CompilerServices;
-using static ObreRel.C3D.ProjectExplorer.Constants;
-using Telerik.WinControls.Keyboarding;
 using System.ComponentModel;
-using Autodesk.AutoCAD.Geometry.Units;
 using System.Text.RegularExpressions;
-using Autodesk.AutoCAD.Customization;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -645,7 +639,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             foreach (ListViewItem item in listView.SelectedItems)
             {
-                if (((DataColumnGroupMode)item.SubItems[3].Tag) != DataColumnGroupMode.New) return false;
+                if (((DataColumnGroupMode)item.SubItems[3].Tag) != DataColumnGroupMode.StartNewHeaderGroup) return false;
             }
 
             return true;

@@ -12,11 +12,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Autodesk.Aec.Geometry;
 using Telerik.WinControls.UI;
 using Autodesk.AutoCAD.Colors;
 using System.Xml.Linq;
-using Autodesk.AutoCAD.DotNetTools;
 using Telerik.WinControls;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.Aec;
@@ -25,8 +23,6 @@ using System.Resources;
 using Autodesk.Civil.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.Aec.DatabaseServices;
-using Telerik.WinControls.UI.Export;
-using Autodesk.Aec.Civil.Runtime;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -376,7 +372,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 StructureStyleName = c3dStructure.StyleName,                                                                            //  Structure Style Name
                 ConnectedPipeCount = c3dStructure.ConnectedPipesCount,                                                                  //  Pipe Conn
                 Coordinate = new Point2d(c3dStructure.Easting, c3dStructure.Northing),                                                  //  Coordinate
-                RimElevation = c3dStructure.RimElevation,                                                                               //  Rim Elevation
+                RimElevation = c3dStructure.RimElevation.Value,                                                                               //  Rim Elevation
                 SurfaceAdjustmentValue = c3dStructure.SurfaceAdjustmentValue,                                                           //  Surface Adjustment Value
                 AutomaticSurfaceAdjustment = c3dStructure.AutomaticRimSurfaceAdjustment,                                                //  Automatic Surface Adjustment
                 RuleSetStyleName = c3dStructure.RuleSetStyleName,                                                                       //  Rule Set Style Name
@@ -463,8 +459,8 @@ namespace ObreRel.C3D.ProjectExplorer
             if (supportedContexts.Contains(PartContextType.Sump))
             {
                 rtnValue.ControlSumpBy = (int)c3dStructure.ControlSumpBy;
-                rtnValue.SumpDepth = c3dStructure.SumpDepth;
-                rtnValue.SumpElevation = c3dStructure.SumpElevation;
+                rtnValue.SumpDepth = c3dStructure.SumpDepth.Value;
+                rtnValue.SumpElevation = c3dStructure.SumpElevation.Value;
             }
 
             return rtnValue;
@@ -506,7 +502,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
         }
 
-        internal static void UpdateStructureAndConnectedPipesInCache(Transaction ts, Autodesk.Civil.DatabaseServices.Structure c3dStructure, List<CvxStructure> structuresList, List<CvxPipe> pipesList, Dictionary<string, string> partFamiliesDict, LayoutStyle lStyle, bool structureNameWasChanged, Autodesk.AutoCAD.DatabaseServices.ObjectId ignorePipeId)
+        internal static void UpdateStructureAndConnectedPipesInCache(Transaction ts, Autodesk.Civil.DatabaseServices.Structure c3dStructure, List<CvxStructure> structuresList, List<CvxPipe> pipesList, Dictionary<string, string> partFamiliesDict, LayoutStyle lStyle, bool structureNameWasChanged = false, Autodesk.AutoCAD.DatabaseServices.ObjectId ignorePipeId = default)
         {
             Alignment c3dAlignment = null;
             CvxStructure updatedStructure = GetStructureDetailsByObjectId(ts, c3dStructure, partFamiliesDict, lStyle, ref c3dAlignment);
@@ -559,7 +555,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
         }
 
-        internal static void UpdateStructureAndConnectedPipesInCache(Transaction ts, ObjectId structureId, List<CvxStructure> structuresList, List<CvxPipe> pipesList, Dictionary<string, string> partFamiliesDict, LayoutStyle lStyle, bool structureNameWasChanged, Autodesk.AutoCAD.DatabaseServices.ObjectId ignorePipeId)
+        internal static void UpdateStructureAndConnectedPipesInCache(Transaction ts, ObjectId structureId, List<CvxStructure> structuresList, List<CvxPipe> pipesList, Dictionary<string, string> partFamiliesDict, LayoutStyle lStyle, bool structureNameWasChanged = false, Autodesk.AutoCAD.DatabaseServices.ObjectId ignorePipeId = default)
         {
             if (!IsValidObjectId(structureId))
             {

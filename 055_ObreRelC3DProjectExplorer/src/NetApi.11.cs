@@ -597,7 +597,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// <param name="doSort">Sorts the returned dictionary</param>
         /// <returns></returns>
         /// 
-        internal static List<KeyValuePair<ObjectId, string>> GetPointStylesList(Transaction ts, bool doSort)
+        internal static List<KeyValuePair<ObjectId, string>> GetPointStylesList(this Transaction ts, bool doSort)
         {
             List<KeyValuePair<ObjectId, string>> list = new List<KeyValuePair<ObjectId, string>>();
 

@@ -82,7 +82,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         #region "Labels"
 
-        internal static List<KeyValuePair<ObjectId, string>> GetLabelStylesListByType(Transaction ts, LabelStyleCollection styleCollection, bool doSort)
+        internal static List<KeyValuePair<ObjectId, string>> GetLabelStylesListByType(this Transaction ts, LabelStyleCollection styleCollection, bool doSort)
         {
             var returnList = new List<KeyValuePair<ObjectId, string>>();
 

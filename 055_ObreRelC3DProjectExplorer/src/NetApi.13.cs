@@ -504,11 +504,11 @@ namespace ObreRel.C3D.ProjectExplorer
                 return strProposedSetName;
             }
             int count = 1;
-            string workingSetName = strProposedSetName.Replace(strCounter, count.ToString(), StringComparison.OrdinalIgnoreCase);
+            string workingSetName = System.Text.RegularExpressions.Regex.Replace(strProposedSetName, System.Text.RegularExpressions.Regex.Escape(strCounter), count.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             while (myExistingSetNames.Contains(workingSetName))
             {
                 count += 1;
-                workingSetName = strProposedSetName.Replace(strCounter, count.ToString(), StringComparison.OrdinalIgnoreCase);
+                workingSetName = System.Text.RegularExpressions.Regex.Replace(strProposedSetName, System.Text.RegularExpressions.Regex.Escape(strCounter), count.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             }
             return workingSetName;
         }

@@ -373,7 +373,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return Path.GetFileNameWithoutExtension(GetAcadDocumentName());
         }
 
-        internal static bool IsValidObjectId(ObjectId _objectId)
+        internal static bool IsValidObjectId(this ObjectId _objectId)
         {
             // Test if ObjectId  is null, erased or otherwise invalid
             if (_objectId.IsNull || _objectId.IsErased || !_objectId.IsValid)

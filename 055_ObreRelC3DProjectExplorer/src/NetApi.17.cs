@@ -5,7 +5,6 @@ using Autodesk.AutoCAD.Geometry;
 using Telerik.WinControls.UI;
 using Autodesk.Civil.DatabaseServices;
 using System.Globalization;
-using ObreRel.C3D.EquivalentNet.Alignments;
 using Alignment = Autodesk.Civil.DatabaseServices.Alignment;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
 
@@ -437,7 +436,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// because they have no station of their own.
         /// </summary>
         internal static void AddComparedObjectToCogoPointsList(
-            Transaction ts,
+            this Transaction ts,
             ObjectId comparedId,
             List<CvxCogoPoint> pointsList,
             LayoutStyle lStyle)
@@ -595,7 +594,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// can guide the search on the compared line.
         /// </summary>
         internal static void AddComparedObjectToSiteFeatureLinePointsList(
-            Transaction ts,
+            this Transaction ts,
             ObjectId featureLineId,
             ObjectId comparedId,
             List<CvxSiteFeatureLinePoint> pointsList,

@@ -8,7 +8,6 @@ using AcEd = Autodesk.AutoCAD.EditorInput;
 using AcGe = Autodesk.AutoCAD.Geometry;
 
 using CDA = Autodesk.Civil.DatabaseServices;
-using CDR = Autodesk.Civil.DatabaseServices.Rendering;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -300,7 +299,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // Verbatim text has its backslashes doubled so that they are not read as text
                 // formatting codes. A leading "=" gets an apostrophe prefix so the cell is not
                 // evaluated as a formula.
-                string cleanText = strText.Replace(@"\", @"\\", StringComparison.Ordinal);
+                string cleanText = strText.Replace(@"\", @"\\");
                 if (cleanText.Length > 0 && cleanText.Substring(0, 1) == "=")
                     cleanText = ("'" + cleanText);
 

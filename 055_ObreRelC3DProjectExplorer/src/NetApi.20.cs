@@ -483,27 +483,27 @@ namespace ObreRel.C3D.ProjectExplorer
         /// Returns the display name of a child object under a tree node of the given kind. Kinds
         /// that have no handler, including SampleLineGroup, fall through to the placeholder.
         /// </summary>
-        internal static string GetSubObjectName(RentadorBaseObjectType objectType, ObjectId subObjectId, string strNoName)
+        internal static string GetSubObjectName(CvxBaseObjectType objectType, ObjectId subObjectId, string strNoName)
         {
             string strName = string.Empty;
             switch (objectType)
             {
-                case RentadorBaseObjectType.PointGroup:
+                case CvxBaseObjectType.PointGroup:
                     // Child items of a point group are points, so their point number serves as the
                     // name.
                     strName = GetCogoPointNumberByObjectId(subObjectId);
                     break;
-                case RentadorBaseObjectType.PipeNetwork:
-                case RentadorBaseObjectType.PressureNetwork:
-                case RentadorBaseObjectType.PropertySetDefinition:
+                case CvxBaseObjectType.PipeNetwork:
+                case CvxBaseObjectType.PressureNetwork:
+                case CvxBaseObjectType.PropertySetDefinition:
                     strName = GetCivil3DObjectNameByObjectId(subObjectId);
                     break;
-                case RentadorBaseObjectType.BlockTableRecord:
+                case CvxBaseObjectType.BlockTableRecord:
                     strName = GetBlockReferenceNameById(subObjectId);
                     break;
                 // SampleLineGroup is listed with default so that it also falls through to
                 // strNoName.
-                case RentadorBaseObjectType.SampleLineGroup:
+                case CvxBaseObjectType.SampleLineGroup:
                 default: break;
             }
             // Every empty result, whether from a missing handler or from a lookup that finds

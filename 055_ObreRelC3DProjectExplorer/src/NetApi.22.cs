@@ -353,7 +353,7 @@ namespace ObreRel.C3D.ProjectExplorer
 						}
 						if (myParamType == EditableParams.StructureParams.RimElevation)
 						{
-							retVal = c3dStructure.RimElevation;
+							retVal = c3dStructure.RimElevation.Value;
 						}
 						if (myParamType == EditableParams.StructureParams.SurfaceAdjustmentValue)
 						{
@@ -361,14 +361,14 @@ namespace ObreRel.C3D.ProjectExplorer
 						}
 						if (myParamType == EditableParams.StructureParams.RimToSumpHeight)
 						{
-							retVal = c3dStructure.RimToSumpHeight;
+							retVal = c3dStructure.RimToSumpHeight.Value;
 							// Rim-to-sump height is editable only for the Structure part type.
 							if (c3dStructure.PartType != PartType.Structure)
 								isParamEnabled = false;
 						}
 						if (myParamType == EditableParams.StructureParams.SumpDepth)
 						{
-							retVal = c3dStructure.SumpDepth;
+							retVal = c3dStructure.SumpDepth.Value;
 							// Sump depth is editable only when the sump is controlled by depth.
 							// For example, a structure with ControlSumpBy set to Elevation shows
 							// its depth but greys it out.
@@ -377,7 +377,7 @@ namespace ObreRel.C3D.ProjectExplorer
 						}
 						if (myParamType == EditableParams.StructureParams.SumpElevation)
 						{
-							retVal = c3dStructure.SumpElevation;
+							retVal = c3dStructure.SumpElevation.Value;
 							// Sump elevation is editable only when the sump is controlled by
 							// elevation, the counterpart of the depth rule.
 							if (c3dStructure.PartType != PartType.Structure || c3dStructure.ControlSumpBy != StructureControlSumpType.Elevation)

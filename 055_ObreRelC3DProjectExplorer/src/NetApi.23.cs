@@ -123,7 +123,7 @@ internal static partial class NetApi
         {
             // This value is taken from the structure property rather than the part data record.
             // The context check only decides whether the column is filled.
-            strRetVal = myStructure.RimToSumpHeight.ToString(strNumberFormat, CultureInfo.InvariantCulture);
+            strRetVal = myStructure.RimToSumpHeight.Value.ToString(strNumberFormat, CultureInfo.InvariantCulture);
         }
 
         return strRetVal;
@@ -143,7 +143,7 @@ internal static partial class NetApi
             // surface adjustment. A non-zero adjustment selects the "adjusted" message wording
             // below.
             double surfaceElevation = c3dStructure.SurfaceElevationAtInsertionPoint + c3dStructure.SurfaceAdjustmentValue;
-            double structureRordElev = Math.Round(c3dStructure.RimElevation, elevationRounding);
+            double structureRordElev = Math.Round(c3dStructure.RimElevation.Value, elevationRounding);
             double surfaceElev = Math.Round(surfaceElevation, elevationRounding);
 
             // Both elevations are rounded to elevationRounding decimals before the exact compare,
@@ -163,7 +163,7 @@ internal static partial class NetApi
                 }
 
                 errorValue = string.Format(errorValue,
-                                        c3dStructure.RimElevation.ToString(strElevationDisplayFormat, CultureInfo.InvariantCulture),
+                                        c3dStructure.RimElevation.Value.ToString(strElevationDisplayFormat, CultureInfo.InvariantCulture),
                                         surfaceElevation.ToString(strElevationDisplayFormat, CultureInfo.InvariantCulture));
                 lstErrors.Add(CvxListViewTools.FormatStringForViolationToolTip(errorValue));
             }

@@ -8,7 +8,6 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
 using Autodesk.Civil.Runtime;
-using ObreRel.CVX.Map;
 using Acap = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using ObreRel.C3D.Tools;
 
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices.Core;
@@ -10,6 +9,7 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil;
 using Autodesk.Civil.DatabaseServices;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -128,7 +128,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                                         // An arc pipe has no single bearing, so direction is
                                         // reported as NaN for every sample of that pipe.
-                                        if (myPipe.SubEntityType == SubEntityType.Arc)
+                                        if (myPipe.SubEntityType == PipeSubEntityType.Arc2D)
                                         {
                                             myDirection = double.NaN;
                                         }
@@ -449,10 +449,10 @@ namespace ObreRel.C3D.ProjectExplorer
                     if (structure != null)
                     {
                         List<Point2d> tempP2ds = new List<Point2d>();
-                        tempP2ds.Add(new Point2d(targetDistancePos, structure.RimElevation));
+                        tempP2ds.Add(new Point2d(targetDistancePos, structure.RimElevation.Value));
                         if (structure.PartType != PartType.StructJunction)
                         {
-                            tempP2ds.Add(new Point2d(targetDistancePos, structure.SumpElevation));
+                            tempP2ds.Add(new Point2d(targetDistancePos, structure.SumpElevation.Value));
                         }
                         outDictionary.Add(id, tempP2ds);
                     }

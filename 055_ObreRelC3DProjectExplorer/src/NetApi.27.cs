@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Surface = Autodesk.Civil.DatabaseServices.Surface;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -46,14 +47,14 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
                         
                             // Werte zum Aufbau des Profiles holen
-                            double mhDeckelOben = structure.RimElevation;
+                            double mhDeckelOben = structure.RimElevation.Value;
                             // The elevations step down from the rim. For example, rim 100, frame
                             // 0.1, cone 0.6 and floor 0.2 with sump 95 give 99.9, 99.3, 95 and
                             // 94.8.
-                            double mhDeckelUnten = structure.RimElevation - structure.FrameHeight;
-                            double mhKonusUnten = structure.RimElevation - structure.FrameHeight - structure.ConeHeight;
-                            double mhSchachtkesselOben = structure.SumpElevation;
-                            double mhSchachtkesselUnten = structure.SumpElevation - structure.FloorThickness;
+                            double mhDeckelUnten = structure.RimElevation.Value - structure.FrameHeight;
+                            double mhKonusUnten = structure.RimElevation.Value - structure.FrameHeight - structure.ConeHeight;
+                            double mhSchachtkesselOben = structure.SumpElevation.Value;
+                            double mhSchachtkesselUnten = structure.SumpElevation.Value - structure.FloorThickness;
 
                             // These are the horizontal edges of the frame around the current
                             // distance. For example, at distance 10 with FrameDiameter 0.6 and
@@ -67,10 +68,10 @@ namespace ObreRel.C3D.ProjectExplorer
                             double schachtInnenLinks = myCurrentDistanceAlongNetworkPath;
                             // These are the shaft edges. InnerDiameterOrWidth 1.0 at distance 10
                             // gives 9.5 and 10.5, and adding a wall of 0.15 gives 9.35 and 10.65.
-                            double schachtKessellinks = myCurrentDistanceAlongNetworkPath - structure.InnerDiameterOrWidth * 0.50;
-                            double schachtKessellrechts = myCurrentDistanceAlongNetworkPath + structure.InnerDiameterOrWidth * 0.50;
-                            double schachtkesselInnenLinks = myCurrentDistanceAlongNetworkPath - (structure.InnerDiameterOrWidth * 0.50 + structure.WallThickness);
-                            double schachtkesselInnenRechts = myCurrentDistanceAlongNetworkPath + (structure.InnerDiameterOrWidth * 0.50 + structure.WallThickness);
+                            double schachtKessellinks = myCurrentDistanceAlongNetworkPath - structure.InnerDiameterOrWidth.Value * 0.50;
+                            double schachtKessellrechts = myCurrentDistanceAlongNetworkPath + structure.InnerDiameterOrWidth.Value * 0.50;
+                            double schachtkesselInnenLinks = myCurrentDistanceAlongNetworkPath - (structure.InnerDiameterOrWidth.Value * 0.50 + structure.WallThickness);
+                            double schachtkesselInnenRechts = myCurrentDistanceAlongNetworkPath + (structure.InnerDiameterOrWidth.Value * 0.50 + structure.WallThickness);
 
                             // The frame outline runs left to right and passes through the shaft
                             // centre at rim height.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using CvxLibrary7;
 // AutoCAD Imports
 using Autodesk.AutoCAD;
 using Autodesk.AutoCAD.DatabaseServices;
@@ -255,7 +254,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return cogoPointList;
         }
 
-        internal static CvxCogoPoint GetCogoPointDetails(Transaction ts, Autodesk.Civil.DatabaseServices.CogoPoint c3dPoint, Dictionary<ObjectId, string> pointStylesCache, Dictionary<ObjectId, string> pointLabelStylesCache, bool applyTransformationSettings, LayoutStyle lStyle)
+        internal static CvxCogoPoint GetCogoPointDetails(this Transaction ts, Autodesk.Civil.DatabaseServices.CogoPoint c3dPoint, Dictionary<ObjectId, string> pointStylesCache, Dictionary<ObjectId, string> pointLabelStylesCache, bool applyTransformationSettings, LayoutStyle lStyle)
         {
             // Create the cogo point details
             CvxCogoPoint cogoPoint = new CvxCogoPoint((UInt32) c3dPoint.PointNumber, c3dPoint.Id)
@@ -413,7 +412,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// Maps point numbers to ids in input order and drops numbers the drawing does not contain.
         /// The points themselves are not opened.
         /// </summary>
-        internal static List<ObjectId> GetPointObjectIdListFromPointNumbersList(Transaction ts, List<uint> myPtNumbersList)
+        internal static List<ObjectId> GetPointObjectIdListFromPointNumbersList(this Transaction ts, List<uint> myPtNumbersList)
         {
             List<ObjectId> myPtList = new List<ObjectId>();
             CivilDocument civilDocument = CivilApplication.ActiveDocument;

@@ -7,6 +7,7 @@ using Autodesk.Civil.DatabaseServices.Styles;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {  
@@ -103,8 +104,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 celldata[2] = alignmentStyleName;
                 celldata[3] = CvxStringConversions.ConvertAlignmentTypeToString(c3dAlignment.AlignmentType);
                 celldata[4] = siteName;
-                celldata[5] = c3dAlignment.GetFormattedStationStringWithRangeChecks(ts, c3dAlignment.StartingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
-                celldata[6] = c3dAlignment.GetFormattedStationStringWithRangeChecks(ts, c3dAlignment.EndingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+                celldata[5] = ts.GetFormattedStationStringWithRangeChecks(c3dAlignment, c3dAlignment.StartingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+                celldata[6] = ts.GetFormattedStationStringWithRangeChecks(c3dAlignment, c3dAlignment.EndingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
                 celldata[7] = c3dAlignment.Length.ToString(lStyle.StrWorldDisplayFormat, System.Globalization.CultureInfo.InvariantCulture);
                 celldata[8] = c3dAlignment.Entities.Count.ToString();
                 // Columns 9 to 11 stay empty for alignments. Profile rows fill them with
@@ -175,22 +176,22 @@ namespace ObreRel.C3D.ProjectExplorer
                 // is formatted instead of the profile's.
                 if (stationRangeHelper.IsCoincidentStartStation())
                 {
-                    alignmentStartStationStr = c3dAlignment.GetFormattedStationStringWithRangeChecks(ts, c3dAlignment.StartingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+                    alignmentStartStationStr = ts.GetFormattedStationStringWithRangeChecks(c3dAlignment, c3dAlignment.StartingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
                 }
                 else
                 {
-                    alignmentStartStationStr = c3dAlignment.GetFormattedStationStringWithRangeChecks(ts, c3dProfile.StartingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+                    alignmentStartStationStr = ts.GetFormattedStationStringWithRangeChecks(c3dAlignment, c3dProfile.StartingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
                 }
 
                 string profileEndStationStr;
                 // Same rule for the end station.
                 if (stationRangeHelper.IsCoincidentEndStation())
                 {
-                    profileEndStationStr = c3dAlignment.GetFormattedStationStringWithRangeChecks(ts, c3dAlignment.EndingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+                    profileEndStationStr = ts.GetFormattedStationStringWithRangeChecks(c3dAlignment, c3dAlignment.EndingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
                 }
                 else
                 {
-                    profileEndStationStr = c3dAlignment.GetFormattedStationStringWithRangeChecks(ts, c3dProfile.EndingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+                    profileEndStationStr = ts.GetFormattedStationStringWithRangeChecks(c3dAlignment, c3dProfile.EndingStation, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
                 }
 
                 string profileStyleName = string.Empty;

@@ -12,7 +12,6 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Windows;
 using cap = Autodesk.AutoCAD.ApplicationServices;
 using acd = Autodesk.AutoCAD.DatabaseServices;
-using aecc = Autodesk.Aec.Civil;
 using ae = Autodesk.Aec;
 using cvd = Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices;

@@ -80,7 +80,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                         {
                                             //evaluate for what intervals to sample
                                             bool doFinalSample = (rowCount == pipeSegments.Count - 1 && segCount == pipeRunPartIds.Count - 1);
-                                            List<double> stations = CvxAlignmentExtensions.GetIntervalStationRange(pipeSegment.StartStation, pipeSegment.EndStation, lStyle.PressurePipeRunInterval, doFinalSample);
+                                            List<double> stations = CvxAlignmentExtensions.GetIntervalStationRange(pipeSegment.StartStation, pipeSegment.EndStation, lStyle.PressurePipeRunInterval, doFinalSample).ToList();
                                             foreach (double sta in stations)
                                             {
                                                 //query the alignment profile and pipe run info for data

@@ -10,6 +10,9 @@ using Autodesk.Civil.DatabaseServices.Styles;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using Autodesk.AutoCAD.ApplicationServices;
+using Section = Autodesk.Civil.DatabaseServices.Section;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -248,7 +248,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return c3dFeatureLine.GetPoints(FeatureLinePointType.ElevationPoint);
 
         }
-        internal static string[] GetSiteFeatureLineDetailsByObjectId(Transaction ts, ObjectId featureLineId,
+        internal static string[] GetSiteFeatureLineDetailsByObjectId(this Transaction ts, ObjectId featureLineId,
           string strSiteName, out int pointsCount, out string strName, LayoutStyle lStyle)
 
         {
@@ -443,7 +443,7 @@ namespace ObreRel.C3D.ProjectExplorer
             AddComparedObjectToSiteFeatureLinePointsList(ts, featureLineId, comparedId, resList, lStyle);
             return resList;
         }
-        internal static void GetSiteFeatureLinePointGradeInOut(CvxSiteFeatureLinePoint cvxPoint, FeatureLine c3dFeatureLine)
+        internal static void GetSiteFeatureLinePointGradeInOut(this CvxSiteFeatureLinePoint cvxPoint, FeatureLine c3dFeatureLine)
 
         {
             // Grade in is negated so the back grade reads in the direction of travel toward the
@@ -453,7 +453,7 @@ namespace ObreRel.C3D.ProjectExplorer
         }
 
 
-        internal static bool IsSiteFeatureLineClosed(Transaction ts, FeatureLine c3dFeatureLine,
+        internal static bool IsSiteFeatureLineClosed(this Transaction ts, FeatureLine c3dFeatureLine,
             Point3dCollection featureLinePoints)
         {
             bool isClosed = c3dFeatureLine.Closed;
@@ -461,7 +461,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return isClosed;
         }
 
-        internal static bool IsSiteFeatureLineClosed(Transaction ts, FeatureLine c3dFeatureLine)
+        internal static bool IsSiteFeatureLineClosed(this Transaction ts, FeatureLine c3dFeatureLine)
         {
             bool isClosed = c3dFeatureLine.Closed;
             using (Point3dCollection featureLinePoints = GetSiteFeatureLinePoints(ts, c3dFeatureLine))
@@ -490,7 +490,7 @@ namespace ObreRel.C3D.ProjectExplorer
             return isClosed;
         }
 
-        internal static string GetSiteFeaturelineSiteName(Transaction ts, FeatureLine c3dFeatureline, string strDefaultName)
+        internal static string GetSiteFeaturelineSiteName(this Transaction ts, FeatureLine c3dFeatureline, string strDefaultName)
         {
             string siteName = strDefaultName;
             // Siteless feature lines have a null SiteId, so they keep the default name passed in.

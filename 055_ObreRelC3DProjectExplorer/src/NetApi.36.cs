@@ -5,20 +5,14 @@ using acadApp = Autodesk.AutoCAD.ApplicationServices.Application;
 using adsk = Autodesk.AutoCAD;
 using adsk_da = Autodesk.AutoCAD.DatabaseServices;
 using adsk_ed = Autodesk.AutoCAD.EditorInput;
-using adsk_ed_env = Autodesk.AutoCAD.Internal.EditorEnvironment;
 using C3D = Autodesk.Civil.ApplicationServices;
 using C3D_DB = Autodesk.Civil.DatabaseServices;
 using C3D_RT = Autodesk.Civil.Runtime;
-using nn_adsk = Autodesk.Aec.Runtime;
-using nn_aecc_adsk = Autodesk.Aec.Civil.Runtime;
-using nn_adsk_ppipe = Autodesk.Aec.PressurePipes.Runtime;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
     internal static partial class NetApi
     {
-        internal static readonly bool acadBlocks_directOnly = true;
-        internal static readonly bool acadBlocks_forceValidity = true;
         /// <summary>
         /// Transient graphics are drawn in highlight mode by default.
         /// </summary>

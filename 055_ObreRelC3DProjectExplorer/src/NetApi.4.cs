@@ -10,7 +10,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
-    internal static class NetApi
+    internal static partial class NetApi
     {
         #region First Band Of Functions To Extract Station Samples
 
@@ -75,7 +75,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     continue;
                 }
-                if (subEntities[i].SubEntityType == CvxAlignmentSubEntityType.None)
+                if (subEntities[i].SubEntityType == CvxAlignmentSubEntityType.Unknown)
                 {
                     continue;
                 }
@@ -107,7 +107,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             foreach (var item in subEntities)
             {
-                if (item.SubEntityType == CvxAlignmentSubEntityType.None)
+                if (item.SubEntityType == CvxAlignmentSubEntityType.Unknown)
                 {
                     continue;
                 }
@@ -150,7 +150,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             foreach (var item in subEntities)
             {
-                if (item.SubEntityType == CvxAlignmentSubEntityType.None)
+                if (item.SubEntityType == CvxAlignmentSubEntityType.Unknown)
                 {
                     continue;
                 }
@@ -186,7 +186,7 @@ namespace ObreRel.C3D.ProjectExplorer
             var stationsAndSampleLineNames = GetSampleLineStationsBySampleLineGroupId(ts, c3dAlignment, slgFilterId, out string sampleLineGroupName);
             foreach (var item in subEntities)
             {
-                if (item.SubEntityType == CvxAlignmentSubEntityType.None)
+                if (item.SubEntityType == CvxAlignmentSubEntityType.Unknown)
                 {
                     continue;
                 }
@@ -690,7 +690,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                         // Two curves of the same kind, crest with crest or sag
                                         // with sag, count as compound; a crest next to a sag
                                         // counts as reverse.
-                                        type = curCurveType == prevCurveType ? CvxProfilePointType.EntityTangentPointLabelCurveCompoundCurve : CvxProfilePointType.EntityTangentPointLabelCurveReverseCurve;
+                                        type = curCurveType == prevCurveType ? CvxProfilePointType.EntityTangentPointLabelCurveCompCurve : CvxProfilePointType.EntityTangentPointLabelCurveRevCurve;
                                     }
                                 }
                             }

@@ -11,17 +11,15 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Windows;
-using Autodesk.AutoCAD.PlottingServices;
 using Autodesk.AutoCAD.Colors;
 using DBColor = Autodesk.AutoCAD.Colors.Color;
-using Autodesk.AutoCAD.ObjectModel;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.DatabaseServices.Styles;
-using Autodesk.Civil.Land;
 using Autodesk.Civil.Settings;
 using Autodesk.Civil.Runtime;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

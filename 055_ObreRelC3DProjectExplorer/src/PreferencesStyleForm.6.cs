@@ -3,13 +3,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 
-using ObreRel.Core;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Windows;
-using ObreRel.C3D.Viz.Reports;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

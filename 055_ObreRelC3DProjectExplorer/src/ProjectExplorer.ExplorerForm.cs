@@ -4,14 +4,13 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.Civil;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
-using ExplorerDll;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using ObreRel.C3D.ProjectExplorer.EditableParams;
-using static CvxListViewTools;
+using static ObreRel.C3D.ProjectExplorer.CvxListViewTools;
 using ObreRel.C3D.ProjectExplorer;
 using Autodesk.AutoCAD.DatabaseServices;
 using System.Data.Common;
@@ -124,7 +123,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				// select first selected ListViewItem
 				bool orderItemsReversed = false;
 				string firstItemName = string.Empty;
-				List<ObjectId> myObjectIdList = GetObjectIdsFromSelectedListViewItems(lvSiteFeaturelines, ref firstItemObj, ref firstItemName, ref orderItemsReversed);
+				List<ObjectId> myObjectIdList = CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvSiteFeaturelines, ref firstItemObj, ref firstItemName, ref orderItemsReversed);
 				if (myObjectIdList.Count == 0)
 				{
 					return;
@@ -376,7 +375,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // select first selected ListViewItem
                 bool orderItemsReversed = false;
                 string firstItemName = string.Empty;
-                List<ObjectId> myObjectIdList = GetObjectIdsFromSelectedListViewItems(lvCatchments, ref firstItemObj, ref firstItemName, ref orderItemsReversed);
+                List<ObjectId> myObjectIdList = CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvCatchments, ref firstItemObj, ref firstItemName, ref orderItemsReversed);
                 if (myObjectIdList.Count == 0)
                 {
                     return;
@@ -494,7 +493,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				// addCatchmentMenuItem_EditValue.
 				CatchmentParams paramValue = (CatchmentParams)myMenuItem.Tag;
 				// Reads the selection at click time, not the list captured when the menu opened.
-				List<ObjectId> myObjectIdList = GetObjectIdsFromSelectedListViewItems(lvCatchments);
+				List<ObjectId> myObjectIdList = CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvCatchments);
 				editCatchments(myObjectIdList, paramValue);
 			}
       
@@ -519,7 +518,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				}
 				CatchmentFlowSegmentParams paramValue = (CatchmentFlowSegmentParams)myMenuItem.Tag;
 				// Flow segments belong to one catchment, taken from the catchment list selection.
-				ObjectId objId = GetObjectIdFromSelectedListViewItem(lvCatchments);
+				ObjectId objId = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvCatchments);
                 List<int> indexList = new List<int>();
                 foreach (int index in lvFlowPathSegments.SelectedIndices)
                 {

@@ -13,6 +13,7 @@ using System.Text;
 using ObreRel.C3D.ProjectExplorer;
 using AcAp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using AcDb = Autodesk.AutoCAD.DatabaseServices;
+using Registry = Microsoft.Win32.Registry;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

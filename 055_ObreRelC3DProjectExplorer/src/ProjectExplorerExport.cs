@@ -9,15 +9,12 @@ using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Internal;
-using Autodesk.AutoCAD.LayerManager;
 using Autodesk.AutoCAD.Runtime;
 using acAdsk = Autodesk.AutoCAD;
 using acApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using acAppServ = Autodesk.AutoCAD.ApplicationServices;
 using acDbServ = Autodesk.AutoCAD.DatabaseServices;
 using acGeom = Autodesk.AutoCAD.Geometry;
-using acLmgd = Autodesk.AutoCAD.LayerManager;
-using acLyr = Autodesk.AutoCAD.LayerManager;
 using acRunTime = Autodesk.AutoCAD.Runtime;
 
 namespace ObreRel.C3D.ProjectExplorer

@@ -3,8 +3,8 @@ using ObreRel.C3D.ProjectExplorer.Properties;
 using System;
 using System.Collections.Generic;
 using WF = System.Windows.Forms;
-using Cv = ObreRel.CvxUtilities;
-using Np = ObreRel.NetApi;
+using Cv = ObreRel.C3D.ProjectExplorer.CvxUtilities;
+using Np = ObreRel.C3D.ProjectExplorer.NetApi;
 namespace ObreRel.C3D.ProjectExplorer
 {
     partial class ReportStyleForm : WF.Form

@@ -1,5 +1,4 @@
 using ObreRel.C3D.ProjectExplorer;
-using ObreRel.C3D.CivilXML.TellElevation;
 using Autodesk.Aec.PropertyData.DatabaseServices;
 using System;
 using System.Collections.Generic;

@@ -105,7 +105,7 @@ namespace ObreRel.C3D.ProjectExplorer
             bool styleHasChanged = !reportStyle.Equals(initialStyle);
             // The helper receives the close event args, so it can keep the form open depending on
             // the user's answer to the save prompt.
-            RentadorUtilities.CheckForUnsavedStyleChanges(e, styleHasChanged, promptToSaveStyle);
+            CvxUtilities.CheckForUnsavedStyleChanges(e, styleHasChanged, promptToSaveStyle);
         }
 
         // not yet in use
@@ -120,20 +120,20 @@ namespace ObreRel.C3D.ProjectExplorer
         /// </summary>
         private void nmGeneric_KeyDown(object sender, KeyEventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_KeyDown(sender, e);
+            CvxNumericUpDownTools.nmGeneric_KeyDown(sender, e);
         }
 
         private void nmGeneric_KeyUp(object sender, KeyEventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_KeyUp(sender, e);
+            CvxNumericUpDownTools.nmGeneric_KeyUp(sender, e);
         }
         private void nmGeneric_Click(object sender, EventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_Click(sender, e);
+            CvxNumericUpDownTools.nmGeneric_Click(sender, e);
         }
         private void nmGeneric_Enter(object sender, EventArgs e)
         {
-            RentadorNumericUpDownTools.nmGeneric_Enter(sender, e);
+            CvxNumericUpDownTools.nmGeneric_Enter(sender, e);
         }
 
         /// <summary>

@@ -2,10 +2,6 @@ namespace ObreRel.C3D.ProjectExplorer
 {
     partial class ReportStyleForm
     {
-        /// <summary>
-        ///  Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Windows Form Designer generated code
 

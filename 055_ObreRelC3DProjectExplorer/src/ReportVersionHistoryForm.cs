@@ -9,7 +9,6 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 
-using ObreRel.C3D.ProjectExplorer.Forms;
 
 namespace ObreRel.C3D.ProjectExplorer
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CvxUtilities = ObreRel.C3D.Resources.Utilities;
 
 namespace ObreRel.C3D.ProjectExplorer;
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.IO;
 
 using Autodesk.AutoCAD.DatabaseServices;
-using ObreRel.Core;
 /** \namespace ObreRel.C3D.ProjectExplorer
 * \brief The ObreRel.C3D.ProjectExplorer namespace.
 */
@@ -76,7 +75,7 @@ namespace ObreRel.C3D.ProjectExplorer {
             // alignment combo boxes.
             foreach (KeyValuePair<int, string> kvp in NetApi.GetEnumAsDictionary(HorizontalAlignment.Left)) {
                 HorizontalAlignment enumKeyIn = (HorizontalAlignment)(kvp.Key);
-                d1.Add(kvp.Key, RentadorLocalize.HorizontalAlignmentEnumToText(enumKeyIn));
+                d1.Add(kvp.Key, CvxLocalize.HorizontalAlignmentEnumToText(enumKeyIn));
             }
 
             btnNewTableStyle.Text = Localizer.GetString("TSUI_New");
@@ -96,12 +95,12 @@ namespace ObreRel.C3D.ProjectExplorer {
             tPageTableOptions.Text = tPageTableOptions.ToolTipText = Localizer.GetString("TSUI_Table_Options");
             tPageNotesOptions.Text = tPageNotesOptions.ToolTipText = Localizer.GetString("TSUI_Notes_Totals_Row_Options");
 
-            openFileDialog1.Title = RentadorUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_OpenTableStyle"));
+            openFileDialog1.Title = CvxUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_OpenTableStyle"));
             // DefaultExt takes the extension without a leading dot.
             openFileDialog1.DefaultExt = "xmpa";
             openFileDialog1.Filter = Localizer.GetString("TSUI_Table_Style_FileType");
 
-            saveFileDialog1.Title = RentadorUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_SaveTableStyleAs"));
+            saveFileDialog1.Title = CvxUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_SaveTableStyleAs"));
             saveFileDialog1.DefaultExt = "xmpa";
             saveFileDialog1.Filter = Localizer.GetString("TSUI_Table_Style_FileType");
 
@@ -166,21 +165,21 @@ namespace ObreRel.C3D.ProjectExplorer {
             // getTableStyleFromForm casts straight back.
             foreach (KeyValuePair<int, string> kvp in NetApi.GetEnumAsDictionary(LineWeight.LineWeight000)) {
                 LineWeight enumKeyIn = (LineWeight)(kvp.Key);
-                d2.Add(kvp.Key, RentadorLocalize.AcadLineWeightEnumToText(enumKeyIn));
+                d2.Add(kvp.Key, CvxLocalize.AcadLineWeightEnumToText(enumKeyIn));
             }
-            RentadorUtilities.ApplyIntegerDictionaryToCombobox(cbBorderWidth, d2);
+            CvxUtilities.ApplyIntegerDictionaryToCombobox(cbBorderWidth, d2);
 
             Dictionary<int, string> d3 = new();
             foreach (KeyValuePair<int, string> kvp in NetApi.GetEnumAsDictionary(VerticalAlignment.Top)) {
                 VerticalAlignment enumKeyIn = (VerticalAlignment)(kvp.Key);
-                d3.Add(kvp.Key, RentadorLocalize.VerticalAlignmentEnumToText(enumKeyIn));
+                d3.Add(kvp.Key, CvxLocalize.VerticalAlignmentEnumToText(enumKeyIn));
             }
-            RentadorUtilities.ApplyIntegerDictionaryToCombobox(cbCellVerticalAlignment, d3);
+            CvxUtilities.ApplyIntegerDictionaryToCombobox(cbCellVerticalAlignment, d3);
 
             // Both combo boxes share d1, so the title and notes alignments always offer the same
             // choices.
-            RentadorUtilities.ApplyIntegerDictionaryToCombobox(cbTitleRowAlignment, d1);
-            RentadorUtilities.ApplyIntegerDictionaryToCombobox(cbNotesAlignment, d1);
+            CvxUtilities.ApplyIntegerDictionaryToCombobox(cbTitleRowAlignment, d1);
+            CvxUtilities.ApplyIntegerDictionaryToCombobox(cbNotesAlignment, d1);
         }
         /// <summary>
         /// Setup the form once it is loaded.
@@ -208,17 +207,17 @@ namespace ObreRel.C3D.ProjectExplorer {
                     lstStyleFonts.Add(fontFamily.Name);
                 }
             }
-            RentadorUtilities.DisplayFontsList(cbxPreferredTitleFont, lstStyleFonts);
-            RentadorUtilities.DisplayFontsList(cbxPreferredHeaderFont, lstStyleFonts);
-            RentadorUtilities.DisplayFontsList(cbxPreferredDataFont, lstStyleFonts);
-            RentadorUtilities.DisplayFontsList(cbxPreferredNotesFont, lstStyleFonts);
-            RentadorUtilities.DisplayFontsList(cbxPreferredTotalsRowFont, lstStyleFonts);
+            CvxUtilities.DisplayFontsList(cbxPreferredTitleFont, lstStyleFonts);
+            CvxUtilities.DisplayFontsList(cbxPreferredHeaderFont, lstStyleFonts);
+            CvxUtilities.DisplayFontsList(cbxPreferredDataFont, lstStyleFonts);
+            CvxUtilities.DisplayFontsList(cbxPreferredNotesFont, lstStyleFonts);
+            CvxUtilities.DisplayFontsList(cbxPreferredTotalsRowFont, lstStyleFonts);
 
             NativeMethods.SetImageListBackColor(imageList16.Handle, unchecked((int)0xffffffff));
             // The Graphics object is needed only to read the display scaling and is disposed right
             // after.
             using (Graphics graphics = CreateGraphics()) {
-                string strScalingFactor = RentadorUtilities.GetWindowsScalingFactor(graphics, out Size sizeImageList);
+                string strScalingFactor = CvxUtilities.GetWindowsScalingFactor(graphics, out Size sizeImageList);
                 // Clear before resizing and adding, so every image matches the size for the
                 // current display scaling.
                 imageList16.Images.Clear();
@@ -338,9 +337,9 @@ namespace ObreRel.C3D.ProjectExplorer {
             // When the current file is gone, only the last used folder is offered to the
             // validation helper.
             if (File.Exists(this.tableStyleFile)) {
-                this.openFileDialog1.InitialDirectory = RentadorUtilities.GetValidatedLastUsedPath($"{Path.GetDirectoryName(this.tableStyleFile)}{"\\"}", this.savedTableStylePath);
+                this.openFileDialog1.InitialDirectory = CvxUtilities.GetValidatedLastUsedPath($"{Path.GetDirectoryName(this.tableStyleFile)}{"\\"}", this.savedTableStylePath);
             } else {
-                this.openFileDialog1.InitialDirectory = RentadorUtilities.GetValidatedLastUsedPath("", this.savedTableStylePath);
+                this.openFileDialog1.InitialDirectory = CvxUtilities.GetValidatedLastUsedPath("", this.savedTableStylePath);
             }
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK) {
                 this.ReadTableStyleFromFile(this.openFileDialog1.FileName);
@@ -375,9 +374,9 @@ namespace ObreRel.C3D.ProjectExplorer {
             if (string.IsNullOrEmpty(this.tableStyleFile)) {
                 // Without a file, the title shows just the dialog caption. With one, the file name
                 // goes in brackets after it.
-                this.Text = RentadorUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_TableOptions"));
+                this.Text = CvxUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_TableOptions"));
             } else {
-                this.Text = RentadorUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_TableOptions") + " [" + Path.GetFileName(this.tableStyleFile) + "]");
+                this.Text = CvxUtilities.SetWindowsFormTitle(Localizer.GetString("UICaption_TableOptions") + " [" + Path.GetFileName(this.tableStyleFile) + "]");
             }
         }
 
@@ -436,7 +435,7 @@ namespace ObreRel.C3D.ProjectExplorer {
         /// Open Help in a browser.
         /// </summary>
         private void btnHelp_Click(object? sender, EventArgs e) {
-            RentadorListViewTools.OpenHelp(this, "IDH_AECC_PROJECT_EXPLORER_TABLE_OPTIONS_DLG");
+            CvxListViewTools.OpenHelp(this, "IDH_AECC_PROJECT_EXPLORER_TABLE_OPTIONS_DLG");
         }
 
         /// <summary>
@@ -768,7 +767,7 @@ namespace ObreRel.C3D.ProjectExplorer {
                 // unsaved edits.
                 this.getTableStyleFromForm();
                 bool hasBeenModified = !this.tableStyle.Equals(this.initialStyle);
-                RentadorUtilities.CheckForUnsavedStyleChanges(e, hasBeenModified, this.promptToSaveStyle);
+                CvxUtilities.CheckForUnsavedStyleChanges(e, hasBeenModified, this.promptToSaveStyle);
             }
         }
 
@@ -863,19 +862,19 @@ namespace ObreRel.C3D.ProjectExplorer {
         /// A shared handler used by every numeric box on the form, wired up in the designer.
         /// </summary>
         private void nmGeneric_KeyDown(object? sender, KeyEventArgs e) {
-            RentadorNumericUpDownTools.nmGeneric_KeyDown(sender, e);
+            CvxNumericUpDownTools.nmGeneric_KeyDown(sender, e);
         }
 
         private void nmGeneric_KeyUp(object? sender, KeyEventArgs e) {
-            RentadorNumericUpDownTools.nmGeneric_KeyUp(sender, e);
+            CvxNumericUpDownTools.nmGeneric_KeyUp(sender, e);
         }
 
         private void nmGeneric_Click(object? sender, EventArgs e) {
-            RentadorNumericUpDownTools.nmGeneric_Click(sender, e);
+            CvxNumericUpDownTools.nmGeneric_Click(sender, e);
         }
 
         private void nmGeneric_Enter(object? sender, EventArgs e) {
-            RentadorNumericUpDownTools.nmGeneric_Enter(sender, e);
+            CvxNumericUpDownTools.nmGeneric_Enter(sender, e);
         }
     }
 }

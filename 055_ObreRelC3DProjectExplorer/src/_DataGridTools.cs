@@ -250,7 +250,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// Files ending in .dwg open as drawings in this host session. Any other file opens with
         /// its default shell application.
         /// </summary>
-        internal static void OpenOutputFile(string fileAndPath)
+        internal static void OpenOutputFile(this string fileAndPath)
         {
             //if this is a DWG file we set the current AutoCAD drawing with the Document Manager
             if (IsAutoCADDwgFile(fileAndPath) == true)
@@ -326,7 +326,7 @@ namespace ObreRel.C3D.ProjectExplorer
         /// kilobyte tier uses the "0 " format. 3,145,728 bytes gives (i &gt;&gt; 10) / 1024 = 3,
         /// shown as "3 MB". Negative values keep their sign.
         /// </summary>
-        internal static string GetBytesReadable(long i)
+        internal static string GetBytesReadable(this long i)
         {
             // Get absolute value
             var absolute_i = (i < 0 ? -i : i);

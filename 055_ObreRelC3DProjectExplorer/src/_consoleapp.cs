@@ -17,7 +17,7 @@ internal partial class ExplorerForm : Form
         List<ObjectId> selectedIds = new List<ObjectId>();
         // The search dialog starts with no object and no preset candidates. Only an OK result with
         // a valid found id leads to a tab switch and item selection.
-        if (showObjectSearchForm(objectId, out foundObjectId, new ObjectIdCollection(), multiSelect: false, preferencesStyle.UiCategoryLabels, Localizer.GetString("UICaption_Search"), out selectedIds, searchingForObjectGeneric: true, layoutStyle_explorerUI) == DialogResult.OK && NetApi.IsValidObjectId(foundObjectId))
+        if (showObjectSearchForm(objectId, out foundObjectId, new ObjectIdCollection(), allowCheckedLvItems: false, preferencesStyle.UiCategoryLabels, Localizer.GetString("UICaption_Search"), out selectedIds, includeVolumeSurfaces: true, layoutStyle_explorerUI) == DialogResult.OK && NetApi.IsValidObjectId(foundObjectId))
         {
             using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
             {
@@ -201,7 +201,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageAlignmentPropertySets, CvxBaseObjectType.AlignmentOrProfile);
             List<CvxPropertySet> commonPropertySetsByIdList = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvAlignments), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.AlignmentOrProfile]);
+            fillPropertySetsListView(commonPropertySetsByIdList, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.AlignmentOrProfile]);
             // The tab label shows the category name and the number of common property sets, for
             // example "Alignments (3)" when three sets are shared by all selected alignments.
             setTabPageLabel(tPageAlignmentPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.AlignmentOrProfile), commonPropertySetsByIdList.Count));
@@ -211,7 +211,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageAssemblyPropertySets, CvxBaseObjectType.Assembly);
             List<CvxPropertySet> commonPropertySetsByIdList2 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvAssemblies), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList2, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Assembly]);
+            fillPropertySetsListView(commonPropertySetsByIdList2, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Assembly]);
             setTabPageLabel(tPageAssemblyPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.Assembly), commonPropertySetsByIdList2.Count));
             return commonPropertySetsByIdList2.Count;
         }
@@ -219,7 +219,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageBaseSubassemblyPsets, CvxBaseObjectType.Subassembly);
             List<CvxPropertySet> commonPropertySetsByIdList3 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvBaseSubassemblies), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList3, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Subassembly]);
+            fillPropertySetsListView(commonPropertySetsByIdList3, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Subassembly]);
             setTabPageLabel(tPageBaseSubassemblyPsets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.Subassembly), commonPropertySetsByIdList3.Count));
             return commonPropertySetsByIdList3.Count;
         }
@@ -227,7 +227,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageCorridorPropertySets, CvxBaseObjectType.Corridor);
             List<CvxPropertySet> commonPropertySetsByIdList4 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvCorridors), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList4, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Corridor]);
+            fillPropertySetsListView(commonPropertySetsByIdList4, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Corridor]);
             setTabPageLabel(tPageCorridorPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.Corridor), commonPropertySetsByIdList4.Count));
             return commonPropertySetsByIdList4.Count;
         }
@@ -235,7 +235,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageSurfacePropertySets, CvxBaseObjectType.Surface);
             List<CvxPropertySet> commonPropertySetsByIdList5 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvSurfaces), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList5, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Surface]);
+            fillPropertySetsListView(commonPropertySetsByIdList5, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Surface]);
             setTabPageLabel(tPageSurfacePropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.Surface), commonPropertySetsByIdList5.Count));
             return commonPropertySetsByIdList5.Count;
         }
@@ -243,7 +243,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageFeatureLinePropertySets, CvxBaseObjectType.SiteFeatureLine);
             List<CvxPropertySet> commonPropertySetsByIdList6 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvSiteFeaturelines), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList6, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.SiteFeatureLine]);
+            fillPropertySetsListView(commonPropertySetsByIdList6, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.SiteFeatureLine]);
             setTabPageLabel(tPageFeatureLinePropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.SiteFeatureLine), commonPropertySetsByIdList6.Count));
             return commonPropertySetsByIdList6.Count;
         }
@@ -251,7 +251,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageParcelPropertySets, CvxBaseObjectType.SiteParcel);
             List<CvxPropertySet> commonPropertySetsByIdList7 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvParcels), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList7, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.SiteParcel]);
+            fillPropertySetsListView(commonPropertySetsByIdList7, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.SiteParcel]);
             setTabPageLabel(tPageParcelPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.SiteParcel), commonPropertySetsByIdList7.Count));
             return commonPropertySetsByIdList7.Count;
         }
@@ -259,7 +259,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageCatchmentPropertySets, CvxBaseObjectType.Catchment);
             List<CvxPropertySet> commonPropertySetsByIdList8 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvCatchments), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList8, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Catchment]);
+            fillPropertySetsListView(commonPropertySetsByIdList8, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.Catchment]);
             setTabPageLabel(tPageCatchmentPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.Catchment), commonPropertySetsByIdList8.Count));
             return commonPropertySetsByIdList8.Count;
         }
@@ -267,7 +267,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPageSampleLinePropertySets, CvxBaseObjectType.SampleLineGroup);
             List<CvxPropertySet> commonPropertySetsByIdList9 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvSampleLineGroups), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList9, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.SampleLineGroup]);
+            fillPropertySetsListView(commonPropertySetsByIdList9, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.SampleLineGroup]);
             setTabPageLabel(tPageSampleLinePropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.SampleLineGroup), commonPropertySetsByIdList9.Count));
             return commonPropertySetsByIdList9.Count;
         }
@@ -278,7 +278,7 @@ internal partial class ExplorerForm : Form
             resetAndDisplayPropertySetsListView(tPageCogoPointPropertySets, CvxBaseObjectType.PointGroup);
             // The hosts are the selected COGO points, not the selected point groups.
             List<CvxPropertySet> commonPropertySetsByIdList10 = NetApi.GetCommonPropertySetsByIdList(getObjectIdListFromSelectedPoints(lvCogoPoints, cogoPoints_forMainUI), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList10, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PointGroup]);
+            fillPropertySetsListView(commonPropertySetsByIdList10, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PointGroup]);
             setTabPageLabel(tPageCogoPointPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.PointGroup), commonPropertySetsByIdList10.Count));
             return commonPropertySetsByIdList10.Count;
         }
@@ -288,7 +288,7 @@ internal partial class ExplorerForm : Form
             // The hosts are the selected network parts, taken from a dedicated helper rather than
             // a list view.
             List<CvxPropertySet> commonPropertySetsByIdList11 = NetApi.GetCommonPropertySetsByIdList(getObjectIdListFromSelectedNetworkParts(), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList11, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PipeNetwork]);
+            fillPropertySetsListView(commonPropertySetsByIdList11, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PipeNetwork]);
             setTabPageLabel(tPageNetworkPartPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.PipeNetwork), commonPropertySetsByIdList11.Count));
             return commonPropertySetsByIdList11.Count;
         }
@@ -296,7 +296,7 @@ internal partial class ExplorerForm : Form
         {
             resetAndDisplayPropertySetsListView(tPagePressurePartPropertySets, CvxBaseObjectType.PressureNetwork);
             List<CvxPropertySet> commonPropertySetsByIdList12 = NetApi.GetCommonPropertySetsByIdList(getObjectIdListFromSelectedPressureParts(), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList12, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PressureNetwork]);
+            fillPropertySetsListView(commonPropertySetsByIdList12, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PressureNetwork]);
             setTabPageLabel(tPagePressurePartPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.PressureNetwork), commonPropertySetsByIdList12.Count));
             return commonPropertySetsByIdList12.Count;
         }
@@ -306,7 +306,7 @@ internal partial class ExplorerForm : Form
             // The hosts are the selected block references, not the block table records listed on
             // the tab.
             List<CvxPropertySet> commonPropertySetsByIdList13 = NetApi.GetCommonPropertySetsByIdList(getObjectIdListFromSelectedBlockReferences(lvBlockReferences, blockReferences_forMainUI), ObjectId.Null, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList13, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.BlockTableRecord]);
+            fillPropertySetsListView(commonPropertySetsByIdList13, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.BlockTableRecord]);
             setTabPageLabel(tPageBlockRefPropertySets, 166, string.Format(Localizer.GetString("UI_CategoryName_And_Count_0_1"), CvxLocalize.PropertySetAssignmentTypeToString(CvxBaseObjectType.BlockTableRecord), commonPropertySetsByIdList13.Count));
             return commonPropertySetsByIdList13.Count;
         }
@@ -318,7 +318,7 @@ internal partial class ExplorerForm : Form
             // The hosts are the selected property-set references, narrowed by the single selected
             // definition. Every other tab passes ObjectId.Null here.
             List<CvxPropertySet> commonPropertySetsByIdList14 = NetApi.GetCommonPropertySetsByIdList(CvxListViewTools.GetObjectIdsFromSelectedListViewItems(lvPropertySetRefs), objectIdFromSelectedListViewItem, applyConfig_HlpLayoutStyle, addAttributeTypeInfo);
-            fillPropertySetsListView(commonPropertySetsByIdList14, group: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PropertySetDefinition]);
+            fillPropertySetsListView(commonPropertySetsByIdList14, rebuildColumns: false, lvPropertySets, namesArrayFromSelectedListViewItems, applyConfig_HlpLayoutStyle, applyConfig_showEditableParamDataValues, propertySetFilters_ForMainUI[CvxBaseObjectType.PropertySetDefinition]);
             // The definitions tab does not update a tab label here. Its titles are set by
             // setPropertySetDefTabPageTitles instead.
             return commonPropertySetsByIdList14.Count;
@@ -493,7 +493,7 @@ internal partial class ExplorerForm : Form
         // afterwards.
         string[] namesArrayFromSelectedListViewItems = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPropertySetRefs);
         // The Tag must hold a PropertySetRefType at this point, or the cast throws.
-        fillPropertySetRefsListView(group: false, lvPropertySetRefs, null, namesArrayFromSelectedListViewItems, propertySetReferences_forMainUI, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI, (PropertySetRefType)((ToolStripItem)ddPropertySetRefsFilter).Tag);
+        fillPropertySetRefsListView(rebuildColumns: false, lvPropertySetRefs, null, namesArrayFromSelectedListViewItems, propertySetReferences_forMainUI, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI, (PropertySetRefType)((ToolStripItem)ddPropertySetRefsFilter).Tag);
         // Definition tab titles are updated with the total number of cached references, not the
         // number left after filtering.
         setPropertySetDefTabPageTitles(propertySetReferences_forMainUI.Count);

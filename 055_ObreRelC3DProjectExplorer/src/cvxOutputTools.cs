@@ -67,7 +67,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                     for (int j = 0; j < dataColumns.FilteredDataColumns.Count; j++)
                     { 
-                        if (dataColumns.FilteredDataColumns[j].GroupMode == GroupModeType.New)
+                        if (dataColumns.FilteredDataColumns[j].GroupMode == DataColumnGroupMode.StartNewHeaderGroup)
                         {
                             firstHeaderCells[j] = dataColumns.FilteredDataColumns[j].GroupName;
                         }

@@ -9,6 +9,7 @@ using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil;
 using Application = Autodesk.AutoCAD.ApplicationServices.Application;
 using System.Windows.Forms;
+using SuperelevationCrossSegmentType = Autodesk.Civil.DatabaseServices.SuperelevationCrossSegmentType;
 
 namespace ObreRel.C3D.ProjectExplorer
 {
@@ -341,7 +342,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 var stationIdx = 0;
                 foreach (SuperelevationCriticalStation c3dSuperStation in c3dAlignment.SuperelevationCriticalStations)
                 {
-                    var cvxSuperStation = new CvxSuperelevationCriticalStation(stationIdx);
+                    var cvxSuperStation = new CvxSuperelevationCriticalStation(stationIdx, 0);
                     cvxSuperStation.Station = c3dSuperStation.Station;
                     cvxSuperStation.FormattedStationString = CvxAlignmentExtensions.GetFormattedStationStringWithRangeChecksAndPreValidatedAlignment(ts, c3dAlignment,
                                                                 c3dSuperStation.Station,
@@ -650,8 +651,8 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         // Begin and end transition stations are left out because they belong to
                         // the superelevation transition and not to the cant curve.
-                        if (c3dCantStation.StationType == SuperelevationStationType.BeginSuperelevationTransition ||
-                            c3dCantStation.StationType == SuperelevationStationType.EndSuperelevationTransition)
+                        if (c3dCantStation.StationType == SuperelevationCriticalStationType.BeginSuperelevationTransition ||
+                            c3dCantStation.StationType == SuperelevationCriticalStationType.EndSuperelevationTransition)
                         {
                             // skip the begin/end transition since this is associated with super transtion (non-cant curve)
                             continue;

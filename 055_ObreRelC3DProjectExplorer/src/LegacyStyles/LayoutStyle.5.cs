@@ -1,4 +1,3 @@
-using ObreRel.C3D.ProjectExplorer.Extensions;
 
 // ReSharper disable UnusedVariable
 #pragma warning disable 8618

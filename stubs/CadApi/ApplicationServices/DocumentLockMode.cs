@@ -13,6 +13,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         Read = 8,
         ExclusiveWrite = 16,
         Write = 32,
-        None = 0,
+        /// <summary>No lock mode at all (distinct from NotLocked, the state of an unlocked document).</summary>
+        None = 64,
     }
 }

@@ -37,8 +37,8 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>The cross slope of a critical-station segment: outside (outer) and inside (inner) segments are the outer and inner lanes and shoulders.</summary>
         public double GetCrossSlopeAtStation(double station, SuperelevationCrossSegmentType segment, bool interpolate)
         {
-            string name = segment.ToString().Replace("Outside", "Out").Replace("Outer", "Out").Replace("Inside", "In").Replace("Inner", "In") + "CrossSlope";
-            return GetCrossSlopeAtStation(station, (Autodesk.Civil.SuperelevationCrossSegmentType)Enum.Parse(typeof(Autodesk.Civil.SuperelevationCrossSegmentType), name), interpolate);
+            // Both enums list the eight segments in the same order; the outer/inner names repeat them from 8 on.
+            return GetCrossSlopeAtStation(station, (Autodesk.Civil.SuperelevationCrossSegmentType)((int)segment % 8), interpolate);
         }
 
         /// <summary>The station and offset of a point within the tolerance of the alignment's ends.</summary>

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Autodesk.Civil.DatabaseServices
 {
-    public class AppliedAssemblyCollection : IEnumerable<AppliedAssembly>
+    public partial class AppliedAssemblyCollection : IEnumerable<AppliedAssembly>
     {
         private readonly BaselineRegion region;
 

@@ -24,9 +24,9 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>A baseline follows a feature line where it has no alignment.</summary>
         public bool IsFeatureLineBased() => AlignmentId.IsNull;
 
-        public abstract double StartStation { get; }
+        public abstract double StartStation { get; set; }
 
-        public abstract double EndStation { get; }
+        public abstract double EndStation { get; set; }
 
         /// <summary>The stations the corridor applied assemblies at, in order.</summary>
         public abstract double[] SortedStations();

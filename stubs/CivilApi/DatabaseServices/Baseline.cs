@@ -28,9 +28,17 @@ namespace Autodesk.Civil.DatabaseServices
 
         public override BaselineType BaselineType => BaselineType.None;
 
-        public override double StartStation => BaselineRegions.Count == 0 ? Alignment.StartingStation : BaselineRegions.Min(r => r.StartStation);
+        public override double StartStation
+        {
+            get => BaselineRegions.Count == 0 ? Alignment.StartingStation : BaselineRegions.Min(r => r.StartStation);
+            set { if (BaselineRegions.Count > 0) BaselineRegions.OrderBy(r => r.StartStation).First().StartStation = value; }
+        }
 
-        public override double EndStation => BaselineRegions.Count == 0 ? Alignment.EndingStation : BaselineRegions.Max(r => r.EndStation);
+        public override double EndStation
+        {
+            get => BaselineRegions.Count == 0 ? Alignment.EndingStation : BaselineRegions.Max(r => r.EndStation);
+            set { if (BaselineRegions.Count > 0) BaselineRegions.OrderBy(r => r.EndStation).Last().EndStation = value; }
+        }
 
         public override double[] SortedStations() => BaselineRegions.SelectMany(r => r.SortedStations()).Distinct().OrderBy(s => s).ToArray();
 

@@ -12,9 +12,11 @@ namespace Autodesk.Civil.DatabaseServices
 
         public override BaselineType BaselineType => BaselineType.OffsetBaseline;
 
-        public override double StartStation => Region.StartStation;
+        private double? startStation, endStation;
 
-        public override double EndStation => Region.EndStation;
+        public override double StartStation { get => startStation ?? Region.StartStation; set => startStation = value; }
+
+        public override double EndStation { get => endStation ?? Region.EndStation; set => endStation = value; }
 
         public override double[] SortedStations() => Region.SortedStations();
 

@@ -52,12 +52,13 @@ namespace Autodesk.Civil.DatabaseServices
 
         }
 
-        public void FindXYAtStationAndElevation(double station, double elevation, ref double x, ref double y)
+        public bool FindXYAtStationAndElevation(double station, double elevation, ref double x, ref double y)
         {
         x = Location.X + (station - StationStart);
 
         y = Location.Y + (elevation - ElevationMin) * VerticalScale;
 
+            return true;
         }
     }
 }

@@ -20,5 +20,13 @@ namespace Autodesk.Civil.DatabaseServices
         RightInnerLane,
         RightOuterLane,
         RightOuterShoulder,
+        LeftOutShoulderCrossSlope = LeftOutsideShoulder,
+        LeftOutLaneCrossSlope = LeftOutsideLane,
+        LeftInLaneCrossSlope = LeftInsideLane,
+        LeftInShoulderCrossSlope = LeftInsideShoulder,
+        RightInShoulderCrossSlope = RightInsideShoulder,
+        RightInLaneCrossSlope = RightInsideLane,
+        RightOutLaneCrossSlope = RightOutsideLane,
+        RightOutShoulderCrossSlope = RightOutsideShoulder,
     }
 }

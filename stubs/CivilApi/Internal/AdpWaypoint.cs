@@ -5,7 +5,7 @@ using System.Globalization;
 
 namespace Autodesk.Civil.Internal
 {
-    public class AdpWaypoint : IDisposable
+    public partial class AdpWaypoint : IDisposable
     {
         private readonly Dictionary<string, string> attributes = new Dictionary<string, string>();
 

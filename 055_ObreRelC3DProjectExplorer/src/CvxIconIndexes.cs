@@ -3,7 +3,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// <summary>
     /// This class stores the image list indexes of the tree and list icons
     /// </summary>
-    internal static class RentadorIconIndexes
+    internal static class CvxIconIndexes
     {
         /// <summary>
         /// The numbers run without gaps from 0 to 183, with one per image. A new icon takes the

@@ -5,7 +5,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// stored as a number, keeps its meaning only while those numbers stay the same. Add new
     /// members with new numbers rather than renumbering.
     /// </summary>
-    internal enum RentadorAlignmentSpiralCurveType
+    internal enum CvxAlignmentSpiralCurveType
     {
         /// <summary>
         /// Zero is the default of an unset field of this type, so a value not yet filled in reads
@@ -20,7 +20,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// The members from 8 to 16 repeat the shapes from 1 to 7 with an Offset prefix. A change to
     /// either run should be mirrored in the other.
     /// </summary>
-    internal enum RentadorAlignmentSpiralType
+    internal enum CvxAlignmentSpiralType
     {
         Unknown = 0,
         Clothoid = 1,
@@ -45,14 +45,14 @@ namespace ObreRel.C3D.ProjectExplorer
     /// This is a three-state flag, not a bool. None (0) is the default and means no answer, which
     /// is different from No (2).
     /// </summary>
-    internal enum RentadorAlignmentSubEntityCompoundType
+    internal enum CvxAlignmentSubEntityCompoundType
     {
         None = 0,
         Yes = 1,
         No = 2,
     }
 
-    internal enum RentadorAlignmentSubEntityType
+    internal enum CvxAlignmentSubEntityType
     {
         Unknown = 0,
         Line = 1,
@@ -64,7 +64,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// The members of the public filter enums below are numbered from zero in declaration order, so
     /// ShowAll is the default of an unset filter value.
     /// </summary>
-    public enum RentadorAssemblyFilter
+    public enum CvxAssemblyFilter
     {
         ShowAllAssemblies = 0,
         ShowReferencedAssemblies = 1,
@@ -73,7 +73,7 @@ namespace ObreRel.C3D.ProjectExplorer
         ShowUnviolatedAssemblies = 4,
     }
 
-    public enum RentadorAzimuthType
+    public enum CvxAzimuthType
     {
         NorthAzimuthClockwise = 0,
         NorthAzimuthAnticlockwise = 1,
@@ -84,7 +84,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// <summary>
     /// None (0) is the default, so code that reads a zero value sees no base object kind at all.
     /// </summary>
-    internal enum RentadorBaseObjectType
+    internal enum CvxBaseObjectType
     {
         None = 0,
         AlignmentOrProfile = 1,
@@ -103,7 +103,7 @@ namespace ObreRel.C3D.ProjectExplorer
         PropertySetDefinition = 14,
     }
 
-    public enum RentadorBaseSubassemblyFilter
+    public enum CvxBaseSubassemblyFilter
     {
         ShowAllSubassemblies = 0,
         ShowOutOfDateSubassemblies = 1,
@@ -116,27 +116,27 @@ namespace ObreRel.C3D.ProjectExplorer
         ShowOtherSubassemblies = 8,
     }
 
-    public enum RentadorBearingDisplayType
+    public enum CvxBearingDisplayType
     {
         DegreesMinutesSeconds = 0,
         DecimalDegrees = 1,
         Grads = 2,
     }
 
-    public enum RentadorCalculatedStationsFilterType
+    public enum CvxCalculatedStationsFilterType
     {
         AddToCalculatedStations = 0,
         OverrideCalculatedStations = 1,
     }
 
-    internal enum RentadorCorridorSideOfBaseline
+    internal enum CvxCorridorSideOfBaseline
     {
         OnBaselineOrUnknown = 0,
         LeftOfBaseline = 1,
         RightOfBaseline = 2,
     }
 
-    internal enum RentadorCorridorViewSearchType
+    internal enum CvxCorridorViewSearchType
     {
         LinkCodes = 0,
         PointCodes = 1,
@@ -148,7 +148,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// NotApplied is zero, so a status that was never set is not treated as either a match or a
     /// mismatch.
     /// </summary>
-    internal enum RentadorFilterStatus
+    internal enum CvxFilterStatus
     {
         NotApplied = 0,
         MatchesFilter = 1,
@@ -158,7 +158,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// <summary>
     /// All is zero in both headless mode enums, so a value that was never set selects everything.
     /// </summary>
-    internal enum RentadorHeadlessActionMode
+    internal enum CvxHeadlessActionMode
     {
         All = 0,
         Report = 1,
@@ -167,7 +167,7 @@ namespace ObreRel.C3D.ProjectExplorer
         Dynamic = 4,
     }
 
-    internal enum RentadorHeadlessSelectionMode
+    internal enum CvxHeadlessSelectionMode
     {
         All = 0,
         Index = 1,
@@ -175,7 +175,7 @@ namespace ObreRel.C3D.ProjectExplorer
         Type = 3,
     }
 
-    public enum RentadorJsonEncodingType
+    public enum CvxJsonEncodingType
     {
         Default = 0,
         Relaxed = 1,
@@ -185,7 +185,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// The JSON keys and the XML keys below share many names but use different numbers. Map between
     /// them by name, never by value.
     /// </summary>
-    internal enum RentadorJsonKey
+    internal enum CvxJsonKey
     {
         ReportHeader = 0,
         ReportFooter = 1,
@@ -253,7 +253,7 @@ namespace ObreRel.C3D.ProjectExplorer
         Notes = 63,
     }
 
-    public enum RentadorLatLongFormat
+    public enum CvxLatLongFormat
     {
         Signed = 0,
         ShortPrefix = 1,
@@ -262,9 +262,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
     /// <summary>
     /// Null is zero, so a list with no content type set shows nothing. The numbers here do not line
-    /// up with RentadorJsonKey or RentadorXmlKey.
+    /// up with CvxJsonKey or CvxXmlKey.
     /// </summary>
-    internal enum RentadorListViewContentType
+    internal enum CvxListViewContentType
     {
         Null = 0,
         AlignmentsAndProfiles = 1,
@@ -326,7 +326,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// order does not follow the numeric order (for example, PipeMinimumLength is 121 and
     /// PipeMaximumLength is 120). Never derive a key by arithmetic or by position.
     /// </summary>
-    internal enum RentadorNetworkRuleKey
+    internal enum CvxNetworkRuleKey
     {
         PipeMinimumCover = 111,
         PipeMaximumCover = 112,
@@ -347,7 +347,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// means different sub-objects in different enums, so a raw value is only meaningful together
     /// with its enum type.
     /// </summary>
-    internal enum RentadorObjectSetItemSubObjectTypeForAlignmentsAndProfiles
+    internal enum CvxObjectSetItemSubObjectTypeForAlignmentsAndProfiles
     {
         AlignmentStationSamples = 0,
         AlignmentDesignEntities = 1,
@@ -361,90 +361,114 @@ namespace ObreRel.C3D.ProjectExplorer
         /// enums (7 here, 2 for assemblies, 1 for blocks).
         /// </summary>
         PropertySets = 7,
+        Default = 8,
+        AlignmentRegions = 9,
+        SuperelevationAOR = 10,
+        PointsOfSuperelevation = 11,
+        ProfilePts = 12,
+        ProfileGeoPts = 13,
+        SampleLineTable = 14,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForAssemblies
+    internal enum CvxObjectSetItemSubObjectTypeForAssemblies
     {
         SubAssemblies = 0,
         AssemblyCorridorRegionReferences = 1,
         PropertySets = 2,
+        Default = 3,
+        BaseSubassemblies = 4,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForBaseSubassemblies
+    internal enum CvxObjectSetItemSubObjectTypeForBaseSubassemblies
     {
         SubassemblyParams = 0,
         CorridorRegionReferences = 1,
         PropertySets = 2,
+        Shapes = 3,
+        Links = 4,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForBlocks
+    internal enum CvxObjectSetItemSubObjectTypeForBlocks
     {
         BlockReferences = 0,
         PropertySets = 1,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForCatchments
+    internal enum CvxObjectSetItemSubObjectTypeForCatchments
     {
         FlowPathSegments = 0,
         BoundaryPoints = 1,
         PropertySets = 2,
+        Default = 3,
+        PondInflows = 4,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForCorridors
+    internal enum CvxObjectSetItemSubObjectTypeForCorridors
     {
         FeatureLines = 0,
         PropertySets = 1,
+        StationsOffsetsElevs = 2,
+        BaseBaselines = 3,
+        Baseline = 4,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForParcels
+    internal enum CvxObjectSetItemSubObjectTypeForParcels
     {
         Segments = 0,
         PropertySets = 1,
+        AllPoints = 2,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForPipeNetworks
+    internal enum CvxObjectSetItemSubObjectTypeForPipeNetworks
     {
         Structures = 0,
         Pipes = 1,
         PipeRun = 2,
         StructuresAndPipes = 3,
         PropertySets = 4,
+        PartsList = 5,
+        FullPipeNetwork = 6,
+        Profile = 7,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForPointGroups
+    internal enum CvxObjectSetItemSubObjectTypeForPointGroups
     {
         CogoPoints = 0,
         PropertySets = 1,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForPressureNetworks
+    internal enum CvxObjectSetItemSubObjectTypeForPressureNetworks
     {
         Pipes = 0,
         Fittings = 1,
         Appurtenances = 2,
         PipeRunSamplePoints = 3,
         PropertySets = 4,
+        PartsList = 5,
+        FullPressureNetwork = 6,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForPropertySetDefs
+    internal enum CvxObjectSetItemSubObjectTypeForPropertySetDefs
     {
         PropertySetReferences = 0,
         PropertySets = 1,
+        Category = 2,
+        Definition = 3,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForSampleLineGroups
+    internal enum CvxObjectSetItemSubObjectTypeForSampleLineGroups
     {
         SampleLines = 0,
         PropertySets = 1,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForSiteFeatureLines
+    internal enum CvxObjectSetItemSubObjectTypeForSiteFeatureLines
     {
         Points = 0,
         PropertySets = 1,
     }
 
-    internal enum RentadorObjectSetItemSubObjectTypeForSurfaces
+    internal enum CvxObjectSetItemSubObjectTypeForSurfaces
     {
         /// <summary>
         /// Triangles and cells share one value, so this value alone cannot tell which of the two a
@@ -458,7 +482,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// InputAndOutput is 3, which equals Input (1) plus Output (2), but the enum has no Flags
     /// attribute. Varies (4) is a separate state, not a bit.
     /// </summary>
-    public enum RentadorParamAccessType
+    public enum CvxParamAccessType
     {
         None = 0,
         Input = 1,
@@ -467,21 +491,21 @@ namespace ObreRel.C3D.ProjectExplorer
         Varies = 4,
     }
 
-    internal enum RentadorPipeDropAcrossStructureLocations
+    internal enum CvxPipeDropAcrossStructureLocations
     {
         Crown = 0,
         Centreline = 1,
         Invert = 2,
     }
 
-    internal enum RentadorProfileCurveType
+    internal enum CvxProfileCurveType
     {
         Unknown = 0,
         Crest = 1,
         Sag = 2,
     }
 
-    internal enum RentadorProfileEntityConstraintType
+    internal enum CvxProfileEntityConstraintType
     {
         Unknown = 0,
         Fixed = 1,
@@ -490,7 +514,7 @@ namespace ObreRel.C3D.ProjectExplorer
         Free = 4,
     }
 
-    internal enum RentadorProfileEntityVerticalConstraintType
+    internal enum CvxProfileEntityVerticalConstraintType
     {
         Unknown = 0,
         BestFit = 1,
@@ -514,7 +538,7 @@ namespace ObreRel.C3D.ProjectExplorer
         TwoPassPointsAndParameter = 19,
     }
 
-    internal enum RentadorProfilePointType
+    internal enum CvxProfilePointType
     {
         None = 0,
         EntityTangentPointGeneric = 1,
@@ -528,18 +552,29 @@ namespace ObreRel.C3D.ProjectExplorer
         EntityTangentPointLabelCurveTan = 9,
         EntityTangentPointLabelCurveCompCurve = 10,
         EntityTangentPointLabelCurveRevCurve = 11,
+        ProfileBeginPoint = 12,
+        SuperelevationBeginPoint = 13,
+        EntityBeginPoint = 14,
+        TangentBeginPoint = 15,
+        CurveBeginPoint = 16,
+        SpiralBeginPoint = 17,
+        DoubleSpiralComBeginPoint = 18,
+        ReverseSpiralComBeginPoint = 19,
     }
 
-    internal enum RentadorProfileSubEntityType
+    internal enum CvxProfileSubEntityType
     {
         Unknown = 0,
         Circular = 1,
         ParabolaAsymmetric = 2,
         ParabolaSymmetric = 3,
         Tangent = 4,
+        TangentGradeRange = 5,
+        Intersection = 6,
+        ParabolaThroughHighLowPoint = 7,
     }
 
-    internal enum RentadorPropertyDefinitionType
+    internal enum CvxPropertyDefinitionType
     {
         Base = 0,
         Anchor = 1,
@@ -550,7 +585,7 @@ namespace ObreRel.C3D.ProjectExplorer
         Project = 6,
     }
 
-    public enum RentadorPropertySetDefsFilter
+    public enum CvxPropertySetDefsFilter
     {
         ShowAllPropertySetDefs = 0,
         ShowVisiblePropertySetDefs = 1,
@@ -561,7 +596,7 @@ namespace ObreRel.C3D.ProjectExplorer
         ShowUnviolatedPropertySetDefs = 6,
     }
 
-    internal enum RentadorPropertySetSearchType
+    internal enum CvxPropertySetSearchType
     {
         PropertyNameAndValue = 0,
         PropertyValue = 1,
@@ -569,7 +604,7 @@ namespace ObreRel.C3D.ProjectExplorer
         PropertySetName = 3,
     }
 
-    internal enum RentadorRailAlignmentPivotType
+    internal enum CvxRailAlignmentPivotType
     {
         None = 0,
         LeftRail = 1,
@@ -580,7 +615,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// <summary>
     /// EachAutoCADSession is zero, so it is the increment style when none has been chosen.
     /// </summary>
-    internal enum RentadorReportVersionIncrementStyle
+    internal enum CvxReportVersionIncrementStyle
     {
         EachAutoCADSession = 0,
         EachDay = 1,
@@ -589,7 +624,7 @@ namespace ObreRel.C3D.ProjectExplorer
         EachYear = 4,
     }
 
-    internal enum RentadorSiteContentToGet
+    internal enum CvxSiteContentToGet
     {
         None = 0,
         FeatureLinesCount = 1,
@@ -597,7 +632,7 @@ namespace ObreRel.C3D.ProjectExplorer
         AlignmentsCount = 3,
     }
 
-    public enum RentadorSlopeType
+    public enum CvxSlopeType
     {
         SlopeByPercent = 0,
         SlopeByRiseRun = 1,
@@ -605,7 +640,7 @@ namespace ObreRel.C3D.ProjectExplorer
         SlopeByPerMille = 3,
     }
 
-    public enum RentadorSpeedType
+    public enum CvxSpeedType
     {
         MeterPerSecond = 0,
         KilometerPerHour = 1,
@@ -613,7 +648,7 @@ namespace ObreRel.C3D.ProjectExplorer
         MilePerHour = 3,
     }
 
-    public enum RentadorStationFormatting
+    public enum CvxStationFormatting
     {
         FormattedByCivil3D = 0,
         RawValues = 1,
@@ -623,7 +658,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// The numbers of these parameter types differ from the matching members of
     /// DataColumnValueType, apart from String. Convert between the two by name.
     /// </summary>
-    internal enum RentadorSubAssemblyParameterType
+    internal enum CvxSubAssemblyParameterType
     {
         String = 0,
         Long = 1,
@@ -635,14 +670,14 @@ namespace ObreRel.C3D.ProjectExplorer
     /// This is a three-state flag like the compound-type enum above. None (0) means unknown, not
     /// counter-clockwise.
     /// </summary>
-    internal enum RentadorSubEntityIsClockwise
+    internal enum CvxSubEntityIsClockwise
     {
         None = 0,
         Yes = 1,
         No = 2,
     }
 
-    internal enum RentadorSubObjectType
+    internal enum CvxSubObjectType
     {
         None = 0,
         CogoPoint = 1,
@@ -655,7 +690,7 @@ namespace ObreRel.C3D.ProjectExplorer
         BlockReference = 8,
     }
 
-    internal enum RentadorSuperelevationStationType
+    internal enum CvxSuperelevationStationType
     {
         Unknown = 0,
         BeginAlignment = 1,
@@ -681,7 +716,7 @@ namespace ObreRel.C3D.ProjectExplorer
         EndCantCurve = 21,
     }
 
-    internal enum RentadorSuperelevationTransitionRegionType
+    internal enum CvxSuperelevationTransitionRegionType
     {
         Unknown = 0,
         In = 1,
@@ -691,7 +726,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// <summary>
     /// This is a two-valued enum used in place of a bool. No is zero and therefore the default.
     /// </summary>
-    internal enum RentadorUsingPreFilteredData
+    internal enum CvxUsingPreFilteredData
     {
         No = 0,
         Yes = 1,
@@ -702,7 +737,7 @@ namespace ObreRel.C3D.ProjectExplorer
     /// followed by the Attribute members from 114 onwards. Keep each pair next to each other when
     /// adding members.
     /// </summary>
-    internal enum RentadorXmlKey
+    internal enum CvxXmlKey
     {
         Drawing = 0,
         DrawingPath = 1,
@@ -885,6 +920,7 @@ namespace ObreRel.C3D.ProjectExplorer
     {
         Export2d = 0,
         Export3d = 1,
+        Explode3d = 2,
     }
 
     /// <summary>

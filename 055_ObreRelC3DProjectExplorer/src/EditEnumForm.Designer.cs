@@ -1,0 +1,103 @@
+namespace ObreRel.C3D.ProjectExplorer
+{
+    partial class EditEnumForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            lbParamName = new System.Windows.Forms.Label();
+            cbValue = new System.Windows.Forms.ComboBox();
+            btnOk = new System.Windows.Forms.Button();
+            btnCancel = new System.Windows.Forms.Button();
+            SuspendLayout();
+            // 
+            // lbParamName
+            // 
+            lbParamName.AutoSize = true;
+            lbParamName.Location = new System.Drawing.Point(12, 12);
+            lbParamName.Name = "lbParamName";
+            lbParamName.Size = new System.Drawing.Size(200, 13);
+            lbParamName.TabIndex = 0;
+            // 
+            // cbValue
+            // 
+            cbValue.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            cbValue.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cbValue.FormattingEnabled = true;
+            cbValue.Location = new System.Drawing.Point(12, 31);
+            cbValue.Name = "cbValue";
+            cbValue.Size = new System.Drawing.Size(316, 21);
+            cbValue.TabIndex = 1;
+            cbValue.Format += cbValue_Format;
+            // 
+            // btnOk
+            // 
+            btnOk.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            btnOk.Location = new System.Drawing.Point(166, 66);
+            btnOk.Name = "btnOk";
+            btnOk.Size = new System.Drawing.Size(75, 23);
+            btnOk.TabIndex = 2;
+            btnOk.Text = "OK";
+            btnOk.UseVisualStyleBackColor = true;
+            btnOk.Click += btnOk_Click;
+            // 
+            // btnCancel
+            // 
+            btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            btnCancel.Location = new System.Drawing.Point(247, 66);
+            btnCancel.Name = "btnCancel";
+            btnCancel.Size = new System.Drawing.Size(75, 23);
+            btnCancel.TabIndex = 3;
+            btnCancel.Text = "Cancel";
+            btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // EditEnumForm
+            // 
+            AcceptButton = btnOk;
+            AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            CancelButton = btnCancel;
+            ClientSize = new System.Drawing.Size(340, 101);
+            Controls.Add(lbParamName);
+            Controls.Add(cbValue);
+            Controls.Add(btnOk);
+            Controls.Add(btnCancel);
+            FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "EditEnumForm";
+            ShowInTaskbar = false;
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            Load += EditEnumForm_Load;
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lbParamName;
+        private System.Windows.Forms.ComboBox cbValue;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnCancel;
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Telerik's spreadsheet streaming: a cell background fill.
+namespace Telerik.Documents.SpreadsheetStreaming
+{
+    public interface ISpreadFill
+    {
+    }
+}
