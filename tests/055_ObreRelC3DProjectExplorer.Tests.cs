@@ -1,19 +1,28 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
+using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Packaging;
+using ObreRel.C3D.ProjectExplorer;
 using Xunit;
+using CoreApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using WinApp = System.Windows.Forms.Application;
 
 namespace Tests
 {
     /// <summary>
     /// The project explorer from the start, on a drawing made through the civil layer: alignment
-    /// "CL" (0,0)-(100,0) with layout profile "FG" and TIN surface "EG".
+    /// "CL" (0,0)-(100,0) with layout profile "FG", TIN surface "EG", points 1 and 2 in group
+    /// "Survey", and network "Storm" of structures S-1, S-2 joined by pipe P-1.
     /// </summary>
     [Collection("055 explorer")]
     public class ProjectExplorer055Tests
@@ -25,13 +34,42 @@ namespace Tests
             var db = new Database(true, true);
             var civil = CivilDocument.GetCivilDocument(db);
             ObjectId cl = Alignment.Create(civil, "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
-            Profile.CreateByLayout("FG", civil, cl, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            ObjectId fg = Profile.CreateByLayout("FG", civil, cl, ObjectId.Null, ObjectId.Null, ObjectId.Null);
             ObjectId eg = TinSurface.Create(db, "EG");
+            ObjectId survey = PointGroup.Create(db, "Survey");
+            string networkName = "Storm";
+            ObjectId storm = Network.Create(civil, ref networkName);
             using (var tr = db.TransactionManager.StartTransaction())
             {
                 ((Alignment)tr.GetObject(cl, OpenMode.ForWrite)).Entities.AddFixedLine(new Point3d(0, 0, 0), new Point3d(100, 0, 0));
+                var profile = (Profile)tr.GetObject(fg, OpenMode.ForWrite);
+                profile.AddVertex(0, 10);
+                profile.AddVertex(100, 12);
                 var surface = (TinSurface)tr.GetObject(eg, OpenMode.ForWrite);
                 surface.AddTriangle(new Point3d(0, 0, 1), new Point3d(40, 0, 2), new Point3d(40, 40, 3));
+                surface.AddTriangle(new Point3d(0, 0, 1), new Point3d(40, 40, 3), new Point3d(0, 40, 2));
+
+                var group = (PointGroup)tr.GetObject(survey, OpenMode.ForWrite);
+                foreach (var (at, description) in new[] { (new Point3d(10, 10, 10.5), "TREE"), (new Point3d(20, 15, 10.7), "POLE") })
+                    group.IncludeNumbers.Add(((CogoPoint)tr.GetObject(civil.CogoPoints.Add(at, description, true), OpenMode.ForRead)).PointNumber);
+
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForWrite);
+                ObjectId AddPart(Part part)
+                {
+                    part.NetworkId = storm;
+                    part.RefSurfaceId = eg;
+                    ObjectId id = space.AppendEntity(part);
+                    tr.AddNewlyCreatedDBObject(part, true);
+                    return id;
+                }
+                ObjectId structureRules = civil.Styles.StructureRuleSetStyles["Standard"];
+                ObjectId s1 = AddPart(new Structure { Name = "S-1", Position = new Point3d(5, 20, 9), RimElevation = 10, SumpElevation = 7.5, RuleSetStyleId = structureRules });
+                ObjectId s2 = AddPart(new Structure { Name = "S-2", Position = new Point3d(35, 20, 8.5), RimElevation = 9.8, SumpElevation = 7, RuleSetStyleId = structureRules });
+                AddPart(new Pipe
+                {
+                    Name = "P-1", StartPoint = new Point3d(5, 20, 8), EndPoint = new Point3d(35, 20, 7.5), StartStructureId = s1, EndStructureId = s2,
+                    InnerDiameterOrWidth = 0.6, RuleSetStyleId = civil.Styles.PipeRuleSetStyles["Standard"],
+                });
                 tr.Commit();
             }
             string path = Path.Combine(Path.GetTempPath(), "pe055_" + Guid.NewGuid().ToString("N") + ".dwg");
@@ -48,6 +86,41 @@ namespace Tests
             return output.ToString();
         }
 
+        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        /// <summary>Brings a tab of the explorer forward and lets its lists fill (they fill on timers).</summary>
+        private static void OpenTab(Form form, string page)
+        {
+            Find<TabControl>(form, "tCtrlExplorerForm").SelectedTab = Find<TabPage>(form, page);
+            for (int i = 0; i < 40; i++)
+            {
+                WinApp.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        private static ListViewItem Row(ListView list, string name)
+        {
+            int count = list.VirtualMode ? list.VirtualListSize : list.Items.Count;
+            var row = Enumerable.Range(0, count).Select(i => list.Items[i]).FirstOrDefault(item => item.Text == name);
+            Assert.True(row != null, name + " not listed in " + list.Name);
+            return row;
+        }
+
+        /// <summary>The text a listed object shows under a column.</summary>
+        private static string Cell(ListView list, string name, string column)
+        {
+            int index = list.Columns.Cast<ColumnHeader>().ToList().FindIndex(c => c.Text == column);
+            Assert.True(index >= 0, column + " is no column of " + list.Name);
+            return Row(list, name).SubItems[index].Text;
+        }
+
+        private static T Named<T>(Transaction tr, Database db, string name) where T : Autodesk.Civil.DatabaseServices.Entity
+        {
+            var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForRead);
+            return space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<T>().Single(e => e.Name == name);
+        }
+
         [Fact]
         public void ProjectExplorerOpensTheWindowAndCloseCommandClosesIt()
         {
@@ -56,14 +129,7 @@ namespace Tests
             {
                 Form form = Explorer();
                 Assert.True(form != null && form.Visible, output);
-                Assert.DoesNotContain("Error in command", output);
-                // The alignment tab lists the drawing's alignment (the tabs fill when the host
-                // goes quiet after the command).
-                var tabs = (TabControl)form.Controls.Find("tCtrlExplorerForm", true).Single();
-                tabs.SelectedTab = (TabPage)form.Controls.Find("tPageAlignments", true).Single();
-                WinApp.DoEvents();
-                var alignments = (ListView)form.Controls.Find("lvAlignments", true).Single();
-                Assert.Contains(alignments.Items.Cast<ListViewItem>(), item => item.Text == "CL");
+                Assert.DoesNotContain("Error", output);
             }
             finally
             {
@@ -73,14 +139,111 @@ namespace Tests
         }
 
         [Fact]
-        public void OpenInProjectExplorerReusesTheOneWindow()
+        public void TabsListTheDrawingsObjectsWithTheirValues()
         {
-            string drawing = MakeDrawing();
-            string output = Run(drawing, "ProjectExplorer\nAeccOpenInProjectExplorer\n");
+            string output = Run(MakeDrawing(), "ProjectExplorer\n");
             try
             {
-                Assert.DoesNotContain("Error in command", output);
-                Assert.Single(WinApp.OpenForms.Cast<Form>(), f => f.Name == FormName);
+                Form form = Explorer();
+                Assert.True(form != null, output);
+                var db = CoreApp.DocumentManager.MdiActiveDocument.Database;
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    string Fixed(double value, int places) => value.ToString("F" + places, CultureInfo.InvariantCulture);
+
+                    OpenTab(form, "tPageAlignments");
+                    var alignments = Find<ListView>(form, "lvAlignments");
+                    Assert.Equal(Fixed(Named<Alignment>(tr, db, "CL").Length, 4), Cell(alignments, "CL", "LAYS_Length"));
+                    var profile = (Profile)tr.GetObject(Named<Alignment>(tr, db, "CL").GetProfileIds()[0], OpenMode.ForRead);
+                    Assert.Equal(Fixed(profile.ElevationMax, 3), Cell(alignments, "FG", "LAYS_Maximum_Elevation"));
+
+                    OpenTab(form, "tPageSurfaces");
+                    var surface = Named<TinSurface>(tr, db, "EG");
+                    Assert.Equal(surface.GetGeneralProperties().NumberOfPoints.ToString(), Cell(Find<ListView>(form, "lvSurfaces"), "EG", "LAYS_Points"));
+
+                    OpenTab(form, "tPagePointGroups");
+                    var group = (PointGroup)tr.GetObject(CivilDocument.GetCivilDocument(db).PointGroups.Cast<ObjectId>().Single(), OpenMode.ForRead);
+                    Assert.Equal(group.PointsCount.ToString(), Cell(Find<ListView>(form, "lvPointGroups"), "Survey", "LAYS_Points"));
+
+                    OpenTab(form, "tPagePipeNetworks");
+                    var network = Named<Network>(tr, db, "Storm");
+                    var networks = Find<ListView>(form, "lvPipeNetworks");
+                    Assert.Equal(network.GetStructureIds().Count.ToString(), Cell(networks, "Storm", "LAYS_Structures"));
+                    Assert.Equal(network.GetPipeIds().Count.ToString(), Cell(networks, "Storm", "LAYS_Pipes"));
+                }
+            }
+            finally
+            {
+                Run(null, "AeccCloseProjectExplorer\n");
+            }
+        }
+
+        [Fact]
+        public void RenameInTheAlignmentsGridWritesTheNameToTheDrawing()
+        {
+            string output = Run(MakeDrawing(), "ProjectExplorer\n");
+            EventHandler answer = null;
+            try
+            {
+                Form form = Explorer();
+                Assert.True(form != null, output);
+                OpenTab(form, "tPageAlignments");
+                var alignments = Find<ListView>(form, "lvAlignments");
+                ListViewItem row = Row(alignments, "CL");
+                alignments.SelectedIndices.Add(row.Index);
+                // A double-click on the name cell opens the value dialog; the new name is typed there.
+                Cursor.Position = alignments.PointToScreen(new System.Drawing.Point(row.SubItems[0].Bounds.Left + 5, row.SubItems[0].Bounds.Top + row.SubItems[0].Bounds.Height / 2));
+                answer = (s, e) =>
+                {
+                    Form dialog = WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "EditStringForm" && f.Visible);
+                    if (dialog == null)
+                        return;
+                    Find<TextBox>(dialog, "tbValue").Text = "CL-Main";
+                    Find<Button>(dialog, "btnOk").PerformClick();
+                };
+                WinApp.Idle += answer;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alignments, new object[] { EventArgs.Empty });
+
+                var db = CoreApp.DocumentManager.MdiActiveDocument.Database;
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForRead);
+                    Assert.Equal(new[] { "CL-Main" }, space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Alignment>().Select(a => a.Name));
+                }
+                Row(alignments, "CL-Main");
+            }
+            finally
+            {
+                WinApp.Idle -= answer;
+                Run(null, "AeccCloseProjectExplorer\n");
+            }
+        }
+
+        [Fact]
+        public void OpenInProjectExplorerShowsTheSelectionInTheOneWindow()
+        {
+            string drawing = MakeDrawing();
+            // The surface is picked in the drawing before the command, as the user would.
+            Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventHandler pick = (s, e) =>
+                e.Document.Editor.SetImpliedSelection(CivilDocument.GetCivilDocument(e.Document.Database).GetSurfaceIds().Cast<ObjectId>().ToArray());
+            CoreApp.DocumentManager.DocumentActivated += pick;
+            string output;
+            try
+            {
+                output = Run(drawing, "ProjectExplorer\nAeccOpenInProjectExplorer\n");
+            }
+            finally
+            {
+                CoreApp.DocumentManager.DocumentActivated -= pick;
+            }
+            try
+            {
+                Assert.DoesNotContain("Error", output);
+                Form form = Assert.Single(WinApp.OpenForms.Cast<Form>(), f => f.Name == FormName);
+                Assert.Same(Find<TabPage>(form, "tPageSurfaces"), Find<TabControl>(form, "tCtrlExplorerForm").SelectedTab);
+                OpenTab(form, "tPageSurfaces");
+                var surfaces = Find<ListView>(form, "lvSurfaces");
+                Assert.Equal(new[] { "EG" }, surfaces.SelectedIndices.Cast<int>().Select(i => surfaces.Items[i].Text));
             }
             finally
             {
@@ -94,6 +257,344 @@ namespace Tests
             string output = Run(MakeDrawing(), "AeccRunProjectExplorerActions\n\n");
             Assert.DoesNotContain("Error in command", output);
             Assert.Null(Explorer());
+        }
+    }
+
+    /// <summary>
+    /// The explorer's tests run one at a time, with the application-data folder (where the
+    /// explorer keeps its last-used styles) pointed at a temporary folder before the first of them
+    /// loads the explorer: APPDATA on Windows, XDG_CONFIG_HOME under Mono.
+    /// </summary>
+    [CollectionDefinition("055 explorer")]
+    public class ProjectExplorer055Collection : ICollectionFixture<ProjectExplorer055Collection.SettingsFolder>
+    {
+        public sealed class SettingsFolder
+        {
+            public static readonly string Scratch = Path.Combine(Path.GetTempPath(), "pe055_" + Guid.NewGuid().ToString("N"));
+
+            public SettingsFolder()
+            {
+                Directory.CreateDirectory(Path.Combine(Scratch, "config"));
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Scratch, "config"));
+                Environment.SetEnvironmentVariable("APPDATA", Path.Combine(Scratch, "config"));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The project explorer's object-set actions run from the start, and its styles saved and read
+    /// back under the application-data folder.
+    /// </summary>
+    [Collection("055 explorer")]
+    public class ProjectExplorerActions055Tests
+    {
+        private static readonly System.Reflection.Assembly Part = typeof(ProjectExplorerApplication).Assembly;
+        private static readonly string Scratch = ProjectExplorer055Collection.SettingsFolder.Scratch;
+
+        private static Type PartType(string name) => Part.GetType("ObreRel.C3D.ProjectExplorer." + name, true);
+
+        private static object New(string type, params object[] args) =>
+            Activator.CreateInstance(PartType(type), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args, null);
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            Type type = target as Type ?? target.GetType();
+            return type.GetMethod(method, BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(target is Type ? null : target, args);
+        }
+
+        private static void Set(object target, string property, object value) =>
+            target.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+
+        private static IList ListOf(Type element) => (IList)Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(element));
+
+        /// <summary>
+        /// A drawing with alignment "CL" and one object set per name given, each holding the
+        /// alignment and writing a text report (named after the set) into the given folder; the
+        /// sets are saved as the explorer saves them.
+        /// </summary>
+        private static string MakeDrawingWithReportSets(string outputFolder, params string[] setNames)
+        {
+            var db = new Database(true, true);
+            ObjectId cl = Alignment.Create(CivilDocument.GetCivilDocument(db), "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                ((Alignment)tr.GetObject(cl, OpenMode.ForWrite)).Entities.AddFixedLine(new Point3d(0, 0, 0), new Point3d(100, 0, 0));
+                tr.Commit();
+            }
+            string path = Path.Combine(outputFolder, "sets.dwg");
+            db.SaveAs(path, DwgVersion.Current);
+
+            var document = CoreApp.DocumentManager.Open(path);
+            Type actionType = PartType("ObjectSetAction");
+            Type itemType = PartType("CvxObjectSetItem");
+            IList sets = ListOf(PartType("CvxObjectSet"));
+            IList itemLists = ListOf(typeof(System.Collections.Generic.List<>).MakeGenericType(itemType));
+            foreach (string name in setNames)
+            {
+                object set = New("CvxObjectSet", name, name, Enum.Parse(actionType, "GenerateReportToTextFile"));
+                Set(set, "Name", name);
+                Set(set, "OutputPath", outputFolder + Path.DirectorySeparatorChar);
+                sets.Add(set);
+                IList items = ListOf(itemType);
+                items.Add(New("CvxObjectSetItem", cl, string.Empty));
+                itemLists.Add(items);
+            }
+            Type netApi = PartType("NetApi");
+            Assert.Equal(setNames.Length, Call(netApi, "WriteObjectSetsToNOD", sets));
+            Assert.Equal(setNames.Length, Call(netApi, "WriteObjectSetItemsToNOD", itemLists));
+            document.Database.SaveAs(path, DwgVersion.Current);
+            return path;
+        }
+
+        private static string NewFolder()
+        {
+            string folder = Path.Combine(Scratch, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private static string Run(string drawing, string lines)
+        {
+            var output = new StringWriter();
+            Host.Program.Run(new[] { drawing, "--parts", "ObreRel.C3D.ProjectExplorer" }, new StringReader(lines), output);
+            return output.ToString();
+        }
+
+        [Fact]
+        public void RunProjectExplorerActionsWritesTheSavedSetsReport()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithReportSets(outputFolder, "Alignment report");
+
+            // Enter takes the set-selection prompt's default, all sets.
+            string output = Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string reportFile = Path.Combine(outputFolder, "Alignment report.txt");
+            Assert.True(File.Exists(reportFile), output);
+            string report = File.ReadAllText(reportFile);
+            Assert.Contains("Alignment report", report);
+            // The alignment's row: name, start and end stations, length.
+            Assert.Matches(@"CL\s.*0\+000\.00\s+0\+100\.00\s+100\.0000", report);
+            Assert.DoesNotContain("Error in command", output);
+        }
+
+        [Fact]
+        public void ActionsChosenByNameRunOnlyTheSetsTheMaskMatches()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithReportSets(outputFolder, "Road A", "Sewer", "road B");
+
+            // The name mode's keyword as the prompt shows it, then a mask matched without regard to case.
+            string output = Run(drawing, "AeccRunProjectExplorerActions\nENUM_HeadlessSelectionMode_Name\nROAD*\n");
+
+            Assert.True(File.Exists(Path.Combine(outputFolder, "Road A.txt")), output);
+            Assert.True(File.Exists(Path.Combine(outputFolder, "road B.txt")), output);
+            Assert.False(File.Exists(Path.Combine(outputFolder, "Sewer.txt")), output);
+        }
+
+        private static string SettingsFolder()
+        {
+            string folder = (string)typeof(ProjectExplorerApplication)
+                .GetField("FilePathForLastUsedSpecialStyles", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.StartsWith(Path.Combine(Scratch, "config"), folder);
+            return folder;
+        }
+
+        [Fact]
+        public void PreferencesStyleSavedUnderApplicationDataReadsBackItsSettings()
+        {
+            string file = SettingsFolder() + "LastUsedPreferencesStyle_MainWindow.xmpp";
+
+            // Removed afterwards, so the explorer's other tests start from the default settings.
+            using (new Deleting(file))
+            {
+                var style = (PreferencesStyle)New("PreferencesStyle");
+                style.UiShowSurfaces = false;
+                style.UiLayoutStyleIsPersistent = false;
+                style.QuickReportFileName = "Quick {Object_Name}";
+                style.IncrementReportVersionBy = 2;
+                Assert.True((bool)Call(style, "WritePreferencesToFile", file));
+
+                var args = new object[] { file, New("PreferencesStyle") };
+                Assert.True((bool)Call(New("PreferencesStyle"), "ReadPreferencesStyleFromFile", args));
+                var read = (PreferencesStyle)args[1];
+                Assert.False(read.UiShowSurfaces);
+                Assert.False(read.UiLayoutStyleIsPersistent);
+                Assert.Equal("Quick {Object_Name}", read.QuickReportFileName);
+                Assert.Equal(2, read.IncrementReportVersionBy);
+                Assert.True(read.UiShowAlignments);
+            }
+        }
+
+        [Fact]
+        public void OlderFormatLayoutStyleFileIsImported()
+        {
+            // A layout style file as the older format wrote it.
+            var legacy = (ObreRel.C3D.ProjectExplorer.LegacyStyles.LayoutStyle)New("LegacyStyles.LayoutStyle");
+            legacy.WorldDecimalPlaces = 2;
+            legacy.AlignmentIntervalTangent = 12.5;
+            legacy.GenericLabelNone = "(nothing)";
+            string file = SettingsFolder() + "LastUsedLayoutStyle_MainWindow.xmpt";
+            using (new Deleting(file))
+            {
+                using (var writer = new StreamWriter(file))
+                    new System.Xml.Serialization.XmlSerializer(legacy.GetType(), "LayoutStyle.v5").Serialize(writer, legacy);
+
+                object style = New("LayoutStyle");
+                var args = new object[] { file, style, true };
+                Assert.True((bool)Call(style, "ReadLayoutStyleFromFile", args));
+                var read = (ObreRel.C3D.ProjectExplorer.LayoutStyle)args[1];
+                Assert.Equal(2, read.WorldDecimalPlaces);
+                Assert.Equal(12.5, read.AlignmentIntervalTangent);
+                Assert.Equal("(nothing)", read.GenericLabelNone);
+            }
+        }
+
+        private sealed class Deleting : IDisposable
+        {
+            private readonly string file;
+            public Deleting(string file) => this.file = file;
+            public void Dispose() => File.Delete(file);
+        }
+    }
+
+    /// <summary>
+    /// The explorer's quick report of the surfaces tab, from the start: the window's own menu
+    /// builds the report items of the selected row, and the report writer the window calls
+    /// writes them with the window's layout and quick-report styles. The drawing, made through
+    /// the civil layer, holds TIN surface "EG" of one triangle at elevations 1, 2 and 3.
+    /// </summary>
+    [Collection("055 explorer")]
+    public class ProjectExplorer055ReportsTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        private static string MakeDrawing()
+        {
+            var db = new Database(true, true);
+            ObjectId eg = TinSurface.Create(db, "EG");
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var surface = (TinSurface)tr.GetObject(eg, OpenMode.ForWrite);
+                surface.AddTriangle(new Point3d(0, 0, 1), new Point3d(40, 0, 2), new Point3d(40, 40, 3));
+                tr.Commit();
+            }
+            string path = Path.Combine(Path.GetTempPath(), "pe055r_" + Guid.NewGuid().ToString("N") + ".dwg");
+            db.SaveAs(path, DwgVersion.Current);
+            return path;
+        }
+
+        private static string Run(string drawing, string lines)
+        {
+            var output = new StringWriter();
+            Host.Program.Run(new[] { drawing, "--parts", "ObreRel.C3D.ProjectExplorer" }, new StringReader(lines), output);
+            return output.ToString();
+        }
+
+        /// <summary>
+        /// Opens the explorer on a new drawing, selects "EG" in the surfaces list, takes the
+        /// items of the list menu's quick report entry and writes one report per extension.
+        /// </summary>
+        private static string[] QuickReports(params (int type, string extension)[] outputs)
+        {
+            string started = Run(MakeDrawing(), "ProjectExplorer\n");
+            try
+            {
+                Form form = WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "AeccC3dProjectExplorerForm");
+                Assert.True(form != null, started);
+                var tabs = (TabControl)form.Controls.Find("tCtrlExplorerForm", true).Single();
+                tabs.SelectedTab = (TabPage)form.Controls.Find("tPageSurfaces", true).Single();
+                WinApp.DoEvents();
+                var list = (ListView)form.Controls.Find("lvSurfaces", true).Single();
+                string[] rows = Enumerable.Range(0, list.VirtualMode ? list.VirtualListSize : list.Items.Count).Select(i => list.Items[i].Text).ToArray();
+                int row = Array.IndexOf(rows, "EG");
+                Assert.True(row >= 0, started + string.Join(", ", rows));
+                list.SelectedIndices.Add(row);
+
+                Type formType = form.GetType();
+                var menu = (ContextMenuStrip)formType.GetField("lvSurfacesMenu", Any).GetValue(form);
+                menu.Tag = list;
+                formType.GetMethod("lvSurfacesMenu_Opening", Any).Invoke(form, new object[] { menu, new CancelEventArgs() });
+                object items = menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Quick Create Report...").Tag;
+
+                System.Reflection.Assembly part = formType.Assembly;
+                MethodInfo write = part.GetType("ObreRel.C3D.ProjectExplorer.CvxOutputTools").GetMethod("GenerateReportToFile", Any);
+                Type outputType = part.GetType("ObreRel.C3D.ProjectExplorer.ReportOutputType");
+                object layoutStyle = formType.GetField("layoutStyle_explorerUI", Any).GetValue(form);
+                object reportStyle = formType.GetField("reportStyle_quickReport", Any).GetValue(form);
+                object history = formType.GetField("objectSetsOutputHistory", Any).GetValue(form);
+                object timer = formType.GetField("timerObjectModified", Any).GetValue(form);
+
+                string folder = Path.Combine(Path.GetTempPath(), "pe055r_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                return outputs.Select(output =>
+                {
+                    string path = Path.Combine(folder, "Quick Report" + output.extension);
+                    object[] args = { layoutStyle, reportStyle, items, path, "Quick Report", 1, "EG", Enum.ToObject(outputType, output.type), history, timer };
+                    Assert.True((bool)write.Invoke(null, args), path);
+                    return path;
+                }).ToArray();
+            }
+            finally
+            {
+                Run(null, "AeccCloseProjectExplorer\n");
+            }
+        }
+
+        // The surface row: name, type, points, triangles, 2D area, minimum and maximum elevation.
+        private static readonly string[] SurfaceRow = { "EG", "TIN Surface", "3", "1", "800.0", "1.000", "3.000" };
+
+        [Fact]
+        public void QuickReportWritesTheSurfaceRowAsTextCsvHtmlJsonAndRtf()
+        {
+            string[] files = QuickReports((0, ".txt"), (1, ".csv"), (2, ".html"), (7, ".json"), (5, ".rtf"));
+            foreach (string file in files)
+            {
+                string text = File.ReadAllText(file);
+                Assert.All(SurfaceRow, value => Assert.Contains(value, text));
+            }
+            string[] csvRow = File.ReadAllLines(files[1]).Select(line => line.Split(',')).Single(cells => cells[0] == "EG" && cells.Length > 1);
+            Assert.Equal(SurfaceRow.Skip(1), csvRow.Where(SurfaceRow.Contains).Distinct().Skip(1));
+            Assert.Contains("\"EG\"", File.ReadAllText(files[3]));
+        }
+
+        [Fact]
+        public void QuickReportWritesTheSurfaceRowToXlsx()
+        {
+            string file = QuickReports((6, ".xlsx")).Single();
+            using (var book = new XLWorkbook(file))
+            {
+                IXLRangeRow row = book.Worksheets.SelectMany(s => s.RangeUsed().Rows()).First(r => r.Cell(1).GetString() == "EG" && r.CellsUsed().Count() > 1);
+                string[] cells = row.CellsUsed().Select(c => c.GetFormattedString()).ToArray();
+                Assert.All(SurfaceRow, value => Assert.Contains(value, cells));
+            }
+        }
+
+        [Fact]
+        public void QuickReportWritesTheSurfaceRowToDocx()
+        {
+            string file = QuickReports((4, ".docx")).Single();
+            using (var document = WordprocessingDocument.Open(file, false))
+            {
+                var rows = document.MainDocumentPart.Document.Body.Descendants<DocumentFormat.OpenXml.Wordprocessing.TableRow>()
+                    .Select(r => r.Descendants<DocumentFormat.OpenXml.Wordprocessing.TableCell>().Select(c => c.InnerText).ToArray());
+                string[] cells = rows.First(r => r.Length > 1 && r[0] == "EG");
+                Assert.All(SurfaceRow, value => Assert.Contains(value, cells));
+            }
+        }
+
+        [Fact]
+        public void QuickReportWritesTheSurfaceRowToPdf()
+        {
+            string file = QuickReports((3, ".pdf")).Single();
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file))
+            {
+                // The table's narrow cells sit close together, so the page text is read letter by
+                // letter rather than as words.
+                string text = string.Concat(pdf.GetPages().Select(p => p.Text));
+                Assert.All(SurfaceRow, value => Assert.Contains(value.Replace(" ", ""), text.Replace(" ", "")));
+            }
         }
     }
 }

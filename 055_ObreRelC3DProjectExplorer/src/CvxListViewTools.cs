@@ -252,13 +252,14 @@ namespace ObreRel.C3D.ProjectExplorer
             listView.BeginUpdate();
 
             listView.Tag = contentType;
-            // Turning off auto-sizing before the clear stops stale rows from driving the column
-            // widths. Widths are set again in FinalizeListViewContentUpdate.
-            listView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.None);
-
             // The clear runs inside this method's BeginUpdate, so ClearAllListViewItems is told
             // not to nest its own.
             ClearAllListViewItems(listView, false);
+
+            // Auto-sizing is turned off after the clear, so stale rows (whose virtual data may
+            // already be gone) do not drive the column widths. Widths are set again in
+            // FinalizeListViewContentUpdate.
+            listView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.None);
 
             if (rebuildColumns)
             {
@@ -267,8 +268,9 @@ namespace ObreRel.C3D.ProjectExplorer
                 // content refresh without a rebuild keeps the modes already in use.
                 listView.MultiSelect = ListViewMultiSelectContentTypes.Contains(contentType);
                 // A fresh sorter resets the sort column and direction whenever columns are
-                // rebuilt. It is set before VirtualMode: setting a sorter sorts at once, which a
+                // rebuilt. It is set outside VirtualMode: setting a sorter sorts at once, which a
                 // virtual list refuses on some runtimes.
+                listView.VirtualMode = false;
                 listView.ListViewItemSorter = new ListViewColumnSorter();
                 listView.VirtualMode = ListViewVirtualModeContentTypes.Contains(contentType);
 

@@ -58,6 +58,9 @@ namespace ObreRel.C3D.ProjectExplorer
             BlockReferenceDataColumns = sizedLike(legacy.BlockReferenceColumnNames);
             BlockAttributeDataColumns = sizedLike(legacy.BlockAttributesColumnNames);
             legacy.ToLayoutStyle(this);
+            // Alignment rows end with the track width the older format did not have
+            // (NetApi.GetAlignmentPropertiesByObjectId fills it last).
+            AlignmentDataColumns.AddRange(new[] { number("LAYS_Track_Width", DataColumnValueType.DoubleValue)(AlignmentDataColumns.Count) });
 
             // Station lists by alignment type start from the common station list.
             AlignmentStationDataColumnsCenterline = copyOf(AlignmentStationDataColumns);

@@ -24,7 +24,7 @@ namespace Host
     /// </summary>
     public static class Program
     {
-        private static readonly string[] StandIns = { "Host", "CadApi", "CivilApi", "UIFramework", "CadInterop", "CivilInterop", "DgnInterop", "WordInterop", "NodeHost", "MapApi", "MapWorkflow", "IfcFramework", "AdWindows", "PlayerSdk" };
+        private static readonly string[] StandIns = { "Host", "CadApi", "CivilApi", "UIFramework", "CadInterop", "CivilInterop", "DgnInterop", "WordInterop", "NodeHost", "MapApi", "MapWorkflow", "IfcFramework", "AdWindows", "PlayerSdk", "Telerik", "PresentationCore" };
         // --parts A,B loads only the named part assemblies (all of them when not given).
         private static string[] onlyParts;
 

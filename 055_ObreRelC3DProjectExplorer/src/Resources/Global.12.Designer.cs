@@ -1492,7 +1492,7 @@ namespace ObreRel.C3D.ProjectExplorer.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} {1}.
+        ///   Looks up a localized string similar to {0}.
         /// </summary>
         internal static string OSUI_CategoryCount {
             get {

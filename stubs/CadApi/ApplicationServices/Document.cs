@@ -72,6 +72,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         {
             CommandInProgress = string.Empty;
             CommandEnded?.Invoke(this, new CommandEventArgs(name));
+            Editor.RaiseQuiescent(true);
         }
 
         public void RaiseCommandCancelled(string name)

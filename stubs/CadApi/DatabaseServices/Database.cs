@@ -262,7 +262,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             var used = new HashSet<ObjectId>();
             var usedNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            foreach (var obj in objects.Values)
+            foreach (var obj in objects.Values.ToList())
             {
                 if (obj.IsErased)
                     continue;

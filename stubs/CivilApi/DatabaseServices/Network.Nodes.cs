@@ -60,7 +60,7 @@ namespace Autodesk.Civil.DatabaseServices
                 ((Part)id.GetObject(OpenMode.ForWrite)).NetworkId = networkId;
         }
 
-        /// <summary>The parts on the shortest way through the network from one part to another, and its length.</summary>
+        /// <summary>The parts on the shortest way through the network from one part to another (that one left out), and its length.</summary>
         public static ObjectIdCollection FindShortestNetworkPath(ObjectId startPartId, ObjectId endPartId, ref double length)
         {
             var db = startPartId.Database;
@@ -106,7 +106,8 @@ namespace Autodesk.Civil.DatabaseServices
                 if (at == startPartId) break;
             }
             foreach (var id in stack)
-                path.Add(id);
+                if (id != endPartId)
+                    path.Add(id);
             return path;
         }
     }
