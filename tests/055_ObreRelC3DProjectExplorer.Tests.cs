@@ -313,7 +313,11 @@ namespace Tests
         /// alignment and writing a text report (named after the set) into the given folder; the
         /// sets are saved as the explorer saves them.
         /// </summary>
-        private static string MakeDrawingWithReportSets(string outputFolder, params string[] setNames)
+        private static string MakeDrawingWithReportSets(string outputFolder, params string[] setNames) =>
+            MakeDrawingWithSets(outputFolder, "GenerateReportToTextFile", setNames);
+
+        /// <summary>As above, the sets running the named action instead of the text report.</summary>
+        private static string MakeDrawingWithSets(string outputFolder, string action, params string[] setNames)
         {
             var db = new Database(true, true);
             ObjectId cl = Alignment.Create(CivilDocument.GetCivilDocument(db), "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
@@ -332,7 +336,7 @@ namespace Tests
             IList itemLists = ListOf(typeof(System.Collections.Generic.List<>).MakeGenericType(itemType));
             foreach (string name in setNames)
             {
-                object set = New("CvxObjectSet", name, name, Enum.Parse(actionType, "GenerateReportToTextFile"));
+                object set = New("CvxObjectSet", name, name, Enum.Parse(actionType, action));
                 Set(set, "Name", name);
                 Set(set, "OutputPath", outputFolder + Path.DirectorySeparatorChar);
                 sets.Add(set);
@@ -391,6 +395,51 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(outputFolder, "Road A.txt")), output);
             Assert.True(File.Exists(Path.Combine(outputFolder, "road B.txt")), output);
             Assert.False(File.Exists(Path.Combine(outputFolder, "Sewer.txt")), output);
+        }
+
+        [Fact]
+        public void ExportTo2dDwgFileWritesTheSetsAlignmentToADrawing()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSets(outputFolder, "ExportTo2dDWGFile", "Alignment export");
+
+            string output = Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string exported = Directory.GetFiles(outputFolder, "*.dwg").SingleOrDefault(f => Path.GetFileName(f) != "sets.dwg");
+            Assert.True(exported != null, output);
+            var db = new Database(false, true);
+            db.ReadDwgFile(exported, FileShare.Read, true, string.Empty);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForRead);
+                // The alignment's tangent, (0,0)-(100,0), as a line of the written drawing.
+                Assert.Contains(space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Line>(),
+                    l => l.StartPoint.DistanceTo(new Point3d(0, 0, 0)) < 1e-6 && l.EndPoint.DistanceTo(new Point3d(100, 0, 0)) < 1e-6);
+            }
+            Assert.DoesNotContain("Error in command", output);
+        }
+
+        [Fact]
+        public void ModelSpaceTableActionInsertsATableWithTheSetsRows()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSets(outputFolder, "ExportToModelSpaceTable", "Alignment table");
+
+            string output = Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            var db = CoreApp.DocumentManager.MdiActiveDocument.Database;
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForRead);
+                var tables = space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Table>().ToList();
+                Assert.True(tables.Count > 0, output);
+                var rows = tables.SelectMany(table => Enumerable.Range(0, table.Rows.Count)
+                    .Select(r => Enumerable.Range(0, table.Columns.Count).Select(c => table.Cells[r, c].TextString).ToList())).ToList();
+                // The title row, then the alignment's row: name, start and end stations, length.
+                Assert.Contains(rows, row => row.Contains("Alignment table"));
+                Assert.Contains(rows, row => row[0] == "CL" && row.Contains("0+000.00") && row.Contains("0+100.00") && row.Contains("100.0000"));
+            }
+            Assert.DoesNotContain("Error in command", output);
         }
 
         private static string SettingsFolder()
@@ -546,9 +595,9 @@ namespace Tests
         private static readonly string[] SurfaceRow = { "EG", "TIN Surface", "3", "1", "800.0", "1.000", "3.000" };
 
         [Fact]
-        public void QuickReportWritesTheSurfaceRowAsTextCsvHtmlJsonAndRtf()
+        public void QuickReportWritesTheSurfaceRowAsTextCsvHtmlJsonRtfAndXml()
         {
-            string[] files = QuickReports((0, ".txt"), (1, ".csv"), (2, ".html"), (7, ".json"), (5, ".rtf"));
+            string[] files = QuickReports((0, ".txt"), (1, ".csv"), (2, ".html"), (7, ".json"), (5, ".rtf"), (8, ".xml"));
             foreach (string file in files)
             {
                 string text = File.ReadAllText(file);
@@ -557,6 +606,12 @@ namespace Tests
             string[] csvRow = File.ReadAllLines(files[1]).Select(line => line.Split(',')).Single(cells => cells[0] == "EG" && cells.Length > 1);
             Assert.Equal(SurfaceRow.Skip(1), csvRow.Where(SurfaceRow.Contains).Distinct().Skip(1));
             Assert.Contains("\"EG\"", File.ReadAllText(files[3]));
+            // The XML report holds the row as one element per column, named after the column.
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(files[5]);
+            System.Xml.XmlNode name = xml.GetElementsByTagName("surface-name").Cast<System.Xml.XmlNode>().Single(e => e.InnerText == "EG");
+            string[] values = name.ParentNode.ChildNodes.Cast<System.Xml.XmlNode>().Select(e => e.InnerText).ToArray();
+            Assert.All(SurfaceRow, value => Assert.Contains(value, values));
         }
 
         [Fact]

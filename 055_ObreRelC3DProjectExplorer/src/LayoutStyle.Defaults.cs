@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace ObreRel.C3D.ProjectExplorer
@@ -157,13 +158,14 @@ namespace ObreRel.C3D.ProjectExplorer
         }
 
         /// <summary>
-        /// A table with one default column per name of the older format's table.
+        /// A table with one default column per name of the older format's table, each named for
+        /// XML after that name.
         /// </summary>
         private static DataColumnCollection sizedLike(string[] legacyColumnNames)
         {
             var collection = new DataColumnCollection();
             int count = legacyColumnNames == null ? 0 : legacyColumnNames.Length;
-            collection.AddRange(Enumerable.Range(0, count).Select(i => new DataColumn()).ToArray());
+            collection.AddRange(Enumerable.Range(0, count).Select(i => new DataColumn { ObjectName = elementName(legacyColumnNames[i]) }).ToArray());
             return collection;
         }
 
@@ -195,16 +197,25 @@ namespace ObreRel.C3D.ProjectExplorer
             return string.IsNullOrEmpty(text) ? (fallbackText ?? labelKey) : text;
         }
 
+        /// <summary>
+        /// The XML element name of a column, formed as the calculated station columns' names are:
+        /// the words of its label key or label, lower case, joined by hyphens ("LAYS_Surface_Name"
+        /// and "Surface Name" both give "surface-name").
+        /// </summary>
+        private static string elementName(string labelKeyOrLabel)
+            => string.Join("-", Regex.Matches(labelKeyOrLabel.Replace("LAYS_", ""), "[A-Z]?[a-z0-9]+|[A-Z]+(?![a-z0-9])")
+                .Cast<Match>().Select(m => m.Value.ToLowerInvariant()));
+
         private static Func<int, DataColumn> text(string labelKey, string fallbackText = null)
-            => i => new DataColumn(i, HorizontalAlignment.Left, DataColumnValueType.StringValue, true, label(labelKey, fallbackText));
+            => i => new DataColumn(i, HorizontalAlignment.Left, DataColumnValueType.StringValue, true, label(labelKey, fallbackText), elementName(labelKey));
 
         private static Func<int, DataColumn> integer(string labelKey)
-            => i => new DataColumn(i, HorizontalAlignment.Right, DataColumnValueType.IntegerValue, true, label(labelKey, null));
+            => i => new DataColumn(i, HorizontalAlignment.Right, DataColumnValueType.IntegerValue, true, label(labelKey, null), elementName(labelKey));
 
         private static Func<int, DataColumn> boolean(string labelKey)
-            => i => new DataColumn(i, HorizontalAlignment.Left, DataColumnValueType.BoolValue, true, label(labelKey, null));
+            => i => new DataColumn(i, HorizontalAlignment.Left, DataColumnValueType.BoolValue, true, label(labelKey, null), elementName(labelKey));
 
         private static Func<int, DataColumn> number(string labelKey, DataColumnValueType valueType, string fallbackText = null)
-            => i => new DataColumn(i, HorizontalAlignment.Right, valueType, true, label(labelKey, fallbackText));
+            => i => new DataColumn(i, HorizontalAlignment.Right, valueType, true, label(labelKey, fallbackText), elementName(labelKey));
     }
 }

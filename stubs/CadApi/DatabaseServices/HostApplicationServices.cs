@@ -38,7 +38,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return path;
         }
 
-        /// <summary>Looks a file up as given, then beside the drawing and in the host's folder.</summary>
+        /// <summary>Looks a file up as given, then beside the drawing and in the host's folder; the built-in standard font is always found.</summary>
         public virtual string FindFile(string fileName, Database database, FindFileHint hint)
         {
             if (File.Exists(fileName))
@@ -54,6 +54,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
             string inHost = Path.Combine(hostDir, name);
             if (File.Exists(inHost))
                 return inHost;
+            // The standard font ("txt", the Standard text style's) is built into the host and always found.
+            if ((hint == FindFileHint.FontFile || hint == FindFileHint.CompiledShapeFile || hint == FindFileHint.Default)
+                && string.Equals(name, "txt.shx", StringComparison.OrdinalIgnoreCase))
+                return Path.Combine(hostDir, "Fonts", name);
             throw new Exception(ErrorStatus.FileNotFound, fileName);
         }
     }
