@@ -239,7 +239,7 @@ namespace AeccTraverseEditor.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Traverse files (*.trv)|*.trv|All files (*.*)|*.*.
+        ///   Looks up a localized string similar to Traverse files.
         /// </summary>
         internal static string AECCCGP_STR_FILE_DLG_FILTER_OPEN {
             get {
@@ -248,7 +248,7 @@ namespace AeccTraverseEditor.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Traverse files (*.trv)|*.trv|All files (*.*)|*.*.
+        ///   Looks up a localized string similar to Traverse files.
         /// </summary>
         internal static string AECCCGP_STR_FILE_DLG_FILTER_SAVE {
             get {
