@@ -459,7 +459,7 @@ namespace Tests
             using (new Deleting(file))
             {
                 var style = (PreferencesStyle)New("PreferencesStyle");
-                style.UiShowSurfaces = false;
+                style.UiShowParcels = false;
                 style.UiLayoutStyleIsPersistent = false;
                 style.QuickReportFileName = "Quick {Object_Name}";
                 style.IncrementReportVersionBy = 2;
@@ -468,7 +468,7 @@ namespace Tests
                 var args = new object[] { file, New("PreferencesStyle") };
                 Assert.True((bool)Call(New("PreferencesStyle"), "ReadPreferencesStyleFromFile", args));
                 var read = (PreferencesStyle)args[1];
-                Assert.False(read.UiShowSurfaces);
+                Assert.False(read.UiShowParcels);
                 Assert.False(read.UiLayoutStyleIsPersistent);
                 Assert.Equal("Quick {Object_Name}", read.QuickReportFileName);
                 Assert.Equal(2, read.IncrementReportVersionBy);
@@ -550,7 +550,8 @@ namespace Tests
             string started = Run(MakeDrawing(), "ProjectExplorer\n");
             try
             {
-                Form form = WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "AeccC3dProjectExplorerForm");
+                // The window the command opened: one a previous test closed may still be listed.
+                Form form = WinApp.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == "AeccC3dProjectExplorerForm" && f.Visible && !f.IsDisposed);
                 Assert.True(form != null, started);
                 var tabs = (TabControl)form.Controls.Find("tCtrlExplorerForm", true).Single();
                 tabs.SelectedTab = (TabPage)form.Controls.Find("tPageSurfaces", true).Single();
