@@ -79,7 +79,8 @@ namespace Tests
 
         private static Form Explorer() => WinApp.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == FormName);
 
-        private static string Run(string drawing, string lines)
+        /// <summary>Runs the typed lines at the start with only the explorer loaded; gives what it printed.</summary>
+        internal static string Run(string drawing, string lines)
         {
             var output = new StringWriter();
             Host.Program.Run(new[] { drawing, "--parts", "ObreRel.C3D.ProjectExplorer" }, new StringReader(lines), output);
@@ -124,7 +125,7 @@ namespace Tests
         [Fact]
         public void ProjectExplorerOpensTheWindowAndCloseCommandClosesIt()
         {
-            string output = Run(MakeDrawing(), "ProjectExplorer\n");
+            string output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
             try
             {
                 Form form = Explorer();
@@ -133,7 +134,7 @@ namespace Tests
             }
             finally
             {
-                Run(null, "AeccCloseProjectExplorer\n");
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
             }
             Assert.Null(Explorer());
         }
@@ -141,7 +142,7 @@ namespace Tests
         [Fact]
         public void TabsListTheDrawingsObjectsWithTheirValues()
         {
-            string output = Run(MakeDrawing(), "ProjectExplorer\n");
+            string output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
             try
             {
                 Form form = Explorer();
@@ -174,14 +175,14 @@ namespace Tests
             }
             finally
             {
-                Run(null, "AeccCloseProjectExplorer\n");
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
             }
         }
 
         [Fact]
         public void RenameInTheAlignmentsGridWritesTheNameToTheDrawing()
         {
-            string output = Run(MakeDrawing(), "ProjectExplorer\n");
+            string output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
             EventHandler answer = null;
             try
             {
@@ -215,7 +216,7 @@ namespace Tests
             finally
             {
                 WinApp.Idle -= answer;
-                Run(null, "AeccCloseProjectExplorer\n");
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
             }
         }
 
@@ -230,7 +231,7 @@ namespace Tests
             string output;
             try
             {
-                output = Run(drawing, "ProjectExplorer\nAeccOpenInProjectExplorer\n");
+                output = ProjectExplorer055Tests.Run(drawing, "ProjectExplorer\nAeccOpenInProjectExplorer\n");
             }
             finally
             {
@@ -247,14 +248,14 @@ namespace Tests
             }
             finally
             {
-                Run(null, "AeccCloseProjectExplorer\n");
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
             }
         }
 
         [Fact]
         public void RunProjectExplorerActionsWithNoSavedSetsEndsCleanly()
         {
-            string output = Run(MakeDrawing(), "AeccRunProjectExplorerActions\n\n");
+            string output = ProjectExplorer055Tests.Run(MakeDrawing(), "AeccRunProjectExplorerActions\n\n");
             Assert.DoesNotContain("Error in command", output);
             Assert.Null(Explorer());
         }
@@ -358,13 +359,6 @@ namespace Tests
             return folder;
         }
 
-        private static string Run(string drawing, string lines)
-        {
-            var output = new StringWriter();
-            Host.Program.Run(new[] { drawing, "--parts", "ObreRel.C3D.ProjectExplorer" }, new StringReader(lines), output);
-            return output.ToString();
-        }
-
         [Fact]
         public void RunProjectExplorerActionsWritesTheSavedSetsReport()
         {
@@ -372,7 +366,7 @@ namespace Tests
             string drawing = MakeDrawingWithReportSets(outputFolder, "Alignment report");
 
             // Enter takes the set-selection prompt's default, all sets.
-            string output = Run(drawing, "AeccRunProjectExplorerActions\n\n");
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
 
             string reportFile = Path.Combine(outputFolder, "Alignment report.txt");
             Assert.True(File.Exists(reportFile), output);
@@ -390,7 +384,7 @@ namespace Tests
             string drawing = MakeDrawingWithReportSets(outputFolder, "Road A", "Sewer", "road B");
 
             // The name mode's keyword as the prompt shows it, then a mask matched without regard to case.
-            string output = Run(drawing, "AeccRunProjectExplorerActions\nENUM_HeadlessSelectionMode_Name\nROAD*\n");
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\nENUM_HeadlessSelectionMode_Name\nROAD*\n");
 
             Assert.True(File.Exists(Path.Combine(outputFolder, "Road A.txt")), output);
             Assert.True(File.Exists(Path.Combine(outputFolder, "road B.txt")), output);
@@ -403,7 +397,7 @@ namespace Tests
             string outputFolder = NewFolder();
             string drawing = MakeDrawingWithSets(outputFolder, "ExportTo2dDWGFile", "Alignment export");
 
-            string output = Run(drawing, "AeccRunProjectExplorerActions\n\n");
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
 
             string exported = Directory.GetFiles(outputFolder, "*.dwg").SingleOrDefault(f => Path.GetFileName(f) != "sets.dwg");
             Assert.True(exported != null, output);
@@ -425,7 +419,7 @@ namespace Tests
             string outputFolder = NewFolder();
             string drawing = MakeDrawingWithSets(outputFolder, "ExportToModelSpaceTable", "Alignment table");
 
-            string output = Run(drawing, "AeccRunProjectExplorerActions\n\n");
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
 
             var db = CoreApp.DocumentManager.MdiActiveDocument.Database;
             using (var tr = db.TransactionManager.StartTransaction())
@@ -534,20 +528,13 @@ namespace Tests
             return path;
         }
 
-        private static string Run(string drawing, string lines)
-        {
-            var output = new StringWriter();
-            Host.Program.Run(new[] { drawing, "--parts", "ObreRel.C3D.ProjectExplorer" }, new StringReader(lines), output);
-            return output.ToString();
-        }
-
         /// <summary>
         /// Opens the explorer on a new drawing, selects "EG" in the surfaces list, takes the
         /// items of the list menu's quick report entry and writes one report per extension.
         /// </summary>
         private static string[] QuickReports(params (int type, string extension)[] outputs)
         {
-            string started = Run(MakeDrawing(), "ProjectExplorer\n");
+            string started = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
             try
             {
                 // The window the command opened: one a previous test closed may still be listed.
@@ -588,7 +575,7 @@ namespace Tests
             }
             finally
             {
-                Run(null, "AeccCloseProjectExplorer\n");
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
             }
         }
 
