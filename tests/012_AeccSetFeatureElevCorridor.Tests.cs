@@ -1,16 +1,18 @@
+using System.IO;
 using System.Linq;
 using AeccSetFeatureElevCorridor.Domain;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using Assembly = Autodesk.Civil.DatabaseServices.Assembly;
 using CoreApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace Tests
 {
-    /// <summary>Feature-line points set from a corridor's elevations (part 012's domain classes, which no command starts).</summary>
+    /// <summary>Feature-line points set from a corridor's elevations (part 012).</summary>
     public class SetFeatureElevCorridor012Tests
     {
         /// <summary>
@@ -79,6 +81,27 @@ namespace Tests
                 Assert.Equal(new[] { 5.0, 11.0, 5.0 }, featureLine.GetPoints(FeatureLinePointType.AllPoints).Cast<Point3d>().Select(p => System.Math.Round(p.Z, 6)));
                 Assert.Equal(new Point3d(50, 0, 11), item.pBasePoint);
             }
+        }
+
+        /// <summary>
+        /// From the start: corridor Road follows feature line Road (10 rising to 20 over 100), its lane edge
+        /// ETW 4 to the right and 0.08 below; feature line Edge lies flat at 0 under that edge. The command
+        /// finds the corridor by itself: the vertex at station 40 takes 14 - 0.08, the point inserted at 70, 17 - 0.08.
+        /// </summary>
+        [Fact]
+        public void CommandSetsAVertexAndInsertsAPointAtTheCorridorElevation()
+        {
+            string drawing = HostHarness.TempDrawing(
+                "{\"Type\":\"FeatureLine\",\"Handle\":\"30\",\"Data\":{\"Name\":\"Road\",\"Vertices\":[[0,0,10],[100,0,20]]}}",
+                "{\"Type\":\"FeatureLine\",\"Handle\":\"31\",\"Data\":{\"Name\":\"Edge\",\"Vertices\":[[0,-4,0],[40,-4,0],[100,-4,0]]}}",
+                "{\"Type\":\"Subassembly\",\"Handle\":\"41\",\"Data\":{\"Name\":\"Lane\",\"AssemblyId\":\"40\",\"Points\":[{\"Index\":0,\"CodeNames\":[\"Crown\"]},{\"Index\":1,\"Offset\":4,\"Elevation\":-0.08,\"CodeNames\":[\"ETW\"]}]}}",
+                "{\"Type\":\"Assembly\",\"Handle\":\"40\",\"Data\":{\"Name\":\"Lane\",\"SubassemblyIds\":[\"41\"]}}",
+                "{\"Type\":\"Corridor\",\"Handle\":\"50\",\"Data\":{\"Name\":\"Road\",\"baselines\":[{\"Name\":\"Road\",\"FeatureLineId\":\"30\",\"BaselineRegions\":[{\"AssemblyId\":\"40\",\"StartStation\":0,\"EndStation\":100,\"Frequency\":25,\"BuiltStations\":[0,25,50,75,100]}]}]}}");
+            string saved = Path.Combine(Path.GetDirectoryName(drawing), "saved.dwg");
+            var run = HostHarness.Run(new[] { "AeccSetFeatureElevCorridor", "31", "40,-4", "Insert", "70,-4", "Exit", "SAVEAS", saved }, drawing, "--parts", "AeccSetFeatureElevCorridor");
+            Assert.True(File.Exists(saved), run.ToString());
+            var edge = File.ReadAllLines(saved).Where(l => l.StartsWith("{")).Select(JObject.Parse).Single(o => (string)o["Handle"] == "31");
+            Assert.Equal(new[] { (0.0, 0.0), (40.0, 13.92), (70.0, 16.92), (100.0, 0.0) }, edge["Data"]["Vertices"].Select(v => ((double)v[0], System.Math.Round((double)v[2], 6))));
         }
     }
 }

@@ -40,9 +40,11 @@ namespace Autodesk.Civil.DatabaseServices
             return ((Profile)ProfileId.GetObject(OpenMode.ForRead)).ElevationAt(station);
         }
 
-        /// <summary>The world point at the station and offset, at the profile's elevation plus the elevation given.</summary>
+        /// <summary>The world point at the station and offset, at the profile's elevation plus the elevation given (a baseline on a feature line follows the feature line).</summary>
         public Point3d StationOffsetElevationToXYZ(Point3d soe)
         {
+            if (IsFeatureLineBased() && this is Baseline main)
+                return main.FeatureLineStationOffsetElevationToXYZ(soe);
             double x = 0, y = 0;
             Alignment.PointLocation(soe.X, soe.Y, ref x, ref y);
             return new Point3d(x, y, ProfileElevation(soe.X) + soe.Z);
