@@ -77,5 +77,13 @@ namespace Tests
             EventHandler<EventArgs> none = null;
             none.RaiseEvent(this, EventArgs.Empty);
         }
+
+        [Fact]
+        public void AtMostCountsEveryMatch()
+        {
+            var items = new[] { 1, 2, 3, 4, 5 };
+            Assert.True(items.AtMost(2, i => i % 2 == 0));
+            Assert.False(items.AtMost(1, i => i % 2 == 0));
+        }
     }
 }

@@ -58,6 +58,28 @@ namespace Tests
             ((ToolStripButton)typeof(DataGridPage).GetField(button, Private).GetValue(page)).PerformClick();
         }
 
+        // Runs the action, clicking the button of the text in the dialog it shows on this thread.
+        static void Answering(string buttonText, Action action)
+        {
+            int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            EventHandler idle = (s, e) =>
+            {
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
+                    return;
+                System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible)
+                    .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == buttonText)?.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+            }
+        }
+
         static List<Entity> Entities(Document doc)
         {
             using (var tr = doc.Database.TransactionManager.StartTransaction())
@@ -202,6 +224,36 @@ namespace Tests
             var polylines = Polylines(doc);
             Assert.Equal(2, polylines.Count);
             Assert.Equal(Enumerable.Range(0, 4).Select(polylines[0].GetPoint2dAt), Enumerable.Range(0, 4).Select(polylines[1].GetPoint2dAt));
+        }
+
+        // New asks with the "... and open" texts, hiding the palette with the "... close" ones.
+        [Theory]
+        [InlineData(false, "Cancel", false, false)]
+        [InlineData(false, "Discard and open", false, true)]
+        [InlineData(false, "Save and open", true, true)]
+        [InlineData(true, "Continue without saving", false, false)]
+        [InlineData(true, "Discard and close", false, true)]
+        [InlineData(true, "Save and close", true, true)]
+        public void UnsavedChangesPromptDoesWhatItsButtonSays(bool hide, string button, bool saved, bool cleared)
+        {
+            var doc = NewDrawing();
+            var page = OpenPalette(doc);
+            string path = TempFile(".trv2", Square);
+            page.LoadTraverseFile(path);
+            var grid = (DataGridView)typeof(DataGridPage).GetField("dataEntryGrid", Private).GetValue(page);
+            grid.Rows.RemoveAt(3);
+
+            Answering(button, () =>
+            {
+                if (hide)
+                    TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
+                else
+                    Click(page, "ButtonNew");
+            });
+
+            // Saved, the file holds the header, the point and the two lines left.
+            Assert.Equal(saved ? 4 : 5, File.ReadAllLines(path).Length);
+            Assert.Equal(cleared, grid.Rows.Count <= 1);
         }
 
         [Fact]

@@ -6,7 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil.ApplicationServices;
+using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.Cogo.Traverse;
 using Autodesk.Civil.UiCogo.Data;
 using Autodesk.Civil.UiCogo.TrvxFile;
@@ -20,7 +23,8 @@ namespace Tests
     // option and summary view models hold WPF types, which do not load under Mono. These tests take
     // the steps CogoTraverseMgr takes on a loaded .trv2: the importer, the trvx courses, the
     // manager's own row conversion, the adjusted results of each rule and of angular balance, and
-    // the closure summaries it builds its summary rows from.
+    // the closure summaries it builds its summary rows from; then the manager's apply step and
+    // report, which the window's buttons reach through the view model.
     public class AutodeskCivilUiCogoTests
     {
         const string Header = "TrvFileHeader,Version=2,UnitIsMeters=True,IsDecimalDMS=False";
@@ -116,6 +120,63 @@ namespace Tests
             var offset = sideShot.LocationPoint2d - compassStations[2];
             Assert.Equal(10 * Math.Cos(Math.PI / 4), offset.X, 6);
             Assert.Equal(10 * Math.Sin(Math.PI / 4), offset.Y, 6);
+        }
+
+        // A loop 100 x 100 from (1000,1000) whose closing leg, 99.96 long, stops 0.04 east of its
+        // start, adjusted by compass in a new drawing.
+        static (ObservableCollection<AdjustedResultViewModel> input, CogoAdjustResults compass) ShortLoopByCompass()
+        {
+            HostApplication.DocumentManager.MdiActiveDocument = HostApplication.DocumentManager.Add(null);
+            var input = LoadInputRows(WriteTraverse(
+                Row("Point", double.NaN, double.NaN, "1000\t1000"),
+                Row("Line", Math.PI / 2, 100),
+                Row("Line", 0, 100),
+                Row("Line", 3 * Math.PI / 2, 100),
+                Row("Line", Math.PI, 99.96)));
+            var stations = Stations(input);
+            var compass = new CogoAdjustResults(CogoAdjustmentRuleManager.Rules.OfType<CogoAdjustmentCompass>().Single());
+            compass.DoAdjust(input, input.ToList(), stations, stations[0]);
+            return (input, compass);
+        }
+
+        [Fact]
+        public void AppliedAdjustmentMovesTheTraversePointsInTheDrawing()
+        {
+            var (input, compass) = ShortLoopByCompass();
+            var db = HostApplication.DocumentManager.MdiActiveDocument.Database;
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                foreach (var station in Stations(input))
+                    CivilApplication.ActiveDocument.CogoPoints.Add(new Point3d(station.X, station.Y, 0), true);
+                tr.Commit();
+            }
+
+            Assert.Equal("Please select an adjustment in the list first", CogoTraverseMgr.ApplyAdjustment(input, null));
+            Assert.Equal("Succeed to apply the selected adjustment", CogoTraverseMgr.ApplyAdjustment(input, compass));
+
+            // Each station moves west by 0.04 x its distance along the loop / 399.96.
+            var expected = new[] { (1000.0, 1000.0), (999.9899990, 1100.0), (1099.9799980, 1100.0), (1099.9699970, 1000.0), (1000.0, 1000.0) };
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var points = CivilApplication.ActiveDocument.CogoPoints.Cast<ObjectId>()
+                    .Select(id => (CogoPoint)tr.GetObject(id, OpenMode.ForRead)).OrderBy(p => p.PointNumber).ToList();
+                Assert.Equal(expected, points.Select(p => (Math.Round(p.Easting, 7), Math.Round(p.Northing, 7))));
+            }
+        }
+
+        [Fact]
+        public void ReportHoldsTheMisclosureAndTheAdjustedTraverse()
+        {
+            var (input, compass) = ShortLoopByCompass();
+            var stations = Stations(input);
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".htm");
+
+            CogoTraverseMgr.WriteReport(path, CogoClosureSummary.CalculateClosedClosureSummary(stations, stations[0]), compass);
+
+            string report = File.ReadAllText(path);
+            foreach (var text in new[] { "Client: <u", "Checked By: <u", "Adjustment Method: Compass", "<td>0.040</td>",
+                "Precision: 1 : 9,999", "Area: 10000.00", "Perimeter: 399.960", "<td>1000.000</td><td>1099.970</td>" })
+                Assert.Contains(text, report);
         }
 
         // A link traverse from (1000,1000) ending 0.05 short in X and 0.10 short in Y of its known end.

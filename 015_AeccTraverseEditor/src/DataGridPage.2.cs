@@ -470,9 +470,9 @@ namespace AeccTraverseEditor
                             Resources.AECCCGP_STR_DO_YOU_CONTINUE;
                 int iOption = Utilities.ShowTaskDialog(Resources.AECCCGP_STR_TITLE_UNSAVED_CHANGES,
                         Resources.AECCCGP_STR_UNSAVED_MAIN_INSTRUCTION,
-                        new List<string> { Resources.AECCCGP_STR_UNSAVED_OPTION0,
+                        new List<string> { Resources.AECCCGP_STR_UNSAVED_OPTION2,
                                             Resources.AECCCGP_STR_UNSAVED_OPTION1,
-                                            Resources.AECCCGP_STR_UNSAVED_OPTION2});
+                                            Resources.AECCCGP_STR_UNSAVED_OPTION0});
                 // The options are 0 = save, 1 = discard, and anything else (cancel or closing the
                 // dialog) = abort.
                 if (iOption == 0) // choose save

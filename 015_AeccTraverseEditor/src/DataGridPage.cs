@@ -279,7 +279,7 @@ namespace AeccTraverseEditor
 
                                 // The result is the zero-based index of the chosen option: 0 saves
                                 // first, 1 discards, and 2 cancels the hide.
-                                int iResult = Utilities.ShowTaskDialog(Resources.AECCCGP_STR_TITLE_UNSAVED_CHANGES, Resources.AECCCGP_STR_UNSAVED_MAIN_INSTRUCTION, new List<string>() { Resources.AECCCGP_STR_UNSAVED_OPTION3, Resources.AECCCGP_STR_UNSAVED_OPTION4, Resources.AECCCGP_STR_UNSAVED_OPTION5 });
+                                int iResult = Utilities.ShowTaskDialog(Resources.AECCCGP_STR_TITLE_UNSAVED_CHANGES, Resources.AECCCGP_STR_UNSAVED_MAIN_INSTRUCTION, new List<string>() { Resources.AECCCGP_STR_UNSAVED_OPTION4, Resources.AECCCGP_STR_UNSAVED_OPTION3, Resources.AECCCGP_STR_UNSAVED_OPTION5 });
                                 if (iResult == 2)
                                     return;
 

@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil.Cogo;
 using Autodesk.Civil.Cogo.Traverse;
 using Autodesk.Civil.DatabaseServices;
 using Autodesk.Civil.UiCogo.TrvxFile;
@@ -911,6 +914,97 @@ namespace Autodesk.Civil.UiCogo.Data
                 }
             }
             return rst;
+        }
+
+        /// <summary>
+        /// Moves the COGO point at each input row's location to the same row of the adjustment, and
+        /// gives the message for the user. Every point is found before any is moved, so a point moved
+        /// onto another's input location is not found twice.
+        /// </summary>
+        public static string ApplyAdjustment(IList<AdjustedResultViewModel> inputResults, CogoAdjustResults adjustment)
+        {
+            if (adjustment == null)
+            {
+                return Resources.APPLY_SELECT_AN_ADJUSTMENT;
+            }
+
+            if (inputResults == null || !inputResults.Any() || adjustment.AdjustedResults.Count != inputResults.Count)
+            {
+                return Resources.APPLY_NO_INTEM;
+            }
+
+            List<CogoPoint> points = inputResults.Select(i => GetCogoPointByLocation(i.LocationPoint2d)).ToList();
+            if (points.All(p => p == null))
+            {
+                return Resources.APPLY_FAIL;
+            }
+
+            var document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+            using (document.LockDocument())
+            using (Transaction ta = document.Database.TransactionManager.StartTransaction())
+            {
+                for (int i = 0; i < points.Count; i++)
+                {
+                    if (points[i] == null)
+                    {
+                        continue;
+                    }
+
+                    var point = (CogoPoint)ta.GetObject(points[i].ObjectId, OpenMode.ForWrite);
+                    point.Easting = adjustment.AdjustedResults[i].LocationPoint2d.X;
+                    point.Northing = adjustment.AdjustedResults[i].LocationPoint2d.Y;
+                }
+                ta.Commit();
+            }
+            return Resources.APPLY_OK;
+        }
+
+        /// <summary>
+        /// Writes the adjustment report as an HTML file: the client, prepared-by and checked-by
+        /// lines, the closure summary of the traverse before adjustment, the method and the rows
+        /// of the adjusted traverse.
+        /// </summary>
+        public static void WriteReport(string path, CogoClosureSummary summary, CogoAdjustResults adjustment)
+        {
+            const string blank = "____________";
+            var html = new StringBuilder();
+            html.AppendLine("<html><head><title>" + WebUtility.HtmlEncode(Resources.STR_REPORT_TITLE) + "</title></head><body>");
+            html.AppendLine("<h1>" + WebUtility.HtmlEncode(Resources.STR_REPORT_H1) + "</h1>");
+            html.AppendLine("<p>" + string.Format(Resources.STR_REPORT_CLIENT, string.Empty, blank) + "</p>");
+            html.AppendLine("<p>" + string.Format(Resources.STR_REPORT_PREPARED_BY, string.Empty, string.Empty) + "</p>");
+            html.AppendLine("<p>" + string.Format(Resources.STR_REPORT_CHECKED, string.Empty, string.Empty) + "</p>");
+
+            html.AppendLine("<h2>" + WebUtility.HtmlEncode(Resources.STR_REPORT_H2_CLOSURE_SUMMARY) + "</h2>");
+            html.AppendLine(ReportLine(Resources.STR_REPORT_ADJUSTMENT_METHOD, adjustment.AdjustRuleName));
+            html.AppendLine("<table border=\"1\"><tr>" + ReportCells("th", Resources.STR_REPORT_ERROR_DISTANCE, Resources.STR_REPORT_ERROR_DIRECTION) + "</tr>");
+            html.AppendLine("<tr>" + ReportCells("td", summary.ErrorDistance.FormatDistance(), DoubleExtensionClass.ToACADBearing(summary.ErrorDirection)) + "</tr></table>");
+            html.AppendLine(ReportLine(Resources.STR_REPORT_ANGULAR_MISCLOSURE, summary.AngularMisclosure.FormatAngle()));
+            html.AppendLine(ReportLine(Resources.STR_REPORT_PRECISION, double.IsInfinity(summary.Precision) ? Resources.STR_INFINITY : string.Format(@"1 : {0:n0}", summary.Precision)));
+            html.AppendLine(ReportLine(Resources.STR_REPORT_AREA, double.IsNaN(summary.Area) ? Resources.STR_REPORT_NA : summary.Area.FormatArea()));
+            html.AppendLine(ReportLine(Resources.STR_REPORT_PERIMETER, summary.Perimeter.FormatDistance()));
+
+            html.AppendLine("<h2>" + WebUtility.HtmlEncode(string.Format(Resources.STR_REPORT_ADJUSTED_TRAVERSE, " (" + adjustment.AdjustRuleName + ")")) + "</h2>");
+            html.AppendLine("<table border=\"1\"><tr>" + ReportCells("th", Resources.STR_REPORT_SIDE, Resources.STR_REPORT_START_POINT, Resources.STR_REPORT_END_POINT,
+                Resources.STR_REPORT_BEARING, Resources.STR_REPORT_DISTANCE, Resources.STR_REPORT_NORTHING, Resources.STR_REPORT_EASTING) + "</tr>");
+            for (int i = 0; i < adjustment.AdjustedResults.Count; i++)
+            {
+                AdjustedResultViewModel row = adjustment.AdjustedResults[i];
+                html.AppendLine("<tr>" + ReportCells("td", (i + 1) + " " + row.Type, row.OccupiedPoint, row.EndingPoint,
+                    row.Bearing, row.Distance, row.Northing, row.Easting) + "</tr>");
+            }
+            html.AppendLine("</table>");
+            html.AppendLine("</body></html>");
+            File.WriteAllText(path, html.ToString());
+        }
+
+        private static string ReportLine(string format, string value)
+        {
+            return "<p>" + WebUtility.HtmlEncode(string.Format(format, value)) + "</p>";
+        }
+
+        private static string ReportCells(string tag, params string[] values)
+        {
+            return string.Concat(values.Select(v => "<" + tag + ">" + WebUtility.HtmlEncode(v) + "</" + tag + ">"));
         }
         #endregion
     }

@@ -18,6 +18,7 @@ namespace Autodesk.Civil.UiCogo.View
         public BalanceWindow()
         {
             InitializeComponent();
+            ApplyButton.Content = Properties.Resources.APPLY_ADJUSTMENT;
             Closed += BalanceWindow_Closed;
         }
 
@@ -114,6 +115,30 @@ namespace Autodesk.Civil.UiCogo.View
                 traverseManager.BuildClosedClosureSummaryCollection(pob, poc);
             }
             _viewModel.NotifyClosureSummariesChanged();
+        }
+
+        private void ApplyButton_Click(object sender, RoutedEventArgs e)
+        {
+            MessageBox.Show(this, _viewModel.ApplyAdjustment(), Title);
+        }
+
+        private void ReportButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (_viewModel.SelectedCogoAdjustResults == null)
+            {
+                MessageBox.Show(this, Properties.Resources.APPLY_SELECT_AN_ADJUSTMENT, Title);
+                return;
+            }
+
+            var dialog = new Microsoft.Win32.SaveFileDialog
+            {
+                Title = Properties.Resources.STR_REPORT_DIALOG_TITLE,
+                Filter = Properties.Resources.STR_REPORT_DIALOG_FILTER,
+            };
+            if (dialog.ShowDialog(this) == true)
+            {
+                _viewModel.WriteReport(dialog.FileName);
+            }
         }
 
         private void BalanceWindow_Closed(object sender, EventArgs e)

@@ -259,6 +259,34 @@ namespace Autodesk.Civil.UiCogo.ViewModel
             }
         }
 
+        /// <summary>
+        /// Puts the selected adjustment's coordinates on the traverse's points in the drawing, and
+        /// gives the message for the user.
+        /// </summary>
+        public string ApplyAdjustment()
+        {
+            if (!CanApply)
+            {
+                return Properties.Resources.APPLY_NO_INTEM;
+            }
+
+            return CogoTraverseMgr.ApplyAdjustment(CogoTraverseManager.InputResults, SelectedCogoAdjustResults);
+        }
+
+        /// <summary>
+        /// Writes the report of the selected adjustment, with the closure summary of the input
+        /// stations, to the HTML file.
+        /// </summary>
+        public void WriteReport(string path)
+        {
+            List<Point2d> stations = CogoTraverseManager.SubSetInputResults.Where(i => !i.IsSideShot).Select(i => i.LocationPoint2d).ToList();
+            Point2d poc = POC == null ? POB.Location : POC.Location;
+            CogoClosureSummary summary = IsOpenTraverse
+                ? CogoClosureSummary.CalculateOpenClosureSummary(stations, poc, ObservedDirection.Angle, ClosureDirection.Angle)
+                : CogoClosureSummary.CalculateClosedClosureSummary(stations, poc);
+            CogoTraverseMgr.WriteReport(path, summary, SelectedCogoAdjustResults);
+        }
+
         public ObservableCollection<AdjustedResultViewModel> InputResults
         {
             get

@@ -158,13 +158,13 @@ namespace Lanvitec.Core.Extensions.IEnumerableGenericExtensions
 
 			int found = 0;
 			IEnumerator<T> enumerator = source.GetEnumerator();
-			while (found < number && enumerator.MoveNext())
+			while (found <= number && enumerator.MoveNext())
 			{
 				if (condition(enumerator.Current))
 					found++;
 			}
 
-			return !enumerator.MoveNext();
+			return found <= number;
 		}
 
 		/// <summary>
