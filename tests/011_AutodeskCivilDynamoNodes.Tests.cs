@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Autodesk.AutoCAD.DynamoApp.Services;
 using Autodesk.Civil.DynamoNodes;
@@ -30,6 +31,22 @@ namespace Tests
             var assign = (BinaryExpressionNode)node.BuildOutputAst(new List<AssociativeNode>()).Single();
             Assert.Equal(node.GetAstIdentifierForOutputIndex(0).Value, ((IdentifierNode)assign.LeftNode).Value);
             Assert.Equal("North Basin", ((StringNode)assign.RightNode).Value);
+        }
+
+        [Fact]
+        public void APondDropDownInAGraphGivesThePondChosenInTheFile()
+        {
+            string drawing = HostHarness.TempDrawing(
+                "{\"Type\":\"Autodesk.Civil.DatabaseServices.Pond\",\"Handle\":\"100\",\"Data\":{\"Name\":\"North Basin\"}}",
+                "{\"Type\":\"Autodesk.Civil.DatabaseServices.Pond\",\"Handle\":\"101\",\"Data\":{\"Name\":\"East Basin\"}}");
+            string graph = Path.Combine(Path.GetDirectoryName(drawing), "pick.dyn");
+            File.WriteAllText(graph, @"{ ""Nodes"": [
+    { ""Id"": ""pond"", ""NodeModel"": ""Autodesk.Civil.DynamoNodes.DropdownPondName, DrainageDesignNodesUI"", ""SelectedString"": ""North Basin"", ""Output"": true }
+] }");
+
+            var run = HostHarness.Run(new[] { "AeccRunDynamoScript", graph }, drawing);
+
+            Assert.Contains("pond: North Basin", run.Output);
         }
 
         [Fact]

@@ -96,6 +96,45 @@ namespace Tests
         }
 
         [Fact]
+        public void ALayerDropDownInAGraphGivesTheLayerChosenInTheFile()
+        {
+            string drawing = HostHarness.TempDrawing(
+                "{\"Type\":\"Autodesk.AutoCAD.DatabaseServices.LayerTableRecord\",\"Handle\":\"100\",\"Data\":{\"Name\":\"Walls\"}}",
+                "{\"Type\":\"Autodesk.AutoCAD.DatabaseServices.LayerTableRecord\",\"Handle\":\"101\",\"Data\":{\"Name\":\"Doors\"}}");
+            string graph = Path.Combine(Path.GetDirectoryName(drawing), "pick.dyn");
+            File.WriteAllText(graph, @"{ ""Nodes"": [
+    { ""Id"": ""layer"", ""NodeModel"": ""Autodesk.AutoCAD.DynamoNodes.ListLayerName, Autodesk.AutoCAD.DynamoNodes"", ""SelectedString"": ""Walls"", ""Output"": true }
+] }");
+
+            var run = HostHarness.Run(new[] { "AeccRunDynamoScript", graph }, drawing);
+
+            Assert.Contains("layer: Walls", run.Output);
+        }
+
+        [Fact]
+        public void ObjectsByBindingWithItsInputGivenInOrderGivesTheObjectsAGraphMade()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "nodes053_" + Path.GetRandomFileName())).FullName;
+            string lines = Path.Combine(dir, "lines.dyn"), bound = Path.Combine(dir, "bound.dyn");
+            File.WriteAllText(lines, @"{ ""Nodes"": [
+    { ""Id"": ""start"", ""Class"": ""Autodesk.DesignScript.Geometry.Point, NodeHost"", ""Member"": ""ByCoordinates"", ""Inputs"": [0, 0, 0] },
+    { ""Id"": ""end"", ""Class"": ""Autodesk.DesignScript.Geometry.Point, NodeHost"", ""Member"": ""ByCoordinates"", ""Inputs"": [[3, 4], 0, 0] },
+    { ""Id"": ""lines"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Line, AutoCADNodes"", ""Member"": ""ByTwoPoints"",
+      ""Inputs"": { ""startPoint"": { ""Node"": ""start"" }, ""endPoint"": { ""Node"": ""end"" }, ""layerName"": ""0"" } }
+] }");
+            File.WriteAllText(bound, @"{ ""Nodes"": [
+    { ""Id"": ""doc"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Document, AutoCADNodes"", ""Member"": ""Current"" },
+    { ""Id"": ""scripts"", ""NodeModel"": ""Autodesk.AutoCAD.DynamoNodes.ScriptBindingsByAcDocument, Autodesk.AutoCAD.DynamoNodes"", ""Inputs"": [ { ""Node"": ""doc"" } ] },
+    { ""Id"": ""bindings"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.ScriptBinding, AutoCADNodes"", ""Member"": ""ObjectBindings"", ""Inputs"": [ { ""Node"": ""scripts"" } ] },
+    { ""Id"": ""objects"", ""NodeModel"": ""Autodesk.AutoCAD.DynamoNodes.AcObjectsByBinding, Autodesk.AutoCAD.DynamoNodes"", ""Inputs"": [ { ""Node"": ""bindings"" } ], ""Output"": true }
+] }");
+
+            var run = HostHarness.Run(new[] { "AeccRunDynamoScript", lines, "AeccRunDynamoScript", bound });
+
+            Assert.Contains("objects: [[[Line(Layer = 0, Length = 3.000, Linetype = ByLayer), Line(Layer = 0, Length = 4.000, Linetype = ByLayer)]]]", run.Output);
+        }
+
+        [Fact]
         public void AnEnumPickerOffersTheDrawingLibrarysValuesByName()
         {
             var node = new EnumMTextAlignment();

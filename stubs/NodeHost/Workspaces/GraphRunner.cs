@@ -14,7 +14,8 @@
 //         "Inputs": [ { "Node": "xs" }, 0, 0 ] },
 //       { "Id": "length", "Class": "Autodesk.DesignScript.Geometry.Curve", "Member": "Length",
 //         "Inputs": { "this": { "Node": "line" } }, "Output": true },
-//       { "Id": "pick",  "NodeModel": "Some.Namespace.SomeNodeModel, SomeLibrary", "Inputs": [ { "Node": "name" } ] }
+//       { "Id": "pick",  "NodeModel": "Some.Namespace.SomeNodeModel, SomeLibrary", "Inputs": [ { "Node": "name" } ] },
+//       { "Id": "roads", "NodeModel": "Autodesk.AutoCAD.DynamoNodes.ListLayerName, Autodesk.AutoCAD.DynamoNodes", "SelectedString": "Roads" }
 //     ]
 //   }
 //
@@ -25,7 +26,9 @@
 //   "Member" names its public static method, public constructor ("new"), static property, or instance method or
 //   property (the object then comes as the input "this");
 // - a node model: "NodeModel" names a NodeModel class; it is made with its parameterless constructor, and the
-//   script its BuildOutputAst gives (assignments of calls, names, literals and lists) is evaluated.
+//   script its BuildOutputAst gives (assignments of calls, names, literals and lists) is evaluated. A drop-down node
+//   (DSDropDownBase) keeps its chosen item: "SelectedString" names it, else "SelectedIndex" gives its place in the
+//   list; it is picked once the node has filled its list.
 // "Inputs" gives the arguments by parameter name (an object) or in order (a list). An argument is a value as above,
 // or { "Node": "id" } for the output of another node, or { "Node": "id", "Output": "key" } for one output of a node
 // whose method returns several ([MultiReturn], a dictionary). Parameters left out take their default value (C#
@@ -50,6 +53,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using Autodesk.DesignScript.Runtime;
+using CoreNodeModels;
 using Dynamo.Graph.Connectors;
 using Dynamo.Graph.Nodes;
 using Dynamo.Graph.Nodes.ZeroTouch;
@@ -97,6 +101,10 @@ namespace Dynamo.Graph.Workspaces
             {
                 string id = (string)spec["Id"] ?? throw new InvalidDataException("A node of " + path + " has no Id.");
                 var node = MakeNode(spec, Path.GetDirectoryName(Path.GetFullPath(path)));
+                if (node is DSDropDownBase dropDown && spec["SelectedString"] != null)
+                    dropDown.SelectedString = (string)spec["SelectedString"];
+                else if (node is DSDropDownBase byIndex && spec["SelectedIndex"] != null)
+                    byIndex.SelectedIndex = (int)spec["SelectedIndex"];
                 node.GUID = Guid.TryParse(id, out var g) ? g : MakeGuid(workspace.Guid.ToString() + "/" + id);
                 node.Name = (string)spec["Name"] ?? id;
                 node.IsSetAsOutput = (bool?)spec["Output"] ?? false;
@@ -167,7 +175,8 @@ namespace Dynamo.Graph.Workspaces
             foreach (var connection in Connections(token, byId))
             {
                 var start = connection.Node.OutPorts.FirstOrDefault(p => connection.Output == null || p.Name == connection.Output) ?? connection.Node.OutPorts.FirstOrDefault();
-                var end = node.InPorts.FirstOrDefault(p => p.Name == inputName);
+                var end = int.TryParse(inputName, NumberStyles.None, CultureInfo.InvariantCulture, out int at) && at < node.InPorts.Count
+                    ? node.InPorts[at] : node.InPorts.FirstOrDefault(p => p.Name == inputName);
                 if (end == null)
                 {
                     end = new PortModel(PortType.Input, node, new PortData(inputName, string.Empty));
