@@ -69,6 +69,44 @@ namespace Tests
             Assert.Equal(5, Count(drawing, "\"RawDescription\":\"Spot\""));
         }
 
+        [Fact]
+        public void ASurfaceMadeAgainAfterAPointIsRaisedGivesTheNewElevation()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cogo016_" + Path.GetRandomFileName())).FullName;
+            // The same graph (one Uuid) twice, the centre of the square raised from 10 to 20 the second time.
+            string Graph(string name, int centre)
+            {
+                string path = Path.Combine(dir, name);
+                File.WriteAllText(path, @"{ ""Uuid"": ""0c7e9f52-3f0a-4d8e-9b41-2a6f1d5c8e16"",
+  ""Nodes"": [
+    { ""Id"": ""spot"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Block, AutoCADNodes"", ""Member"": ""ByName"", ""Inputs"": { ""name"": ""Spot"" } },
+    { ""Id"": ""where"", ""Class"": ""Autodesk.DesignScript.Geometry.Point, NodeHost"", ""Member"": ""ByCoordinates"",
+      ""Inputs"": { ""x"": [0, 10, 10, 0, 5], ""y"": [0, 0, 10, 10, 5], ""z"": [0, 0, 0, 0, " + centre + @"] } },
+    { ""Id"": ""spots"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.BlockReference, AutoCADNodes"", ""Member"": ""ByPoint"",
+      ""Inputs"": { ""sourceBlock"": { ""Node"": ""spot"" }, ""insertionPoint"": { ""Node"": ""where"" } } },
+    { ""Id"": ""doc"", ""Class"": ""Autodesk.AutoCAD.DynamoNodes.Document, AutoCADNodes"", ""Member"": ""Current"" },
+    { ""Id"": ""numbers"", ""Class"": ""CoGoPoints.CogoPoint, CoGoPoints"", ""Member"": ""CreateFromBlockReferences"",
+      ""Inputs"": { ""blockReferences"": { ""Node"": ""spots"" }, ""blockName"": ""Spot"", ""document"": { ""Node"": ""doc"" } } },
+    { ""Id"": ""group"", ""Class"": ""CoGoPoints.PointGroup, CoGoPoints"", ""Member"": ""CreateFromPoints"",
+      ""Inputs"": { ""points"": { ""Node"": ""numbers"" }, ""pointGroupName"": ""Spots"", ""document"": { ""Node"": ""doc"" } } },
+    { ""Id"": ""surface"", ""Class"": ""CoGoPoints.TinSurface, CoGoPoints"", ""Member"": ""CreateFromPointGroup"",
+      ""Inputs"": { ""surfaceName"": ""Ground"", ""pointGroupName"": ""Spots"", ""document"": { ""Node"": ""doc"" } } },
+    { ""Id"": ""ground"", ""Class"": ""Autodesk.Civil.DynamoNodes.Selection, Civil3DNodes"", ""Member"": ""SurfaceByName"", ""Inputs"": { ""name"": ""Ground"", ""document"": { ""Node"": ""doc"" } } },
+    { ""Id"": ""elevation"", ""Class"": ""Autodesk.Civil.DynamoNodes.Surface, Civil3DNodes"", ""Member"": ""ElevationAtXY"",
+      ""Inputs"": { ""this"": { ""Node"": ""ground"" }, ""x"": 5, ""y"": 2.5 }, ""Output"": true }
+  ]
+}");
+                return path;
+            }
+
+            var run = HostHarness.Run(new[] { "AeccRunDynamoScript", Graph("low.dyn", 10), "AeccRunDynamoScript", Graph("high.dyn", 20) });
+
+            // (5, 2.5) lies in the triangle of the two bottom corners and the centre, where z = centre * y / 5.
+            Assert.Equal(2, run.Count("SCRIPT_RUN_RESULT_WITH_WARNING 0"));
+            Assert.Equal(1, run.Count("elevation: 5"));
+            Assert.Equal(1, run.Count("elevation: 10"));
+        }
+
         static int Count(string all, string text)
         {
             int count = 0;

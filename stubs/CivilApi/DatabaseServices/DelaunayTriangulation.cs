@@ -10,14 +10,19 @@ namespace Autodesk.Civil.DatabaseServices
     {
         /// <summary>
         /// The triangles (three corners each, counter-clockwise in plan) of the points' Delaunay
-        /// triangulation in plan (Bowyer-Watson). Of points at the same plan place the first is kept.
+        /// triangulation in plan (Bowyer-Watson). Of points at the same plan place the last is kept.
         /// </summary>
         public static List<Point3d[]> Triangulate(IEnumerable<Point3d> points)
         {
             var pts = new List<Point3d>();
             foreach (var p in points)
-                if (!pts.Any(q => Math.Abs(q.X - p.X) < 1e-9 && Math.Abs(q.Y - p.Y) < 1e-9))
+            {
+                int at = pts.FindIndex(q => Math.Abs(q.X - p.X) < 1e-9 && Math.Abs(q.Y - p.Y) < 1e-9);
+                if (at < 0)
                     pts.Add(p);
+                else
+                    pts[at] = p;
+            }
             var result = new List<Point3d[]>();
             int n = pts.Count;
             if (n < 3)

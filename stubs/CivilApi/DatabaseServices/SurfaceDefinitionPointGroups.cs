@@ -26,9 +26,8 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>Takes the group's points off the surface, which is triangulated again.</summary>
         public void RemoveAt(int index)
         {
-            var id = surface.PointGroupIds[index];
             surface.PointGroupIds.RemoveAt(index);
-            surface.RemovePointsOf(id);
+            surface.RemovePointsOf(index);
         }
     }
 }

@@ -16,6 +16,10 @@ namespace Autodesk.Civil.DatabaseServices
         [DrawingField]
         private List<Point3d> points = new List<Point3d>();
 
+        /// <summary>The points each point group gave the surface when it was added, in the order of the groups.</summary>
+        [DrawingField]
+        private List<List<Point3d>> pointsOfGroups = new List<List<Point3d>>();
+
         public TinSurface() { }
 
         internal List<ObjectId> PointGroupIds => pointGroupIds;
@@ -29,8 +33,8 @@ namespace Autodesk.Civil.DatabaseServices
         /// <summary>The point groups the surface is built from.</summary>
         public SurfaceDefinitionPointGroups PointGroupsDefinition => new SurfaceDefinitionPointGroups(this);
 
-        /// <summary>The corners of the triangles, each place once.</summary>
-        public IList<TinSurfaceVertex> Vertices => TriangleCorners.Distinct().Select(p => new TinSurfaceVertex(p)).ToList();
+        /// <summary>The points of the surface, each place once.</summary>
+        public IList<TinSurfaceVertex> Vertices => points.Distinct().Select(p => new TinSurfaceVertex(p)).ToList();
 
         /// <summary>Takes the vertices off the surface and triangulates the rest again.</summary>
         public void DeleteVertices(IEnumerable<TinSurfaceVertex> vertices)
@@ -39,11 +43,18 @@ namespace Autodesk.Civil.DatabaseServices
             SetPoints(points.Where(p => !gone.Contains(p)));
         }
 
-        internal void AddPointsOf(ObjectId pointGroupId) => SetPoints(points.Concat(GroupPoints(pointGroupId)));
-
-        internal void RemovePointsOf(ObjectId pointGroupId)
+        internal void AddPointsOf(ObjectId pointGroupId)
         {
-            var gone = GroupPoints(pointGroupId).ToList();
+            var added = GroupPoints(pointGroupId).ToList();
+            pointsOfGroups.Add(added);
+            SetPoints(points.Concat(added));
+        }
+
+        /// <summary>Takes off the points the group at the index gave, where they were when it was added.</summary>
+        internal void RemovePointsOf(int index)
+        {
+            var gone = pointsOfGroups[index];
+            pointsOfGroups.RemoveAt(index);
             SetPoints(points.Where(p => !gone.Contains(p)));
         }
 
