@@ -44,7 +44,7 @@ namespace Tests
     { ""Id"": ""pond"", ""Class"": ""Autodesk.Civil.DynamoNodes.Pond, DrainageDesignNodes"", ""Member"": ""ByPolyCurve"",
       ""Inputs"": { ""boundary"": { ""Node"": ""boundary"" }, ""name"": ""Basin"", ""depths"": [1, 1], ""sideSlopes"": [2, 2] } },
     { ""Id"": ""method"", ""Class"": ""Autodesk.Civil.DynamoNodes.Pond, DrainageDesignNodes"", ""Member"": ""SetStorageCalculationMethod"",
-      ""Inputs"": { ""this"": { ""Node"": ""pond"" }, ""storageCalculationMethod"": ""AverageEndArea"" } },
+      ""Inputs"": { ""this"": { ""Node"": ""pond"" }, ""storageCalculationMethod"": ""AverageEndAreaMethod"" } },
     { ""Id"": ""curve"", ""Class"": ""Autodesk.Civil.DynamoNodes.Pond, DrainageDesignNodes"", ""Member"": ""StorageCurve"", ""Inputs"": { ""this"": { ""Node"": ""method"" } } },
     { ""Id"": ""areas"", ""Class"": ""Autodesk.Civil.DynamoNodes.StorageCurve, DrainageDesignNodes"", ""Member"": ""Areas"", ""Inputs"": { ""this"": { ""Node"": ""curve"" } }, ""Output"": true },
     { ""Id"": ""volumes"", ""Class"": ""Autodesk.Civil.DynamoNodes.StorageCurve, DrainageDesignNodes"", ""Member"": ""Volumes"", ""Inputs"": { ""this"": { ""Node"": ""curve"" } }, ""Output"": true },

@@ -71,7 +71,7 @@ namespace Autodesk.Civil.DynamoNodes
             CrossSectionType crossSectionType = (CrossSectionType)Enum.Parse(typeof(CrossSectionType), sectionType, true);
             // The profile id is passed through so a later run can detect a changed profile and
             // rebuild the channel instead of only renaming it.
-            return CreateTracedChannel(name, crossSectionType, ChannelBaselineType.AlignmentProfile, alignment.InternalObjectId, profile.InternalObjectId);
+            return CreateTracedChannel(name, crossSectionType, ChannelBaselineType.Alignment, alignment.InternalObjectId, profile.InternalObjectId);
 
         }
 
@@ -299,7 +299,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 if (baselineType == ChannelBaselineType.FeatureLine)
                     return AcDbChannel.CreateFromFeatureLine(name, baselineId);
-                if (baselineType == ChannelBaselineType.AlignmentProfile)
+                if (baselineType == ChannelBaselineType.Alignment)
                     return AcDbChannel.CreateFromAlignment(name, baselineId, profileId);
                 // Only FeatureLine and Alignment baselines can be created. Any other value throws
                 // ArgumentException.
@@ -327,7 +327,7 @@ namespace Autodesk.Civil.DynamoNodes
                         // The name can be changed in place, but the baseline and, for alignments,
                         // the profile cannot. When either one differs, the old entity is erased
                         // and replaced, which gives it a new ObjectId.
-                        if (existingChannel.BaselineId != baselineId || (baselineType == ChannelBaselineType.AlignmentProfile && existingChannel.ProfileId != profileId))
+                        if (existingChannel.BaselineId != baselineId || (baselineType == ChannelBaselineType.Alignment && existingChannel.ProfileId != profileId))
                         {
                             existingChannel.Erase();
                             existingChannelId = createChannel();

@@ -43,9 +43,9 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         public static readonly ImmutableDictionary<object, string> StorageCalculationMethodDictionary = new[]
         {
-            new ColPair(MgStageStorageCalculationMethod.SurfaceVolume, Resources.Resources.POND_STORAGE_CALC_METHOD_SURFACE_VOLUME),
-            new ColPair(MgStageStorageCalculationMethod.ConicApproximation, Resources.Resources.POND_STORAGE_CALC_METHOD_CONIC_APPROXIMATION),
-            new ColPair(MgStageStorageCalculationMethod.AverageEndArea, Resources.Resources.POND_STORAGE_CALC_METHOD_AVERAGE_END_AREA)
+            new ColPair(MgStageStorageCalculationMethod.BySurfaceVolume, Resources.Resources.POND_STORAGE_CALC_METHOD_SURFACE_VOLUME),
+            new ColPair(MgStageStorageCalculationMethod.ByAreaElevationsUsingConicApproximations, Resources.Resources.POND_STORAGE_CALC_METHOD_CONIC_APPROXIMATION),
+            new ColPair(MgStageStorageCalculationMethod.AverageEndAreaMethod, Resources.Resources.POND_STORAGE_CALC_METHOD_AVERAGE_END_AREA)
         }.ToImmutableDictionary();
 
         internal Pond(DatabaseServices.Pond pond, bool isDynamoOwned) : base(pond, isDynamoOwned)
@@ -276,7 +276,7 @@ namespace Autodesk.Civil.DynamoNodes
         [NodeCategory(NodeCategories.ACTION)]
         public Pond SetStorageCalculationMethod(string storageCalculationMethod)
         {
-            // Parsing ignores case but needs the enum member name, such as "AverageEndArea",
+            // Parsing ignores case but needs the enum member name, such as "AverageEndAreaMethod",
             // not the description text; an unknown name throws ArgumentException.
             var calcMethod = (MgStageStorageCalculationMethod)Enum.Parse(typeof(MgStageStorageCalculationMethod),
                 storageCalculationMethod, true);

@@ -10,6 +10,8 @@ namespace Autodesk.Civil.DatabaseServices
         /// </summary>
         FeatureLine = 1,
         AlignmentProfile = 2,
+        // The node library's name for the same baseline.
+        Alignment = AlignmentProfile,
     }
 
     public enum CrossSectionTriangularSide : int
@@ -82,6 +84,10 @@ namespace Autodesk.Civil.DatabaseServices
         SurfaceVolume = 0,
         ConicApproximation = 1,
         AverageEndArea = 2,
+        // The node library's names for the same methods.
+        BySurfaceVolume = SurfaceVolume,
+        ByAreaElevationsUsingConicApproximations = ConicApproximation,
+        AverageEndAreaMethod = AverageEndArea,
     }
 
     public enum PondType : int
