@@ -378,6 +378,32 @@ namespace Tests
         }
 
         [Fact]
+        public void PdfReportOfASavedSetKeepsEachLetterClearOfTheOthers()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSets(outputFolder, "GenerateReportToPDFFile", "Alignment PDF");
+
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string file = Directory.GetFiles(outputFolder, "*.pdf").SingleOrDefault();
+            Assert.True(file != null, output);
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file))
+            {
+                foreach (var page in pdf.GetPages())
+                {
+                    var boxes = page.Letters.Where(l => l.Value.Trim().Length > 0).Select(l => l.GlyphRectangle).ToList();
+                    // Two letters overlap where their boxes share more than a sliver each way.
+                    int over = boxes.SelectMany((a, i) => boxes.Skip(i + 1).Where(b =>
+                        Math.Min(a.Right, b.Right) - Math.Max(a.Left, b.Left) > 0.5 && Math.Min(a.Top, b.Top) - Math.Max(a.Bottom, b.Bottom) > 0.5)).Count();
+                    Assert.True(over == 0, over + " of " + boxes.Count + " letters overlap on page " + page.Number);
+                }
+                // The alignment's row: name, start and end stations, length.
+                string[] words = pdf.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text).ToArray();
+                Assert.All(new[] { "CL", "0+000.00", "0+100.00", "100.0000" }, value => Assert.Contains(value, words));
+            }
+        }
+
+        [Fact]
         public void ActionsChosenByNameRunOnlyTheSetsTheMaskMatches()
         {
             string outputFolder = NewFolder();
@@ -633,10 +659,10 @@ namespace Tests
             string file = QuickReports((3, ".pdf")).Single();
             using (var pdf = UglyToad.PdfPig.PdfDocument.Open(file))
             {
-                // The table's narrow cells sit close together, so the page text is read letter by
-                // letter rather than as words.
+                // The table's 32 columns leave too little room for some values, which break over lines
+                // in their cells: the text is read cell by cell in the order the page draws it.
                 string text = string.Concat(pdf.GetPages().Select(p => p.Text));
-                Assert.All(SurfaceRow, value => Assert.Contains(value.Replace(" ", ""), text.Replace(" ", "")));
+                Assert.All(SurfaceRow, value => Assert.Contains(value, text));
             }
         }
     }

@@ -165,7 +165,7 @@ namespace Telerik.Windows.Documents.Flow.FormatProviders.Pdf
                 for (int h = 0; h < hardLines.Length; h++)
                 {
                     if (h > 0) { if (line.Height == 0) line.Height = lineHeight; lines.Add(line); line = new Line(); }
-                    foreach (string word in SplitKeepingSpaces(hardLines[h]))
+                    foreach (string word in SplitKeepingSpaces(hardLines[h]).SelectMany(w => BreakToWidth(w, font, width)))
                     {
                         double w = gfx.MeasureString(word, font).Width;
                         if (line.Pieces.Count > 0 && line.Width + w > width && word.Trim().Length > 0)
@@ -208,6 +208,19 @@ namespace Telerik.Windows.Documents.Flow.FormatProviders.Pdf
             if (start < text.Length) yield return text.Substring(start);
         }
 
+        /// <summary>A word wider than the line, broken into pieces that each fit it; a word that fits, whole.</summary>
+        private IEnumerable<string> BreakToWidth(string word, XFont font, double width)
+        {
+            while (word.Length > 1 && gfx.MeasureString(word.TrimEnd(' '), font).Width > width)
+            {
+                int n = word.Length - 1;
+                while (n > 1 && gfx.MeasureString(word.Substring(0, n), font).Width > width) n--;
+                yield return word.Substring(0, n);
+                word = word.Substring(n);
+            }
+            yield return word;
+        }
+
         private double MeasureParagraph(Paragraph paragraph, double width, string pageNumber, string pageCount)
         {
             return Pt(paragraph.Spacing.SpacingBefore) + LayoutParagraph(paragraph, width, pageNumber, pageCount).Sum(l => l.Height) + Pt(paragraph.Spacing.SpacingAfter);
@@ -220,9 +233,10 @@ namespace Telerik.Windows.Documents.Flow.FormatProviders.Pdf
             {
                 if (breakPages && y + line.Height > Bottom && y > Top) NewPage();
                 double x = left;
-                double trimmed = line.Width - TrailingSpaceWidth(line);
-                if (paragraph.TextAlignment == Alignment.Center) x += (width - trimmed) / 2;
-                else if (paragraph.TextAlignment == Alignment.Right) x += width - trimmed;
+                // A line wider than its room starts at the left and runs on to the right.
+                double free = Math.Max(0, width - line.Width + TrailingSpaceWidth(line));
+                if (paragraph.TextAlignment == Alignment.Center) x += free / 2;
+                else if (paragraph.TextAlignment == Alignment.Right) x += free;
                 foreach (Piece piece in line.Pieces)
                 {
                     if (piece.Image != null)
@@ -256,6 +270,7 @@ namespace Telerik.Windows.Documents.Flow.FormatProviders.Pdf
             double tableWidth = Pt(FlowStyles.TableWidth(table, section.PageSize.Width - section.PageMargins.Left - section.PageMargins.Right));
             double[] widths = FlowStyles.ColumnWidths(table, grid, tableWidth);
             Padding padding = FlowStyles.CellPadding(table);
+            FitColumns(table, grid, widths, padding, tableWidth);
             TableBorders borders = FlowStyles.Borders(table);
 
             // Row heights: single-row cells first, then rows grown so cells spanning rows fit.
@@ -291,6 +306,48 @@ namespace Telerik.Windows.Documents.Flow.FormatProviders.Pdf
                 }
                 DrawRow(table, grid, r, heights, widths, padding, borders);
             }
+        }
+
+        /// <summary>
+        /// Where a cell's widest word is wider than its column, the columns are laid out again: each takes the width of
+        /// its cells' widest letters, then of the widest words of the rows below the header rows, then of the header
+        /// rows' widest words, the narrowest first while the table has room (the first that does not fit takes the room
+        /// left); room to spare is shared in proportion to the widths the table asked for. Words that still do not fit
+        /// break in their cells.
+        /// </summary>
+        private void FitColumns(Table table, List<List<TableGridSlot>> grid, double[] widths, Padding padding, double tableWidth)
+        {
+            // Each need: its column, its width, and its turn.
+            var needs = new List<Tuple<int, double, int>>();
+            for (int r = 0; r < grid.Count; r++)
+            {
+                foreach (TableGridSlot slot in grid[r].Where(s => !s.IsContinuation && s.Cell.ColumnSpan == 1 && Widest(s.Cell, true) > 0))
+                {
+                    // A letter broken off a word may run into the cell's padding; a whole word keeps clear of it.
+                    needs.Add(Tuple.Create(slot.Column, Math.Ceiling(Widest(slot.Cell, true)), 0));
+                    needs.Add(Tuple.Create(slot.Column, Math.Ceiling(Widest(slot.Cell, false)) + Pt(padding.Left + padding.Right), table.Rows[r].RepeatOnEveryPage ? 2 : 1));
+                }
+            }
+            if (needs.All(n => n.Item2 <= widths[n.Item1])) return;
+            var fitted = new double[widths.Length];
+            foreach (Tuple<int, double, int> need in needs.OrderBy(n => n.Item3).ThenBy(n => n.Item2))
+            {
+                if (need.Item2 <= fitted[need.Item1]) continue;
+                double room = tableWidth - fitted.Sum() + fitted[need.Item1];
+                fitted[need.Item1] = Math.Min(need.Item2, room);
+                if (need.Item2 > room) break;
+            }
+            double rest = tableWidth - fitted.Sum();
+            for (int i = 0; i < widths.Length; i++) widths[i] = fitted[i] + rest * widths[i] / tableWidth;
+        }
+
+        /// <summary>The width of a cell's widest letter, or of its widest word.</summary>
+        private double Widest(TableCell cell, bool letters)
+        {
+            return cell.Blocks.OfType<Paragraph>().SelectMany(p => p.Inlines.OfType<Run>()).SelectMany(run =>
+                    (letters ? (run.Text ?? string.Empty).Select(c => c.ToString()) : (run.Text ?? string.Empty).Split(' ', '\r', '\n'))
+                    .Select(text => gfx.MeasureString(text, Font(run)).Width))
+                .DefaultIfEmpty(0).Max();
         }
 
         private double CellHeight(TableGridSlot slot, double[] widths, Padding padding)
