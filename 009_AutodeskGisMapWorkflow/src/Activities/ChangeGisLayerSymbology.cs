@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Workflow.ComponentModel;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Workflow.ComponentModel;
@@ -43,12 +44,22 @@ namespace Autodesk.Gis.Map.Workflow.Activities
         }
 
         /// <summary>
-        /// Layer styles are kept by the GIS layer's style service, which this build does not have.
+        /// The layer takes the style the style file (a layer file) defines and keeps it, so a layer
+        /// file saved from it carries the style.
         /// </summary>
         protected override void SubExecute(ActivityExecutionContext executionContext)
         {
             base.SubExecute(executionContext);
-            throw new NotSupportedException("Layer styles cannot be changed here.");
+            MgLayerCollection layers = AcMapMap.GetCurrentMap().GetLayers();
+            if (string.IsNullOrEmpty(Layer) || !layers.Contains(Layer))
+                throw new ApplicationException(LocalizedStrings.GetString("LayerNotExist"));
+            string styleFile = Environment.ExpandEnvironmentVariables(StyleFile ?? string.Empty);
+            if (!File.Exists(styleFile))
+                throw new ApplicationException(LocalizedStrings.GetString("FileDoesNotExist"));
+            using (Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.LockDocument())
+            {
+                AcMapMap.GetCurrentMap().SetLayerStyle(layers.GetItem(Layer), styleFile);
+            }
         }
     }
 }

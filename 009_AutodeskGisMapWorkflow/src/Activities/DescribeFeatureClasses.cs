@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Workflow.ComponentModel;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Workflow.ComponentModel;
 using Autodesk.Gis.Map.Workflow.Resource;
+using Autodesk.Gis.Map.Workflow.Services;
 using OSGeo.MapGuide;
 
 namespace Autodesk.Gis.Map.Workflow.Activities
@@ -32,12 +34,19 @@ namespace Autodesk.Gis.Map.Workflow.Activities
         }
 
         /// <summary>
-        /// Reading a data store's schema needs the GIS layer's feature service, which this build does not have.
+        /// Writes each feature class of the connection's data store, with its properties, to the
+        /// workflow trace.
         /// </summary>
         protected override void SubExecute(ActivityExecutionContext executionContext)
         {
             base.SubExecute(executionContext);
-            throw new NotSupportedException("The feature classes of a data store cannot be read here.");
+            if (string.IsNullOrEmpty(Id) || ConnectImpl.GetConnection(Id) == null)
+                throw new ApplicationException(LocalizedStrings.GetString("ConnectionNotExist"));
+            foreach (MgClassDefinition featureClass in MgFeatureService.DescribeSchema(Id))
+            {
+                WriteTrace("Feature class " + featureClass.Name + ": "
+                    + string.Join(", ", featureClass.Properties.Select(p => p.Name + " (" + p.Type + ")")));
+            }
         }
     }
 }

@@ -54,12 +54,27 @@ namespace Autodesk.Gis.Map.Workflow.Activities
         }
 
         /// <summary>
-        /// An overlay needs the features of both layers from the GIS layer's feature service, which this build does not have.
+        /// The result layer draws on a new feature source holding the intersection of each pair of
+        /// the two layers' features that meet, with the attributes of both.
         /// </summary>
         protected override void SubExecute(ActivityExecutionContext executionContext)
         {
             base.SubExecute(executionContext);
-            throw new NotSupportedException("Layers cannot be overlaid here.");
+            MgLayerCollection layers = AcMapMap.GetCurrentMap().GetLayers();
+            if (string.IsNullOrEmpty(Layer) || !layers.Contains(Layer) || string.IsNullOrEmpty(OverlayLayer) || !layers.Contains(OverlayLayer))
+                throw new ApplicationException(LocalizedStrings.GetString("LayerNotExist"));
+            if (string.IsNullOrEmpty(ResultLayer))
+                throw new ApplicationException(LocalizedStrings.GetString("LayerNameNotSet"));
+            if (layers.Contains(ResultLayer))
+                throw new ApplicationException(LocalizedStrings.GetString("LayerAlreadyExists"));
+            MgLayerBase layer = layers.GetItem(Layer);
+            MgLayerBase overlayLayer = layers.GetItem(OverlayLayer);
+            using (Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.LockDocument())
+            {
+                string featureSourceId = MgFeatureService.Overlay(layer.FeatureSourceId, layer.FeatureClassName,
+                    overlayLayer.FeatureSourceId, overlayLayer.FeatureClassName, ResultLayer);
+                layers.Add(new MgLayerBase(ResultLayer, featureSourceId, ResultLayer));
+            }
         }
     }
 }

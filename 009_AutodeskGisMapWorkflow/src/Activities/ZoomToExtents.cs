@@ -52,17 +52,27 @@ namespace Autodesk.Gis.Map.Workflow.Activities
         }
 
         /// <summary>
-        /// The drawing's extents come from its model space; a layer's extent needs its features,
-        /// which the GIS layer's feature service gives and this build does not have.
+        /// The drawing's extents come from its model space; a layer's are those of its features,
+        /// which the feature service reads.
         /// </summary>
         protected override void SubExecute(ActivityExecutionContext executionContext)
         {
             base.SubExecute(executionContext);
-            if (ExtentTarget == ExtentTargets.Layer)
-                throw new NotSupportedException("The extent of a layer cannot be read here.");
             Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             Autodesk.AutoCAD.Geometry.Point3d min = doc.Database.Extmin;
             Autodesk.AutoCAD.Geometry.Point3d max = doc.Database.Extmax;
+            if (ExtentTarget == ExtentTargets.Layer)
+            {
+                MgLayerCollection layers = AcMapMap.GetCurrentMap().GetLayers();
+                if (string.IsNullOrEmpty(Layer) || !layers.Contains(Layer))
+                    throw new ApplicationException(LocalizedStrings.GetString("LayerNotExist"));
+                MgLayerBase layer = layers.GetItem(Layer);
+                MgEnvelope extent = MgFeatureService.GetExtent(layer.FeatureSourceId, layer.FeatureClassName);
+                if (extent == null)
+                    return;
+                min = new Autodesk.AutoCAD.Geometry.Point3d(extent.MinX, extent.MinY, 0);
+                max = new Autodesk.AutoCAD.Geometry.Point3d(extent.MaxX, extent.MaxY, 0);
+            }
             if (min.X > max.X)
                 return;
             Autodesk.AutoCAD.DatabaseServices.ViewTableRecord view = doc.Editor.GetCurrentView();

@@ -29,7 +29,7 @@ namespace Autodesk.Gis.Map.Platform
 
         public MgLayerGroupCollection GetLayerGroups() => groups;
 
-        /// <summary>Writes the layer's definition (source, class, display settings, group) to a layer file.</summary>
+        /// <summary>Writes the layer's definition (source, class, display settings, group, style) to a layer file.</summary>
         public void SaveLayer(MgLayerBase layer, string path)
         {
             var doc = new XmlDocument();
@@ -47,8 +47,22 @@ namespace Autodesk.Gis.Map.Platform
             Add("Visible", layer.Visible ? "true" : "false");
             Add("Selectable", layer.Selectable ? "true" : "false");
             Add("Group", layer.Group?.Name);
+            XmlElement style = doc.CreateElement("Style");
+            style.InnerXml = layer.Style ?? string.Empty;
+            root.AppendChild(style);
             using (var writer = XmlWriter.Create(path, new XmlWriterSettings { Indent = true }))
                 doc.Save(writer);
+        }
+
+        /// <summary>Gives the layer the style a layer file defines (its Style element), which the layer keeps.</summary>
+        public void SetLayerStyle(MgLayerBase layer, string styleFile)
+        {
+            var doc = new XmlDocument();
+            doc.Load(styleFile);
+            XmlElement style = doc.DocumentElement?["Style"];
+            if (style == null)
+                throw new InvalidDataException(styleFile + " defines no layer style.");
+            layer.SetStyle(style.InnerXml);
         }
     }
 }

@@ -22,11 +22,16 @@ namespace OSGeo.MapGuide
 
         public MgLayerGroup Group { get; set; }
 
+        /// <summary>The definition of the style the layer is drawn with (XML); null for the default style.</summary>
+        public string Style { get; private set; }
+
         public void SetName(string name) => Name = name;
 
         public void SetVisible(bool visible) => Visible = visible;
 
         public void SetSelectable(bool selectable) => Selectable = selectable;
+
+        public void SetStyle(string style) => Style = style;
 
         public string GetName() => Name;
     }

@@ -11,7 +11,8 @@ namespace Autodesk.Gis.Map.Workflow.Services
 {
     /// <summary>
     /// File providers (SDF, SHP) connect to the activity's FileName; the others to its
-    /// ConnectionParameters. Open connections are kept by id for the activities that follow.
+    /// ConnectionParameters. Open connections are kept by id for the activities that follow; a
+    /// shapefile connected is the feature service's source of that id.
     /// </summary>
     public class ConnectImpl
     {
@@ -79,6 +80,8 @@ namespace Autodesk.Gis.Map.Workflow.Services
                 Id = providerName + "_" + lastId;
                 connections[Id] = context;
             }
+            if (providerName.ToUpperInvariant().Contains("SHP"))
+                OSGeo.MapGuide.MgFeatureService.AddFeatureSource(Id, Environment.ExpandEnvironmentVariables((string)context["File"]));
         }
 
         /// <summary>A file provider requires its FileName.</summary>
