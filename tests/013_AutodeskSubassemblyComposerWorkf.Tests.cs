@@ -1,7 +1,10 @@
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using Autodesk.SubassemblyComposer.FileAccess;
+using Autodesk.SubassemblyComposer.WorkflowEditor;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
 using Autodesk.SubassemblyComposer.WorkflowEngine.Code;
 using Xunit;
@@ -84,6 +87,29 @@ namespace Tests
             var row = reader.ReadAll().Single();
             Assert.Equal("Ditch_Bottom", row[0]);
             Assert.Contains("Drainage", row);
+        }
+
+        // A package saved with the configuration the document's save writes: reopened as the
+        // document's settings read it, its configuration lets the subassembly version be read.
+        [Fact]
+        public void SavedPackageReopensWithItsSubassemblyVersion()
+        {
+            var folder = PktFileAccess.GenerateWorkingFolder("Ditch");
+            var guid = PktFileAccess.GenerateGuid();
+            var pkt = new PktStructure { XamlFile = Path.Combine(folder, guid + ".xaml"), AtcFile = Path.Combine(folder, guid + ".atc") };
+            File.WriteAllText(pkt.XamlFile, "<Activity x:Class=\"Ditch\" xmlns=\"http://schemas.microsoft.com/netfx/2009/xaml/activities\" xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\" />");
+            AtcFileAccess.CreateAtcFile(pkt.AtcFile, "Ditches", "", null, "Ditch", "", "2.3", null, null, new ParamCollection("Ditch"), guid + ".xaml");
+            var document = (SubassemblyDocument)FormatterServices.GetUninitializedObject(typeof(SubassemblyDocument));
+            typeof(SubassemblyDocument).GetField("_guid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(document, guid);
+            pkt.CfgFile = (string)typeof(SubassemblyDocument).GetMethod("CreateCfgFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(document, new object[] { folder });
+            var pktFile = Path.Combine(folder, "Ditch.pkt");
+            PktFileAccess.CreatePktFile(pkt, pktFile);
+
+            // Reopened: PacketSettings.LoadFromPkt reads the catalog entry's version only when the
+            // configuration's version number allows it, else the version is "0.0".
+            var reopened = PktFileAccess.OpenPkt(pktFile);
+            Assert.True(SubassemblyVersion.IsAvailableInSACVersion(CfgFileAccess.LoadConfiguration(reopened.CfgFile).CreatedWith.VersionNumber));
+            Assert.Equal("2.3", SerializerManager.DeserializeFromXml<CategoryItem>(reopened.AtcFile).Tools.ToolCollection[0].Data.AeccDbSubassembly.Version);
         }
     }
 }

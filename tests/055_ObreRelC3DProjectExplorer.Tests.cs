@@ -139,6 +139,17 @@ namespace Tests
             Assert.Null(Explorer());
         }
 
+        // Closed, the explorer writes its last-used preferences into the folder named after its version.
+        [Fact]
+        public void ClosedExplorerKeepsItsSettingsUnderItsVersion()
+        {
+            string output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
+            ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
+
+            string file = Path.Combine(ProjectExplorer055Collection.SettingsFolder.Scratch, "config") + "\\Autodesk\\Project Explorer\\13.9\\Settings\\LastUsedPreferencesStyle_MainWindow.xmpp";
+            Assert.True(File.Exists(file), output);
+        }
+
         [Fact]
         public void TabsListTheDrawingsObjectsWithTheirValues()
         {
