@@ -97,6 +97,18 @@ namespace Tests
             Assert.Equal(new[] { "Side=Right", "Width=3.6" }, tool.Data.AeccDbSubassembly.Params.Items.Select(p => p.Name + "=" + p.Value).ToArray());
         }
 
+        // A text file named as a package: opening it gives the exception the editor's open reports
+        // as an unsupported format.
+        [Fact]
+        public void TextFileNamedPktIsAnUnsupportedFormat()
+        {
+            var file = Path.Combine(PktFileAccess.GenerateWorkingFolder("Test"), "notes.pkt");
+            File.WriteAllText(file, "Lane notes");
+
+            var error = Assert.ThrowsAny<Exception>(() => PktFileAccess.OpenPkt(file));
+            Assert.Equal("System.IO.FileFormatException", error.GetType().FullName);
+        }
+
         // A lane edge 3.6 out at -2% from an origin at offset 100, elevation 50.
         [Fact]
         public void PointFromSlopeHasOffsetElevationAndLinkSlope()

@@ -88,7 +88,15 @@ namespace Autodesk.SubassemblyComposer.FileAccess
             var pkt = new PktStructure();
             pkt.WorkingFolder = GenerateWorkingFolder("Unzipped");
             pkt.IsTempWorkingFolder = true;
-            ZipFile.ExtractToDirectory(pktFile, pkt.WorkingFolder);
+            try
+            {
+                ZipFile.ExtractToDirectory(pktFile, pkt.WorkingFolder);
+            }
+            catch (InvalidDataException ex)
+            {
+                // A file that is not a zip is reported as a package of a format not supported.
+                throw new FileFormatException(new Uri(Path.GetFullPath(pktFile)), ex);
+            }
 
             foreach (var file in Directory.GetFiles(pkt.WorkingFolder, "*", SearchOption.AllDirectories))
             {
