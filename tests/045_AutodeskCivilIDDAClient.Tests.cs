@@ -184,14 +184,14 @@ namespace Tests
             Assert.Equal(new[] { 0.0, 30.0, 60.0 }, points.ConvertAll(p => p.DurationMinutes).ToArray());
             Assert.Equal(28.0, points[1].Depth, 9);
 
-            // Time-area runoff of 0.01 km² at C = 0.5, tc = 10 min: 56 mm/h in the first half hour gives 0.0778 m³/s.
+            // Time-area runoff of 0.01 km² at C = 0.5, tc = 10 min: 56 mm/h in the first half hour gives 77.8 L/s.
             var flows = RunoffClient.CreateAndGetHydrograph(JsonConvert.SerializeObject(new
             {
                 method = "TOC", timeOfConcentration = 10, catchmentArea = 0.01, subOption = 0.5,
                 sampleInterval = 10, analysisRunTime = 80, hyetographId = RainfallRunoffClient.HyetographId
             }));
             Assert.Equal(9, flows.Count);
-            Assert.Equal(0.5 * 0.01 / 3.6 * 56, flows[2], 9);
+            Assert.Equal(0.5 * 0.01 / 3.6 * 56 * 1000, flows[2], 9);
             Assert.Equal(0.0, flows[8], 9);
         }
 

@@ -123,8 +123,8 @@ namespace Autodesk.Civil.IDDA.Service
             var xAxisData = GetTimeValues(analysisOptions.sampleInterval, analysisOptions.analysisRunTime);
 
             var yAxisLabel = $"{Resources.Resources.FLOW} ({GetFlowUnit()})";
-            // Every returned value goes through ConvertValueToCubicFeetPerSecond, whichever unit
-            // GetFlowUnit puts in the label.
+            // Every returned value (L/s) goes through ConvertValueToCubicFeetPerSecond, which gives
+            // it in the unit GetFlowUnit puts in the label.
             var yAxisData = response.Select(Data.Utils.UnitConversion.ConvertValueToCubicFeetPerSecond).ToList();
 
             var runoffType = Resources.Resources.RUNOFF_TYPE_TOC;

@@ -142,7 +142,7 @@ public static class DrainageSiteUnitMap
             UnitMapWithPrecision Length(int precision = 3) => new() { UnitDimension = "Length", OriginalUnit = "Meter", TargetUnit = imperial ? "Foot" : "Meter", Precision = precision };
             UnitMapWithPrecision Size() => new() { UnitDimension = "Length", OriginalUnit = "Millimeter", TargetUnit = imperial ? "Inch" : "Millimeter", Precision = 1 };
             UnitMapWithPrecision Depth() => new() { UnitDimension = "Length", OriginalUnit = "Millimeter", TargetUnit = imperial ? "Inch" : "Millimeter", Precision = 2 };
-            UnitMapWithPrecision Area() => new() { UnitDimension = "Area", OriginalUnit = "SquareMeter", TargetUnit = imperial ? "Acre" : "Hectare", Precision = 4 };
+            UnitMapWithPrecision Area() => new() { UnitDimension = "Area", OriginalUnit = "SquareKilometer", TargetUnit = imperial ? "Acre" : "Hectare", Precision = 4 };
             UnitMapWithPrecision SmallArea() => new() { UnitDimension = "Area", OriginalUnit = "SquareMeter", TargetUnit = imperial ? "SquareFoot" : "SquareMeter", Precision = 3 };
             UnitMapWithPrecision Volume() => new() { UnitDimension = "Volume", OriginalUnit = "CubicMeter", TargetUnit = imperial ? "CubicFoot" : "CubicMeter", Precision = 2 };
             UnitMapWithPrecision Speed() => new() { UnitDimension = "Speed", OriginalUnit = "MeterPerSecond", TargetUnit = imperial ? "FootPerSecond" : "MeterPerSecond", Precision = 2 };

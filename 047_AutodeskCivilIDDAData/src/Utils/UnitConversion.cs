@@ -90,8 +90,8 @@ public static class UnitConversion
     /// </summary>
     public static double ConvertMetresCubedPerSecondToCubicFeetPerSecond(double value) => IsImperial ? value / (FootInMetres * FootInMetres * FootInMetres) : value;
 
-    /// <summary>A payload flow in litres a second in the drawing's flow unit.</summary>
-    public static double ConvertValueToCubicFeetPerSecond(double value) => ConvertMetresCubedPerSecondToCubicFeetPerSecond(ConvertValueToMetresCubedPerSecond(value));
+    /// <summary>A payload flow in litres a second in cubic feet a second in an imperial drawing, unchanged in a metric one.</summary>
+    public static double ConvertValueToCubicFeetPerSecond(double value) => IsImperial ? ConvertMetresCubedPerSecondToCubicFeetPerSecond(ConvertValueToMetresCubedPerSecond(value)) : value;
 
     /// <summary>A payload depth in millimetres in the drawing's rainfall unit (inches or millimetres).</summary>
     public static double ConvertValueToInches(double value) => IsImperial ? value / InchesToMillimetres : value;

@@ -11,7 +11,7 @@ namespace DrainageService
     /// the storm duration for the dimensionless profiles "Dim…", minutes otherwise; rain is a
     /// fraction of the total, or a percentage when it exceeds 1) scaled to the storm depth, as
     /// cumulative depth (mm) against time (min).
-    /// Hydrographs (m³/s at every sample interval up to the run time): "ModifiedRationalStatic"
+    /// Hydrographs (L/s at every sample interval up to the run time; A in km², so C·i·A/3.6 is in m³/s): "ModifiedRationalStatic"
     /// rises over the time of concentration to C·Cf·i·A/3.6, holds for the duration of peak and
     /// falls over the time of concentration times the recession multiplier, i taken from the IDF
     /// point series for a storm as long as both; "TOC" runs a stored hyetograph through a uniform
@@ -101,7 +101,7 @@ namespace DrainageService
             var result = new JArray();
             for (double t = 0; t <= runTime + 1e-9; t += step)
             {
-                result.Add(flow(t));
+                result.Add(flow(t) * 1000.0);
             }
             return result;
         }
