@@ -101,6 +101,8 @@ namespace Tests
                 var analysis = host.Call("CreateAnalysis \"" + validationId + "\"");
                 var run = (JObject)((JObject)analysis["retValue"]["$value"]["analysisRuns"]).Properties().Single().Value;
                 Assert.Equal(0, (int)host.Call("ApplyAnalysisResult " + run.ToString(Newtonsoft.Json.Formatting.None))["retCode"]);
+                // The edits re-read the model while the host waits at its prompt, before the export.
+                host.Peek("Page <- updateModel");
 
                 var report = new JObject
                 {
@@ -139,10 +141,19 @@ namespace Tests
             {
                 Assert.Equal("Max inflow", book.Worksheet("Network").Cell(1, 2).GetString());
                 Assert.True(book.Worksheets.Count >= 3);
+                // The 40 m x 50 m catchment: 2000 m² = 0.2 ha.
+                Assert.Equal("AREA (ha)", book.Worksheet("RATIONAL_METHOD_RUNOFF").Cell(1, 3).GetString());
+                Assert.Equal(0.2, book.Worksheet("RATIONAL_METHOD_RUNOFF").Cell(2, 3).GetDouble(), 6);
             }
             // The rainfall and runoff graphs are chart parts drawn on their sheets.
             using (var package = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(workbook, false))
-                Assert.Equal(2, package.WorkbookPart.WorksheetParts.Sum(w => w.DrawingsPart?.ChartParts.Count() ?? 0));
+            {
+                var charts = package.WorkbookPart.WorksheetParts.SelectMany(w => w.DrawingsPart?.ChartParts ?? Enumerable.Empty<DocumentFormat.OpenXml.Packaging.ChartPart>()).ToList();
+                Assert.Equal(2, charts.Count);
+                // Runoff peak: 0.6 · 96 mm/h (the IDF at tc + 1 min) · 0.002 km² / 3.6 = 0.032 m³/s = 32 L/s.
+                var runoff = charts.SelectMany(c => c.ChartSpace.Descendants<DocumentFormat.OpenXml.Drawing.Charts.AreaChartSeries>()).Single(s => s.SeriesText.InnerText == "Flow (L/s)");
+                Assert.Equal(32.0, runoff.GetFirstChild<DocumentFormat.OpenXml.Drawing.Charts.Values>().Descendants<DocumentFormat.OpenXml.Drawing.Charts.NumericValue>().Max(v => double.Parse(v.Text, System.Globalization.CultureInfo.InvariantCulture)), 3);
+            }
         }
 
         [Fact]
@@ -312,7 +323,7 @@ namespace Tests
             }
 
             /// <summary>The text written from the last consumed position up to the prompt, leaving the prompt unconsumed.</summary>
-            private string Peek(string prompt)
+            public string Peek(string prompt)
             {
                 lock (output)
                 {

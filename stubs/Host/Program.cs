@@ -67,6 +67,7 @@ namespace Host
 
             var runner = new CommandRunner(commands);
             HostCommandLine.CommandRunner = runner.Execute;
+            bool screen = true;
             while (true)
             {
                 try
@@ -79,7 +80,22 @@ namespace Host
                 }
                 if (!HostCommandLine.AtLineStart)
                     HostCommandLine.WriteLine(string.Empty);
-                string line = HostCommandLine.ReadLine("Command: ");
+                // While no line is typed, the host's thread keeps its window messages flowing, as
+                // the host's idle loop does, so work posted to it (Control.Invoke) runs between commands.
+                var typed = System.Threading.Tasks.Task.Run(() => HostCommandLine.ReadLine("Command: "));
+                while (!typed.Wait(10) && screen)
+                {
+                    try
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+                    catch (TypeInitializationException)
+                    {
+                        // Without a screen there are no windows, so no messages to keep flowing.
+                        screen = false;
+                    }
+                }
+                string line = typed.Result;
                 if (line == null)
                     break;
                 string name = line.Trim().TrimStart('_', '.', '\'');

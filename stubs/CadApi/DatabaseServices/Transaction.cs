@@ -79,8 +79,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
             foreach (var obj in kept.Keys)
             {
+                // Only an object open for write was modified; one only read raises nothing.
+                bool written = obj.openMode == OpenMode.ForWrite;
                 obj.openMode = OpenMode.ForRead;
-                obj.database?.RaiseObjectModified(obj);
+                if (written)
+                    obj.database?.RaiseObjectModified(obj);
             }
             foreach (var obj in created)
                 obj.openMode = OpenMode.ForRead;
