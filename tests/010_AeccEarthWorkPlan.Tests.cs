@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.DatabaseServices;
 using Xunit;
 using CoreApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
@@ -12,7 +13,7 @@ using WinApp = System.Windows.Forms.Application;
 
 namespace Tests
 {
-    /// <summary>AECCADDEARTHWORK from the start, on two surfaces made in the test, then the removal dialog.</summary>
+    /// <summary>AECCADDEARTHWORK from the start, on two surfaces made in the test, then AECCREMOVEEARTHWORK.</summary>
     public class EarthWork010Tests
     {
         /// <summary>
@@ -41,10 +42,10 @@ namespace Tests
 
         private static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
 
-        /// <summary>On each idle: drives the part's dialog once, and closes any message box it shows.</summary>
+        /// <summary>On each idle: drives each of the part's dialogs once, and closes any message box it shows.</summary>
         private static EventHandler Driver(Action<Form> drive)
         {
-            bool driven = false;
+            var driven = new System.Collections.Generic.HashSet<Form>();
             int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             return (s, e) =>
             {
@@ -57,11 +58,8 @@ namespace Tests
                         continue;
                     if (form.GetType().Namespace == "AeccEarthWorkPlan")
                     {
-                        if (!driven)
-                        {
-                            driven = true;
+                        if (driven.Add(form))
                             drive(form);
-                        }
                     }
                     else
                     {
@@ -72,11 +70,21 @@ namespace Tests
         }
 
         [Fact]
-        public void EarthworkPlanDrawsPrismVolumesAndRemovalErasesThem()
+        public void EarthworkPlanDrawsPrismVolumesAndRemovalErasesThemLeavingTheSurfaces()
         {
             string drawing = MakeDrawing();
+            System.Collections.Generic.List<DBText> drawn = null;
             var idle = Driver(form =>
             {
+                if (form is AeccEarthWorkPlan.RemoveDialog)
+                {
+                    // The removal dialog lists the plan "EG@FG"; ticking it and OK erases everything tagged.
+                    drawn = Texts(CoreApp.DocumentManager.MdiActiveDocument.Database);
+                    foreach (ListViewItem item in ((ListView)Find(form, "EarthListView")).Items)
+                        item.Checked = true;
+                    ((Button)Find(form, "OkBtn")).PerformClick();
+                    return;
+                }
                 ((ComboBox)Find(form, "ExistingSurfaceComboBox")).SelectedItem = "EG";
                 ((ComboBox)Find(form, "FinishedSurfaceComboBox")).SelectedItem = "FG";
                 Find(form, "HorizontalIntervalTextBox").Text = "20";
@@ -88,7 +96,7 @@ namespace Tests
             var output = new StringWriter();
             try
             {
-                Host.Program.Run(new[] { drawing, "--parts", "AeccEarthWorkPlan" }, new StringReader("AECCADDEARTHWORK\n"), output);
+                Host.Program.Run(new[] { drawing, "--parts", "AeccEarthWorkPlan" }, new StringReader("AECCADDEARTHWORK\nAECCREMOVEEARTHWORK\n"), output);
             }
             finally
             {
@@ -96,30 +104,16 @@ namespace Tests
             }
 
             var db = CoreApp.DocumentManager.MdiActiveDocument.Database;
-            var texts = Texts(db);
+            var texts = drawn;
             // Hand computation for each 20 x 20 cell (four-prism formula, exact for a plane):
             // x 0-20: corners -1, 1, 1, -1: fill = cut = 400 * 2² / (4 * 4) = 100; x 20-40: corners 1, 3, 3, 1: fill 400 * 2 = 800.
-            Assert.True(texts.Count(t => t.Layer == "EW-FILL" && t.TextString.Contains("800.00")) == 2, Dump(output, texts));
+            Assert.True(texts != null && texts.Count(t => t.Layer == "EW-FILL" && t.TextString.Contains("800.00")) == 2, Dump(output, texts ?? Texts(db)));
             Assert.Equal(2, texts.Count(t => t.Layer == "EW-FILL" && t.TextString.Contains("100.00")));
             Assert.Equal(2, texts.Count(t => t.Layer == "EW-CUT" && t.TextString.Contains("100.00")));
 
-            // The removal dialog lists the plan "EG@FG"; ticking it and OK erases everything tagged.
-            var removeIdle = Driver(form =>
-            {
-                foreach (ListViewItem item in ((ListView)Find(form, "EarthListView")).Items)
-                    item.Checked = true;
-                ((Button)Find(form, "OkBtn")).PerformClick();
-            });
-            WinApp.Idle += removeIdle;
-            try
-            {
-                new AeccEarthWorkPlan.RemoveDialog(new AeccEarthWorkPlan.EO_Setting()).ShowDialog();
-            }
-            finally
-            {
-                WinApp.Idle -= removeIdle;
-            }
             Assert.DoesNotContain(Texts(db), t => t.Layer.StartsWith("EW-"));
+            var surfaces = CivilDocument.GetCivilDocument(db).GetSurfaceIds().Cast<ObjectId>().Select(id => ((Autodesk.Civil.DatabaseServices.Surface)id.GetObject(OpenMode.ForRead)).Name);
+            Assert.Equal(new[] { "EG", "FG" }, surfaces.OrderBy(n => n));
         }
 
         private static System.Collections.Generic.List<DBText> Texts(Database db)

@@ -21,6 +21,12 @@ namespace AeccEarthWorkPlan
 			EntryClass.AddEarthwork();
 		}
 
+		[CommandMethod("EWPCommands", "AECCREMOVEEARTHWORK", CommandFlags.Modal)]
+		public static void RemoveEarthwork()
+		{
+			Application.ShowModalDialog(new RemoveDialog(EO_Setting.ReadFromFile()));
+		}
+
 		private static void RunCommand(string commandString)
 		{
 			Document acadXDocument = EWPApplication.ActiveAcadDocument;
