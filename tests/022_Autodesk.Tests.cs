@@ -18,7 +18,7 @@ namespace Tests
     [Collection("022 reports")]
     public class Report022Tests
     {
-        /// <summary>A drawing with alignment "CL" (0,0)-(100,0)-(100,100), a second alignment
+        /// <summary>A drawing with alignment "CL" (0,0)-(100,0)-(100,100), described "Main road", a second alignment
         /// "OFF" 5 to its left, and a layout profile on CL: 10.00 at 0, 12.00 at 100, 11.00 at 200
         /// (a 2% grade into a -1% grade: a crest with A = 3%).</summary>
         private static void MakeDrawing()
@@ -36,6 +36,7 @@ namespace Tests
                     a.Entities.AddFixedLine(new Point3d(0, 0, 0), new Point3d(100, 0, 0));
                     a.Entities.AddFixedLine(new Point3d(100, 0, 0), new Point3d(100, 100, 0));
                     a.DesignSpeed = 60;
+                    a.Description = "Main road";
                     var o = (Alignment)tr.GetObject(off, OpenMode.ForWrite);
                     o.Entities.AddFixedLine(new Point3d(0, 5, 0), new Point3d(95, 5, 0));
                     o.Entities.AddFixedLine(new Point3d(95, 5, 0), new Point3d(95, 100, 0));
@@ -114,6 +115,9 @@ namespace Tests
             Assert.Contains("N90°00'00\"E   100.000", text);
             Assert.Contains("N0°00'00\"E   100.000", text);
             Assert.Contains("N 100.000  E 100.000               0+200.00", text);
+            // The section header gives the station range and the description.
+            Assert.Contains("Alignment_Html_Station_Range  0+000.00 0+200.00", text);
+            Assert.Contains("Common_Html_Description_One_Param  Main road", text);
         }
 
         [Fact]

@@ -122,5 +122,63 @@ namespace Tests
             }
             C3DFuncs.IsUsingBanks = false;
         }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        [Fact]
+        public void AlignToHECRAS_ExportWritesTheGeoFileNamedInTheSaveDialog()
+        {
+            var doc = CoreApp.DocumentManager.Add(null);
+            CoreApp.DocumentManager.MdiActiveDocument = doc;
+            Database db = doc.Database;
+            MakePit(db);
+            ObjectId creek = Alignment.Create(CivilDocument.GetCivilDocument(db), "Creek", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                ((Alignment)tr.GetObject(creek, OpenMode.ForWrite)).Entities.AddFixedLine(new Point3d(-10, 0, 0), new Point3d(10, 0, 0));
+                tr.Commit();
+            }
+            // One sample line across the pit at station 10 (x = 0), where the surface is z = |y|.
+            SampleLine.Create("SL", SampleLineGroup.Create("Sections", creek), new Point2dCollection(new[] { new Point2d(0, 5), new Point2d(0, -5) }));
+            string path = Path.Combine(Path.GetTempPath(), "t039_" + Guid.NewGuid().ToString("N"));
+
+            // The save dialog: the file name typed into the box that is not the "Save as type" list, then Save.
+            int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            EventHandler idle = (s, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is AlignToHECRAS));
+                if (dialog == null || System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
+                    return;
+                var save = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                if (save == null)
+                {
+                    dialog.Close();
+                    return;
+                }
+                All(dialog).Where(c => c.GetType() == typeof(ComboBox)).Single(c => c.Text != "GEO files (*.geo)").Text = path;
+                save.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                using (var form = new AlignToHECRAS())
+                {
+                    form.Show();
+                    // The drawing has no site: the None entry lists Creek and its group.
+                    Find<ComboBox>(form, "SiteCB").SelectedIndex = 0;
+                    Find<Button>(form, "Export").PerformClick();
+                    form.Close();
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+            }
+
+            string[] lines = File.ReadAllLines(path + ".geo");
+            Assert.Contains("STATION: 10", lines);
+            int surface = Array.IndexOf(lines, "SURFACE LINE:");
+            Assert.Equal(new[] { "0, 5, 5", "0, 0, 0", "0, -5, 5" }, lines.Skip(surface + 1).TakeWhile(l => l.Length > 0));
+        }
     }
 }
