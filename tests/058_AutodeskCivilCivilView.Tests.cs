@@ -13,7 +13,6 @@ using Autodesk.CVE.Data.Vesper;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using Assembly = Autodesk.Civil.DatabaseServices.Assembly;
-using CoreApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 using WinApp = System.Windows.Forms.Application;
 
 namespace Tests
@@ -28,22 +27,21 @@ namespace Tests
     public class CivilView058Tests
     {
         private static readonly object DrawingLock = new object();
-        private static Autodesk.AutoCAD.ApplicationServices.Document drawing;
+        private static string drawing;
 
-        /// <summary>Makes the drawing in a new document (once) and makes it active; corridor "Road" is built every 25.</summary>
-        private static void MakeDrawing()
+        /// <summary>Writes the drawing (once): corridor "Road" built every 25.</summary>
+        private static string Drawing()
         {
             lock (DrawingLock)
             {
                 if (drawing == null)
                 {
-                    // The product key an installed host has; the exporter reads its release under it.
-                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey(HostApplicationServices.Current.MachineRegistryProductRootKey)?.Dispose();
-                    // A drawing of its own: one another test left active would add its items to the export.
-                    drawing = CoreApp.DocumentManager.Add(null);
-                    AddRoadwork(drawing.Database, new[] { "Road" }, rebuildFirst: true);
+                    var db = new Database(true, true);
+                    AddRoadwork(db, new[] { "Road" }, rebuildFirst: true);
+                    drawing = Temp(".dwg");
+                    db.SaveAs(drawing, DwgVersion.Current);
                 }
-                CoreApp.DocumentManager.MdiActiveDocument = drawing;
+                return drawing;
             }
         }
 
@@ -91,16 +89,15 @@ namespace Tests
         private static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         /// <summary>
-        /// Runs VSP3DExport as the host does (its form shown modally): the options dialog, when it
-        /// shows, closes with Vesper export on or off; the exporter ticks every item and exports;
-        /// the save dialog is given the target. Returns the exporter's status line.
+        /// Runs VSP3DExport at the start on the drawing (its form shown modally): the options
+        /// dialog, when it shows, closes with Vesper export on or off; the exporter ticks every
+        /// item and exports, Vesper on or off; the save dialog is given the target. Returns the
+        /// exporter's status line, or what the start printed where the form never showed.
         /// </summary>
         private static string Export(bool vesper, string target)
         {
-            MakeDrawing();
-            var app = new MainApplication();
-            app.Initialize();
-            AppGlobals.ExportVesper = vesper;
+            string file = Drawing();
+            var output = new StringWriter();
             string status = null;
             bool busy = false, exporting = false;
             EventHandler idle = (s, e) =>
@@ -135,6 +132,7 @@ namespace Tests
                                     node.Checked = true;
                                 busy = false;
                                 exporting = true;
+                                AppGlobals.ExportVesper = vesper;
                                 export.PerformClick();
                                 exporting = false;
                                 busy = true;
@@ -155,7 +153,7 @@ namespace Tests
             System.Runtime.ExceptionServices.ExceptionDispatchInfo failure = null;
             var worker = new System.Threading.Thread(() =>
             {
-                try { app.CivilViewExporter(); }
+                try { Host.Program.Run(new[] { file, "--parts", "Autodesk.Civil.CivilView" }, new StringReader("VSP3DExport\n"), output); }
                 catch (Exception e) { failure = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e); }
             });
             worker.SetApartmentState(System.Threading.ApartmentState.STA);
@@ -170,7 +168,7 @@ namespace Tests
                 WinApp.Idle -= idle;
             }
             failure?.Throw();
-            return status;
+            return status ?? output.ToString();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)

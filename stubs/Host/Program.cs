@@ -37,6 +37,7 @@ namespace Host
         public static int Run(string[] args, TextReader input, TextWriter output)
         {
             HostCommandLine.SetInputOutput(input, output);
+            MakeProductKey();
             string drawing = null;
             var settings = new List<string>();
             for (int i = 0; i < args.Length; i++)
@@ -126,6 +127,18 @@ namespace Host
                 HostCommandLine.WriteLine("Error in quit handler: " + Inner(ex).Message);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// Makes the product key an installed host holds in the machine's registry. Mono keeps that
+        /// registry in a folder only root may write, so the host keeps it in the user's own Mono
+        /// registry folder unless MONO_REGISTRY_PATH names another.
+        /// </summary>
+        private static void MakeProductKey()
+        {
+            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "registry"));
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(HostApplicationServices.Current.MachineRegistryProductRootKey)?.Dispose();
         }
 
         private static void SetVariableArgument(string text)
