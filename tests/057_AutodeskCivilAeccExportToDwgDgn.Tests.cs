@@ -12,14 +12,18 @@ namespace Tests
 {
     public class ExportToDwgDgnTests
     {
-        /// <summary>A drawing with a line and a feature line in model space and a text on Layout1.</summary>
+        /// <summary>A drawing with a line, a feature line and an alignment of two legs in model space and a text on Layout1.</summary>
         static string MakeDrawing(string folder)
         {
             string path = Path.Combine(folder, "site.dwg");
             using (var db = new Database(true, true))
             {
+                var alignmentId = Autodesk.Civil.DatabaseServices.Alignment.Create(Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(db), "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
                 using (var tr = db.TransactionManager.StartTransaction())
                 {
+                    var alignment = (Autodesk.Civil.DatabaseServices.Alignment)tr.GetObject(alignmentId, OpenMode.ForWrite);
+                    alignment.Entities.AddFixedLine(new Point3d(0, 20, 0), new Point3d(10, 20, 0));
+                    alignment.Entities.AddFixedLine(new Point3d(10, 20, 0), new Point3d(10, 30, 0));
                     var blocks = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
                     var model = (BlockTableRecord)tr.GetObject(blocks[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
                     var line = new Line(new Point3d(0, 0, 0), new Point3d(10, 0, 0));
@@ -80,6 +84,9 @@ namespace Tests
                 var entities = ModelEntities(model);
                 Assert.Contains(entities, e => e is Line l && l.EndPoint == new Point3d(10, 0, 0));
                 Assert.Equal(2, entities.OfType<Line>().Count(l => l.StartPoint.Z != 0 || l.EndPoint.Z != 0));
+                // The alignment's legs: (0,20)-(10,20) and (10,20)-(10,30).
+                Assert.Contains(entities, e => e is Line l && l.StartPoint == new Point3d(0, 20, 0) && l.EndPoint == new Point3d(10, 20, 0));
+                Assert.Contains(entities, e => e is Line l && l.StartPoint == new Point3d(10, 20, 0) && l.EndPoint == new Point3d(10, 30, 0));
                 Assert.DoesNotContain(entities, e => e is Autodesk.Civil.DatabaseServices.Entity);
             }
             using (var sheet = Read(Path.Combine(output, "site-Layout1.dwg")))
@@ -103,7 +110,8 @@ namespace Tests
             string[] dgn = File.ReadAllLines(Path.Combine(output, "site.dgn"));
             Assert.StartsWith("DGN ", dgn[0]);
             Assert.DoesNotContain(dgn, l => l.Contains("FeatureLine"));
-            Assert.Equal(3, dgn.Count(l => l.Contains("\"Type\":\"Autodesk.AutoCAD.DatabaseServices.Line\"")));
+            // The line, the feature line's two legs and the alignment's two.
+            Assert.Equal(5, dgn.Count(l => l.Contains("\"Type\":\"Autodesk.AutoCAD.DatabaseServices.Line\"")));
         }
     }
 }

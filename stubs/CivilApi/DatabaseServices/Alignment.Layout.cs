@@ -61,6 +61,17 @@ namespace Autodesk.Civil.DatabaseServices
                 yield return new LineSegment3d(new Point3d(vertices[i].X, vertices[i].Y, 0), new Point3d(vertices[i + 1].X, vertices[i + 1].Y, 0));
         }
 
+        /// <summary>A line a leg, as the alignment is drawn in plan, with this alignment's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            foreach (var leg in IntersectionSegments())
+            {
+                var line = new Line(leg.StartPoint, leg.EndPoint);
+                line.SetPropertiesFrom(this);
+                entitySet.Add(line);
+            }
+        }
+
         internal void AppendLeg(Point2d start, Point2d end)
         {
             if (vertices.Count == 0)

@@ -46,6 +46,14 @@ namespace Autodesk.Civil.DatabaseServices
             set => boundary = new List<Point3d>(value.Cast<Point3d>());
         }
 
+        /// <summary>A closed 3D polyline along the boundary, with this catchment's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var polyline = new Polyline3d(Poly3dType.SimplePoly, BoundaryPolyline3d, true);
+            polyline.SetPropertiesFrom(this);
+            entitySet.Add(polyline);
+        }
+
         /// <summary>Plan area inside the boundary, in square drawing units.</summary>
         public double Area2d
         {

@@ -89,6 +89,22 @@ namespace Autodesk.Civil.DatabaseServices
             }
         }
 
+        /// <summary>A 3D polyline along each feature line of its baselines, with this corridor's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            foreach (var baseline in Baselines)
+                foreach (var collection in baseline.MainBaselineFeatureLines.FeatureLineCollectionMap)
+                    foreach (var featureLine in collection)
+                    {
+                        var points = new Point3dCollection();
+                        foreach (var point in featureLine.FeatureLinePoints)
+                            points.Add(point.XYZ);
+                        var polyline = new Polyline3d(Poly3dType.SimplePoly, points, false);
+                        polyline.SetPropertiesFrom(this);
+                        entitySet.Add(polyline);
+                    }
+        }
+
         /// <summary>Adds a baseline along the alignment and profile; the corridor is then out of date.</summary>
         public Baseline AddBaseline(ObjectId alignmentId, ObjectId profileId)
         {

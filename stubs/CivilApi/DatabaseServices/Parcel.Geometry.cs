@@ -24,6 +24,16 @@ namespace Autodesk.Civil.DatabaseServices
 
         public double BulgeAt(int index) => index < BoundaryBulges.Count ? BoundaryBulges[index] : 0.0;
 
+        /// <summary>A closed polyline along the boundary at its elevation, with this parcel's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var polyline = new Polyline { Closed = true, Elevation = Elevation };
+            for (int i = 0; i < BoundaryVertices.Count; i++)
+                polyline.AddVertexAt(i, BoundaryVertices[i], BulgeAt(i), 0, 0);
+            polyline.SetPropertiesFrom(this);
+            entitySet.Add(polyline);
+        }
+
         public Point2d SegmentStart(int index) => BoundaryVertices[index];
 
         public Point2d SegmentEnd(int index) => BoundaryVertices[(index + 1) % BoundaryVertices.Count];

@@ -18,6 +18,14 @@ namespace Autodesk.Civil.DatabaseServices
             }
         }
 
+        /// <summary>A line from the start to the end point, with this pipe's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var line = new Line(StartPoint, EndPoint);
+            line.SetPropertiesFrom(this);
+            entitySet.Add(line);
+        }
+
         public Point3d StartPoint { get; set; }
         public Point3d EndPoint { get; set; }
         public ObjectId StartStructureId { get; set; }

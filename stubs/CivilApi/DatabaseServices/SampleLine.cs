@@ -40,6 +40,16 @@ namespace Autodesk.Civil.DatabaseServices
             }
         }
 
+        /// <summary>A polyline through the vertices, with this sample line's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var polyline = new Polyline();
+            for (int i = 0; i < vertices.Count; i++)
+                polyline.AddVertexAt(i, vertices[i], 0, 0, 0);
+            polyline.SetPropertiesFrom(this);
+            entitySet.Add(polyline);
+        }
+
         /// <summary>
         /// Creates a sample line through the points in the group; its station is where it
         /// crosses the group's alignment.

@@ -11,6 +11,14 @@ namespace Autodesk.Civil.DatabaseServices
 
         public override Extents3d GeometricExtents => new Extents3d(Position, Position);
 
+        /// <summary>A circle of the inner diameter or width around the position, with this structure's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var circle = new Circle(Position, Vector3d.ZAxis, (InnerDiameterOrWidth ?? 0.0) / 2);
+            circle.SetPropertiesFrom(this);
+            entitySet.Add(circle);
+        }
+
         public Point3d Position { get; set; }
         public PipeNetworkStructureType StructureType { get; set; } = PipeNetworkStructureType.Manhole;
         public BoundingShapeType BoundingShape { get; set; } = BoundingShapeType.Cylinder;

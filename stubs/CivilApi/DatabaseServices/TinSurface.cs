@@ -24,6 +24,18 @@ namespace Autodesk.Civil.DatabaseServices
 
         internal List<ObjectId> PointGroupIds => pointGroupIds;
 
+        /// <summary>A 3D face a triangle, with this surface's properties.</summary>
+        public override void Explode(DBObjectCollection entitySet)
+        {
+            var corners = TriangleCorners;
+            for (int i = 0; i + 2 < corners.Count; i += 3)
+            {
+                var face = new Face(corners[i], corners[i + 1], corners[i + 2], corners[i + 2], true, true, true, true);
+                face.SetPropertiesFrom(this);
+                entitySet.Add(face);
+            }
+        }
+
         /// <summary>Creates an empty TIN surface with the name in the model space of the drawing.</summary>
         public static ObjectId Create(Database database, string surfaceName)
         {
