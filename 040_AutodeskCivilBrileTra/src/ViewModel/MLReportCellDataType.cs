@@ -4,7 +4,8 @@ namespace Autodesk.Civil.BrileTra.ViewModel
     public enum MLReportCellDataType
     {
         SamplingPoint,
-        SamplePoint,
+        // The rows make their sampled points as SamplingPoint and the cells show them as SamplePoint: one kind.
+        SamplePoint = SamplingPoint,
         ReductionPoint,
         ReductionPointAndSamplePoint,
         HighLowPoint,

@@ -129,14 +129,13 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                     return null;
                 case SubAssemblyTypeEnum.RehabLevelAndMill:
                 case SubAssemblyTypeEnum.RehabLevelAndMillCrown:
-                    if (this.OverlayLinkByAcceptedCrossSlope == null)
+                    if (this.OverlayLinkByAcceptedCrossSlope == null || this.DatumLinkByAcceptedCrossSlope == null)
                     {
                         return null;
                     }
 
                     absLevelElevation = OverlayLinkByAcceptedCrossSlope.GetElevation(dOffset);
-                    // Level depth here is measured to the datum, not the ground, and the datum
-                    // link is not checked for null.
+                    // Level depth here is measured to the datum, not the ground.
                     return OverlayLinkByAcceptedCrossSlope.GetElevation(dOffset) - DatumLinkByAcceptedCrossSlope.GetElevation(dOffset);
                 default:
                     return null;

@@ -49,13 +49,23 @@ namespace Autodesk.Civil.DatabaseServices
 
         public List<Shape> Shapes { get; set; } = new List<Shape>();
 
-        public SubassemblyParamCollection<ParamBool> ParamsBool { get; } = new SubassemblyParamCollection<ParamBool>(p => p.Key);
+        // The parameters, kept with the subassembly in the drawing.
+        [DrawingField]
+        private List<ParamBool> paramsBool = new List<ParamBool>();
+        [DrawingField]
+        private List<ParamDouble> paramsDouble = new List<ParamDouble>();
+        [DrawingField]
+        private List<ParamLong> paramsLong = new List<ParamLong>();
+        [DrawingField]
+        private List<ParamString> paramsString = new List<ParamString>();
 
-        public SubassemblyParamCollection<ParamDouble> ParamsDouble { get; } = new SubassemblyParamCollection<ParamDouble>(p => p.Key);
+        public SubassemblyParamCollection<ParamBool> ParamsBool => new SubassemblyParamCollection<ParamBool>(paramsBool, p => p.Key);
 
-        public SubassemblyParamCollection<ParamLong> ParamsLong { get; } = new SubassemblyParamCollection<ParamLong>(p => p.Key);
+        public SubassemblyParamCollection<ParamDouble> ParamsDouble => new SubassemblyParamCollection<ParamDouble>(paramsDouble, p => p.Key);
 
-        public SubassemblyParamCollection<ParamString> ParamsString { get; } = new SubassemblyParamCollection<ParamString>(p => p.Key);
+        public SubassemblyParamCollection<ParamLong> ParamsLong => new SubassemblyParamCollection<ParamLong>(paramsLong, p => p.Key);
+
+        public SubassemblyParamCollection<ParamString> ParamsString => new SubassemblyParamCollection<ParamString>(paramsString, p => p.Key);
 
         /// <summary>Creates a subassembly with the name in the model space of the document's drawing.</summary>
         public static ObjectId Create(CivilDocument document, string subassemblyName)

@@ -8,11 +8,13 @@ namespace Autodesk.Civil.Runtime
 {
     public class SubassemblyParamCollection<T> : IEnumerable<T>
     {
-        private readonly List<T> parameters = new List<T>();
+        private readonly List<T> parameters;
         private readonly Func<T, string> keyOf;
 
-        internal SubassemblyParamCollection(Func<T, string> keyOf)
+        /// <summary>The collection over the list the subassembly keeps its parameters of the kind in.</summary>
+        internal SubassemblyParamCollection(List<T> parameters, Func<T, string> keyOf)
         {
+            this.parameters = parameters;
             this.keyOf = keyOf;
         }
 
