@@ -246,7 +246,15 @@ namespace Tests
             Answering(button, () =>
             {
                 if (hide)
-                    TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
+                {
+                    // Hidden from the drawing's window: a palette that still holds the focus ignores the hide.
+                    using (var drawing = new Form { ShowInTaskbar = false })
+                    {
+                        drawing.Show();
+                        drawing.Focus();
+                        TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
+                    }
+                }
                 else
                     Click(page, "ButtonNew");
             });
