@@ -21,9 +21,10 @@ namespace Tests
         /// baseline "BL", region "R1" applying every 50 an assembly of one Overlay_Mill_Level_Crown
         /// subassembly that targets TIN surface "EG". The overlay top falls 2 % from the crown to
         /// edges 6 either side, its datum 0.05 below it; the existing slope is 3 %, and EG lies
-        /// 0.04 below FG at the crown and falls 3 % either side.
+        /// 0.04 below FG at the crown and falls 3 % either side, so it crosses the datum 1 either side
+        /// of the crown; with datumSplitAtGround each lane's datum is two links that meet there.
         /// </summary>
-        private static (string Drawing, string Corridor) MakeDrawing()
+        private static (string Drawing, string Corridor) MakeDrawing(bool datumSplitAtGround = false)
         {
             var db = new Database(true, true);
             var civil = CivilDocument.GetCivilDocument(db);
@@ -59,6 +60,14 @@ namespace Tests
                 sub.Points.AddRange(new[] { crown, left, right, crownDatum, leftDatum, rightDatum });
                 Link L(int index, CivilPoint a, CivilPoint b, string code) => new Link { Index = index, Points = { a, b }, CodeNames = { code } };
                 sub.Links.AddRange(new[] { L(0, left, crown, "Overlay"), L(1, crown, right, "Overlay"), L(2, leftDatum, crownDatum, "Datum"), L(3, crownDatum, rightDatum, "Datum") });
+                if (datumSplitAtGround)
+                {
+                    var leftCross = P(6, -1, -0.07);
+                    var rightCross = P(7, 1, -0.07);
+                    sub.Points.AddRange(new[] { leftCross, rightCross });
+                    sub.Links.RemoveRange(2, 2);
+                    sub.Links.AddRange(new[] { L(2, leftDatum, leftCross, "Datum"), L(3, leftCross, crownDatum, "Datum"), L(4, crownDatum, rightCross, "Datum"), L(5, rightCross, rightDatum, "Datum") });
+                }
                 foreach (var side in new[] { "Left", "Right" })
                 {
                     foreach (var (key, value) in new[] { ("DefaultSlope", -0.02), (" EG Slope", -0.03), (" Corrected Cross Slope", -0.02), ("LaneWidth", 6.0), ("SlopeTolerance", 0.005) })
@@ -80,6 +89,9 @@ namespace Tests
             return (path, corridorId.Handle.ToString());
         }
 
+        // Each lane: existing -3 %, ideal and corrected -2 %, difference 1 %; crown break |-2 % + -2 %| = 4 %.
+        private const string CrossSlopeRowAt50 = "0+050.00 | -3.00% | -2.00% | 0.50% | 1.00% | -2.00% | 0.000% | -2.00% | 0.000% | 4.00% | -2.00% | 0.000% | 4.00% | -2.00% | 0.000% | -3.00% | -2.00% | 0.50% | 1.00% | -2.00% | 0.000% | -2.00% | 0.000%";
+
         private static string Row(DataGridView grid, int index) => string.Join(" | ", grid.Rows[index].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
 
         [Fact]
@@ -93,14 +105,28 @@ namespace Tests
             var page = (AeccRehabReportUI)palette.Controls[0].Controls[0].Controls[0];
             string crossSlope = Row(page.CrossSlopeGrid, 1), millLevel = Row(page.MillLevelGrid, 1);
             palette.Dispose();
-            // Each lane: existing -3 %, ideal and corrected -2 %, difference 1 %; crown break |-2 % + -2 %| = 4 %.
-            Assert.Equal("0+050.00 | -3.00% | -2.00% | 0.50% | 1.00% | -2.00% | 0.000% | -2.00% | 0.000% | 4.00% | -2.00% | 0.000% | 4.00% | -2.00% | 0.000% | -3.00% | -2.00% | 0.50% | 1.00% | -2.00% | 0.000% | -2.00% | 0.000%",
-                crossSlope);
+            Assert.Equal(CrossSlopeRowAt50, crossSlope);
             // Mill depth is datum less EG, both from FG: at the edges -0.17 - (-0.04 - 0.18) = 0.05, at
             // offsets -5 and 5 -0.15 - (-0.19) = 0.04, at the crown -0.05 - (-0.04) = -0.01; "*" marks a
             // level depth (overlay above datum) there too. The samples at -10 and 10 lie off the lanes.
             Assert.Equal("0+050.00 | -6.000 | *0.050 | 0.000 | *-0.010 |  |  |  | *0.040 | *-0.010 | *0.040 |  |  |  | 0.000 | *-0.010 | 6.000 | *0.050",
                 millLevel);
+        }
+
+        [Fact]
+        public void RehabReportsCommandShowsTheCrossSlopeReportOfALaneWhoseDatumTheGroundSplits()
+        {
+            var (drawing, corridor) = MakeDrawing(datumSplitAtGround: true);
+            Host.Program.Run(new[] { drawing, "--parts", "Autodesk.Civil.BrileTra" }, new StringReader("AeccRehabReports\n" + corridor + "\nBL\nR1\n"), new StringWriter());
+
+            var palette = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Rehab Reports");
+            var page = (AeccRehabReportUI)palette.Controls[0].Controls[0].Controls[0];
+            string crossSlope = Row(page.CrossSlopeGrid, 1);
+            int millLevelRows = page.MillLevelGrid.Rows.Count;
+            palette.Dispose();
+            Assert.Equal(CrossSlopeRowAt50, crossSlope);
+            // Two datum links a lane give no one datum to measure to: no depths, so no mill-and-level rows.
+            Assert.Equal(0, millLevelRows);
         }
 
         [Fact]
