@@ -121,7 +121,7 @@ namespace Tests
                     }),
                 };
                 var exported = host.Call("ExportReport " + report.ToString(Newtonsoft.Json.Formatting.None));
-                Assert.True(exported["retValue"]?["FolderName"] != null, exported.ToString());
+                Assert.True(exported["retValue"]?["FolderName"] != null, exported.ToString() + host.Written);
 
                 host.Answer("Command: ", "SAVEAS");
                 host.Answer(">: ", saved);
@@ -321,6 +321,9 @@ namespace Tests
                 Assert.True(line != null, "No result before " + nextPrompt + ":\n" + text);
                 return JObject.Parse(line);
             }
+
+            /// <summary>All the host has written so far.</summary>
+            public string Written { get { lock (output) return output.ToString(); } }
 
             /// <summary>The text written from the last consumed position up to the prompt, leaving the prompt unconsumed.</summary>
             public string Peek(string prompt)

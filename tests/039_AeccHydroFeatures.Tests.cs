@@ -146,15 +146,17 @@ namespace Tests
             int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
             EventHandler idle = (s, e) =>
             {
-                var dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is AlignToHECRAS));
-                if (dialog == null || System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
                     return;
-                var save = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-                if (save == null)
+                // The dialog is the window with the Save button; a modal one without it (a message) is closed.
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is AlignToHECRAS)).ToList();
+                var dialog = forms.LastOrDefault(f => All(f).OfType<Button>().Any(b => b.Text == "Save"));
+                if (dialog == null)
                 {
-                    dialog.Close();
+                    forms.LastOrDefault(f => f.Modal)?.Close();
                     return;
                 }
+                var save = All(dialog).OfType<Button>().First(b => b.Text == "Save");
                 All(dialog).Where(c => c.GetType() == typeof(ComboBox)).Single(c => c.Text != "GEO files (*.geo)").Text = path;
                 save.PerformClick();
             };

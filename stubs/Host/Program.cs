@@ -37,6 +37,10 @@ namespace Host
         public static int Run(string[] args, TextReader input, TextWriter output)
         {
             HostCommandLine.SetInputOutput(input, output);
+            // As the host does, an error in a window's message handler is reported on the command
+            // line and the windows stay open (with no handler Mono closes every window).
+            System.Windows.Forms.Application.ThreadException -= ReportWindowError;
+            System.Windows.Forms.Application.ThreadException += ReportWindowError;
             MakeProductKey();
             string drawing = null;
             var settings = new List<string>();
@@ -127,6 +131,11 @@ namespace Host
                 HostCommandLine.WriteLine("Error in quit handler: " + Inner(ex).Message);
             }
             return 0;
+        }
+
+        private static void ReportWindowError(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            HostCommandLine.WriteLine("Error in window message handler: " + Inner(e.Exception).Message);
         }
 
         /// <summary>
