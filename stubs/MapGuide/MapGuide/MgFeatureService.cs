@@ -125,8 +125,8 @@ namespace OSGeo.MapGuide
                 foreach (DbfField field in reader.Fields)
                     definition.Properties.Add(new MgPropertyDefinition(field.Name, field.FieldType.ToString()));
                 definition.Properties.Add(new MgPropertyDefinition("Geometry", reader.ShapeType.ToString()));
+                return reader.Cast<IFeature>().ToList();
             }
-            return Shapefile.ReadAllFeatures(file).Cast<IFeature>().ToList();
         }
 
         private static void Check(MgClassDefinition definition, string className)

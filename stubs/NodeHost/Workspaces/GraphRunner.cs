@@ -101,10 +101,13 @@ namespace Dynamo.Graph.Workspaces
             {
                 string id = (string)spec["Id"] ?? throw new InvalidDataException("A node of " + path + " has no Id.");
                 var node = MakeNode(spec, Path.GetDirectoryName(Path.GetFullPath(path)));
-                if (node is DSDropDownBase dropDown && spec["SelectedString"] != null)
-                    dropDown.SelectedString = (string)spec["SelectedString"];
-                else if (node is DSDropDownBase byIndex && spec["SelectedIndex"] != null)
-                    byIndex.SelectedIndex = (int)spec["SelectedIndex"];
+                if (node is DSDropDownBase dropDown)
+                {
+                    if (spec["SelectedString"] != null)
+                        dropDown.SelectedString = (string)spec["SelectedString"];
+                    else if (spec["SelectedIndex"] != null)
+                        dropDown.SelectedIndex = (int)spec["SelectedIndex"];
+                }
                 node.GUID = Guid.TryParse(id, out var g) ? g : MakeGuid(workspace.Guid.ToString() + "/" + id);
                 node.Name = (string)spec["Name"] ?? id;
                 node.IsSetAsOutput = (bool?)spec["Output"] ?? false;
