@@ -58,7 +58,8 @@ namespace Tests
             ((ToolStripButton)typeof(DataGridPage).GetField(button, Private).GetValue(page)).PerformClick();
         }
 
-        // Runs the action, clicking the button of the text in the dialog it shows on this thread.
+        // Runs the action, clicking the button of the text in the dialog it shows on this thread;
+        // with no text, closing the dialog's window as its close box does.
         static void Answering(string buttonText, Action action)
         {
             int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
@@ -66,8 +67,11 @@ namespace Tests
             {
                 if (System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
                     return;
-                System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible)
-                    .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == buttonText)?.PerformClick();
+                var shown = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                if (buttonText == null)
+                    shown.FirstOrDefault(f => f.Modal)?.Close();
+                else
+                    shown.SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == buttonText)?.PerformClick();
             };
             System.Windows.Forms.Application.Idle += idle;
             try
@@ -226,14 +230,17 @@ namespace Tests
             Assert.Equal(Enumerable.Range(0, 4).Select(polylines[0].GetPoint2dAt), Enumerable.Range(0, 4).Select(polylines[1].GetPoint2dAt));
         }
 
-        // New asks with the "... and open" texts, hiding the palette with the "... close" ones.
+        // New asks with the "... and open" texts, hiding the palette with the "... close" ones; a
+        // null button closes the dialog with its close box, which cancels as Cancel and Continue do.
         [Theory]
         [InlineData(false, "Cancel", false, false)]
         [InlineData(false, "Discard and open", false, true)]
         [InlineData(false, "Save and open", true, true)]
+        [InlineData(false, null, false, false)]
         [InlineData(true, "Continue without saving", false, false)]
         [InlineData(true, "Discard and close", false, true)]
         [InlineData(true, "Save and close", true, true)]
+        [InlineData(true, null, false, false)]
         public void UnsavedChangesPromptDoesWhatItsButtonSays(bool hide, string button, bool saved, bool cleared)
         {
             var doc = NewDrawing();

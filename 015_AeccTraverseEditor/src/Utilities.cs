@@ -1345,8 +1345,8 @@ namespace AeccTraverseEditor
         idx++;
       }
       dlg.AllowDialogCancellation = true;
-      // The result is the zero-based index of the clicked button. It stays 0 when the dialog is
-      // cancelled, the same as clicking the first button.
+      // The result is the zero-based index of the clicked button. Closing the dialog (its close
+      // box) reports the cancel id, 2, as a click of that id: the third option where there is one.
       dlg.Callback = delegate (Autodesk.Windows.ActiveTaskDialog atd,
                     Autodesk.Windows.TaskDialogCallbackArgs e, object sender)
       {

@@ -12,6 +12,8 @@ namespace Autodesk.Windows
     /// </summary>
     public class TaskDialog
     {
+        private const int IdCancel = 2;
+
         public string WindowTitle { get; set; }
         public string MainInstruction { get; set; }
         public string ContentText { get; set; }
@@ -32,7 +34,11 @@ namespace Autodesk.Windows
             return new TaskDialog { WindowTitle = System.IO.Path.GetFileNameWithoutExtension(fileUri.OriginalString), MainInstruction = dialogName, CallbackData = data, AllowDialogCancellation = true };
         }
 
-        /// <summary>Shows the dialog; gives the id of the button clicked, 0 when closed otherwise.</summary>
+        /// <summary>
+        /// Shows the dialog; gives the id of the button clicked. Closed otherwise (its close box), it
+        /// gives the cancel id, 2, when AllowDialogCancellation, telling Callback of it as a click of
+        /// that id (true keeps it open); else 0.
+        /// </summary>
         public int Show(IntPtr hWndOwner)
         {
             return Show(hWndOwner, out bool _, out int _);
@@ -40,7 +46,8 @@ namespace Autodesk.Windows
 
         public int Show(IntPtr hWndOwner, out bool verificationChecked, out int radioButtonResult)
         {
-            int clicked = 0;
+            int result = 0;
+            bool clicked = false;
             CheckBox verification = null;
             using (var form = new Form())
             {
@@ -78,10 +85,13 @@ namespace Autodesk.Windows
                     int id = entry.Id;
                     button.Click += (s, e) =>
                     {
-                        clicked = id;
+                        result = id;
                         bool keepOpen = Callback != null && Callback(active, new TaskDialogCallbackArgs(TaskDialogNotification.ButtonClicked, id), CallbackData);
                         if (!keepOpen)
+                        {
+                            clicked = true;
                             form.Close();
+                        }
                     };
                     form.Controls.Add(button);
                 }
@@ -92,10 +102,19 @@ namespace Autodesk.Windows
                     y += 28;
                 }
                 form.ClientSize = new Size(width, (UseCommandLinks ? y : y + 34) + 12);
+                form.FormClosing += (s, e) =>
+                {
+                    if (clicked || !AllowDialogCancellation)
+                        return;
+                    if (Callback != null && Callback(active, new TaskDialogCallbackArgs(TaskDialogNotification.ButtonClicked, IdCancel), CallbackData))
+                        e.Cancel = true;
+                    else
+                        result = IdCancel;
+                };
                 form.ShowDialog();
                 verificationChecked = verification != null && verification.Checked;
                 radioButtonResult = 0;
-                return clicked;
+                return result;
             }
         }
     }
