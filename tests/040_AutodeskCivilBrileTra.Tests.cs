@@ -1,9 +1,12 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
+using Autodesk.Civil;
 using Autodesk.Civil.ApplicationServices;
 using Autodesk.Civil.BrileTra;
 using Autodesk.Civil.BrileTra.ViewModel;
@@ -22,9 +25,11 @@ namespace Tests
         /// subassembly that targets TIN surface "EG". The overlay top falls 2 % from the crown to
         /// edges 6 either side, its datum 0.05 below it; the existing slope is 3 %, and EG lies
         /// 0.04 below FG at the crown and falls 3 % either side, so it crosses the datum 1 either side
-        /// of the crown; with datumSplitAtGround each lane's datum is two links that meet there.
+        /// of the crown; with datumSplitAtGround each lane's datum is two links that meet there. With
+        /// overlayShape an "Overlay" shape is bounded by the overlay and datum links and vertical
+        /// links at the edges.
         /// </summary>
-        private static (string Drawing, string Corridor) MakeDrawing(bool datumSplitAtGround = false)
+        private static (string Drawing, string Corridor) MakeDrawing(bool datumSplitAtGround = false, bool overlayShape = false)
         {
             var db = new Database(true, true);
             var civil = CivilDocument.GetCivilDocument(db);
@@ -68,6 +73,13 @@ namespace Tests
                     sub.Links.RemoveRange(2, 2);
                     sub.Links.AddRange(new[] { L(2, leftDatum, leftCross, "Datum"), L(3, leftCross, crownDatum, "Datum"), L(4, crownDatum, rightCross, "Datum"), L(5, rightCross, rightDatum, "Datum") });
                 }
+                if (overlayShape)
+                {
+                    var leftEnd = new Link { Index = 4, Points = { leftDatum, left } };
+                    var rightEnd = new Link { Index = 5, Points = { right, rightDatum } };
+                    sub.Links.AddRange(new[] { leftEnd, rightEnd });
+                    sub.Shapes.Add(new Shape { Index = 0, Links = { sub.Links[0], sub.Links[1], rightEnd, sub.Links[3], sub.Links[2], leftEnd }, CodeNames = { "Overlay" } });
+                }
                 foreach (var side in new[] { "Left", "Right" })
                 {
                     foreach (var (key, value) in new[] { ("DefaultSlope", -0.02), (" EG Slope", -0.03), (" Corrected Cross Slope", -0.02), ("LaneWidth", 6.0), ("SlopeTolerance", 0.005) })
@@ -94,17 +106,25 @@ namespace Tests
 
         private static string Row(DataGridView grid, int index) => string.Join(" | ", grid.Rows[index].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
 
+        /// <summary>Runs AeccRehabReports on the corridor's region R1 from the start, reads the page it shows and closes its palette.</summary>
+        private static T ReadReports<T>((string Drawing, string Corridor) made, Func<AeccRehabReportUI, T> read)
+        {
+            Host.Program.Run(new[] { made.Drawing, "--parts", "Autodesk.Civil.BrileTra" }, new StringReader("AeccRehabReports\n" + made.Corridor + "\nBL\nR1\n"), new StringWriter());
+            var palette = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Rehab Reports");
+            try
+            {
+                return read((AeccRehabReportUI)palette.Controls[0].Controls[0].Controls[0]);
+            }
+            finally
+            {
+                palette.Dispose();
+            }
+        }
+
         [Fact]
         public void RehabReportsCommandShowsBothReportsOfTheRegion()
         {
-            var (drawing, corridor) = MakeDrawing();
-            var output = new StringWriter();
-            Host.Program.Run(new[] { drawing, "--parts", "Autodesk.Civil.BrileTra" }, new StringReader("AeccRehabReports\n" + corridor + "\nBL\nR1\n"), output);
-
-            var palette = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Rehab Reports");
-            var page = (AeccRehabReportUI)palette.Controls[0].Controls[0].Controls[0];
-            string crossSlope = Row(page.CrossSlopeGrid, 1), millLevel = Row(page.MillLevelGrid, 1);
-            palette.Dispose();
+            var (crossSlope, millLevel) = ReadReports(MakeDrawing(), page => (Row(page.CrossSlopeGrid, 1), Row(page.MillLevelGrid, 1)));
             Assert.Equal(CrossSlopeRowAt50, crossSlope);
             // Mill depth is datum less EG, both from FG: at the edges -0.17 - (-0.04 - 0.18) = 0.05, at
             // offsets -5 and 5 -0.15 - (-0.19) = 0.04, at the crown -0.05 - (-0.04) = -0.01; "*" marks a
@@ -116,17 +136,42 @@ namespace Tests
         [Fact]
         public void RehabReportsCommandShowsTheCrossSlopeReportOfALaneWhoseDatumTheGroundSplits()
         {
-            var (drawing, corridor) = MakeDrawing(datumSplitAtGround: true);
-            Host.Program.Run(new[] { drawing, "--parts", "Autodesk.Civil.BrileTra" }, new StringReader("AeccRehabReports\n" + corridor + "\nBL\nR1\n"), new StringWriter());
-
-            var palette = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Rehab Reports");
-            var page = (AeccRehabReportUI)palette.Controls[0].Controls[0].Controls[0];
-            string crossSlope = Row(page.CrossSlopeGrid, 1);
-            int millLevelRows = page.MillLevelGrid.Rows.Count;
-            palette.Dispose();
+            var (crossSlope, millLevelRows) = ReadReports(MakeDrawing(datumSplitAtGround: true), page => (Row(page.CrossSlopeGrid, 1), page.MillLevelGrid.Rows.Count));
             Assert.Equal(CrossSlopeRowAt50, crossSlope);
             // Two datum links a lane give no one datum to measure to: no depths, so no mill-and-level rows.
             Assert.Equal(0, millLevelRows);
+        }
+
+        [Fact]
+        public void RehabReportsCommandDrawsTheGroundAndTheOverlayShapeOfTheFirstStation()
+        {
+            var (crossSlope, shown, sizes) = ReadReports(MakeDrawing(overlayShape: true), page =>
+            {
+                RehabInfoAtStation first = RehabManager.Instance.CurrentRegionHasRehab.RegionReportCrossSlopeCorrection.RehabInfoAtStationList[0];
+                Control canvas = page.Controls.Find("AeccRehabCSVCanvas", true).Single();
+                var fitted = first.m_geom_model.Items.OfType<BackgroudGridCanvasItem>().Single();
+                return (Row(page.CrossSlopeGrid, 1), first, (canvas.Width, canvas.Height, fitted.PixelWidth, fitted.PixelHeight));
+            });
+            // The canvas is fitted to the size it is shown at.
+            Assert.Equal((sizes.Width, sizes.Height), (sizes.PixelWidth, sizes.PixelHeight));
+            Assert.Equal(CrossSlopeRowAt50, crossSlope);
+            Assert.Equal(0, shown.AeccStationdata.Station);
+            Func<PointF, string> at = p => string.Format(CultureInfo.InvariantCulture, "{0:0.000},{1:0.000}", p.X + 0f, p.Y + 0f);
+            var items = shown.m_geom_model.Items;
+            // Station 0, FG 10. Ground is sampled over the points' offsets -6 to 6 widened by 20 % of
+            // 12 (2.4) each side, -8.4 to 8.4, at both ends and where the line crosses triangle edges
+            // (the crown); EG = 9.96 - 0.03 * |offset| there: 9.708, 9.96, 9.708.
+            var ground = ((AeccCanvasModel)items[0]).Items.Cast<LineCanvasItem>().ToList();
+            Assert.Equal(new[] { "-8.400,9.708 0.000,9.960", "0.000,9.960 8.400,9.708" }, ground.Select(l => at(l.Start) + " " + at(l.End)));
+            Assert.All(ground, l => Assert.Equal(Color.Green, l.Icolor));
+            // The shape's corners: overlay edges -0.12 and crown 0, datum edges -0.17 and crown
+            // -0.05, each + 10: (-6, 9.88), (0, 10), (6, 9.88), (6, 9.83), (0, 9.95), (-6, 9.83).
+            // Each lane draws the subassembly's shape, with its cross-slope label above it.
+            var overlays = items.Where(i => i.GetType() == typeof(PolyCanvasItem)).Cast<PolyCanvasItem>().ToList();
+            Assert.Equal(2, overlays.Count);
+            Assert.All(overlays, o => Assert.Equal(new[] { "-6.000,9.830", "-6.000,9.880", "0.000,10.000", "0.000,9.950", "6.000,9.830", "6.000,9.880" },
+                o.Points.Select(at).Distinct().OrderBy(p => p, StringComparer.Ordinal)));
+            Assert.Equal(2, items.OfType<TextCanvasItem>().Count(t => t.Text == "-2.00%"));
         }
 
         [Fact]

@@ -46,8 +46,9 @@ namespace Autodesk.Civil.BrileTra
                 ps.Add("Reports", page);
                 RehabDocsMgr.Instance().AddOrUpdate(db, ps, page);
             }
-            page.UIReloadAfterChangeRegion();
+            // Shown before the reload, as RehabDocsMgr does, so the section canvas fits its shown size.
             ps.Visible = true;
+            page.UIReloadAfterChangeRegion();
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
         public RehabInfoAtStation(AeccRegionStationData aeccStationdata)
         {
             this._aeccStationdata = aeccStationdata;
+            BuildSurfaceData(aeccStationdata, ref surfacePoints);
         }
 
         /// <summary>

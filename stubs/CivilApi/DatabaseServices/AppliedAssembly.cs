@@ -7,7 +7,8 @@ namespace Autodesk.Civil.DatabaseServices
 {
     /// <summary>
     /// Each subassembly's points are placed at the station, at the subassembly's offset from the
-    /// assembly plus the point's own offset, and at the point's elevation above the profile.
+    /// assembly plus the point's own offset, and at the point's elevation above the profile; its
+    /// links join those points, and its shapes those links (matched by index).
     /// </summary>
     public partial class AppliedAssembly
     {
@@ -48,17 +49,33 @@ namespace Autodesk.Civil.DatabaseServices
                     points[p.Index] = calculated;
                     applied.Points.Add(calculated);
                 }
+                var links = new Dictionary<int, CalculatedLink>();
                 foreach (var link in sub.Links)
                 {
-                    var calculated = new CalculatedLink { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
-                    calculated.CorridorCodes.AddRange(link.CodeNames);
-                    foreach (var p in link.Points)
-                        calculated.CalculatedPoints.Add(points.TryGetValue(p.Index, out var known) ? known : Place(applied, sub, p));
+                    var calculated = Join(applied, sub, link, points);
+                    links[link.Index] = calculated;
                     applied.Links.Add(calculated);
+                }
+                foreach (var shape in sub.Shapes)
+                {
+                    var calculated = new CalculatedShape { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
+                    calculated.CorridorCodes.AddRange(shape.CodeNames);
+                    foreach (var link in shape.Links)
+                        calculated.CalculatedLinks.Add(links.TryGetValue(link.Index, out var known) ? known : Join(applied, sub, link, points));
+                    applied.Shapes.Add(calculated);
                 }
                 result.Add(applied);
             }
             return result;
+        }
+
+        private CalculatedLink Join(AppliedSubassembly applied, Subassembly sub, Link link, Dictionary<int, CalculatedPoint> points)
+        {
+            var calculated = new CalculatedLink { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
+            calculated.CorridorCodes.AddRange(link.CodeNames);
+            foreach (var p in link.Points)
+                calculated.CalculatedPoints.Add(points.TryGetValue(p.Index, out var known) ? known : Place(applied, sub, p));
+            return calculated;
         }
 
         private CalculatedPoint Place(AppliedSubassembly applied, Subassembly sub, Point p)
