@@ -87,6 +87,7 @@ namespace Tests
         /// From the start: corridor Road follows feature line Road (10 rising to 20 over 100), its lane edge
         /// ETW 4 to the right and 0.08 below; feature line Edge lies flat at 0 under that edge. The command
         /// finds the corridor by itself: the vertex at station 40 takes 14 - 0.08, the point inserted at 70, 17 - 0.08.
+        /// After Insert, a pick on the vertex at 40 sets that vertex again and inserts nothing.
         /// </summary>
         [Fact]
         public void CommandSetsAVertexAndInsertsAPointAtTheCorridorElevation()
@@ -98,8 +99,9 @@ namespace Tests
                 "{\"Type\":\"Assembly\",\"Handle\":\"40\",\"Data\":{\"Name\":\"Lane\",\"SubassemblyIds\":[\"41\"]}}",
                 "{\"Type\":\"Corridor\",\"Handle\":\"50\",\"Data\":{\"Name\":\"Road\",\"baselines\":[{\"Name\":\"Road\",\"FeatureLineId\":\"30\",\"BaselineRegions\":[{\"AssemblyId\":\"40\",\"StartStation\":0,\"EndStation\":100,\"Frequency\":25,\"BuiltStations\":[0,25,50,75,100]}]}]}}");
             string saved = Path.Combine(Path.GetDirectoryName(drawing), "saved.dwg");
-            var run = HostHarness.Run(new[] { "AeccSetFeatureElevCorridor", "31", "40,-4", "Insert", "70,-4", "Exit", "SAVEAS", saved }, drawing, "--parts", "AeccSetFeatureElevCorridor");
+            var run = HostHarness.Run(new[] { "AeccSetFeatureElevCorridor", "31", "40,-4", "Insert", "70,-4", "Insert", "40,-4", "Exit", "SAVEAS", saved }, drawing, "--parts", "AeccSetFeatureElevCorridor");
             Assert.True(File.Exists(saved), run.ToString());
+            Assert.Equal(new[] { "Point Elevation: 13.920", "Inserted: 16.920", "Point Elevation: 13.920" }, run.Output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("Point Elevation:") || l.StartsWith("Inserted:")));
             var edge = File.ReadAllLines(saved).Where(l => l.StartsWith("{")).Select(JObject.Parse).Single(o => (string)o["Handle"] == "31");
             Assert.Equal(new[] { (0.0, 0.0), (40.0, 13.92), (70.0, 16.92), (100.0, 0.0) }, edge["Data"]["Vertices"].Select(v => ((double)v[0], System.Math.Round((double)v[2], 6))));
         }

@@ -32,53 +32,60 @@ namespace AeccFeatureElevCorridorAndGrading.SetFeatureElevCorridor
 			{
 				return;
 			}
-			var featureLine = (FeatureLine)entityResult.ObjectId.GetObject(OpenMode.ForRead);
-			bool insertMode = false;
-			using (new PointMonitor())
+			using (doc.LockDocument())
+			using (var tr = doc.Database.TransactionManager.StartTransaction())
 			{
-				while (true)
+				var featureLine = (FeatureLine)tr.GetObject(entityResult.ObjectId, OpenMode.ForRead);
+				bool insertMode = false;
+				using (new PointMonitor())
 				{
-					var pointOptions = new PromptPointOptions("\n" + (insertMode ? STR_PROMPT_INSERT : STR_PROMPT_FIRST_POINT));
-					pointOptions.Keywords.Add(STR_KEYWORD_INSERT, STR_KEYWORD_INSERT, STR_KEYWORD_DISPLAY_NAME_INSERT);
-					pointOptions.Keywords.Add(STR_KEYWORD_EXIT, STR_KEYWORD_EXIT, STR_KEYWORD_DISPLAY_NAME_EXIT);
-					pointOptions.AllowNone = true;
-					var monitored = new MonitoredPromptPoint { result = ed.GetPoint(pointOptions) };
-					if (monitored.result.Status == PromptStatus.Keyword && monitored.result.StringResult == STR_KEYWORD_INSERT)
+					while (true)
 					{
-						insertMode = true;
-						continue;
+						var pointOptions = new PromptPointOptions("\n" + (insertMode ? STR_PROMPT_INSERT : STR_PROMPT_FIRST_POINT));
+						pointOptions.Keywords.Add(STR_KEYWORD_INSERT, STR_KEYWORD_INSERT, STR_KEYWORD_DISPLAY_NAME_INSERT);
+						pointOptions.Keywords.Add(STR_KEYWORD_EXIT, STR_KEYWORD_EXIT, STR_KEYWORD_DISPLAY_NAME_EXIT);
+						pointOptions.AllowNone = true;
+						var monitored = new MonitoredPromptPoint { result = ed.GetPoint(pointOptions) };
+						if (monitored.result.Status == PromptStatus.Keyword && monitored.result.StringResult == STR_KEYWORD_INSERT)
+						{
+							insertMode = true;
+							continue;
+						}
+						if (monitored.result.Status != PromptStatus.OK)
+						{
+							break;
+						}
+						var item = new FeatureLineItem(featureLine, doc.Database);
+						Point3d pick = monitored.result.Value;
+						monitored.pointCorridorRelation = new PointCorridorRelation(pick, item.GetPointOnFeatureLine(pick), featureLine, null);
+						ObjectId corridorId = FindCorridor(tr, ref monitored);
+						if (monitored.result == null)
+						{
+							break;
+						}
+						if (corridorId.IsNull)
+						{
+							ed.WriteMessage("\n" + STR_ERROR_MSG_NO_POINT_ON_CORRIDOR);
+							continue;
+						}
+						monitored.pointCorridorRelation.Corridor = (Corridor)tr.GetObject(corridorId, OpenMode.ForRead);
+						if (!item.GetFeatureLine(monitored.pointCorridorRelation) || !item.GetCorridorFeatureLine(monitored.pointCorridorRelation, insertMode))
+						{
+							ed.WriteMessage("\n" + STR_PROMPT_NO_FEATURE_LINE_BASED_CORRIDOR_SELECT_AGAIN);
+							continue;
+						}
+						Point3d point = insertMode ? item.pInsertPoint : item.pBasePoint;
+						double elevation = item.GetElevationOnCorridorFeatureLine(point);
+						int pointCount = featureLine.GetPoints(FeatureLinePointType.AllPoints).Count;
+						if (item.UpdateFeatureLinePoint(point, elevation - point.Z, insertMode))
+						{
+							bool inserted = featureLine.GetPoints(FeatureLinePointType.AllPoints).Count > pointCount;
+							ed.WriteMessage("\n{0}: {1:0.000}", inserted ? STR_MSG_INSERTED : STR_MSG_POINT_ELEV, elevation);
+						}
+						insertMode = false;
 					}
-					if (monitored.result.Status != PromptStatus.OK)
-					{
-						return;
-					}
-					var item = new FeatureLineItem(featureLine, doc.Database);
-					Point3d pick = monitored.result.Value;
-					monitored.pointCorridorRelation = new PointCorridorRelation(pick, item.GetPointOnFeatureLine(pick), featureLine, null);
-					ObjectId corridorId = FindCorridor(ref monitored);
-					if (monitored.result == null)
-					{
-						return;
-					}
-					if (corridorId.IsNull)
-					{
-						ed.WriteMessage("\n" + STR_ERROR_MSG_NO_POINT_ON_CORRIDOR);
-						continue;
-					}
-					monitored.pointCorridorRelation.Corridor = (Corridor)corridorId.GetObject(OpenMode.ForRead);
-					if (!item.GetFeatureLine(monitored.pointCorridorRelation) || !item.GetCorridorFeatureLine(monitored.pointCorridorRelation, insertMode))
-					{
-						ed.WriteMessage("\n" + STR_PROMPT_NO_FEATURE_LINE_BASED_CORRIDOR_SELECT_AGAIN);
-						continue;
-					}
-					Point3d point = insertMode ? item.pInsertPoint : item.pBasePoint;
-					double elevation = item.GetElevationOnCorridorFeatureLine(point);
-					if (item.UpdateFeatureLinePoint(point, elevation - point.Z, insertMode))
-					{
-						ed.WriteMessage("\n{0}: {1:0.000}", insertMode ? STR_MSG_INSERTED : STR_MSG_POINT_ELEV, elevation);
-					}
-					insertMode = false;
 				}
+				tr.Commit();
 			}
 		}
 
@@ -87,14 +94,14 @@ namespace AeccFeatureElevCorridorAndGrading.SetFeatureElevCorridor
 		/// the corridor list or picks it in the drawing. Null when none holds the pick or none is
 		/// chosen (an Esc while picking also clears the point result).
 		/// </summary>
-		private static ObjectId FindCorridor(ref MonitoredPromptPoint monitored)
+		private static ObjectId FindCorridor(Transaction tr, ref MonitoredPromptPoint monitored)
 		{
 			var infos = new List<CorridorSelector.CorridorInfo>();
 			foreach (ObjectId id in CivilApplication.ActiveDocument.CorridorCollection)
 			{
 				if (monitored.pointCorridorRelation.IsCorridorIncluded(id))
 				{
-					var corridor = (Corridor)id.GetObject(OpenMode.ForRead);
+					var corridor = (Corridor)tr.GetObject(id, OpenMode.ForRead);
 					infos.Add(new CorridorSelector.CorridorInfo { objectId = id, name = corridor.Name, description = corridor.Description });
 				}
 			}
