@@ -52,16 +52,21 @@ namespace Autodesk.Civil.DatabaseServices
                 var links = new Dictionary<int, CalculatedLink>();
                 foreach (var link in sub.Links)
                 {
-                    var calculated = Join(applied, sub, link, points);
-                    links[link.Index] = calculated;
+                    var calculated = new CalculatedLink { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
+                    calculated.CorridorCodes.AddRange(link.CodeNames);
+                    foreach (var p in link.Points)
+                        calculated.CalculatedPoints.Add(points.TryGetValue(p.Index, out var known) ? known : Place(applied, sub, p));
+                    if (!links.ContainsKey(link.Index))
+                        links.Add(link.Index, calculated);
                     applied.Links.Add(calculated);
                 }
                 foreach (var shape in sub.Shapes)
                 {
-                    var calculated = new CalculatedShape { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
+                    var calculated = new CalculatedShape { CorridorId = CorridorId, SubassemblyBelongedTo = applied, Area = Area(shape) };
                     calculated.CorridorCodes.AddRange(shape.CodeNames);
                     foreach (var link in shape.Links)
-                        calculated.CalculatedLinks.Add(links.TryGetValue(link.Index, out var known) ? known : Join(applied, sub, link, points));
+                        if (links.TryGetValue(link.Index, out var known))
+                            calculated.CalculatedLinks.Add(known);
                     applied.Shapes.Add(calculated);
                 }
                 result.Add(applied);
@@ -69,13 +74,24 @@ namespace Autodesk.Civil.DatabaseServices
             return result;
         }
 
-        private CalculatedLink Join(AppliedSubassembly applied, Subassembly sub, Link link, Dictionary<int, CalculatedPoint> points)
+        /// <summary>The area of the polygon the points of the shape's links bound.</summary>
+        private static double Area(Shape shape)
         {
-            var calculated = new CalculatedLink { CorridorId = CorridorId, SubassemblyBelongedTo = applied };
-            calculated.CorridorCodes.AddRange(link.CodeNames);
-            foreach (var p in link.Points)
-                calculated.CalculatedPoints.Add(points.TryGetValue(p.Index, out var known) ? known : Place(applied, sub, p));
-            return calculated;
+            var outline = new List<Point>();
+            foreach (var link in shape.Links)
+                foreach (var p in link.Points)
+                    if (outline.Count == 0 || outline[outline.Count - 1].Index != p.Index)
+                        outline.Add(p);
+            if (outline.Count > 1 && outline[0].Index == outline[outline.Count - 1].Index)
+                outline.RemoveAt(outline.Count - 1);
+            double twice = 0.0;
+            for (int i = 0; i < outline.Count; i++)
+            {
+                var a = outline[i];
+                var b = outline[(i + 1) % outline.Count];
+                twice += a.Offset * b.Elevation - b.Offset * a.Elevation;
+            }
+            return System.Math.Abs(twice) / 2.0;
         }
 
         private CalculatedPoint Place(AppliedSubassembly applied, Subassembly sub, Point p)
