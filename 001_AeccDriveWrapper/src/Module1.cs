@@ -366,7 +366,7 @@ internal partial class Module1
         {
             DesktopConnectorService service = getDesktopConnectorService(*(void**)wrapper);
             // Up to three attempts; an ApiException on one attempt is swallowed and the next
-            // begins. If all three throw, the method still returns Success.
+            // begins. If all three throw, the last exception is mapped to an error code.
             for (int attempt = 0; attempt < 3; attempt++)
             {
                 try
@@ -381,6 +381,10 @@ internal partial class Module1
                 }
                 catch (ApiException)
                 {
+                    if (attempt == 2)
+                    {
+                        throw;
+                    }
                 }
             }
         }
@@ -408,8 +412,8 @@ internal partial class Module1
         try
         {
             DesktopConnectorService service = getDesktopConnectorService(*(void**)wrapper);
-            // Same retry rule as SyncFolder: three tries, ApiException ignored, Success when every
-            // try threw.
+            // Same retry rule as SyncFolder: three tries, ApiException retried, and the last one
+            // mapped to an error code when every try threw.
             for (int attempt = 0; attempt < 3; attempt++)
             {
                 try
@@ -423,6 +427,10 @@ internal partial class Module1
                 }
                 catch (ApiException)
                 {
+                    if (attempt == 2)
+                    {
+                        throw;
+                    }
                 }
             }
         }
@@ -453,6 +461,10 @@ internal partial class Module1
                 }
                 catch (ApiException)
                 {
+                    if (attempt == 2)
+                    {
+                        throw;
+                    }
                 }
             }
         }
