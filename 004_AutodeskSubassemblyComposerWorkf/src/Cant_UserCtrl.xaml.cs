@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
+using System.Windows.Media;
 
 using Autodesk.SubassemblyComposer.WorkflowDesigntime;
 using Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel;
@@ -170,6 +171,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
                 // text.
                 if (row.Name == Resource.Cant_LeftRail_DeltaElevation || row.Name == Resource.Cant_RightRail_DeltaElevation)
                 {
+                    if (e.EditAction == DataGridEditAction.Commit)
+                    {
+                        PushEditorText(e.EditingElement);
+                    }
                     double enterValue;
                     // Parsing follows the current culture, so the accepted decimal separator
                     // depends on it.
@@ -181,6 +186,23 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
                         // the warning.
                         row.Value = _oldValue;
                     }
+                }
+            }
+        }
+
+        private static void PushEditorText(FrameworkElement editingElement)
+        {
+            TextBox textBox = editingElement as TextBox;
+            if (textBox == null && editingElement != null && VisualTreeHelper.GetChildrenCount(editingElement) > 0)
+            {
+                textBox = VisualTreeHelper.GetChild(editingElement, 0) as TextBox;
+            }
+            if (textBox != null)
+            {
+                BindingExpression expression = textBox.GetBindingExpression(TextBox.TextProperty);
+                if (expression != null)
+                {
+                    expression.UpdateSource();
                 }
             }
         }
