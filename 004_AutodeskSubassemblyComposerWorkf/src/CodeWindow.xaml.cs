@@ -18,6 +18,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         private CodeViewModel ViewModel => (CodeViewModel)DataContext;
 
         private bool isEditing = false;
+        private bool escapeDownWhileEditing = false;
         private CodeItem selectedItem = null;
 
         public bool isEdited { get; set; }
@@ -41,6 +42,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
             Button_Clear.Click += Button_Clear_Click;
 
             Loaded += CodeWindow_Loaded;
+            PreviewKeyDown += CodeWindow_PreviewKeyDown;
 
             isEdited = false;
 
@@ -306,10 +308,21 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         /// </summary>
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Escape && !isEditing)
+            if (e.Key == Key.Escape && !isEditing && !escapeDownWhileEditing)
             {
                 this.DialogResult = false;
                 Close();
+            }
+        }
+
+        /// <summary>
+        /// Notes whether Escape went down inside an edit, since the edit has ended by its key-up.
+        /// </summary>
+        private void CodeWindow_PreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Escape)
+            {
+                escapeDownWhileEditing = isEditing;
             }
         }
 
