@@ -27,6 +27,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         /// </summary>
         private bool isEditing;
         /// <summary>
+        /// Set when Escape ended a cell edit, so the matching key-up does not close the dialog.
+        /// </summary>
+        private bool escapeEndedEdit;
+        /// <summary>
         /// Set only on OK, copied from the view model after CopyBackEnumTypeData.
         /// </summary>
         public bool isEdited { get; set; }
@@ -105,6 +109,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
             if (isEditing)
             {
                 isEditing = false;
+                escapeEndedEdit = Keyboard.IsKeyDown(Key.Escape);
                 // Both an explicit cancel and an event cancelled by another handler take the view
                 // model's cancel path.
                 if (e.EditAction == DataGridEditAction.Cancel || e.Cancel)
@@ -150,6 +155,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
             if (isEditing)
             {
                 isEditing = false;
+                escapeEndedEdit = Keyboard.IsKeyDown(Key.Escape);
                 if (e.EditAction == DataGridEditAction.Cancel || e.Cancel)
                 {
                     ViewModel.enumTypeGrid_CancelCellEdit(e.Row.Item);
@@ -300,6 +306,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
 
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
+            if (e.Key == Key.Escape && escapeEndedEdit)
+            {
+                escapeEndedEdit = false;
+                return;
+            }
             if (e.Key == Key.Escape && !isEditing)
             {
                 DialogResult = false;
