@@ -152,10 +152,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
         public void ComputeOffsetLinks(CreateOffset createoffset)
         {
             var geometries = _loadedDocument.Geometries;
-            if (createoffset.OffsetDistance == null)
+            if (createoffset.OffsetDistance == null || createoffset.Links == null)
                 return;
             // The three lists are cleared first so results from an earlier run are never mixed in;
-            // this is skipped when no distance is set.
+            // this is skipped when no distance or no links are set.
             createoffset.linksToOffset.Clear();
             createoffset.offsetLinks.Clear();
             createoffset.offsetPoints.Clear();
@@ -982,7 +982,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
 
             // Reopening the file that is already open reloads it from disk without the error
             // handling used below.
-            if (_loadedDocument != null && Path.GetFullPath(pktFileToOpen).Equals(Path.GetFullPath(_loadedDocument.PktFile)))
+            if (_loadedDocument != null && _loadedDocument.PktFile != null && Path.GetFullPath(pktFileToOpen).Equals(Path.GetFullPath(_loadedDocument.PktFile)))
             {
                 UnloadDocument();
                 LoadDocument(new SubassemblyDocument(pktFileToOpen));
@@ -1043,13 +1043,13 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
             {
                 ResetTitle();
                 DisableVersionEdit();
+                // The recent list, styles and statistics are updated, and dirty is cleared, only
+                // when the save succeeded.
+                _recentFiles.Update(_loadedDocument.PktFile);
+                previewCanvas.GeometryStyles.Save();
+                AddSaveADPWaypoint(false);
+                _loadedDocument.Workflow.IsDirty = false;
             }
-            // The recent list, styles and statistics are updated, and dirty is cleared, even when
-            // the save did not succeed.
-            _recentFiles.Update(_loadedDocument.PktFile);
-            previewCanvas.GeometryStyles.Save();
-            AddSaveADPWaypoint(false);
-            _loadedDocument.Workflow.IsDirty = false;
         }
 
         private void OnSaveAs(object sender, RoutedEventArgs e)
@@ -1059,11 +1059,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
             {
                 ResetTitle();
                 DisableVersionEdit();
+                _recentFiles.Update(_loadedDocument.PktFile);
+                previewCanvas.GeometryStyles.Save();
+                AddSaveADPWaypoint(versionAppended);
+                _loadedDocument.Workflow.IsDirty = false;
             }
-            _recentFiles.Update(_loadedDocument.PktFile);
-            previewCanvas.GeometryStyles.Save();
-            AddSaveADPWaypoint(versionAppended);
-            _loadedDocument.Workflow.IsDirty = false;
         }
 
         /// <summary>
