@@ -121,6 +121,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
 
             // Index into the view model list, valid because sorting was cleared when the drag
             // started.
+            if (this.rowIndex < 0)
+                return;
             var parameter = this.paramViewModel.ParameterDatas[this.rowIndex];
             txt.Text = parameter.Name;
             txt.FontSize = dataGrid.FontSize + 2;
