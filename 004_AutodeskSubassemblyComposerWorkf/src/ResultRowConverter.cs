@@ -116,7 +116,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditorUI
                         }   
                     }
                 }
-                temp = temp2.Parent;
+                temp = temp2 != null ? temp2.Parent : temp.Parent;
             }
             return location;
         }
