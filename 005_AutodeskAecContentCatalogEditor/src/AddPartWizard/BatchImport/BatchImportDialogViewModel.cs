@@ -351,8 +351,12 @@ namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.BatchImport
                     }
 
                     // The remaining branches index partModelProperties by column name, so a column
-                    // missing from the package throws KeyNotFoundException. That exception escapes
-                    // the worker loop.
+                    // missing from the package rejects that package.
+                    if(!partModelProperties.ContainsKey(column.Name))
+                    {
+                        bSuccess = false;
+                        break;
+                    }
                     if(column.DataType == UIDataType.DATA_LIST)
                     {
                         bool foundRefData = false;
