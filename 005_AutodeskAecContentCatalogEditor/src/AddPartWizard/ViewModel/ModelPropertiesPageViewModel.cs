@@ -283,9 +283,9 @@ namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.ViewModel
 
             if (PageData.IsImportContent)
             {
-                // This throws if the package holds no PNG, because the general page accepts a
-                // package with neither a thumbnail nor a drawing.
-                newPart.ImagePath = Directory.GetFiles(PageData.ExtractedContentFilesPath, "*.png").First();
+                // The image path stays unset if the package holds no PNG, because the general page
+                // accepts a package with neither a thumbnail nor a drawing.
+                newPart.ImagePath = Directory.GetFiles(PageData.ExtractedContentFilesPath, "*.png").FirstOrDefault();
             }
 
             Part xmlPart2 = null;
