@@ -154,8 +154,12 @@ namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.ViewModel
                     pageData.IndustryType = value.Name;
                     selectedIndustryTypeName = value.Name;
                     selectedIndustryType = value;
+                    availablePartTypes = null;
+                    selectedPartType = null;
                     OnPropertyChanged("SelectedIndustryType");
                     OnPropertyChanged("AvailablePartTypes");
+                    OnPropertyChanged("SelectedPartType");
+                    OnPropertyChanged("AvailablePartFamilyNames");
                 }
             }
         }
@@ -176,8 +180,11 @@ namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.ViewModel
 
                 if (selectedPartType != value)
                 {
-                    pageData.PartType = value.Name;
-                    selectedPartTypeName = value.Name;
+                    if (value != null)
+                    {
+                        pageData.PartType = value.Name;
+                        selectedPartTypeName = value.Name;
+                    }
                     selectedPartType = value;
                     OnPropertyChanged("SelectedPartType");
                     OnPropertyChanged("AvailablePartFamilyNames");
