@@ -30,6 +30,9 @@ namespace Autodesk.Aec.Content.CatalogEditor.CER
         private static extern int MiniDumpWriteDump(IntPtr hProcess, int ProcessId, IntPtr hFile, int DumpType,
             ref MINIDUMP_EXCEPTION_INFORMATION ExceptionParam, IntPtr UserStreamParam, IntPtr CallbackParam);
 
+        [DllImport("kernel32.dll")]
+        private static extern int GetCurrentThreadId();
+
         #region Public Properties
         /// <summary>
         /// Lazy singleton with no locking.
@@ -86,8 +89,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.CER
         private static void dumpMiniDump(IntPtr ExceptionInfo)
         {
             MINIDUMP_EXCEPTION_INFORMATION exceptionInformation;
-            // This passes the managed thread id, not the operating-system thread id.
-            exceptionInformation.ThreadId = Thread.CurrentThread.ManagedThreadId;
+            // This passes the operating-system thread id.
+            exceptionInformation.ThreadId = GetCurrentThreadId();
             exceptionInformation.ClientPointers = 1;
             exceptionInformation.Exception = ExceptionInfo;
 
