@@ -422,8 +422,8 @@ namespace Autodesk.Aec.Content.CatalogEditor
 
                 CheckBox chkBoxFilter = e.OriginalSource as CheckBox;
                 ColumnFilterItemViewModel currentFilterItemVM = chkBoxFilter.Tag as ColumnFilterItemViewModel;
-                // The Select All item selects everything first; the clicked item is then always
-                // marked selected, so a click never clears an item here.
+                // The Select All item toggles every check first; the check box itself drives
+                // IsChecked, and the clicked item is then marked as the selected row.
                 if (string.Equals(currentFilterItemVM.UniqueName, ColumnFilterItemViewModel.SelectAllUniqueName))
                 {
                     viewmodel.SelectAll();
@@ -569,14 +569,14 @@ namespace Autodesk.Aec.Content.CatalogEditor
         private void MainViewGrid_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             // Keeps at least 250 units for the detail area by capping the navigation panel width.
-            NavigationViewPanel.MaxWidth = MainViewGrid.ActualWidth - 250;
+            NavigationViewPanel.MaxWidth = Math.Max(0, MainViewGrid.ActualWidth - 250);
         }
 
         private void DetailViewGrid_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             // Keeps at least 120 units for the parts grid by capping the connection points panel
             // height.
-            ConnectionPointViewPanel.MaxHeight = DetailViewGrid.ActualHeight - 120;
+            ConnectionPointViewPanel.MaxHeight = Math.Max(0, DetailViewGrid.ActualHeight - 120);
         }
         #endregion
 
