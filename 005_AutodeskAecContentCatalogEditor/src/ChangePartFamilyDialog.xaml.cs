@@ -38,6 +38,7 @@ namespace Autodesk.Aec.Content.CatalogEditor
         private void BtnCancel_Click(object sender, RoutedEventArgs e) {
             // Null result is treated as a cancel, distinct from false for an unchanged family.
             this.DialogResult = null;
+            this.Close();
         }
     }
 
