@@ -105,6 +105,7 @@ namespace Autodesk.Aec.Content.CatalogEditor.Common
                     combox.SelectedValuePath = "ID";
                     combox.ToolTip = attr.Tooltip;
                     combox.IsReadOnly = attr.IsReadOnly;
+                    combox.IsEnabled = !attr.IsReadOnly;
 
                     combox.SetBinding(Controls.Primitives.Selector.SelectedValueProperty, bindto);
                     gridView.Children.Add(combox);
@@ -140,9 +141,10 @@ namespace Autodesk.Aec.Content.CatalogEditor.Common
             {
                 System.Collections.ObjectModel.ObservableCollection<CatalogData.PartColumnDefinitionViewModel> rows = e.NewValue as
                                                                                                                             System.Collections.ObjectModel.ObservableCollection<CatalogData.PartColumnDefinitionViewModel>;
-                // Only row definitions are cleared. Children already added stay in the Grid when
+                // Row definitions and children already added are cleared when
                 // the property is set again.
                 gridView.RowDefinitions.Clear();
+                gridView.Children.Clear();
                 int begin = 0;
                 AddRowsToGrid(gridView, rows, ref begin, true);
                 AddRowsToGrid(gridView, rows, ref begin, false);
