@@ -218,6 +218,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.Common
                     //add menu items
                     foreach (XmlNode nodeMenuItem in subNodes)
                     {
+                        if (nodeMenuItem.NodeType != XmlNodeType.Element)
+                            continue;
                         MenuItem rootMenuItem = new MenuItem();
                         rootMenuItem.Visibility = Visibility.Visible;
                         string cmdName = null;
