@@ -74,11 +74,17 @@ namespace Autodesk.Aec.Content.CatalogEditor.DataValidation
                                     break;
                                 }
                             case CaMgdMeasuringUnit.kCaMgdAngleRad:
+                                {
+                                    // Rad gets the range of one full turn, from -2pi to +2pi.
+                                    limitLower = -2.0 * pi;
+                                    limitUpper = 2.0 * pi;
+                                    break;
+                                }
                             case CaMgdMeasuringUnit.kCaMgdAngleRev:
                                 {
-                                    // Rad and Rev both get the range from -pi to +pi.
-                                    limitLower = -pi;
-                                    limitUpper = pi;
+                                    // Rev gets the range of one full turn, from -1 to +1.
+                                    limitLower = -1.0;
+                                    limitUpper = 1.0;
                                     break;
                                 }
                         }
