@@ -23,6 +23,7 @@ namespace Autodesk.Aec.Content.CatalogEditor.EditReference
         bool dialogResult = false;
         EditReferenceViewModel referenceDialogViewModel;
         string referenceDataDialogId;
+        bool lastSaveFailed = false;
 
         #endregion
 
@@ -144,7 +145,10 @@ namespace Autodesk.Aec.Content.CatalogEditor.EditReference
             // OK saves first; if nothing is left modified afterwards, Window_Closing closes
             // without prompting.
             SaveReferenceData();
-            this.Close();
+            if (!lastSaveFailed)
+            {
+                this.Close();
+            }
         }
 
         private void Window_Closing(object sender, CancelEventArgs e)
@@ -159,7 +163,7 @@ namespace Autodesk.Aec.Content.CatalogEditor.EditReference
                 {
                     case MessageBoxResult.Yes:
                         SaveReferenceData();
-                        isClose = true;
+                        isClose = !lastSaveFailed;
                         break;
                     case MessageBoxResult.No:
                         isClose = true;
@@ -201,6 +205,7 @@ namespace Autodesk.Aec.Content.CatalogEditor.EditReference
             List<CaMgdReferenceDataSet> deletedDataSet = new List<CaMgdReferenceDataSet>();
 
             referenceDialogViewModel.GetModifiedDataSets(ref insertedDataSet, ref updatedDataSet, ref deletedDataSet);
+            lastSaveFailed = false;
 
             try
             {
@@ -218,8 +223,9 @@ namespace Autodesk.Aec.Content.CatalogEditor.EditReference
             }
             catch (Exception ex)
             {
-                // Failures are reported and logged but not rethrown, so callers such as OK and
-                // Window_Closing continue and close the window anyway.
+                // Failures are reported and logged but not rethrown; callers such as OK and
+                // Window_Closing check lastSaveFailed and keep the window open.
+                lastSaveFailed = true;
                 MessageBoxResult result = MessageBox.Show(this, Properties.Resources.MsgSaveReferenceDataFailed, this.Title, MessageBoxButton.OK, MessageBoxImage.Error);
                 EditorHelper.LogErrorTrace(ex.Message);
             }
