@@ -518,7 +518,7 @@ namespace Autodesk.Aec.Content.CatalogEditor
                 if (result == MessageBoxResult.Yes)
                 {
                     SaveAsFileExecuted();
-                    isNeedClose2 = true;
+                    isNeedClose2 = !catalogViewModel.IsNewCatalog;
 
                 }
                 else if (result == MessageBoxResult.No)
@@ -536,7 +536,7 @@ namespace Autodesk.Aec.Content.CatalogEditor
                 if (result == MessageBoxResult.Yes)
                 {
                     SaveFileExecuted();
-                    isNeedClose2 = true;
+                    isNeedClose2 = !catalogViewModel.IsDirty;
                 }
                 else if (result == MessageBoxResult.No)
                 {
