@@ -1110,7 +1110,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
             string partFamilyValue = null;
 
             // The path of the selected node is captured by name before the tree is rebuilt,
-            // because the old node objects are thrown away; this assumes a node is selected.
+            // because the old node objects are thrown away; with no selection nothing is captured.
+            if (selectedNodeVM != null)
             switch (selectedNodeVM.NodeType)
             {
                 case TreeNodeType.IndustryNode:
@@ -1322,6 +1323,18 @@ namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
             }
         }
 
+        private static bool TryMoveNext(IEnumerator<TreeNodeViewModel> enumerator)
+        {
+            try
+            {
+                return enumerator.MoveNext();
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
+        }
+
         public ICommand SearchTreeNodeCommand
         {
             get
@@ -1338,8 +1351,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
                         // Each run moves to the next match; once the matches run out, the search
                         // starts again from the first match, so repeated runs cycle. An enumerator
                         // that is still mid-walk keeps running against the old tree and old text
-                        // until it runs out.
-                        if (matchingTreeNodeEnumerator == null || !matchingTreeNodeEnumerator.MoveNext())
+                        // until it runs out or the tree's collections change under it.
+                        if (matchingTreeNodeEnumerator == null || !TryMoveNext(matchingTreeNodeEnumerator))
                         {
                             matchingTreeNodeEnumerator = Search().GetEnumerator();
                             // With no match at all, Current stays null and nothing is selected.
