@@ -80,6 +80,36 @@ namespace Tests
         }
 
         [Fact]
+        public void AngleLimitsSpanOneFullTurnInRadiansAndRevolutions()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            var path = NewCatalog();
+            using (var c = new CaMgdCatalog(path, false))
+            {
+                c.AddAttributeDefinition("Part", "WATER", "Valve", new CaMgdPartAttributeDefinition { ColumnName = "RotRad", AttributeType = CaMgdContentAttributeType.Real, UnitType = CaMgdMeasuringUnitType.kCaMgdAngle, Unit = (int)CaMgdMeasuringUnit.kCaMgdAngleRad, DefaultValue = new CaMgdContentValue(0.0) });
+                c.AddAttributeDefinition("Part", "WATER", "Valve", new CaMgdPartAttributeDefinition { ColumnName = "RotRev", AttributeType = CaMgdContentAttributeType.Real, UnitType = CaMgdMeasuringUnitType.kCaMgdAngle, Unit = (int)CaMgdMeasuringUnit.kCaMgdAngleRev, DefaultValue = new CaMgdContentValue(0.0) });
+            }
+            var mediator = new CatalogMediator(CaMgdCatalogService.Instance.LoadCatalog(path, false));
+            var part = new PartViewModel(mediator.CreateNewPart("WATER", "Valve", 1), mediator) { IsShowValidateDialog = false };
+
+            part.Properties["RotRad"] = "4.5";
+            Assert.Equal("4.5", part.Properties["RotRad"]);
+            part.Properties["RotRev"] = "2";
+            Assert.Equal("0", part.Properties["RotRev"]);
+        }
+
+        [Fact]
+        public void ValueWithoutColumnCanBeSetAgain()
+        {
+            var mediator = new CatalogMediator(CaMgdCatalogService.Instance.LoadCatalog(NewCatalog(), false));
+            var part = new PartViewModel(mediator.CreateNewPart("WATER", "Valve", 1), mediator);
+
+            part.ConnectionPoints[0].Properties["Description"] = "Inlet";
+            part.ConnectionPoints[0].Properties["Description"] = "Outlet";
+            Assert.Equal("Outlet", part.ConnectionPoints[0].Properties["Description"]);
+        }
+
+        [Fact]
         public void NewCatalogFromShippedTemplateUsesShippedConfigs()
         {
             var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sqlite");

@@ -145,10 +145,10 @@ namespace Autodesk.Aec.Content.CatalogEditor.ViewModel
 
             set
             {
-                if (!properties.ContainsKey(key))
+                if (!properties.ContainsKey(key) || properties[key].Definition == null)
                 {
                     // An unknown key gets an entry with no definition. The getter then uses
-                    // AsString, and a later set would fail on the null Definition.
+                    // AsString, and a later set replaces the entry in the same way.
                     properties[key] = new PropertyDefinition(null, new CaMgdContentValue(value));
                 }
                 else
