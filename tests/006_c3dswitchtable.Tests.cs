@@ -66,6 +66,58 @@ namespace Tests
             Assert.Equal(attrs[0].GetAttribute("name"), reopened.attrList.First.Value.name);
         }
 
+        /// <summary>Runs the action, closing each message box it shows on this thread; returns how many.</summary>
+        static int ClosingMessages(Form dialog, Action action)
+        {
+            int count = 0;
+            int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            EventHandler idle = (s, e) =>
+            {
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId != thread)
+                    return;
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dialog && f.Visible && f.Modal);
+                if (box != null)
+                {
+                    count++;
+                    box.Close();
+                }
+            };
+            Application.Idle += idle;
+            try { action(); }
+            finally { Application.Idle -= idle; }
+            return count;
+        }
+
+        [Fact]
+        public void UnreadableCatalogIsKeptAndNameThatIsNoElementIsRefused()
+        {
+            // A catalog with a layout that fails to read (a bare "&" in a heading) is reported on
+            // Save and left as it is, not replaced by an empty one.
+            Functions.tt_catalog = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            string text = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Root><Layout1><Attr0 name=\"A\" proxyName=\"R&D\" /></Layout1></Root>";
+            File.WriteAllText(Functions.tt_catalog, text);
+            int messages = 0;
+            RunDialog(new EditTable(), d =>
+            {
+                Field<ComboBox>(d, "comboBoxList").Text = "Layout2";
+                messages = ClosingMessages(d, () => Field<Button>(d, "btnSave").PerformClick());
+            });
+            Assert.Equal(1, messages);
+            Assert.Equal(text, File.ReadAllText(Functions.tt_catalog));
+
+            // OK with a name that is no element name ("Layout 1") tells so instead of failing.
+            Functions.tt_catalog = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            text = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Root><Layout1 /></Root>";
+            File.WriteAllText(Functions.tt_catalog, text);
+            RunDialog(new EditTable(), d =>
+            {
+                Field<ComboBox>(d, "comboBoxList").Text = "Layout 1";
+                messages = ClosingMessages(d, () => Field<Button>(d, "btnOK").PerformClick());
+            });
+            Assert.Equal(1, messages);
+            Assert.Equal(text, File.ReadAllText(Functions.tt_catalog));
+        }
+
         [Fact]
         public void XDataAndXrecordRoundTripOnAnEntity()
         {

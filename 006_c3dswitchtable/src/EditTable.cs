@@ -316,6 +316,11 @@ namespace c3d_switchtable
             }
             catch
             {
+                if (System.IO.File.Exists(Functions.tt_catalog))
+                {
+                    MessageBox.Show(ArxSupport.getMsg(22, 52116) + Functions.tt_catalog);
+                    return;
+                }
                 XmlDeclaration xmldecl;
                 xmldecl = doc.CreateXmlDeclaration("1.0", "utf-8", null);
                 XmlElement root = doc.CreateElement("Root");
@@ -411,7 +416,16 @@ namespace c3d_switchtable
             // creates the catalog.
             if (bLoaded && !string.IsNullOrWhiteSpace(comboBoxList.Text))
             {
-                XmlNode xn = doc.DocumentElement.SelectSingleNode(comboBoxList.Text);
+                XmlNode xn;
+                try
+                {
+                    xn = doc.DocumentElement.SelectSingleNode(comboBoxList.Text);
+                }
+                catch
+                {
+                    MessageBox.Show(ArxSupport.getMsg(22, 52157));
+                    return;
+                }
                 // An existing layout of this name is overwritten without a notice.
                 if (xn != null)
                 {
