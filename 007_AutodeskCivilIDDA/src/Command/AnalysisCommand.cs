@@ -1195,9 +1195,6 @@ namespace Autodesk.Civil.IDDA.Command
                         { "ApiOperation.SizeReqKB", GetSizeInKilobytes(payload) },
                         { "ApiOperation.SizeResKB", GetSizeInKilobytes(responseString) },
                     }).Reached();
-
-                    validationTokenSource = null;
-                    analysisTokenSource = null;
                 }
             }
 
