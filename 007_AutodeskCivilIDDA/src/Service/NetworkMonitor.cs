@@ -16,15 +16,17 @@ public static class NetworkMonitor {
     private static readonly int HEALTHCHECK_INTERVAL = 5000;
     private static readonly HttpClient client = new();
     private static bool started = false;
-    private static readonly CancellationTokenSource cts = new();
+    private static CancellationTokenSource cts = new();
 
     public static async Task StartMonitoring(CancellationToken token) {
-        // The flag keeps a second caller from starting another loop; it is never reset, so
-        // monitoring cannot be started again once it ends.
+        // The flag keeps a second caller from starting another loop; StopMonitoring resets it, so
+        // the next call starts monitoring again.
         if (started) {
             return;
         }
         started = true;
+        using var linked = CancellationTokenSource.CreateLinkedTokenSource(token, cts.Token);
+        token = linked.Token;
 
         while (!token.IsCancellationRequested) {
             try {
@@ -43,5 +45,7 @@ public static class NetworkMonitor {
 
     public static void StopMonitoring() {
         cts.Cancel();
+        cts = new();
+        started = false;
     }
 }
