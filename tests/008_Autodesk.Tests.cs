@@ -71,6 +71,14 @@ namespace Tests
         }
 
         [Fact]
+        public void GrantLineGivesNoPointsForClosedLoop()
+        {
+            // A loop that ends where it began has no first-to-last line to turn and scale.
+            var points = new List<Point2d> { new Point2d(0, 0), new Point2d(100, 0), new Point2d(100, 100), new Point2d(0, 0) };
+            Assert.Null(Rule(CogoAdjustmentRuleManager.AdjustmentGrantLineName).Adjust(Pob, new Point2d(0.03, 0.04), points));
+        }
+
+        [Fact]
         public void AngularBalanceClosedTurnsLegsBackWhenClosingLegRunsEast()
         {
             // Counterclockwise square (0,0) (0,100) (-100,100) (-100,0); the closing leg runs east and

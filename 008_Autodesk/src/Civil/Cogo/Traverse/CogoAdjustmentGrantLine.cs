@@ -48,10 +48,13 @@ namespace Autodesk.Civil.Cogo.Traverse
             // Measured from points[0], not from pob, so poc is expected in the same frame as the
             // observed points.
             Vector2d pobTopoc = poc - points.First();
+            if (firstToLast.IsZeroLength())
+            {
+                return null;
+            }
             //CCW
             _delta = ToVector3d(firstToLast).GetAngleTo(ToVector3d(pobTopoc), Vector3d.ZAxis);
-            // Zero span between the first and last point, as in a closed loop, divides by zero and
-            // gives infinity or NaN.
+            // Zero span between the first and last point, as in a closed loop, returns null above.
             _scale = pobTopoc.Length / firstToLast.Length;
             //grant line adjustment
             List<Point2d> lstOut = new List<Point2d>();
