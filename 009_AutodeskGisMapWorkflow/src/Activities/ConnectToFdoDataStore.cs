@@ -508,6 +508,7 @@ namespace Autodesk.Gis.Map.Workflow.Activities
                                 if (key != "Username" && key != "Password" && key != "@RememberPassword" && key != "GenerateDefaultGeometryProperty")
                                 {
                                     string val = this.ConnectionParameters[key].ToString();
+                                    parameter = new ParameterDisplayInfo();
                                     parameter.Name = key; ;
                                     parameter.Value = val;
                                     if (!string.IsNullOrEmpty(parameter.Value))
