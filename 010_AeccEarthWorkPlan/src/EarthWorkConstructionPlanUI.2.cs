@@ -180,7 +180,7 @@ public partial class EarthWorkConstructionPlanUI : Form
 				acadText2.Rotate(BasePoint, rotation_angle_value);
 		}
 
-		if (num4 != 0.0)
+		if (num4 != 0.0 && nGrdElev != trash_data && nDgnElev != trash_data)
 		{
 			acadText3 = (AcadText)EWPApplication.AeccXApplication.ActiveDocument.ModelSpace.AddText(text3, array3, pointNetTxtHeight);
 			acadEntity = (AcadEntity)acadText3;
