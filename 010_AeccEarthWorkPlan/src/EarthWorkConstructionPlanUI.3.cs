@@ -428,7 +428,7 @@ namespace AeccEarthWorkPlan
 				AcadTable oHorTable = oModelSpace.AddTable(pntP2, nHCount + 2, 2, nGridSpaceY, nTextCellW2 * nTextHeight);
 				oHorTable.TitleSuppressed = true;
 				oHorTable.HeaderSuppressed = true;
-				oHorTable.UnmergeCells(0, 0, 0, nVCount + 1);
+				oHorTable.UnmergeCells(0, 0, 0, 1);
 				oHorTable.SetRowHeight(nHCount + 1, nTextHeight * 2);
 				oHorTable.Layer = sLayerName;
 				oHorTable.StyleName = sStyleName;
