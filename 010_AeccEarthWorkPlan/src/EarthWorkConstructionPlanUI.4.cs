@@ -65,14 +65,14 @@ namespace AeccEarthWorkPlan
                                     nX = (nDelta + nB * nK1) / nRadius;
                                     nY = (nC + nA * nK1) / nRadius;
                                     nAngle = Atan2(nX, nY);
-                                    if (Math.Abs(nAngle) > nGeZero)
+                                    if (Math.Abs(nAngle) > nGeZero | nY < 0)
                                     {
                                         // Atan only covers (-π/2, π/2). When the x offset is
                                         // negative the angle is moved by π into the left
                                         // half-plane. Negative angles are then lifted by 2π so the
                                         // result can be compared with the arc's start and end
                                         // angles.
-                                        if (nAngle > 0 & nX < 0 & nY < 0 | nAngle < 0 & nX > 0 & nY < 0)
+                                        if (nAngle > 0 & nX < 0 & nY < 0 | nAngle < 0 & nX > 0 & nY < 0 | Math.Abs(nAngle) <= nGeZero & nY < 0)
                                         {
                                             nAngle += PI;
                                         }
@@ -119,11 +119,11 @@ namespace AeccEarthWorkPlan
                                     nY = (nDelta + nB * nK1) / nRadius;
                                     nX = (nC + nA * nK1) / nRadius;
                                     nAngle = Atan2(nY, nX);
-                                    if (Math.Abs(nAngle) > nGeZero)
+                                    if (Math.Abs(nAngle) > nGeZero | nX < 0)
                                     {
                                         // Same quadrant correction as in the tangent case, with nY
                                         // and nX in their natural roles.
-                                        if (nAngle > 0 & nY < 0 & nX < 0 | nAngle < 0 & nY > 0 & nX < 0)
+                                        if (nAngle > 0 & nY < 0 & nX < 0 | nAngle < 0 & nY > 0 & nX < 0 | Math.Abs(nAngle) <= nGeZero & nX < 0)
                                         {
                                             nAngle += PI;
                                         }
@@ -144,9 +144,9 @@ namespace AeccEarthWorkPlan
                                     nY = (nDelta + nB * nK2) / nRadius;
                                     nX = (nC + nA * nK2) / nRadius;
                                     nAngle = Atan2(nY, nX);
-                                    if (Math.Abs(nAngle) > nGeZero)
+                                    if (Math.Abs(nAngle) > nGeZero | nX < 0)
                                     {
-                                        if (nAngle > 0 & nY < 0 & nX < 0 | nAngle < 0 & nY > 0 & nX < 0)
+                                        if (nAngle > 0 & nY < 0 & nX < 0 | nAngle < 0 & nY > 0 & nX < 0 | Math.Abs(nAngle) <= nGeZero & nX < 0)
                                         {
                                             nAngle += PI;
                                         }
@@ -181,8 +181,8 @@ namespace AeccEarthWorkPlan
             }
 
             /// <summary>
-            /// Returns the principal arctangent of nY / nX in (-π/2, π/2), and 0 when nX is within
-            /// nGeZero of zero. The caller fixes the quadrant.
+            /// Returns the principal arctangent of nY / nX in (-π/2, π/2), and ±π/2 by the sign of
+            /// nY when nX is within nGeZero of zero (0 if nY is too). The caller fixes the quadrant.
             /// </summary>
             private double Atan2(double nY, double nX)
             {
@@ -190,6 +190,10 @@ namespace AeccEarthWorkPlan
                 if (Math.Abs(nX) > nGeZero)
                 {
                     nAngle = System.Math.Atan(nY / nX);
+                }
+                else if (Math.Abs(nY) > nGeZero)
+                {
+                    nAngle = nY > 0 ? PI / 2 : -PI / 2;
                 }
                 return nAngle;
             }
@@ -367,6 +371,10 @@ namespace AeccEarthWorkPlan
             public double AngleTo(EO_Point oPoint)
             {
                 double nAngle = Atan2(oPoint.y - m_nY, oPoint.x - m_nX);
+                if (oPoint.x - m_nX < -nGeZero)
+                {
+                    nAngle += PI;
+                }
                 if (nAngle < 0)
                 {
                     nAngle += 2 * PI;
@@ -415,6 +423,10 @@ namespace AeccEarthWorkPlan
                 if (Math.Abs(nX) > nGeZero)
                 {
                     nAngle = System.Math.Atan(nY/nX);
+                }
+                else if (Math.Abs(nY) > nGeZero)
+                {
+                    nAngle = nY > 0 ? PI / 2 : -PI / 2;
                 }
                 return nAngle;
             }
