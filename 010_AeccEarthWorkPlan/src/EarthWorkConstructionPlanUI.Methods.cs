@@ -604,6 +604,7 @@ namespace AeccEarthWorkPlan
                             }
                             catch (Exception ex)
                             {
+                                throw;
                             }
                         }
                         // Fill and cut are read only after the clip boundary is in place.
