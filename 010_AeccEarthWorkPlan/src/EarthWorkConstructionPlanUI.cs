@@ -39,7 +39,7 @@ public partial class EarthWorkConstructionPlanUI : Form
 		ProgressBar oProgressBar = CurrentPlanProgressBar;
 		StepProgressBar oStepProgressBar = CreatingPlanProgressBar;
 		// Only a grid with perpendicular lines (π/2) is drawn; any other angle skips drawing and
-		// still reports success.
+		// reports failure.
 		if (rotation_angle_value == 0.0 && angle_between_grid_lines_value == 1.570796326794895)
 		{
 			if (m_PlContour == null)
@@ -84,7 +84,7 @@ public partial class EarthWorkConstructionPlanUI : Form
 		}
 		else
 		{
-			bCreateEarThworkPlan = true;
+			bCreateEarThworkPlan = false;
 		}
 		m_buttonclick = ButtonStatus.Others;
 		if (bCreateEarThworkPlan)
