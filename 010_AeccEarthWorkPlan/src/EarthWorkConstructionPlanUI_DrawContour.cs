@@ -572,6 +572,7 @@ public partial class EarthWorkConstructionPlanUI : Form
                 ((double[])oContourPl.Coordinates)[nVertice],
                 ((double[])oContourPl.Coordinates)[0],
                 ((double[])oContourPl.Coordinates)[1]);
+            SubOutline.Bulge = oContourPl.GetBulge((nVertice - 1) / 2);
             OutlineLineCol.Add(SubOutline);
         }
 
