@@ -116,6 +116,69 @@ namespace Tests
             Assert.Equal(new[] { "EG", "FG" }, surfaces.OrderBy(n => n));
         }
 
+        /// <summary>
+        /// AECCREMOVEEARTHWORK in a drawing whose only entity on the grid layer, a plain line, carries no plan
+        /// data: the dialog opens with nothing to list, and the line stays.
+        /// </summary>
+        [Fact]
+        public void RemovalDialogOpensBesideAGridLayerLineWithoutPlanData()
+        {
+            var db = new Database(true, true);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+                var line = new Line(new Point3d(0, 0, 0), new Point3d(20, 0, 0)) { Layer = AeccEarthWorkPlan.EO_Setting.ReadFromFile().GridLineLayerName };
+                space.AppendEntity(line);
+                tr.AddNewlyCreatedDBObject(line, true);
+                tr.Commit();
+            }
+            string drawing = Path.Combine(Path.GetTempPath(), "ew010_" + Guid.NewGuid().ToString("N") + ".dwg");
+            db.SaveAs(drawing, DwgVersion.Current);
+
+            int listed = -1;
+            var idle = Driver(form =>
+            {
+                listed = ((ListView)Find(form, "EarthListView")).Items.Count;
+                ((Button)Find(form, "CancelBtn")).PerformClick();
+            });
+            WinApp.Idle += idle;
+            var output = new StringWriter();
+            try
+            {
+                Host.Program.Run(new[] { drawing, "--parts", "AeccEarthWorkPlan" }, new StringReader("AECCREMOVEEARTHWORK\n"), output);
+            }
+            finally
+            {
+                WinApp.Idle -= idle;
+            }
+
+            Assert.True(listed == 0, output.ToString());
+            var blockTable = (BlockTable)CoreApp.DocumentManager.MdiActiveDocument.Database.BlockTableId.GetObject(OpenMode.ForRead);
+            var modelSpace = (BlockTableRecord)blockTable[BlockTableRecord.ModelSpace].GetObject(OpenMode.ForRead);
+            Assert.Single(modelSpace.Cast<ObjectId>().Select(id => id.GetObject(OpenMode.ForRead)).OfType<Line>(), l => !l.IsErased);
+        }
+
+        /// <summary>
+        /// A straight segment against one bulged boundary segment of radius 1 about the origin, built as the
+        /// boundary clipping builds it: only the crossing on the arc itself counts.
+        /// </summary>
+        [Theory]
+        [InlineData(0, -2, 0, 2, 1, 0, -1, 0, 1.0, 0, 1)]     // upper half: (0, 1), not (0, -1)
+        [InlineData(0, -2, 0, 2, 1, 0, -1, 0, -1.0, 0, -1)]   // lower half: (0, -1), not (0, 1)
+        [InlineData(-2, 0, 2, 0, 0, 1, 0, -1, 1.0, -1, 0)]    // left half: (-1, 0), not (1, 0)
+        [InlineData(-1, -2, -1, 2, 0, 1, 0, -1, 1.0, -1, 0)]  // left half, touched at (-1, 0)
+        public void SegmentMeetsABulgedSegmentOnlyOnItsArc(double x1, double y1, double x2, double y2, double sx, double sy, double ex, double ey, double bulge, double px, double py)
+        {
+            var line = new AeccEarthWorkPlan.EarthWorkConstructionPlanUI.EO_Line();
+            line.SetValue(x1, y1, x2, y2);
+            var arc = new AeccEarthWorkPlan.EarthWorkConstructionPlanUI.EO_Arc();
+            arc.FromLWPolyline(sx, sy, ex, ey, bulge);
+            var first = new AeccEarthWorkPlan.EarthWorkConstructionPlanUI.EO_Point();
+            var second = new AeccEarthWorkPlan.EarthWorkConstructionPlanUI.EO_Point();
+            Assert.Equal(1, line.IntersetWithArc(arc, 0, ref first, ref second));
+            Assert.Equal((px, py), (Math.Round(first.x, 6), Math.Round(first.y, 6)));
+        }
+
         private static System.Collections.Generic.List<DBText> Texts(Database db)
         {
             var blockTable = (BlockTable)db.BlockTableId.GetObject(OpenMode.ForRead);

@@ -124,6 +124,11 @@ namespace AeccEarthWorkPlan
 					if ((sLayerName == g_oSetting.GridLineLayerName))
 					{
 						ThisGridLineEntity.GetXData("", out oXDataType, out oXDataValue);
+						if (oXDataValue == null || oXDataType == null)
+						{
+							i++;
+							continue;
+						}
 						sAppName = new string[2];
 						sAppName[0] = ((object[])oXDataValue)[0].ToString();
 						sAppName[1] = ((object[])oXDataValue)[1].ToString();
