@@ -312,7 +312,7 @@ class Utilities
                 }
                 // The adjusted value is written with default ToString, so trailing zeros from the
                 // fixed format are lost, as in "2.50" becoming "2.5".
-                strWork = dbRoundVal.ToString();
+                strWork = Math.Round(dbRoundVal, Math.Max(0, Math.Min(prec, 15))).ToString();
             }
 
             sRoundVal = strWork;
