@@ -236,7 +236,6 @@ namespace AcAcad.Managers
 				PromptEntityOptions pntEntOpt = new PromptEntityOptions(sPrompt);
 				PromptEntityResult pEntRes = null;
 
-				using (acDb)
 				{
 					using (var acTrans = acDb.TransactionManager.StartTransaction())
 					{
@@ -279,7 +278,6 @@ namespace AcAcad.Managers
 				using (acDoc.LockDocument())
 				{
 					var acDb = acDoc.Database;
-					using (acDb)
 					{
 						using (var acTr = acDb.TransactionManager.StartTransaction())
 						{
@@ -308,7 +306,6 @@ namespace AcAcad.Managers
 				using (acDoc.LockDocument())
 				{
 					var acDb = acDoc.Database;
-					using (acDb)
 					{
 						using (var acTr = acDb.TransactionManager.StartTransaction())
 						{
@@ -352,7 +349,6 @@ namespace AcAcad.Managers
 				{
 					var acDb = acDoc.Database;
 
-					using (acDb)
 					{
 						using (var acTr = acDb.TransactionManager.StartTransaction())
 						{
