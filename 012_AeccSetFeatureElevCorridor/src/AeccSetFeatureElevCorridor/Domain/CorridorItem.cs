@@ -41,7 +41,6 @@ namespace AeccSetFeatureElevCorridor.Domain
 				{
 					var acDb = acDoc.Database;
 
-					using (acDb)
 					{
 						using (var acTr = acDb.TransactionManager.StartTransaction())
 						{
