@@ -116,10 +116,12 @@ namespace AeccSetFeatureElevCorridor.Domain
 			bool flag;
 			try
 			{
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.LockDocument();
-				this.pCvDoc = CivilApplication.ActiveDocument;
-				this.pFeatureLine = p3d.FeatureLine;
-				flag = this.getClosestPoint(p3d.PointForCalculate);
+				using (Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.LockDocument())
+				{
+					this.pCvDoc = CivilApplication.ActiveDocument;
+					this.pFeatureLine = p3d.FeatureLine;
+					flag = this.getClosestPoint(p3d.PointForCalculate);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -184,7 +186,6 @@ namespace AeccSetFeatureElevCorridor.Domain
 				using (mdiActiveDocument.LockDocument())
 				{
 					Autodesk.AutoCAD.DatabaseServices.Database database = mdiActiveDocument.Database;
-					using (database)
 					{
 						using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
 						{
@@ -302,7 +303,6 @@ namespace AeccSetFeatureElevCorridor.Domain
 				using (mdiActiveDocument.LockDocument())
 				{
 					Autodesk.AutoCAD.DatabaseServices.Database database = mdiActiveDocument.Database;
-					using (database)
 					{
 						bool flag1 = false;
 						using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
@@ -322,7 +322,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 								}
 								else
 								{
-									this.pFeatureLine.SetPointElevation(num, item.Z + dDeltaZ);
+									@object.SetPointElevation(num, item.Z + dDeltaZ);
 									this.pBasePoint = new Point3d(p3d.X, p3d.Y, p3d.Z + dDeltaZ);
 									flag1 = true;
 									break;
@@ -341,7 +341,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 								// failure reported through the exception path.
 								if (num1 < 0)
 								{
-									this.pFeatureLine.DeletePIPoint(p3d);
+									@object.DeletePIPoint(p3d);
 									throw new Exception(AeccFeatureElevCorridorAndGrading.SetFeatureElevCorridor.Properties.SFECResources.STR_ERROR_MSG_INSERT_POINT_MISSING);
 								}
 								@object.SetPointElevation(num1, this.pBasePoint.Z);
@@ -357,8 +357,8 @@ namespace AeccSetFeatureElevCorridor.Domain
 						{
 							using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction1 = database.TransactionManager.StartTransaction())
 							{
-								this.pCorridorItem.pCorridor.ObjectId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
-								this.pCorridorItem.pCorridor.Rebuild();
+								Corridor corridor = (Corridor)transaction1.GetObject(this.pCorridorItem.pCorridor.ObjectId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
+								corridor.Rebuild();
 								transaction1.Commit();
 							}
 						}
@@ -373,8 +373,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 								{
 									foreach (TinSurface tinSurface in this.pCorridorItem.pSurfacesFromCorridor)
 									{
-										tinSurface.ObjectId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
-										tinSurface.Rebuild();
+										((TinSurface)transaction2.GetObject(tinSurface.ObjectId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite)).Rebuild();
 									}
 									transaction2.Commit();
 								}
@@ -386,8 +385,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 								{
 									foreach (TinSurface tinSurface1 in this.pCorridorItem.pSurfacesWithPastedCorridorSurface)
 									{
-										tinSurface1.ObjectId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
-										tinSurface1.Rebuild();
+										((TinSurface)transaction3.GetObject(tinSurface1.ObjectId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite)).Rebuild();
 									}
 									transaction3.Commit();
 								}
@@ -417,7 +415,6 @@ namespace AeccSetFeatureElevCorridor.Domain
 			{
 				Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 				Autodesk.AutoCAD.DatabaseServices.Database database = mdiActiveDocument.Database;
-				using (database)
 				{
 					using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
 					{
