@@ -106,7 +106,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 
                                 using (doc.LockDocument())
                                 {
-                                    using (var db = doc.Database)
+                                    var db = doc.Database;
                                     {
                                         using (var tr = db.TransactionManager.StartTransaction())
                                         {
