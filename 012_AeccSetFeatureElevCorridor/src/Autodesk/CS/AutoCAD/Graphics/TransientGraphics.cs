@@ -96,7 +96,6 @@ namespace Autodesk.CS.AutoCAD.Graphics
 
 					Database db = doc.Database;
 
-					using (db)
 					{
 						using (Transaction tr = db.TransactionManager.StartTransaction())
 						{
