@@ -84,6 +84,44 @@ namespace Tests
         }
 
         /// <summary>
+        /// The lookups the part makes on the open drawing (entity and layout by id, view to an entity, marker
+        /// glyph, corridor surfaces, corridor elevation) each leave that drawing's database open.
+        /// </summary>
+        [Fact]
+        public void LookupsOnTheOpenDrawingLeaveItsDatabaseOpen()
+        {
+            var (db, corridorId, featureLineId) = MakeDrawing();
+            Assert.Same(db, CoreApp.DocumentManager.MdiActiveDocument.Database);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var corridor = (Corridor)tr.GetObject(corridorId, OpenMode.ForRead);
+                var crown = corridor.Baselines[0].MainBaselineFeatureLines.FeatureLineCollectionMap.Single(c => c.FeatureLineCodeInfo.CodeName == "Crown").Single();
+                var featureLine = (FeatureLine)tr.GetObject(featureLineId, OpenMode.ForRead);
+                var item = new FeatureLineItem(featureLine, db)
+                {
+                    pCorridorItem = new CorridorItem(corridor, db),
+                    pCorridorFeatureLineItem = new CorridorFeatureLineItem(crown, crown.CodeName),
+                };
+                tr.Commit();
+
+                Autodesk.AutoCAD.DatabaseServices.Entity entity = null;
+                Assert.True(Autodesk.CS.AutoCAD.Services.AcDbService.GetEntityFromObjectId(featureLineId, ref entity));
+                Assert.False(db.IsDisposed, "GetEntityFromObjectId");
+                Autodesk.CS.AutoCAD.Services.AcDbService.GetLayoutName(featureLineId);
+                Assert.False(db.IsDisposed, "GetLayoutName");
+                AcAcad.Managers.AcMgrEditor.SetTopViewToEntity(entity);
+                Assert.False(db.IsDisposed, "SetTopViewToEntity");
+                Autodesk.CS.AutoCAD.Graphics.TransientGraphics.Draw(entity, System.Drawing.Color.Red, LineWeight.LineWeight030);
+                Autodesk.CS.AutoCAD.Graphics.TransientGraphics.Clear();
+                Assert.False(db.IsDisposed, "TransientGraphics.Draw");
+                item.pCorridorItem.GetSurfacesFromCorridor();
+                Assert.False(db.IsDisposed, "GetSurfacesFromCorridor");
+                Assert.Equal(11.0, item.GetElevationOnCorridorFeatureLine(new Point3d(50, 0, 0)), 6);
+                Assert.False(db.IsDisposed, "GetElevationOnCorridorFeatureLine");
+            }
+        }
+
+        /// <summary>
         /// From the start: corridor Road follows feature line Road (10 rising to 20 over 100), its lane edge
         /// ETW 4 to the right and 0.08 below; feature line Edge lies flat at 0 under that edge. The command
         /// finds the corridor by itself: the vertex at station 40 takes 14 - 0.08, the point inserted at 70, 17 - 0.08.

@@ -21,9 +21,9 @@ namespace Autodesk.CS.AutoCAD.Services
 		{
 			string sLayout = string.Empty;
 
-			// The using block disposes the Database taken from the id when it ends, so the caller
-			// must not rely on that database afterwards.
-			using (Database db = oid.Database)
+			// The Database taken from the id belongs to the drawing, so it is left open for the
+			// caller.
+			Database db = oid.Database;
 			using (Transaction tr = db.TransactionManager.StartTransaction())
 			{
 				var obj = tr.GetObject(oid, OpenMode.ForRead);
@@ -49,8 +49,8 @@ namespace Autodesk.CS.AutoCAD.Services
 		{
 			string sLayout = string.Empty;
 
-			// Disposes the entity's database at the end of the call, like the ObjectId overload.
-			using (Database db = e.ObjectId.Database)
+			// Leaves the entity's database open at the end of the call, like the ObjectId overload.
+			Database db = e.ObjectId.Database;
 			using (Transaction tr = db.TransactionManager.StartTransaction())
 			{
 				DBObject obj = tr.GetObject(e.ObjectId, OpenMode.ForRead);
@@ -403,9 +403,9 @@ namespace Autodesk.CS.AutoCAD.Services
 				// active document.
 				using (DocumentLock m_doclock = doc.LockDocument())
 				{
-					// Disposing doc.Database here disposes the active document's database at the
+					// doc.Database belongs to the active document, so it is not disposed at the
 					// end of the call.
-					using (Database db = doc.Database)
+					Database db = doc.Database;
 					{
 						using (Transaction tr = db.TransactionManager.StartTransaction())
 						{
@@ -435,9 +435,8 @@ namespace Autodesk.CS.AutoCAD.Services
 
 			try
 			{
-				// Disposes the database that was passed in, so the caller cannot use it after this
+				// Leaves the database that was passed in open, so the caller can use it after this
 				// call returns.
-				using (db)
 				{
 					using (db.TransactionManager.StartTransaction())
 					{
@@ -467,7 +466,7 @@ namespace Autodesk.CS.AutoCAD.Services
 
 				using (DocumentLock m_doclock = doc.LockDocument())
 				{
-					using (Database db = doc.Database)
+					Database db = doc.Database;
 					{
 						using (Transaction tr = db.TransactionManager.StartTransaction())
 						{
@@ -491,7 +490,6 @@ namespace Autodesk.CS.AutoCAD.Services
 
 			try
 			{
-				using (db)
 				{
 					using (db.TransactionManager.StartTransaction())
 					{
