@@ -26,9 +26,8 @@ namespace Autodesk.CS.Civil3d.Services
     {
         #region Private Members
         /// <summary>
-        /// Shared cache behind CvDoc and all derived properties. It is set by SetCivilDocument, by
-        /// the CvDoc getter when null, and by GetStyleIds, which points it at another file's
-        /// document.
+        /// Shared cache behind CvDoc and all derived properties. It is set by SetCivilDocument and
+        /// by the CvDoc getter when null.
         /// </summary>
         private static CivilDocument _cvDoc = null;
 
@@ -1639,8 +1638,8 @@ namespace Autodesk.CS.Civil3d.Services
         }
 
         /// <summary>
-        /// Opens another drawing file for read, points the shared civil document at that file's
-        /// database, and lists every style in the collection reached by sStyleCollectionPropName.
+        /// Opens another drawing file for read, takes that file's civil document without changing
+        /// the shared cache, and lists every style in the collection reached by sStyleCollectionPropName.
         /// The name is resolved by reflection on StylesRoot and may be dotted to reach a nested
         /// collection, for example "LabelStyles.SurfaceLabelStyles.ContourLabelStyles". If the
         /// property resolves to something other than a StyleCollectionBase, the result is an empty
@@ -1656,15 +1655,15 @@ namespace Autodesk.CS.Civil3d.Services
                 using (trDatabase)
                 {
                     object oStyleCollection = null;
-                    // This replaces the cached _cvDoc. Every property on this class then refers to
-                    // the opened file's document, not the active drawing's, until SetCivilDocument
-                    // is called again.
-                    SetCivilDocument(trDatabase);
+                    // The opened file's document is kept local, so the cached _cvDoc still refers
+                    // to the document it referred to before this call.
+                    CivilDocument cvDoc = null;
+                    SetCivilDocument(trDatabase, ref cvDoc);
                     using (Transaction tr = trDatabase.TransactionManager.StartTransaction())
                     {
-                        // Reads from _cvDoc, so it depends on the SetCivilDocument(trDatabase)
+                        // Reads from cvDoc, so it depends on the SetCivilDocument(trDatabase, ref cvDoc)
                         // call above having run first.
-                        oStyleCollection = getPropertyValue(_cvDoc.Styles, sStyleCollectionPropName);
+                        oStyleCollection = getPropertyValue(cvDoc.Styles, sStyleCollectionPropName);
                         if (oStyleCollection != null)
                         {
                             if (oStyleCollection is StyleCollectionBase)
@@ -1730,12 +1729,11 @@ namespace Autodesk.CS.Civil3d.Services
             try
             {
                 Database tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (tr)
                 {
                     using (tr.TransactionManager.StartTransaction())
                     {
                         // Fills the cache only if it is empty. A cache left pointing at another
-                        // database, for example by GetStyleIds, is used as it is.
+                        // database, for example by SetCivilDocument(db), is used as it is.
                         if (_cvDoc == null)
                             SetCivilDocument();
 
@@ -1771,7 +1769,6 @@ namespace Autodesk.CS.Civil3d.Services
             try
             {
                 Database tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (tr)
                 {
                     using (tr.TransactionManager.StartTransaction())
                     {
@@ -1815,7 +1812,6 @@ namespace Autodesk.CS.Civil3d.Services
                 using (acDocLock)
                 {
                     Database tr = doc.Database;
-                    using (tr)
                     {
                         using (tr.TransactionManager.StartTransaction())
                         {
