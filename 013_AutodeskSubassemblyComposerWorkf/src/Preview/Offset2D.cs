@@ -98,8 +98,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
 
         #region Shape Function
         /// <summary>
-        /// Nothing is drawn when there are no points, so an empty outline never reaches
-        /// GeometryHelper.
+        /// Nothing is drawn when there are no points.
         /// </summary>
         protected void DrawOffset(DrawingContext drawingContext, Brush brush, Pen pen = null) {
             if (_points != null && _points.Count > 0) {
@@ -110,7 +109,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
 
         #region Geometry Helper
         /// <summary>
-        /// Needs at least one point: _points[0] would throw on an empty collection. Nonzero fill
+        /// With no points the geometry stays empty. Nonzero fill
         /// makes self-overlapping parts stay filled.
         /// </summary>
         protected void GeometryHelper() {
@@ -119,9 +118,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
                     FillRule = FillRule.Nonzero
                 };
                 using (var streamGeometryContext = _streamGeometry.Open()) {
-                    streamGeometryContext.BeginFigure(_points[0], true, true);
-                    for (int i = 1; i < _points.Count; i++) {
-                        streamGeometryContext.LineTo(_points[i], true, false);
+                    if (_points != null && _points.Count > 0) {
+                        streamGeometryContext.BeginFigure(_points[0], true, true);
+                        for (int i = 1; i < _points.Count; i++) {
+                            streamGeometryContext.LineTo(_points[i], true, false);
+                        }
                     }
                 }
                 _streamGeometry.Freeze();
