@@ -1253,7 +1253,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
                 {
                     id = e2D.PreviewId;
                 }
-                else if (e2D is Text2D && e2D.GeometryElement.GetType().Name == "Link")
+                else if (e2D is Text2D && e2D.GeometryElement != null && e2D.GeometryElement.GetType().Name == "Link")
                 {
                     id = e2D.GeometryElement.GeometryId;
                 }
