@@ -111,8 +111,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview {
             drawingContext.DrawText(text, _position);
             drawingContext.Pop();
 
-            // The flip is multiplied into the current Transform on every draw, so each redraw adds
-            // another flip rather than resetting it.
+            // Draw has just reset Transform to OriginTranslate, so the flip is applied once on top
+            // of the model-to-screen transform.
             Matrix m = TextTransform.Value * Transform.Value;
             var transform = new MatrixTransform(m.M11, m.M12, m.M21, m.M22, m.OffsetX, m.OffsetY);
             Transform = transform;
