@@ -20,6 +20,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
         private string _guid;
         private string _originalSAName;
         private string _originalGuid;
+        private bool _lastSaveSucceeded;
 
         public SubassemblyDocument() : this(string.Empty) { }
 
@@ -318,7 +319,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
             if (File.Exists(PktFile))
             {
                 this.Save(PktFile);
-                return true;
+                return _lastSaveSucceeded;
             }
             else
             {
@@ -338,9 +339,14 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
             if (CustomSaveFileDialog.customDialog.Dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 versionAppended = CustomSaveFileDialog.customDialog.VersionAppended;
+                var previousPktFile = this.PktFile;
                 this.PktFile = CustomSaveFileDialog.customDialog.Dlg.FileName;
                 this.Save(PktFile);
-                return true;
+                if (!_lastSaveSucceeded)
+                {
+                    this.PktFile = previousPktFile;
+                }
+                return _lastSaveSucceeded;
             }
 
             versionAppended = false;
@@ -353,6 +359,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
         /// <param name="outputPktFile_FullPath">filename of the PKT file</param>
         private void Save(string outputPktFile_FullPath)
         {
+            _lastSaveSucceeded = false;
             try
             {
                 // A renamed subassembly gets a new guid so the saved package does not share its
@@ -395,6 +402,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
                 // Set only after the package is fully written; an IO or access error is shown to
                 // the user and leaves the document unsaved.
                 Settings.IsSaved = true;
+                _lastSaveSucceeded = true;
             }
             catch (FileNotFoundException e)
             {
