@@ -249,15 +249,15 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                     {
                         if (code.Point)
                         {
-                            CorrectCodeReferenceHelper.Execute(oldName, code.Name, CodeType.Point);
+                            CorrectCodeReferenceHelper.Execute(oldName, newName, CodeType.Point);
                         }
                         if (code.Link)
                         {
-                            CorrectCodeReferenceHelper.Execute(oldName, code.Name, CodeType.Link);
+                            CorrectCodeReferenceHelper.Execute(oldName, newName, CodeType.Link);
                         }
                         if (code.Shape)
                         {
-                            CorrectCodeReferenceHelper.Execute(oldName, code.Name, CodeType.Shape);
+                            CorrectCodeReferenceHelper.Execute(oldName, newName, CodeType.Shape);
                         }                        
                         if (DynamicLinkHelper.Proceed())
                         {
