@@ -414,12 +414,22 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
         public void filterPreview()
         {
             var uniqueCodeNames = new HashSet<string>();
+            var acceptedRows = new HashSet<string[]>();
+            int codeIdx = GetIndex(CODENAME);
+            if (codeIdx != -1)
+            {
+                foreach (var row in Records)
+                {
+                    if (!string.IsNullOrWhiteSpace(row[codeIdx]) && uniqueCodeNames.Add(row[codeIdx].ToLowerInvariant()))
+                        acceptedRows.Add(row);
+                }
+            }
 
-            // The set is captured by the filter and filled as it runs, so blank names and later
-            // case-insensitive duplicates stay hidden.
+            // The rows to keep are chosen once here, so blank names and later case-insensitive
+            // duplicates stay hidden however often the view is refreshed.
             Predicate<object> filter = item =>
             {
-                return !string.IsNullOrWhiteSpace(((string[])item)[GetIndex(CODENAME)]) && uniqueCodeNames.Add(((string[])item)[GetIndex(CODENAME)].ToLowerInvariant());
+                return acceptedRows.Contains((string[])item);
             };
             Previews.Filter = filter;
         }
