@@ -83,9 +83,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                             isLeft = "Left";
                         }
                         var side = ParameterTypeRegister.CreateDefaultParameter("Side", "Side", (sideParameter as IParameterForC3D).Direction, isLeft);
-                        // Rewrites the Side property in the workflow with its own name, so the
+                        // Rewrites the type and value of the Side property in the workflow, so the
                         // workflow picks up the converted parameter.
-                        this.WorkflowInDesign.ModifyParameter(sideParameter, "Name", (sideParameter as IParameterForC3D).Name);
+                        this.WorkflowInDesign.ModifyParameter(side, "DisplayTypeName", (sideParameter as IParameterForC3D).Name);
                         int idx = GetIndexByName(ParameterDatas, sideParameter);
                         ParameterDatas.RemoveAt(idx);
                         ParameterDatas.Insert(idx, side);
