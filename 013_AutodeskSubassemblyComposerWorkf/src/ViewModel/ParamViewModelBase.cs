@@ -87,7 +87,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
         /// </summary>
         protected void AddParameter(IParameter item, int index = -1)
         {
-            if (index == -1 || ParameterDatas.Count < index)
+            if (index == -1 || ParameterDatas.Count <= index)
             {
                 ParameterDatas.Add(item);
                 _paramList.Add(item);
