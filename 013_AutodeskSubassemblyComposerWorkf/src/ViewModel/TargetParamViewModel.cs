@@ -33,7 +33,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
         }
 
         /// <summary>
-        /// A full load subscribes every loaded target. A reload does not subscribe again; it
+        /// A full load subscribes every loaded target. A reload subscribes only a retyped target; it
         /// applies only the first difference found, in the order type, value, name, display name.
         /// </summary>
         protected override void LoadData(WorkflowInDesign workflow, bool reloadData = false)
@@ -77,6 +77,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                                 {
                                     ParameterDatas.RemoveAt(index);
                                     ParameterDatas.Insert(index, parameter);
+                                    (parameter as INotifyPropertyChanged).PropertyChanged += OnPropertyChanged;
 
                                     index = GetIndexByName(ParamViewModelBase._paramList, parameter);
                                     if (index >= 0)
@@ -155,7 +156,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
         {
             foreach (var item in args.ItemAdded)
             {
-                // Parameters added here through undo or redo are not subscribed to property
+                // Parameters added here through undo or redo are subscribed to property
                 // changes.
                 if (item.Type.FullName.Contains("InArgument") && item.Type.FullName.Contains("Target") && !IsUndoIgnoredProperty(item))
                 {
@@ -163,6 +164,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.ViewModel
                     if (param != null)
                     {
                         AddParameter(param);
+                        (param as INotifyPropertyChanged).PropertyChanged += OnPropertyChanged;
                     }
                 }
             }
