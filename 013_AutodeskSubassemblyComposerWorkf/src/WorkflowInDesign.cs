@@ -995,6 +995,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor
                 //need to remove the dummy parameter before saving.
                 ParameterFactory.ModelProperty_Remove(ModelProperties, "DummyParameterSL");
                 WorkflowDesigner.Save(xamlFile);
+                _xamlFile = xamlFile;
             }
         }
 
