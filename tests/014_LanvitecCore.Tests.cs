@@ -10,6 +10,7 @@ using Lanvitec.Core.Extensions.EventHandlerGenericExtensions;
 using Lanvitec.Core.Extensions.ICollectionStringExtensions;
 using Lanvitec.Core.Extensions.IEnumerableGenericExtensions;
 using Lanvitec.Core.Extensions.IListGenericExtensions;
+using Lanvitec.Core.Extensions.ObjectExtensions;
 using Lanvitec.Core.Extensions.StringExtensions;
 using Xunit;
 
@@ -76,6 +77,24 @@ namespace Tests
             Assert.False(((string)null).IsNotEmpty());
             EventHandler<EventArgs> none = null;
             none.RaiseEvent(this, EventArgs.Empty);
+        }
+
+        // Membership with null items, arrays of any element type, and XML in the encoding asked for.
+        [Fact]
+        public void ObjectRulesAnswerForNullItemsArraysAndEncodings()
+        {
+            Assert.True("b".IsIn(new[] { null, "b" }));
+            Assert.False("c".IsIn(new[] { null, "b" }));
+            Assert.Equal(true, new[] { 1, 2 }.IsArray());
+            Assert.Equal(false, "12".IsArray());
+
+            var row = new Row { Name = "Größe", Count = 3 };
+            foreach (var encoding in new System.Text.Encoding[] { System.Text.Encoding.Unicode, System.Text.Encoding.UTF8 })
+            {
+                string xml = row.ToXml(encoding);
+                Assert.StartsWith("<?xml", xml, StringComparison.Ordinal);
+                Assert.Contains("<Name>Größe</Name>", xml);
+            }
         }
 
         [Fact]

@@ -19,7 +19,7 @@ public static class ExtMethods
     {
         foreach (var item in list)
         {
-            if (item.Equals(value))
+            if (Equals(item, value))
             {
                 return true;
             }
@@ -46,7 +46,7 @@ public static class ExtMethods
     /// <returns>True, if the value is an array, false if not.</returns>
     public static object IsArray(this object value)
     {
-        return value.IsType(typeof(Array));
+        return value is Array;
     }
 
     /// <summary>
@@ -728,10 +728,14 @@ public static class ExtMethods
         // XmlSerializer needs a public type with a parameterless constructor, and it writes only
         // public read/write members.
         var serializer = new XmlSerializer(source.GetType());
-        serializer.Serialize(memoryStream, source);
+        using StreamWriter writer = new(memoryStream, encoding);
+        serializer.Serialize(writer, source);
+        writer.Flush();
         memoryStream.Position = 0;
-        // The bytes are decoded with the given encoding. The serializer writes UTF-8 by default,
-        // so any other encoding decodes those same bytes differently.
-        return encoding.GetString(memoryStream.ToArray());
+        // The bytes are written and decoded with the same given encoding; the writer's leading
+        // byte-order mark is not part of the text.
+        var bytes = memoryStream.ToArray();
+        int preamble = encoding.GetPreamble().Length;
+        return encoding.GetString(bytes, preamble, bytes.Length - preamble);
     }
 }
