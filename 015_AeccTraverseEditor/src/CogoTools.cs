@@ -555,7 +555,7 @@ namespace AeccTraverseEditor
             TransactionManager tm = doc.Database.TransactionManager;
             using (DocumentLock doclock = doc.LockDocument())
             {
-                using (Database db = doc.Database)
+                Database db = doc.Database;
                 {
 
                     using (Transaction tr = tm.StartOpenCloseTransaction())
