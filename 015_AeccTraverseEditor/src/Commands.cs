@@ -108,7 +108,7 @@ namespace AeccTraverseEditor
             // Get the value of the System Variable that has changed
             //
             string newValue =
-                (string)Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(e.Name);
+                Convert.ToString(Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(e.Name));
 
             Document doc =
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
