@@ -39,6 +39,12 @@ namespace AeccTraverseEditor
 						DataGridViewRow lastRow = getLastNonSideShotRow(rowIndex);
 						previousSide = GetTraverseSideByRowIndex(lastRow.Index);
 					}
+					if (previousSide == null)
+					{
+						bLockFocus = false;
+						base.Focus();
+						return;
+					}
 					pickedDirection = endPoint - basePoint;
 					// The back direction points opposite the previous leg's foresight, measured as
 					// radians from +X, so the turn is taken from the previous leg's back
