@@ -490,10 +490,10 @@ public partial class DataGridPage
             LocationPickerButton.FlatAppearance.BorderSize = 0;
             LocationPickerButton.FlatStyle = FlatStyle.Popup;
             LocationPickerButton.Image = (Image)componentResourceManager.GetObject("LocationPickerButton.Image");
-            RadialPickerButton.Location = new Point(0, 0);
+            LocationPickerButton.Location = new Point(0, 0);
             LocationPickerButton.Margin = new Padding(0);
             LocationPickerButton.Name = "LocationPickerButton";
-            RadialPickerButton.Size = new Size(0, 0);
+            LocationPickerButton.Size = new Size(0, 0);
             LocationPickerButton.TabIndex = 4;
             LocationPickerButton.UseVisualStyleBackColor = false;
             LocationPickerButton.Click += LocationPickerButton_Click;
