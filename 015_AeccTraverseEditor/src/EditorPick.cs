@@ -66,7 +66,7 @@ namespace AeccTraverseEditor
 				Properties.Resources.AECCGP_STR_KEYWORD_OTHER_POINT,
 				Properties.Resources.AECCGP_STR_KEYWORD_DISPLAY_OTHER_POINT
 				);
-			// Arbitrary input is off here, so the keyword surfaces as PromptStatus.Other rather
+			// Arbitrary input is off here, so the keyword surfaces as PromptStatus.Keyword rather
 			// than as typed text.
 			ppo1.AllowNone = false;
             ppo1.AllowArbitraryInput = false;
@@ -82,7 +82,7 @@ namespace AeccTraverseEditor
                 ed.WriteMessage("\n");
                 pt2 = ppr1.Value;
             }
-            else if (ppr1.Status == PromptStatus.Other)
+            else if (ppr1.Status == PromptStatus.Keyword)
             {
 				PromptPointOptions ppo = new PromptPointOptions("\n" + Properties.Resources.AECCCGP_STR_SELECT_POINT);
 				ppo.AllowArbitraryInput = true;
@@ -201,7 +201,7 @@ namespace AeccTraverseEditor
                 ed.WriteMessage("\n");
                 pt2 = ppr1.Value;
             }
-            else if (ppr1.Status == PromptStatus.Other)
+            else if (ppr1.Status == PromptStatus.Keyword)
             {
 				PromptPointOptions ppo = new PromptPointOptions("\n" + Properties.Resources.AECCCGP_STR_SELECT_POINT);
 				ppo.AllowArbitraryInput = true;
