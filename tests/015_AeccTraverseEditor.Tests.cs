@@ -333,6 +333,92 @@ namespace Tests
             Assert.Equal(-330 * Math.PI / 180, (double)args[1], 9);
         }
 
+        // Typed degree marks ("45d30'15\"") read as degrees, minutes and seconds; a point
+        // reference keeps the D of its point names.
+        [Fact]
+        public void AngleRulesReadDegreeMarksAndNamedPointReferences()
+        {
+            var doc = NewDrawing();
+            using (var tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                var points = Autodesk.Civil.ApplicationServices.CivilApplication.ActiveDocument.CogoPoints;
+                ((CogoPoint)tr.GetObject(points.Add(new Autodesk.AutoCAD.Geometry.Point3d(0, 0, 0), true), OpenMode.ForWrite)).PointName = "D1";
+                ((CogoPoint)tr.GetObject(points.Add(new Autodesk.AutoCAD.Geometry.Point3d(0, 10, 0), true), OpenMode.ForWrite)).PointName = "PD";
+                tr.Commit();
+            }
+            var cases = new (string text, double degrees, AngleType type)[]
+            {
+                ("45d30'15\"", 45 + 30 / 60.0 + 15 / 3600.0, AngleType.eCourseAngleRight),
+                ("D1...PD", 90, AngleType.eBearing),
+            };
+            foreach (var c in cases)
+            {
+                double angle = 0;
+                AngleType type = AngleType.eUnknown;
+                Assert.True(Utilities.GetAngleFromString(c.text, ref angle, ref type), c.text);
+                Assert.Equal(c.degrees, angle * 180 / Math.PI, 9);
+                Assert.Equal(c.type, type);
+            }
+        }
+
+        // Point names count up from their last run of digits, and coordinates keep their decimals
+        // where the decimal separator is a comma.
+        [Fact]
+        public void NextPointNameAndCoordinateTextFollowTheirRules()
+        {
+            NewDrawing();
+            var setPrecision = typeof(Utilities).GetMethod("SetPrecision", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Equal("11-2", Utilities.IncrementString("11-1"));
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                setPrecision.Invoke(null, null);
+                // The drawing's coordinate precision is 3.
+                Assert.Equal("1234,568", string.Format(Utilities.NE_FORMAT, 1234.5678));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                setPrecision.Invoke(null, null);
+            }
+        }
+
+        // "Other point" measures between two points typed after the keyword.
+        [Fact]
+        public void DistanceAndAnglePicksTakeTheOtherPointKeyword()
+        {
+            NewDrawing();
+            HostCommandLine.SetInputOutput(new StringReader("OP\n1,1\n4,5\nOP\n0,0\n0,10\n"), new StringWriter());
+            try
+            {
+                double distance = 0, angle = 0, length = 0;
+                Assert.True(EditorPick.GetDistance(new Autodesk.AutoCAD.Geometry.Point3d(100, 100, 0), ref distance));
+                Assert.Equal(5.0, distance, 9);
+                Assert.True(EditorPick.GetAngleDistance(new Autodesk.AutoCAD.Geometry.Point3d(100, 100, 0), ref angle, ref length));
+                Assert.Equal(Math.PI / 2, angle, 9);
+                Assert.Equal(10.0, length, 9);
+            }
+            finally
+            {
+                HostCommandLine.SetInputOutput(Console.In, Console.Out);
+            }
+        }
+
+        // Drawing the traverse appends to the active drawing without closing its database.
+        [Fact]
+        public void DrawnTraverseLeavesTheDrawingsDatabaseOpen()
+        {
+            var doc = NewDrawing();
+            var page = OpenPalette(doc);
+
+            page.LoadTraverseFile(TempFile(".trv2", Square));
+
+            Assert.Single(Polylines(doc));
+            Assert.False(doc.Database.IsDisposed);
+        }
+
         [Fact]
         public void DistanceRulesEvaluateExpressionsAndUnitSuffixesInDrawingUnits()
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Globalization;
 
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
@@ -268,7 +269,7 @@ namespace AeccTraverseEditor
       string neFormat = string.Format("{{0:F{0}}}", dpc);
       // Builds a three-section format "{0:F3;-F3;F3}" for precision 3. The zero section has no
       // sign, so a rounded −0.000 shows as 0.000.
-      NE_FORMAT = "{0:" + string.Format(neFormat, 0) + ";-" + string.Format(neFormat, 0) + ";" + string.Format(neFormat, 0) + "}";
+      NE_FORMAT = "{0:" + string.Format(CultureInfo.InvariantCulture, neFormat, 0) + ";-" + string.Format(CultureInfo.InvariantCulture, neFormat, 0) + ";" + string.Format(CultureInfo.InvariantCulture, neFormat, 0) + "}";
 
       DISTANCE_FORMAT = "{0:f" + cpd + "}";
 
@@ -463,7 +464,7 @@ namespace AeccTraverseEditor
       {
         // A leading letter, a degree sign or 'd' is tried first as an AutoCAD bearing. On failure
         // it falls through to the degree, quadrant and point-reference forms.
-        if (char.IsLetter(strDegrees[0]) || strDegrees.Contains('°') || strDegrees.Contains('d'))
+        if (char.IsLetter(strDegrees[0]) || strDegrees.Contains('°') || strDegrees.Contains('D'))
         {
           try
           {
@@ -490,7 +491,9 @@ namespace AeccTraverseEditor
         }
 
         strDegrees = strDegrees.Replace("°", " ");
-        strDegrees = strDegrees.Replace("d", " ");
+        // A point reference ("P1...P2") keeps the D of its point names.
+        if (!strDegrees.Contains(STR_3POINTS))
+          strDegrees = strDegrees.Replace("D", " ");
         strDegrees = strDegrees.Replace("\'", " ");
         strDegrees = strDegrees.Replace("\"", " ");
         eAngle = AngleType.eCourseAngleRight;
@@ -1466,9 +1469,9 @@ namespace AeccTraverseEditor
         iStart--;
       }
 
-      // When the widened suffix no longer occurs in the string, the loop has stepped one character
-      // past the digit run, so the start is moved back onto the first digit.
-      if (iLast1 < 0)
+      // When the widened suffix is not found at the expected position, the loop has stepped one
+      // character past the digit run, so the start is moved back onto the first digit.
+      if (iLast1 != iStart)
         iStart++;
       var strFirstHalf = str.Substring(0, iStart);
       var physicalLast = str.Substring(iLast + 1);
