@@ -62,6 +62,7 @@ namespace CoGoPoints
                 }
                 catch
                 {
+                    throw;
                 }
 
                 // One failing block reference is skipped by the empty catch, so the rest still
