@@ -575,7 +575,8 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                     else            
                         one_loop_startPoint = new Point(startpoint.X + dx_delta * i, startpoint.Y + dy_delta * i);
 
-                    one_loop_startPoint.Codes = startpoint.Codes;
+                    if (i != 1)
+                        one_loop_startPoint.Codes = startpoint.Codes;
                     var one_loop_endPoint = new Point(endpoint.X + dx_delta * i, endpoint.Y + dy_delta * i);
                     one_loop_endPoint.Codes = endpoint.Codes;
                     Link one_loop_link = new Link(one_loop_startPoint, one_loop_endPoint);
@@ -686,6 +687,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                     // condition allows it. A rejected copy ends the repetition and is not added.
                     for (int i = 1; i <= Math.Abs(loopRepetition); i++)
                     {
+                        Point copyStart = loopStart;
                         List<Point> one_loop_ptList = new List<Point>();
                         List<Link> one_loop_lkList = new List<Link>();
                         for (int j = 0; j < sortedLinks.Count - 1; j++)
@@ -730,7 +732,8 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                             // chain joined to the source.
                             Point one_loop_startPoint = loopStart;
                             var one_loop_endPoint = new Point(link1_endPoint.X + dx_delta * i, link1_endPoint.Y + dy_delta * i);
-                            one_loop_startPoint.Codes = link1_startPoint.Codes;
+                            if (j != 0)
+                                one_loop_startPoint.Codes = link1_startPoint.Codes;
                             one_loop_endPoint.Codes = link1_endPoint.Codes;
                             var one_loop_link = new Link(one_loop_startPoint, one_loop_endPoint);
 
@@ -776,7 +779,10 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                         }
 
                         if (!MeetLoopCondition(surfaceTarget, one_loop_lkList, bTowardRight, context))
+                        {
+                            loopStart = copyStart;
                             break;
+                        }
 
                         loopPoints.AddRange(one_loop_ptList);
                         // Link names are given only after the copy is accepted, so the L numbering
