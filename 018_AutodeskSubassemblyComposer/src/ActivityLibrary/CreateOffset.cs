@@ -148,7 +148,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
         {
             get
             {
-                if (Links != null && Links.Expression != null)
+                if (Links != null && Links.Expression is Literal<string>)
                 {
                     return new List<string>(((Links.Expression as Literal<string>).Value).Split(linksSeparator));
 
@@ -330,7 +330,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                             // both lengths. Asin alone only covers ±90°, so the branches below
                             // extend the range to ±180°.
                             double vectorProduct = ((fx * ly) - (lx * fy)) / norm;
-                            double dotProduct = ((fx * fy) + (lx * ly)) / norm;
+                            double dotProduct = ((fx * lx) + (fy * ly)) / norm;
                             if (dotProduct >= 0)
                             { product = Math.Asin(vectorProduct); }
                             else if (vectorProduct >= 0)
@@ -1424,8 +1424,11 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
                                             Point exportP = exportHorizPoint;
 
-                                            offsetPt.X = exportP.X;
-                                            offsetPt.Y = exportP.Y;
+                                            if (exportP != null)
+                                            {
+                                                offsetPt.X = exportP.X;
+                                                offsetPt.Y = exportP.Y;
+                                            }
                                         }
                                     }
                                     break;
@@ -1721,8 +1724,11 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
                                             var exportIntersectP = exportIntersectPoint;
 
-                                            offsetPt.X = exportIntersectP.X;
-                                            offsetPt.Y = exportIntersectP.Y;
+                                            if (exportIntersectP != null)
+                                            {
+                                                offsetPt.X = exportIntersectP.X;
+                                                offsetPt.Y = exportIntersectP.Y;
+                                            }
                                         }
                                     }
                                     break;
