@@ -642,13 +642,10 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                     }
                 }
 
-                // The auto link is rebuilt from the last points in the geometry context that carry
-                // the same activity ids as the start and new points. After a cant adjustment those
-                // entries hold the moved coordinates, so the final link follows them rather than
-                // the positions computed before the adjustment.
-                var autoLink = new Link(
-                    geomContext.Points.Last(i => i.ActivityId == fromPoint.ActivityId),
-                    geomContext.Points.Last(i => i.ActivityId == thisPoint.ActivityId));
+                // The auto link is rebuilt from the start point and the new point. After a cant
+                // adjustment those points hold the moved coordinates, so the final link follows them
+                // rather than the positions computed before the adjustment.
+                var autoLink = new Link(fromPoint, thisPoint);
                 autoLink.ActivityId = context.GetValue(this.ActivityId);
                 autoLink.GeometryId = context.GetValue(this.AutoLinkGeometryName);
                 autoLink.ApplyAOR = context.GetValue(this.ApplyAOR);
