@@ -99,9 +99,9 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
         {
             get
             {
-                if (Links != null && Links.Expression != null)
+                if (Links != null && Links.Expression is Literal<String>)
                 {
-                    // This assumes Links holds a string literal; the entries are not trimmed and
+                    // Only a string literal in Links is read here; the entries are not trimmed and
                     // may include empty names, unlike the run-time parsing.
                     return new List<string>((Links.Expression as Literal<String>).Value.Split(linksSeparator));
                 }
