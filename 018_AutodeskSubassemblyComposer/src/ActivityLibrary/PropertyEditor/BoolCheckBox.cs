@@ -290,7 +290,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor
                 }
                 else
                 {
-                    return base.Convert(value, targetType, parameter, culture);
+                    return new ArgumentConverter<T>().Convert(value, targetType, parameter, culture);
                 }
             }
             return null;
@@ -307,9 +307,9 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor
                 }
                 else
                 {
-                    // Any other text becomes a string literal through the base class, so the
-                    // result is an InArgument<string> even when T differs.
-                    return base.ConvertBack(value, targetType, parameter, culture);
+                    // Any other text becomes a literal of type T where ArgumentConverter<T> can
+                    // parse it.
+                    return new ArgumentConverter<T>().ConvertBack(value, targetType, parameter, culture);
                 }
             }
             return null;
