@@ -63,9 +63,9 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor
         {
             string inputText = value as string;
 
-            // If Convert never received a non-empty name, oldDisplayName is null and InjectComment
-            // throws.
-            return InjectComment(oldDisplayName, inputText);
+            // If Convert never received a non-empty name, oldDisplayName is null and an empty name
+            // is used instead.
+            return InjectComment(oldDisplayName ?? string.Empty, inputText);
         }
 
         public static string ExtractComment(string displayName)
