@@ -354,7 +354,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.PropertyEditor
             var listBox = sender as ListBox;
 
             //previous text
-            HashSet<string> setPreviousCodes = new HashSet<string>(Text.Split(DelimiterSymbol).ToList<string>());
+            HashSet<string> setPreviousCodes = new HashSet<string>(Text.Split(DelimiterSymbol).Select(code => code.Trim()).ToList<string>());
 
             //selected item
             HashSet<string> setSelectedCode = new HashSet<string>(listBox.SelectedItems.Cast<ListBoxItem>()
