@@ -19,6 +19,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             string selfasm = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Subassembly.WorkflowEngine.dll");
             options.ReferencedAssemblies.Add(selfasm);
             string template = " \r\n" +
+                              "                                using System;\r\n" +
                               "                                using Autodesk.SubassemblyComposer.WorkflowEngine;\r\n" +
                               "                                public class TemporaryClass \r\n" +
                               "                                {\r\n" +
