@@ -183,7 +183,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
             }
             else
             {
-                StringValue = StringValue; // Restore
+                UpdateLoopLinkCollection(StringValue); // Restore
             }
         }
 
