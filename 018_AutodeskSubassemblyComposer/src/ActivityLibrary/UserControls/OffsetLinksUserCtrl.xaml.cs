@@ -186,7 +186,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
             }
             else
             {
-                StringValue = StringValue; // Restore
+                UpdateOffsetLinkCollection(StringValue); // Restore
             }
         }
 
