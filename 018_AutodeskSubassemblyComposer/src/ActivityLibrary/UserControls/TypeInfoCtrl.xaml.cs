@@ -67,6 +67,9 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
             if (caseItem != null && newModelItem != null)
             {
                 caseItem.BindingActivityModelItem();
+                // Before Text arrives the property name could match an empty argument slot.
+                if (caseItem.Text != null)
+                    caseItem.BindingExpression();
             }
         }
 
