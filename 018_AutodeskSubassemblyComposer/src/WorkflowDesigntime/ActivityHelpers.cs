@@ -111,6 +111,10 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                 object valueObj = GetProperty(modelItem, propertyName);
                 if (valueObj != null)
                 {
+                    if (valueObj is bool)
+                    {
+                        return (bool)valueObj;
+                    }
                     argument = valueObj as InArgument<bool>; // no generic onwards
                 }
                 else
@@ -127,9 +131,13 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                     Activity<bool> expression = argument.Expression;
                     if (expression != null)
                     {
-                        // Relies on the expression's text being "True" or "False"; any other text
-                        // makes Boolean.Parse throw FormatException.
-                        return Boolean.Parse(expression.ToString());
+                        // An expression whose text is not "True" or "False" leaves the check on.
+                        bool parsed;
+                        if (Boolean.TryParse(expression.ToString(), out parsed))
+                        {
+                            return parsed;
+                        }
+                        return true;
                     }
                 }
                 else if (property != null && property.Value != null)
