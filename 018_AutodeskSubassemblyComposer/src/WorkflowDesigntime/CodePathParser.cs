@@ -797,15 +797,19 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
 
                     if (!string.IsNullOrEmpty(attr.CheckPropertyName))
                     {
-                        // The check property must exist by that name, and a set expression must
-                        // read as "True" or "False" or bool.Parse throws FormatException.
+                        // The check property must exist by that name; a set expression that does
+                        // not read as "True" or "False" leaves the check on.
                         var inArgument = type.GetProperty(attr.CheckPropertyName).GetValue(activity, null) as InArgument<bool>;
                         if (inArgument != null)
                         {
                             var exp = inArgument.Expression;
                             if (exp != null)
                             {
-                                check = bool.Parse(exp.ToString());
+                                bool parsed;
+                                if (bool.TryParse(exp.ToString(), out parsed))
+                                {
+                                    check = parsed;
+                                }
                             }
                         }
                     }
