@@ -84,6 +84,14 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
 
         public void ClearChildNodes()
         {
+            foreach (var childNode in _ChildNodes)
+            {
+                if (childNode._ParentNodes.Remove(this))
+                {
+                    childNode._parentNodesCache = null;
+                }
+            }
+
             _ChildNodes.Clear();
             _childNodesCache = null;
         }
