@@ -51,8 +51,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
             {
                 // Only lists of InArgument or OutArgument are examined; other list element types
                 // fall through to the checks below.
-                if (genericTypeArgs[0].GetGenericTypeDefinition() == typeof(InArgument<>)
-                    || genericTypeArgs[0].GetGenericTypeDefinition() == typeof(OutArgument<>))
+                if (genericTypeArgs[0].IsGenericType && (genericTypeArgs[0].GetGenericTypeDefinition() == typeof(InArgument<>)
+                    || genericTypeArgs[0].GetGenericTypeDefinition() == typeof(OutArgument<>)))
                 {
                     CheckInOutModelPropertyList(modelProperty, nameToFind, expressionType);
                     return;
