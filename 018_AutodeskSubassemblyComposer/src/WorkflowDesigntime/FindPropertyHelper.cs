@@ -14,6 +14,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
     {
         protected Predicate<ModelProperty> propChecker;
         public List<ModelProperty> Props { get; private set; } // the result
+        private readonly HashSet<ModelItem> visitedLinkedItems = new HashSet<ModelItem>();
 
         public static List<ModelProperty> Execute(Predicate<ModelProperty> propChecker)
         {
@@ -49,7 +50,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                     if (targetItem != null)
                     {
                         // Recurse with this child item
-                        TraverseItem(targetItem, modelItems);
+                        if (visitedLinkedItems.Add(targetItem))
+                            TraverseItem(targetItem, modelItems);
                         continue; // don't need to check the property itself
                     }
                 }
