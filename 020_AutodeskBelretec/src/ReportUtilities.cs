@@ -72,14 +72,14 @@ internal static class ReportUtilities
     }
 
     /// <summary>
-    /// Atan only covers (-π/2, π/2). Adding π for x &lt; 0, or 2π for x &gt; 0 with y &lt; 0, maps
+    /// Atan only covers (-π/2, π/2). Adding π for x &lt; 0, or 2π for x &gt;= 0 with y &lt; 0, maps
     /// the direction into [0, 2π).
     /// </summary>
     static double getAngle(double x, double y)
     {
         double angle;
         angle = Math.Atan(y / x);
-        if (x > 0 && y < 0)
+        if (x >= 0 && y < 0)
         {
             angle = angle + 2 * Math.PI;
         }
