@@ -88,9 +88,9 @@ namespace Report
                         double dLastAlignPt = 0.0;
                         double dTrimPtStation = 0.0;
                         // When the window starts after the alignment start, or the alignment ends
-                        // before the window end, the closing point comes from the last printed
+                        // after the window end, the closing point comes from the last printed
                         // sub-element rather than from the alignment end.
-                        if (Math.Round(oAlign.StartingStation, StationPrecision) < dStaStart | Math.Round(oAlign.EndingStation, StationPrecision) < dStaEnd)
+                        if (Math.Round(oAlign.StartingStation, StationPrecision) < dStaStart | Math.Round(oAlign.EndingStation, StationPrecision) > dStaEnd)
                             bEndTrim = true;
                         // The entity chain is followed from FirstEntity through EntityAfter until
                         // LastEntity. The chain must hold at least one entity, because the first
@@ -282,7 +282,7 @@ namespace Report
                                     }
                                     else
                                     {
-                                        bFirst = true;
+                                        bFirst = false;
                                     }
 
                                     // Any station equation that falls on this line is listed
