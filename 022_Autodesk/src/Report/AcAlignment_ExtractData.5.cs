@@ -39,6 +39,7 @@ namespace Report
 			}
 			// The enumerator is disposed in the finally block, so it is released even if rendering
 			// throws.
+			double segmentStart = ((AlignmentCurve)line).StartStation;
 			IEnumerator<StationEquation> enumerator = stationEquations.GetEnumerator();
 			try
 			{
@@ -46,14 +47,17 @@ namespace Report
 				{
 					StationEquation current = enumerator.Current;
 					// Both comparisons are strict. An equation lying exactly on the start or end
-					// station does not split the tangent and goes to the else branch.
+					// station does not split the tangent.
 					if (((AlignmentCurve)line).StartStation < current.RawStationBack && current.RawStationBack < ((AlignmentCurve)line).EndStation)
 					{
 						// The length shown is the part up to the equation. For example, start
 						// station 100.00 and raw back station 250.00 give 150.00.
-						rw.RenderLine("  " + FormatDirection(elementDirection) + "   " + FormatDistance(current.RawStationBack - ((AlignmentCurve)line).StartStation), bAddLinebreak: false);
-						Point2d endPoint = ((AlignmentCurve)line).EndPoint;
-						sLine = "  N " + FormatCoordinate(endPoint.Y) + "  E " + FormatCoordinate(endPoint.X) + text + oAlignment.GetStationStringWithEquations(((AlignmentCurve)line).EndStation);
+						rw.RenderLine("  " + FormatDirection(elementDirection) + "   " + FormatDistance(current.RawStationBack - segmentStart), bAddLinebreak: false);
+						double eqEasting = 0.0;
+						double eqNorthing = 0.0;
+						oAlignment.PointLocation(current.RawStationBack, 0.0, ref eqEasting, ref eqNorthing);
+						Point2d endPoint = new Point2d(eqEasting, eqNorthing);
+						sLine = "  N " + FormatCoordinate(endPoint.Y) + "  E " + FormatCoordinate(endPoint.X) + text + oAlignment.GetStationStringWithEquations(current.RawStationBack - 0.0001);
 						rw.RenderLine(sLine, bAddLinebreak: false);
 						rw.RenderLine("", bAddLinebreak: false);
 						// The back station is formatted 0.0001 before the equation's raw station,
@@ -62,16 +66,17 @@ namespace Report
 						// 250.00, the back value is taken at 249.9999.
 						rw.RenderLine("**Station Equation**    Station Back: " + oAlignment.GetStationStringWithEquations(current.RawStationBack - 0.0001) + "    Station Ahead: " + oAlignment.GetStationStringWithEquations(current.RawStationBack), bAddLinebreak: false);
 						rw.RenderLine("", bAddLinebreak: false);
+						segmentStart = current.RawStationBack;
 					}
-					else
-					{
-						// This branch runs once for every equation that is not inside this
-						// tangent. Each such run writes the full-length row and the end point.
-						rw.RenderLine("  " + FormatDirection(elementDirection) + "   " + FormatDistance(((AlignmentCurve)line).Length), bAddLinebreak: false);
-						Point2d endPoint = ((AlignmentCurve)line).EndPoint;
-						sLine = "  N " + FormatCoordinate(endPoint.Y) + "  E " + FormatCoordinate(endPoint.X) + text + oAlignment.GetStationStringWithEquations(((AlignmentCurve)line).EndStation);
-						rw.RenderLine(sLine, bAddLinebreak: false);
-					}
+				}
+				// This block runs once after all equations are checked. It writes the part after
+				// the last equation inside the tangent, or the full length if none is inside.
+				if (stationEquations.Count > 0)
+				{
+					rw.RenderLine("  " + FormatDirection(elementDirection) + "   " + FormatDistance(((AlignmentCurve)line).EndStation - segmentStart), bAddLinebreak: false);
+					Point2d endPoint = ((AlignmentCurve)line).EndPoint;
+					sLine = "  N " + FormatCoordinate(endPoint.Y) + "  E " + FormatCoordinate(endPoint.X) + text + oAlignment.GetStationStringWithEquations(((AlignmentCurve)line).EndStation);
+					rw.RenderLine(sLine, bAddLinebreak: false);
 				}
 			}
 			finally
