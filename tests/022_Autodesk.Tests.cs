@@ -21,7 +21,7 @@ namespace Tests
         /// <summary>A drawing with alignment "CL" (0,0)-(100,0)-(100,100), described "Main road", a second alignment
         /// "OFF" 5 to its left, and a layout profile on CL: 10.00 at 0, 12.00 at 100, 11.00 at 200
         /// (a 2% grade into a -1% grade: a crest with A = 3%).</summary>
-        private static void MakeDrawing()
+        private static void MakeDrawing(Action<Alignment> shape = null)
         {
             {
                 // A new drawing each time: it is the active one while the report runs.
@@ -37,6 +37,7 @@ namespace Tests
                     a.Entities.AddFixedLine(new Point3d(100, 0, 0), new Point3d(100, 100, 0));
                     a.DesignSpeed = 60;
                     a.Description = "Main road";
+                    shape?.Invoke(a);
                     var o = (Alignment)tr.GetObject(off, OpenMode.ForWrite);
                     o.Entities.AddFixedLine(new Point3d(0, 5, 0), new Point3d(95, 5, 0));
                     o.Entities.AddFixedLine(new Point3d(95, 5, 0), new Point3d(95, 100, 0));
@@ -50,16 +51,16 @@ namespace Tests
         }
 
         /// <summary>Runs a report command on a new drawing, its dialog on a thread of its own.</summary>
-        private static void RunReport(string command, string target)
+        private static void RunReport(string command, string target, Action<Form> prepare = null, Action<Alignment> shape = null)
         {
-            MakeDrawing();
+            MakeDrawing(shape);
             // A thread of its own gives the dialog a message queue of its own: an earlier test whose
             // message loop met an unhandled exception leaves a quit request (Mono's Application.Exit)
             // in its thread's queue, and that would end the dialog's loop before it is driven.
             System.Runtime.ExceptionServices.ExceptionDispatchInfo failure = null;
             var worker = new System.Threading.Thread(() =>
             {
-                try { ShowReport(command, target); }
+                try { ShowReport(command, target, prepare); }
                 catch (Exception e) { failure = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e); }
             });
             worker.SetApartmentState(System.Threading.ApartmentState.STA);
@@ -69,7 +70,7 @@ namespace Tests
         }
 
         /// <summary>Runs a report command; when its dialog shows, points its save box at the file and presses Create Report.</summary>
-        private static void ShowReport(string command, string target)
+        private static void ShowReport(string command, string target, Action<Form> prepare)
         {
             EventHandler idle = null;
             int thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
@@ -85,6 +86,7 @@ namespace Tests
                 try
                 {
                     Find<TextBox>(form, "TextBox_SaveReport").Text = target;
+                    prepare?.Invoke(form);
                     Find<Button>(form, "Button_CreateReport").PerformClick();
                 }
                 finally
@@ -118,6 +120,40 @@ namespace Tests
             // The section header gives the station range and the description.
             Assert.Contains("Alignment_Html_Station_Range  0+000.00 0+200.00", text);
             Assert.Contains("Common_Html_Description_One_Param  Main road", text);
+        }
+
+        [Fact]
+        public void AlignmentReportBreaksATangentAtItsStationEquation()
+        {
+            string html = Temp(".html");
+            // Raw station 150, halfway up the second leg, becomes 1+150.00 ahead.
+            RunReport("AlignmentGeometryReport", html, shape: a => a.StationEquations.Add(150, 1150, StationEquationType.Increasing));
+            string text = System.Net.WebUtility.HtmlDecode(File.ReadAllText(html));
+            // The leg is written as 50 up to the equation point, the equation, then the 50 after it.
+            Assert.Contains("N 50.000  E 100.000               0+150.00", text);
+            Assert.Contains("Station Back: 0+150.00    Station Ahead: 1+150.00", text);
+            Assert.Equal(2, text.Split(new[] { "N0°00'00\"E   50.000" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("N 100.000  E 100.000               1+200.00", text);
+        }
+
+        [Theory]
+        [InlineData(".html")]
+        [InlineData(".txt")]
+        public void AlignmentReportOfPartOfTheAlignmentEndsInsideTheRange(string extension)
+        {
+            string report = Temp(extension);
+            // The range is cut to 0+000.00 - 0+050.00 as the user does: typing the end station and leaving the box.
+            RunReport("AlignmentGeometryReport", report, form =>
+            {
+                var end = Find<TextBox>(form, "TextBox_EndStation");
+                end.Text = "50";
+                typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(end, new object[] { EventArgs.Empty });
+            });
+            string text = System.Net.WebUtility.HtmlDecode(File.ReadAllText(report));
+            Assert.Contains("0+050.00", text);
+            Assert.Contains("N 0.000  E 100.000", text);
+            // The alignment's end, at 0+200.00, lies past the range and is not written.
+            Assert.DoesNotContain("0+200.00", text);
         }
 
         [Fact]

@@ -109,10 +109,10 @@ namespace Report
                             double TempEndStation = 0;
                             double dEntityEndStation = 0;
                             // Partial-range mode is set when the alignment starts before the
-                            // requested start station, or ends before the requested end station.
+                            // requested start station, or ends after the requested end station.
                             // In that mode the closing point comes from the last sub-entity
                             // written, not from the alignment's ending station.
-                            if( Math.Round(oAlign.StartingStation, iPrecStation) < dStaStart | Math.Round(oAlign.EndingStation, iPrecStation) < dStaEnd)
+                            if( Math.Round(oAlign.StartingStation, iPrecStation) < dStaStart | Math.Round(oAlign.EndingStation, iPrecStation) > dStaEnd)
                                 bBeginAtStation = true;
 
                             // Process all Elements
@@ -327,7 +327,7 @@ namespace Report
                                         }
                                         else
                                         {
-                                            bFirstElement = true;
+                                            bFirstElement = false;
                                         }
 
                                         // BC
