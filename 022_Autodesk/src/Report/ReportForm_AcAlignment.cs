@@ -714,13 +714,15 @@ namespace Report
                         }
                 }
 
-                // Reached only when writing and conversion did not throw. Otherwise the bar is not
-                // ended and nothing is opened.
+                // Reached only when writing and conversion did not throw. Otherwise nothing is
+                // opened.
                 m_ctlProgressBar.ProgressEnd();
                 ReportUtilities.OpenFileByDefaultBrowser(m_ctlSaveReport.SavePath);
             }
             catch (Exception ex)
             {
+                m_ctlProgressBar.ProgressEnd();
+                ReportUtilities.ACADMsgBox(ex.Message, null, MsgBoxStyle.ApplicationModal);
             }
         }
 
