@@ -628,6 +628,8 @@ namespace Report
             catch (Exception ex)
             {
                 // After a failure the method returns here, so the report is not opened.
+                m_ctlProgressBar.ProgressEnd();
+                ReportUtilities.ACADMsgBox(ex.Message, null, MsgBoxStyle.ApplicationModal);
                 return;
             }
 
@@ -970,6 +972,7 @@ namespace Report
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

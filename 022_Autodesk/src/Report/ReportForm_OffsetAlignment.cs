@@ -1464,6 +1464,7 @@ namespace Report
             {
                 // If writing or converting throws, the method returns before trying to open the
                 // saved file.
+                ReportUtilities.ACADMsgBox(ex.Message, null, MsgBoxStyle.ApplicationModal);
                 return;
             }
 
@@ -1842,6 +1843,7 @@ namespace Report
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
