@@ -32,12 +32,11 @@ namespace Autodesk.Civil.NetXsltHelper
                 // Due to xsl files using scripting we need to enable it here
                 transform.Load(xsltFile, settings, new XmlUrlResolver());
 
-                XmlWriter results = XmlWriter.Create(outputXmlFile);
-
                 // External entities in the input are not resolved.
                 XmlReaderSettings readerSettings = new XmlReaderSettings();
                 readerSettings.DtdProcessing = DtdProcessing.Parse;
                 readerSettings.XmlResolver = null;
+                using (XmlWriter results = XmlWriter.Create(outputXmlFile))
                 using (XmlReader reader = XmlReader.Create(inputXmlFile, readerSettings))
                 {
                     XPathDocument doc = new XPathDocument(reader);
