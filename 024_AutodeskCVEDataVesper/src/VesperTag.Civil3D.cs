@@ -93,7 +93,7 @@ namespace Autodesk.CVE.Data.Vesper
         }
         /// <summary>
         /// Readonly so the list behind Points is never replaced; callers edit it in place and Read
-        /// appends into it.
+        /// refills it.
         /// </summary>
         private readonly List<VesperProfilePointData> _points = (new List<VesperProfilePointData>());
 
@@ -181,8 +181,8 @@ namespace Autodesk.CVE.Data.Vesper
                 // The point count comes from the stream rather than from _points.Count, which is
                 // why Write stores the count explicitly before the points.
                 int pointCount = br.ReadInt32();
-                // Points are appended; _points is not cleared here, so reading twice without Clear
-                // leaves duplicates.
+                // Existing points are replaced by the ones read from the stream.
+                _points.Clear();
                 VesperFormat.Read(br, _points, pointCount, doublePrecision);
                 // Child elements follow the point block and must already exist in Elements in the
                 // order they were written.
