@@ -223,7 +223,7 @@ public class VesperTagCivil3DCorridorSurfaceFaceData : VesperElement
         sb.AppendFormat(CultureInfo.CurrentCulture, "Total Face Data Count : {0}\n\n", _linkCodes.Count);
         for (Int32 i = 0; i < _linkCodes.Count; i++)
             sb.AppendFormat(CultureInfo.CurrentCulture, "[{0}] {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}\n",
-                i, _offsets[i], _appliedMaterialId[i], _tiling[i].X, _tiling[i].Y, _isSpanMapped[i], _station[i], _subAssemblyName[i], _subAssemblyClassName[i], _linkCodes[i]);
+                i, i < _offsets.Count ? (object)_offsets[i] : String.Empty, _appliedMaterialId[i], _tiling[i].X, _tiling[i].Y, _isSpanMapped[i], _station[i], _subAssemblyName[i], _subAssemblyClassName[i], _linkCodes[i]);
         return sb.ToString();
     }
 }
