@@ -177,6 +177,7 @@ namespace Autodesk.CVE.Data.Vesper
                 this.AlignmentType = br.ReadInt32();
                 this.IsOffsetAlignment = br.ReadBoolean();
                 this.UseDesignSpeed = br.ReadBoolean();
+                this._designSpeeds.Clear();
 
                 // The precision flag must match the one used for writing. Otherwise the value
                 // widths differ and every later field is misread.
