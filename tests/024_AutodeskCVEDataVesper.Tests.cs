@@ -217,5 +217,15 @@ namespace Tests
             var ex = Assert.Throws<VesperException>(() => new VesperData().Read(stream));
             Assert.Equal(VesperExceptionReason.InvalidFile, ex.Reason);
         }
+    
+
+        [Fact]
+        public void MeshFromSurfacePointsKeepsPointsWhoseDigitsRunTogetherApart()
+        {
+            // (1, 23, 0) and (12, 3, 0) give the same digits one after another; they are still two vertices.
+            var points = new double[] { 1, 23, 0, 12, 3, 0, 0, 0, 0 };
+            Assert.Equal(3, new VesperTriangleMesh().FromSurfacePoints(points, 1, 0, 0));
+            Assert.Equal(3, new VesperTriangleMesh().FromSurfacePoints(points, 1, -1, -1, 0, 0));
+        }
     }
 }

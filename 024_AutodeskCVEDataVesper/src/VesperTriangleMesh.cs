@@ -415,7 +415,7 @@ namespace Autodesk.CVE.Data.Vesper
 
                     // Round-trip formatting makes keys equal only for bit-identical coordinates
                     // after shifting, so nearly equal points stay separate vertices.
-                    keys[v] = string.Format(CultureInfo.InvariantCulture, "{0:R}{1:R}{2:R}", vertices[v].X, vertices[v].Y, vertices[v].Z);
+                    keys[v] = string.Format(CultureInfo.InvariantCulture, "{0:R}|{1:R}|{2:R}", vertices[v].X, vertices[v].Y, vertices[v].Z);
 
                     pointsCount = pointsCount + 3;
                 }
@@ -608,7 +608,7 @@ namespace Autodesk.CVE.Data.Vesper
                     vertices[v].Y = surfacePoints[pointsCount + 1] + shiftY;
                     vertices[v].Z = surfacePoints[pointsCount + 2];
 
-                    keys[v] = string.Format(CultureInfo.InvariantCulture, "{0:R}{1:R}{2:R}", vertices[v].X, vertices[v].Y, vertices[v].Z);
+                    keys[v] = string.Format(CultureInfo.InvariantCulture, "{0:R}|{1:R}|{2:R}", vertices[v].X, vertices[v].Y, vertices[v].Z);
 
                     pointsCount = pointsCount + 3;
                 }
@@ -659,7 +659,7 @@ namespace Autodesk.CVE.Data.Vesper
                     }
 
                     // Z is left out because texture coordinates use only U and V.
-                    var textureKey = string.Format(CultureInfo.InvariantCulture, "{0:R}{1:R}", textVertices[v].X, textVertices[v].Y);
+                    var textureKey = string.Format(CultureInfo.InvariantCulture, "{0:R}|{1:R}", textVertices[v].X, textVertices[v].Y);
 
                     //Check texture vertices are already part of existing texture, check using HashTable.
                     if (textureVerticesInHashTable.ContainsKey(textureKey))
