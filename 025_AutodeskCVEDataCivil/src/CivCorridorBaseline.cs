@@ -473,7 +473,10 @@ namespace Autodesk.CVE.Data.Civil
             {
                 // too short?
                 if (region.Stations.Count < 2)
+                {
+                    _coordinatesByRegion.Add(new List<int>());
                     continue;
+                }
 
                 List<int> regionCoordinateIndices = new List<int>();
 
