@@ -98,8 +98,8 @@ public class CivCorridorBaselineRegion : CivItem
     }
 
     /// <summary>
-    /// Clear(false) empties both lists before the loops run, so those loops find nothing to
-    /// dispose. Children are disposed only if they were never added to the lists being cleared.
+    /// Both lists are copied before Clear(false) empties them, so the loops dispose every child
+    /// that was held in the lists.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
@@ -107,14 +107,16 @@ public class CivCorridorBaselineRegion : CivItem
         {
             if (disposing)
             {
+                CivCorridorOffsetBaseline[] offsetBaselines = _offsetBaselines.ToArray();
+                CivAppliedAssembly[] appliedAssemblies = _appliedAssemblies.ToArray();
                 Clear(false);
 
-                foreach (CivCorridorOffsetBaseline item in _offsetBaselines)
+                foreach (CivCorridorOffsetBaseline item in offsetBaselines)
                 {
                     item.Dispose();
                 }
 
-                foreach (CivAppliedAssembly item in _appliedAssemblies)
+                foreach (CivAppliedAssembly item in appliedAssemblies)
                 {
                     item.Dispose();
                 }
