@@ -98,8 +98,8 @@ namespace Autodesk.CVE.Data.Civil
         }
 
         /// <summary>
-        /// Runs once: Disposed guards against a second pass. Clear(false) empties the subassembly
-        /// list before the loop, so the loop that follows sees no items.
+        /// Runs once: Disposed guards against a second pass. The subassemblies are disposed before
+        /// Clear(false) empties their list.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -107,12 +107,12 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    Clear(false);
-
                     foreach (CivAppliedSubassembly subassembly in Subassemblies)
                     {
                         subassembly.Dispose();
                     }
+
+                    Clear(false);
                 }
 
                 Disposed = true;

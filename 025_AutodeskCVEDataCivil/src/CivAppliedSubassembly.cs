@@ -144,8 +144,7 @@ namespace Autodesk.CVE.Data.Civil
         }
 
         /// <summary>
-        /// Clear(false) empties the links, points and shapes before the three dispose loops, so
-        /// those loops find nothing to dispose.
+        /// The links, points and shapes are disposed before Clear(false) empties their lists.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -153,8 +152,6 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    Clear(false);
-
                     foreach (CivCalcLink link in Links)
                     {
                         link.Dispose();
@@ -169,6 +166,8 @@ namespace Autodesk.CVE.Data.Civil
                     {
                         shape.Dispose();
                     }
+
+                    Clear(false);
                 }
 
                 Disposed = true;

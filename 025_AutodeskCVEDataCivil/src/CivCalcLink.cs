@@ -131,7 +131,7 @@ namespace Autodesk.CVE.Data.Civil
         }
 
         /// <summary>
-        /// The points are cleared and dropped by Clear(false) before the dispose loop runs.
+        /// The points are disposed before Clear(false) clears and drops them.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -139,12 +139,12 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    Clear(false);
-
                     foreach (CivCalcPoint point in Points)
                     {
                         point.Dispose();
                     }
+
+                    Clear(false);
                 }
 
                 Disposed = true;

@@ -157,8 +157,7 @@ namespace Autodesk.CVE.Data.Civil
         }
 
         /// <summary>
-        /// Clear(false) already empties _links after clearing each link, so the loop below runs
-        /// over an empty list and disposes nothing.
+        /// The links are disposed before Clear(false) empties _links.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -166,12 +165,10 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    // Clear(false) runs before the loop over _links, so any link disposal has to
-                    // happen inside Clear.
-                    Clear(false);
-
                     foreach (CivCalcLink link in _links)
                         link.Dispose();
+
+                    Clear(false);
                 }
 
                 Disposed = true;

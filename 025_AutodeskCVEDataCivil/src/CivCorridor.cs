@@ -119,10 +119,10 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    Clear(false);
-
                     foreach (CivCorridorBaseline baseline in _baselines)
                         baseline.Dispose();
+
+                    Clear(false);
                 }        
 
                 Disposed = true;

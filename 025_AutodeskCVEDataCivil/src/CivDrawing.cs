@@ -170,49 +170,59 @@ namespace Autodesk.CVE.Data.Civil
 
 			if(disposing)
 			{
+				var assemblies = Assemblies.ToList();
+				var subassemblies = Subassemblies.ToList();
+				var alignments = Alignments.ToList();
+				var siteAlignments = SiteAlignments.ToList();
+				var pointGroups = PointGroups.ToList();
+				var pipeNetworks = PipeNetworks.ToList();
+				var surfaces = Surfaces.ToList();
+				var sites = Sites.ToList();
+				var corridors = Corridors.ToList();
+
 				Clear();
 
-				foreach(var item in Assemblies)
+				foreach(var item in assemblies)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in Subassemblies)
+				foreach(var item in subassemblies)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in Alignments)
+				foreach(var item in alignments)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in SiteAlignments)
+				foreach(var item in siteAlignments)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in PointGroups)
+				foreach(var item in pointGroups)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in PipeNetworks)
+				foreach(var item in pipeNetworks)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in Surfaces)
+				foreach(var item in surfaces)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in Sites)
+				foreach(var item in sites)
 				{
 					item.Dispose();
 				}
 
-				foreach(var item in Corridors)
+				foreach(var item in corridors)
 				{
 					item.Dispose();
 				}

@@ -117,11 +117,10 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    // Clear(false) empties the featureline list, so the dispose loop below then
-                    // visits nothing.
-                    Clear(false);
+                    // The featurelines are disposed before Clear(false) empties their list.
                     foreach (var item in _featurelines)
                         item.Dispose();
+                    Clear(false);
                 }
 
                 Disposed = true;

@@ -55,8 +55,7 @@ namespace Autodesk.CVE.Data.Civil
         }
 
         /// <summary>
-        /// Children are disposed after Clear(false); Clear also empties both lists, so the two
-        /// loops that follow find nothing to dispose.
+        /// Children are disposed before Clear(false), which empties both lists.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -64,10 +63,6 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    // Clear runs first, which calls Clear on each pipe and structure and then
-                    // empties both lists.
-                    Clear(false);
-
                     foreach (var pipe in _pipes)
                     {
                         pipe.Dispose();
@@ -77,6 +72,9 @@ namespace Autodesk.CVE.Data.Civil
                     {
                         structure.Dispose();
                     }
+
+                    // Clear calls Clear on each pipe and structure and then empties both lists.
+                    Clear(false);
                 }
                 Disposed = true;
             }

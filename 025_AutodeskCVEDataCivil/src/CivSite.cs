@@ -88,14 +88,13 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    // Clear runs first and empties the featureline list, so the loop below finds
-                    // no featurelines to dispose.
-                    Clear(false);
-
+                    // The featurelines are disposed before Clear empties their list.
                     foreach (CivSiteFeatureline curFeatureline in _featurelines)
                     {
                         curFeatureline.Dispose();
                     }
+
+                    Clear(false);
                 }
 
                 Disposed = true;

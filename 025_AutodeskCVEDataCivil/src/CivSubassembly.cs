@@ -240,13 +240,13 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    Clear();
                     foreach (var link in _links)
                         link.Dispose();
                     foreach (var point in _points)
                         point.Dispose();
                     foreach (var shape in _shapes)
                         shape.Dispose();
+                    Clear();
                 }
                 Disposed = true;
             }
@@ -627,8 +627,8 @@ namespace Autodesk.CVE.Data.Civil
         #region Clean-Up
 
         /// <summary>
-        /// Clear runs before the points are disposed. Repeat calls are ignored through the Disposed
-        /// flag.
+        /// The points are disposed before Clear empties their list. Repeat calls are ignored
+        /// through the Disposed flag.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -636,9 +636,9 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    Clear();
                     foreach (var point in _points)
                         point.Dispose();
+                    Clear();
                 }
                 Disposed = true;
             }
