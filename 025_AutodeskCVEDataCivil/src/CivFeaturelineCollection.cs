@@ -162,10 +162,11 @@ namespace Autodesk.CVE.Data.Civil
             {
                 if (disposing)
                 {
-                    // Clear(false) empties the map list, so the loop below visits no maps when it
-                    // runs after this call.
+                    // Clear(false) empties the map list, so the maps are copied first and the copy
+                    // is disposed after this call.
+                    var maps = _maps.ToList();
                     Clear(false);
-                    foreach (var map in _maps)
+                    foreach (var map in maps)
                         map.Dispose();
                 }
 
