@@ -144,5 +144,28 @@ namespace Tests
             var alignment = (VesperAlignment)container.Elements[4];
             Assert.Equal(new Vec3D(0.25, 0.75, 5), alignment.Points[0].Coordinate);
         }
+    
+
+        [Fact]
+        public void MaterialMaskConfigurationWrittenWithADecimalCommaReadsBackItsRepeats()
+        {
+            var file = Path.Combine(_dir, "materials-de.txt");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                var matcher = new MaterialMatcher();
+                matcher.Masks.Add(new MaterialMask("EG*", "SURFACE", 3, 2.5, 0.25, "ground"));
+                Assert.True(matcher.WriteConfiguration(file));
+
+                var read = new MaterialMatcher();
+                Assert.True(read.ReadConfiguration(file));
+                Assert.Equal((2.5, 0.25), (read.Masks[0].Properties.UMapRepeat, read.Masks[0].Properties.VMapRepeat));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

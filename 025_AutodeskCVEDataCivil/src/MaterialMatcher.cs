@@ -159,7 +159,7 @@ namespace Autodesk.CVE.Data.Civil
 					const string pattern = "{0} ; {1} ; {2} ; {3}; {4}";
 					// Mask is written untrimmed and the comment is appended only when it is
 					// non-empty, which keeps the field count read back at 5 or 6.
-					var line = string.Format(pattern, mtl.Mask, mtl.Properties.MaterialId, mtl.Properties.UMapRepeat, mtl.Properties.VMapRepeat, mtl.MatchType.ToUpperInvariant());
+					var line = string.Format(CultureInfo.InvariantCulture, pattern, mtl.Mask, mtl.Properties.MaterialId, mtl.Properties.UMapRepeat, mtl.Properties.VMapRepeat, mtl.MatchType.ToUpperInvariant());
 					if (!string.IsNullOrEmpty(mtl.Comment))
 					{
 						line += string.Format(" ; {0}", mtl.Comment);
