@@ -203,5 +203,17 @@ namespace Tests
 
             protected override void ValidateRuleImplement(PipeNetworkState networkState) => rule.ValidateRule(networkState);
         }
+    
+
+        [Fact]
+        public void SetSumpDepth_Validation_ReportsTheSumpDepthUnderItsParameter()
+        {
+            var n = new Net();
+            var runtime = Runtime(new Dictionary<string, double> { { "142", 0.8 } });
+            runtime.RuleStrings["142"] = "Sump depth";
+            var states = runtime.RunOnStructures(new CheckOnly(new SetSumpDepth()), n.NetworkId);
+            Assert.Equal(0, states[1].PartValues["142"], 9);
+            Assert.False(states[1].PartValues.ContainsKey("Sump depth"));
+        }
     }
 }

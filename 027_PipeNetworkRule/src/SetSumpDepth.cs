@@ -52,7 +52,7 @@ namespace PipeNetworkRule
                 Structure oStructure = (Structure)Utilities.CreateReadOnlyEntity(networkState.CurrentStructureId);
                 if (oStructure is not null)
                 {
-                    string sumpDepthId = networkState.RuleResourceString("142");
+                    string sumpDepthId = "142";
                     double newSumpDepth = oStructure.SumpDepth.GetValueOrDefault();
                     networkState.SetDoubleOnCurrentPart(sumpDepthId, newSumpDepth);
                 }
