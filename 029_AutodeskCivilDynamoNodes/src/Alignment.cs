@@ -132,12 +132,12 @@ namespace Autodesk.Civil.DynamoNodes
 
             var ySin = Math.Sin(bearing);
             var yCos = Math.Cos(bearing);
-            // The Y axis is (sin b, cos b). A bearing of 0 points Y to +Y, and a bearing of π/2
-            // points it to +X.
-            var vectorY = Vector.ByCoordinates(ySin, yCos, 0);
+            // The Y axis is (cos b, sin b). A bearing of 0 points Y to +X, and a bearing of π/2
+            // points it to +Y.
+            var vectorY = Vector.ByCoordinates(yCos, ySin, 0);
             // The X axis is Y turned a quarter turn clockwise, so it points to the right of
-            // travel. For b = π/2, X = (0, -1). X × Y gives +Z, so the system is right-handed.
-            var vectorX = Vector.ByCoordinates(yCos, -ySin, 0);
+            // travel. For b = π/2, X = (1, 0). X × Y gives +Z, so the system is right-handed.
+            var vectorX = Vector.ByCoordinates(ySin, -yCos, 0);
             return CoordinateSystem.ByOriginVectors(
                 Autodesk.DesignScript.Geometry.Point.ByCoordinates(x, y, 0), vectorX, vectorY);
         }
