@@ -59,9 +59,9 @@ namespace Autodesk.Civil.DynamoNodes
     [IsVisibleInDynamoLibrary(false)]
     private static Assembly ByNamePoint(string name, Point insertionPoint, string assemblyType)
     {
-      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+      ArgumentException.ThrowIfNullOrWhiteSpace(name, nameof(name));
       ArgumentNullException.ThrowIfNull(insertionPoint, nameof(insertionPoint));
-      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(assemblyType));
+      ArgumentException.ThrowIfNullOrWhiteSpace(assemblyType, nameof(assemblyType));
 
       // Enum.Parse throws ArgumentException for a name that is not an assembly type, before
       // anything is written to the drawing.
@@ -85,6 +85,7 @@ namespace Autodesk.Civil.DynamoNodes
           }
         }
       }
+      tr.Dispose();
       // The first callback creates a new assembly and the second updates an existing one.
       // duplicateName is captured by both, so their assignments are visible to the check after
       // CommonConstruct returns.
@@ -137,9 +138,9 @@ namespace Autodesk.Civil.DynamoNodes
     /// assembly out of another drawing under that name. Either way it ends up at insertionPoint.
     /// </summary>
     public static Assembly Import(string drawingFilePath, string sourceAssemblyName, string assemblyName, Point insertionPoint)
-    {      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(drawingFilePath));
-      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(sourceAssemblyName));
-      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(assemblyName));
+    {      ArgumentException.ThrowIfNullOrWhiteSpace(drawingFilePath, nameof(drawingFilePath));
+      ArgumentException.ThrowIfNullOrWhiteSpace(sourceAssemblyName, nameof(sourceAssemblyName));
+      ArgumentException.ThrowIfNullOrWhiteSpace(assemblyName, nameof(assemblyName));
       ArgumentNullException.ThrowIfNull(insertionPoint, nameof(insertionPoint));
       Assembly returnValue = null;
       using (var ctx = new DocumentContext(Document.Current.AcDocument))
