@@ -53,12 +53,12 @@ namespace Autodesk.Civil.DynamoNodes
             _start = TheBaseline.StartStation;
             _end = TheBaseline.EndStation;
 
-            // A station is left out when the list already holds a value equal to that station
-            // rounded to three decimals. Stations that are not duplicates are stored unrounded.
+            // A station is left out when the list already holds a value that rounds to the same
+            // three decimals. Stations that are not duplicates are stored unrounded.
             var stationsLst = new List<double>();
             foreach (var station in TheBaseline.SortedStations())
             {
-                if (!stationsLst.Contains(Math.Round(station, 3)))
+                if (!stationsLst.Exists(s => Math.Round(s, 3) == Math.Round(station, 3)))
                 {
                     stationsLst.Add(station);
                 }
@@ -442,8 +442,8 @@ namespace Autodesk.Civil.DynamoNodes
             List<double> stationsLst = new List<double>(TheBaseline.SortedStations());
             List<Autodesk.DesignScript.Geometry.Point> pointCollection = new List<Autodesk.DesignScript.Geometry.Point>();
             Autodesk.DesignScript.Geometry.PolyCurve ret = null;
-            double firstStation = start;
-            double lastStation = end; 
+            double firstStation = end;
+            double lastStation = start; 
             // Every sorted baseline station inside the range becomes a vertex, so the curve
             // follows the corridor's own sections.
             foreach (var sta in stationsLst)
@@ -986,7 +986,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         public Baseline SetWillBuild(bool willBuild)
         {
-            DBObject dbObject = AutoCADUtility.GetAutoCADObjectById(TheBaseline.AlignmentId) as Autodesk.Civil.DatabaseServices.Alignment;
+            DBObject dbObject = _corridor;
             dbObject.UpgradeOpen();
             TheBaseline.NeedsProcessing = willBuild;
             dbObject.DowngradeOpen();
