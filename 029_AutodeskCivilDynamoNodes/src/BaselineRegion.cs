@@ -63,7 +63,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 //Stations are based on document units, mm, if not rounded to the 3rd digit,
                 //some of the stations would show duplicated
-                if (!tempList.Contains(System.Math.Round(d, 3)))
+                if (!tempList.Any(s => System.Math.Round(s, 3) == System.Math.Round(d, 3)))
                 {
                     tempList.Add(d);
                 }
@@ -379,12 +379,12 @@ namespace Autodesk.Civil.DynamoNodes
                 }
 
                 TheBaselineRegion.AddStation(station, description);
-                // Here the corridor is downgraded before the optional rebuild, which is the
-                // reverse of the order used in the other setters.
-                corridor.DowngradeOpen();
-
+                // As in the other setters, the optional rebuild runs before the corridor is
+                // downgraded.
                 if (rebuild)
-                    corridor.Rebuild();          
+                    corridor.Rebuild();
+
+                corridor.DowngradeOpen();
             }
 
             return this;
