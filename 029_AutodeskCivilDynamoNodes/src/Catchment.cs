@@ -94,7 +94,7 @@ public class Catchment : CivilObject
     {
         ArgumentNullException.ThrowIfNull(boundaryPoints);
         ArgumentNullException.ThrowIfNull(catchmentGroup);
-        ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+        ArgumentException.ThrowIfNullOrWhiteSpace(name);
         var doc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
         string layer = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.Catchment);
         ObjectId styleId = doc.Settings.GetSettings<SettingsCatchment>().Styles.CatchmentStyleId.Value;
