@@ -106,7 +106,7 @@ namespace Autodesk.Civil.DynamoNodes
             // The entity's current style fixes which style collection to search: its RX class name
             // is matched against the first item of each collection.
             ObjectId styleId = AeccEntity.StyleId;
-            DocumentContext dc = new(AcDatabase);
+            using DocumentContext dc = new(AcDatabase);
             string aeccEntityRXClassName = dc.Transaction.GetObject(styleId, OpenMode.ForRead).GetRXClass().Name;
 
             StylesRoot s = CivilApplication.ActiveDocument.Styles;
@@ -118,6 +118,7 @@ namespace Autodesk.Civil.DynamoNodes
                 if (pi.GetValue(s) is not StyleCollectionBase styleCollectionBase) continue;
 
                 // Index 0 serves only as a sample of the item class held by this collection.
+                if (styleCollectionBase.Count == 0) continue;
                 ObjectId styleIdFromCollection = styleCollectionBase[0];
                 string styleCollectionItemClassName =
                     dc.Transaction.GetObject(styleIdFromCollection, OpenMode.ForRead).GetRXClass().Name;
