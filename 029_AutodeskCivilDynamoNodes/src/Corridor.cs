@@ -42,7 +42,7 @@ namespace Autodesk.Civil.DynamoNodes
 
         public static Corridor ByName(string name)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name);
 
             var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(Document.Current.AcDocument.Database);
             var layerName = Civil3DUtility.GetDefaultLayerName(SettingsObjectLayerType.CorridorModel);
@@ -59,6 +59,7 @@ namespace Autodesk.Civil.DynamoNodes
                 if (corridor.Name != name) continue;
                 duplicateName = true;
             }
+            ocTransaction.Dispose();
 
             // The first callback creates the corridor and the second initializes it. The creator
             // adds nothing when the name is already taken, so no second corridor with that name
@@ -315,6 +316,7 @@ namespace Autodesk.Civil.DynamoNodes
                             Resources.Resources.ERROR_EXISTING_FEATURELINE_BASELINE, baselineName));
                     bl.SetAlignmentAndProfile(alignment.InternalObjectId, profile.InternalObjectId);
                     if (rebuild) TheCorridor.Rebuild();
+                    TheCorridor.DowngradeOpen();
                     return new Baseline(bl, count);
                 }
 
@@ -330,6 +332,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 if (bl.Name == theBaseline.Name)
                 {
+                    TheCorridor.DowngradeOpen();
                     return new Baseline(theBaseline, count);
                 }
 
