@@ -13,8 +13,8 @@ namespace Autodesk.Civil.DynamoNodes
 {
     /// <summary>
     /// Station-based queries (PointByStation, OffsetElevationByStation, CoordinateSystemByStation)
-    /// use _baseline, which only the first constructor sets. The second constructor sets Baseline
-    /// and preloads _points instead.
+    /// use _baseline, which both constructors set. The second constructor also sets Baseline
+    /// and preloads _points.
     /// </summary>
     public class CorridorFeatureLine : IDisposable
     {
@@ -46,6 +46,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 // A failed lookup by name leaves Baseline null rather than failing construction.
                 Baseline = corridor.BaselineByName(baseline.Name);
+                _baseline = Baseline;
             }
             catch
             {
