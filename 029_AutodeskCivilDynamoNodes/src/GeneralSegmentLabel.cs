@@ -105,8 +105,8 @@ namespace Autodesk.Civil.DynamoNodes
                 // Feature line points are copied out once, so the index lambda below reads from
                 // that list.
                 Point3dCollection pts = fLine.GetPoints();
-                // The feature line uses its plan length, Length2D, for the closing segment.
-                ratio = GetSegmentRatio(fLine.Closed, fLine.PIPointsCount, fLine.Length2D,
+                // The feature line uses its 3D length, Length3D, for the closing segment.
+                ratio = GetSegmentRatio(fLine.Closed, fLine.PIPointsCount, fLine.Length3D,
                     (int i) => pts[i], fLine.GetDistAtPoint, distToPnt);
             }
 
