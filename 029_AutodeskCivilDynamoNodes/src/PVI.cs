@@ -27,10 +27,9 @@ namespace Autodesk.Civil.DynamoNodes
         {
             get
             {
-                // Parabolic and tangent PVIs return null here. A ProfileEntity is built around the
-                // vertical curve only for the remaining PVI types.
-                if (this.ThePvi.PVIType == ProfilePVIType.ParabolicCurve ||
-                    this.ThePvi.PVIType == ProfilePVIType.Tangent)
+                // Tangent PVIs return null here. A ProfileEntity is built around the
+                // vertical curve for the remaining PVI types.
+                if (this.ThePvi.PVIType == ProfilePVIType.Tangent)
                 {
                     return null;
                 }
@@ -119,11 +118,11 @@ namespace Autodesk.Civil.DynamoNodes
         public string PVIType => this.ThePvi.PVIType.ToString();
 
         /// <summary>
-        /// Headlight sight distance is only reported for crest PVIs whose grade in is not greater
+        /// Headlight sight distance is only reported for sag PVIs whose grade in is not greater
         /// than grade out. Otherwise the result is null.
         /// </summary>
         public double? HeadlightSightDistance =>
-            this.ThePvi.PVIType == ProfilePVIType.Crest &&
+            this.ThePvi.PVIType == ProfilePVIType.Sag &&
             !(this.ThePvi.GradeIn > this.ThePvi.GradeOut)
                 ? this.ThePvi.HeadlightSightDistance
                 : null;
@@ -556,7 +555,7 @@ namespace Autodesk.Civil.DynamoNodes
                 {
                     try
                     {
-                        al.SuperelevationCriticalStations.RemoveAt(i);
+                        cscs.RemoveAt(i);
                         break;
                     }
                     catch

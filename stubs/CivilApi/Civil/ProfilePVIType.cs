@@ -1,4 +1,4 @@
-// Stand-in for the civil layer: the kinds of a profile PVI, read against the PVI's entity type (a plain PVI is a tangent one).
+// Stand-in for the civil layer: the kinds of a profile PVI, read against the PVI's entity type (a plain PVI is a tangent one; a crest and a sag share the circular curve's type, their grades tell them apart).
 using Autodesk.Civil.DatabaseServices;
 
 namespace Autodesk.Civil
@@ -12,5 +12,7 @@ namespace Autodesk.Civil
         public const ProfileEntityType ParabolicCurve = ProfileEntityType.ParabolaSymmetric;
 
         public const ProfileEntityType Crest = ProfileEntityType.Circular;
+
+        public const ProfileEntityType Sag = ProfileEntityType.Circular;
     }
 }
