@@ -110,7 +110,7 @@ namespace Autodesk.Civil.DynamoNodes
 				Autodesk.DesignScript.Geometry.Arc dynArc = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(sp.ToDyn(), mp.ToDyn(), ep.ToDyn());
 				// The flat arc is built at elevation zero and lifted to the start elevation, where
 				// the helix below begins.
-				dynArc.Translate(Autodesk.DesignScript.Geometry.Vector.ZAxis(), ThePressurePipe.StartPoint.Z);
+				dynArc = (Autodesk.DesignScript.Geometry.Arc)dynArc.Translate(Autodesk.DesignScript.Geometry.Vector.ZAxis(), ThePressurePipe.StartPoint.Z);
 
 				// A rise under 0.0001 counts as level, which also keeps a near-zero pitch away
 				// from the helix.
