@@ -77,7 +77,8 @@ namespace Autodesk.Civil.DynamoNodes
             SortedSet<double> stations = new SortedSet<double>();
             // Samples are taken at minStn, minStn + interval, and so on. The last sample may fall
             // short of maxStn, which is added further down. A zero or negative sampleInterval
-            // never ends this loop.
+            // is rejected before the loop.
+            ArgumentOutOfRangeException.ThrowIfNegativeOrZero(sampleInterval, nameof(sampleInterval));
             for (double sta = minStn; sta <= maxStn; sta += sampleInterval)
             {
                 stations.Add(sta);
@@ -671,12 +672,11 @@ namespace Autodesk.Civil.DynamoNodes
                     {
                         // A traced profile that belongs to another alignment cannot be reused. It
                         // is renamed to a marker, and returning false asks for a fresh object. The
-                        // duplicate flag is cleared so the check after construction does not
-                        // report the old profile's own name.
+                        // duplicate flag is kept, since the old profile's name was never counted
+                        // against this alignment.
                         if (aProfile.AlignmentId != alignmentId)
                         {
                             aProfile.Name = "DELETE_ME";
-                            duplicate = false;
                             return false;
                         }
 
