@@ -303,7 +303,8 @@ namespace Autodesk.Civil.DynamoNodes
         }
 
         /// <summary>
-        /// Numbers views by how many existing section view names share the station prefix. With
+        /// Numbers views by how many existing section view names share the station prefix,
+        /// moving past any number whose name is already taken. With
         /// "1+00.00 (1)" and "1+00.00 (2)" present the next is "1+00.00 (3)". Prefix match also
         /// counts station strings that merely begin with this one.
         /// </summary>
@@ -311,7 +312,10 @@ namespace Autodesk.Civil.DynamoNodes
         {
             var svNames = Selection.GetCivilObjectNames(RXObject.GetClass(typeof(civDB.SectionView)));
             var svCount = svNames.Count(sectionName => sectionName.StartsWith(stationString, StringComparison.Ordinal));
-            return $"{stationString} ({svCount + 1})";
+            var svNumber = svCount + 1;
+            while (svNames.Contains($"{stationString} ({svNumber})"))
+                svNumber++;
+            return $"{stationString} ({svNumber})";
         }
 
         /// <summary>
