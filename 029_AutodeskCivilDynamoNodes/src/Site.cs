@@ -117,7 +117,7 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         public static Site ByName(string name, string description="")
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name);
             var doc = Document.Current;
             using (var ctx = new DocumentContext(doc.AcDocument.Database))
             {
@@ -153,7 +153,7 @@ namespace Autodesk.Civil.DynamoNodes
         public static Site GetSiteByName(string name, [DefaultArgument("null")]Document document=null)
         {
             document ??= Document.Current;
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name);
             using (var ctx = new DocumentContext(document.AcDocument.Database))
             {
                 var civilDoc = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(document.AcDocument.Database);
