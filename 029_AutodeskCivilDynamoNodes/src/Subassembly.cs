@@ -26,7 +26,7 @@ namespace Autodesk.Civil.DynamoNodes
                       Resources.Resources.SUBASSEMBLYSIDE_TYPE_LEFT),
                   new KeyValuePair<object, string>(
                       AcDbSubAssemblySideType.Right,
-                      Resources.Resources.SUBASSEMBLYSIDE_TYPE_LEFT),
+                      Resources.Resources.SUBASSEMBLYSIDE_TYPE_RIGHT),
                 });
 
     internal new AcDbSubassembly TheSubassembly => base.AcObject as AcDbSubassembly;
@@ -43,8 +43,8 @@ namespace Autodesk.Civil.DynamoNodes
     /// </summary>
     public Subassembly SetParameterValue(string parameterName, object parameterValue)
     {
-      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(parameterName));
-      ArgumentException.ThrowIfNullOrEmpty(nameof(parameterValue));
+      ArgumentException.ThrowIfNullOrWhiteSpace(parameterName);
+      ArgumentNullException.ThrowIfNull(parameterValue);
 
       // The object is opened for write before the search. A conversion exception from the Convert
       // calls skips the DowngradeOpen below.
@@ -250,7 +250,7 @@ namespace Autodesk.Civil.DynamoNodes
     /// </summary>
     public Subassembly SetSide(string side)
     {
-      ArgumentException.ThrowIfNullOrWhiteSpace(nameof(side));
+      ArgumentException.ThrowIfNullOrWhiteSpace(side);
       this.TheSubassembly.UpgradeOpen();
       this.TheSubassembly.Side = Enum.Parse<AcDbSubAssemblySideType>(side, true);
       this.TheSubassembly.DowngradeOpen();
