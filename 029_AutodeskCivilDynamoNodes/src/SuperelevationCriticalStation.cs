@@ -62,14 +62,14 @@ namespace Autodesk.Civil.DynamoNodes
         }
 
         /// <summary>
-        /// This returns the result of IsGradeBreak for the parsed segment.
+        /// This returns the negation of IsGradeBreak for the parsed segment.
         /// </summary>
         public bool IsRateOfChangeConstant(string crossSlopeSegment)
         {
             // Same case-insensitive parse as the setters; an unknown name throws
             // ArgumentException.
             var csSegment = Enum.Parse<Autodesk.Civil.DatabaseServices.SuperelevationCrossSegmentType>(crossSlopeSegment, ignoreCase: true);
-            return TheSuperelevationCriticalStation.IsGradeBreak(csSegment);
+            return !TheSuperelevationCriticalStation.IsGradeBreak(csSegment);
         }
 
         public SuperelevationCriticalStation MakeRateOfChangeConstant(string crossSlopeSegment)
