@@ -427,5 +427,31 @@ namespace Tests
             Assert.Contains("units: Feet", run.Output);
             Assert.Contains("scale: 500", run.Output);
         }
+
+        [Fact]
+        public void AlignmentFrameFollowsItsDirectionAndSolidsAboveTheSurfaceStartAtIt()
+        {
+            // An alignment running north: Y along travel (+Y), X to its right (+X). A depth of -2
+            // builds each triangle's solid from the surface up to 2 above it: the first triangle
+            // (10, 12 and 14 high) gives a solid from 10 to 16.
+            var run = RunGraph("frame", null, GroundPoints.Concat(new[]
+            {
+                Value("lineXs", "[0, 0]"),
+                Value("lineYs", "[0, 100]"),
+                Node("line", Point, "ByCoordinates", "{ \"x\": { \"Node\": \"lineXs\" }, \"y\": { \"Node\": \"lineYs\" }, \"z\": 0 }"),
+                Node("alignment", Civil + "Alignment, Civil3DNodes", "ByPoints", "{ \"points\": { \"Node\": \"line\" }, \"name\": \"North\" }"),
+                Node("frame", Civil + "Alignment, Civil3DNodes", "CoordinateSystemByStationOffset", "{ \"this\": { \"Node\": \"alignment\" }, \"station\": 50 }"),
+                Node("yAxis", "Autodesk.DesignScript.Geometry.CoordinateSystem, NodeHost", "YAxis", "{ \"this\": { \"Node\": \"frame\" } }", true),
+                Node("xAxis", "Autodesk.DesignScript.Geometry.CoordinateSystem, NodeHost", "XAxis", "{ \"this\": { \"Node\": \"frame\" } }", true),
+                Node("surface", Civil + "TinSurface, Civil3DNodes", "ByCogoPointGroup", "{ \"cogoPointGroupName\": \"Ground\", \"surfaceName\": \"EG\" }"),
+                Node("solids", Civil + "TinSurface, Civil3DNodes", "SolidsAtDepth", "{ \"this\": { \"Node\": \"surface\" }, \"depth\": -2 }"),
+                Node("box", "Autodesk.DesignScript.Geometry.BoundingBox, NodeHost", "ByGeometry", "{ \"geom\": { \"Node\": \"solids\" } }", true),
+            }).ToArray());
+
+            Assert.Contains("SCRIPT_RUN_RESULT_WITH_WARNING 0", run.Output);
+            Assert.Contains("yAxis: Vector(X = 0.000, Y = 1.000, Z = 0.000, Length = 1.000)", run.Output);
+            Assert.Contains("xAxis: Vector(X = 1.000, Y = 0.000, Z = 0.000, Length = 1.000)", run.Output);
+            Assert.Contains("box: [BoundingBox(MinPoint = Point(X = 0.000, Y = 0.000, Z = 10.000), MaxPoint = Point(X = 100.000, Y = 100.000, Z = 16.000)),", run.Output);
+        }
     }
 }

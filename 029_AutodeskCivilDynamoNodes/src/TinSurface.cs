@@ -311,8 +311,8 @@ namespace Autodesk.Civil.DynamoNodes
                 throw new InvalidOperationException(Resources.Resources.WARNING_MESSAGE_SURFACE_TOO_BIG);
             }
             // Civil is always given a positive depth; a negative input produces the same solids,
-            // which are then moved down by the signed value. For example, depth -2 builds at depth
-            // 2 and shifts each solid by (0, 0, -2).
+            // which are then moved up by the depth's magnitude. For example, depth -2 builds at depth
+            // 2 and shifts each solid by (0, 0, 2).
             var positiveDepth = Math.Abs(depth);
             using (var autocadContext = new DocumentContext(this.TheSurface.Database))
             {
@@ -328,7 +328,7 @@ namespace Autodesk.Civil.DynamoNodes
                         DS.Solid solid;
                         if (depth < 0)
                         {
-                            var m = Matrix3d.Displacement(new Vector3d(0, 0, depth));
+                            var m = Matrix3d.Displacement(new Vector3d(0, 0, -depth));
                             solid3d.TransformBy(m);
                         }
                         // Conversion must come before Erase, since the Dynamo solid is built from
