@@ -41,6 +41,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ASecondRunSavesTheDesignFileAgain()
+        {
+            string dwg = HostHarness.TempDrawing("{\"Type\":\"Line\",\"Handle\":\"100\",\"Data\":{\"StartPoint\":[0,0,0],\"EndPoint\":[5,0,0]}}");
+            string dgn = Path.ChangeExtension(dwg, ".dgn");
+            Assert.Equal(0, Run("FromDwgFile=\"" + dwg + "\"", "ToDgnFile=\"" + dgn + "\"", "SelectedDgnVersion=1", "TestOnly=1").ExitCode);
+            var exported = new System.DateTime(2000, 1, 1, 0, 0, 0, System.DateTimeKind.Utc);
+            File.SetLastWriteTimeUtc(dgn, exported);
+
+            var run = Run("ToDgnFile=\"" + dgn + "\"", "RunMsSecondTimeProcess=1", "TestOnly=1");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.True(File.GetLastWriteTimeUtc(dgn) > exported);
+            Assert.Contains(File.ReadAllLines(dwg)[0], File.ReadAllLines(dgn));
+        }
+
+        [Fact]
         public void MissingDrawingFailsAndSaysSo()
         {
             string dir = Path.GetDirectoryName(HostHarness.TempDrawing());

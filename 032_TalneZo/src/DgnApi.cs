@@ -385,8 +385,8 @@ namespace TalneZo
         /// <summary>
         /// Opens the file a second time so that startup macros can run, optionally waits
         /// MSSecondRunWaitSeconds, then saves. The save and close still run when the open or the
-        /// wait throws. Returns true only when an exception escapes to the outer catch, so true
-        /// means failure.
+        /// wait throws. Returns true when MicroStation cannot be started or an exception escapes to
+        /// the outer catch, so true means failure.
         /// </summary>
         public static bool RunMsSecondTime(string dgnFile)
         {
@@ -402,14 +402,14 @@ namespace TalneZo
 
                 DgnApi msApi = CreateMsApp(dgnFile);
                 if (msApi == null)
-                    return ret;
+                    return true;
 
                 try
                 {
                     try
                     {
                         Utils.WriteLog("Reopen DGN File: " + dgnFile);
-                        msApi.openDwgFile(dgnFile, true);
+                        msApi.openDwgFile(dgnFile, false);
                         msApi.MinimizeMsMainWindow();
 
                         try
@@ -464,9 +464,9 @@ namespace TalneZo
 
         /// <summary>
         /// Each step logs its own exception and the export goes on, so a failed seed, settings or
-        /// remap step still produces an output file. The return value is true on failure, meaning a
-        /// SaveAs failure or an unexpected error; the final log line decides success by whether the
-        /// target file exists.
+        /// remap step still produces an output file. The return value is true on failure, meaning
+        /// MicroStation could not be started, a SaveAs failure or an unexpected error; the final log
+        /// line decides success by whether the target file exists.
         /// </summary>
         public static bool ExportToDgnByMicrostationAPI(string fromDwgFile, string toDgnFile)
         {
@@ -477,7 +477,7 @@ namespace TalneZo
             {
                 DgnApi msApi = CreateMsApp(fromDwgFile);
                 if (msApi == null)
-                    return ret;
+                    return true;
                 try
                 {
                     if (msApi.pApp == null)
