@@ -120,10 +120,9 @@ namespace Autodesk.Gis.Map.Survey.UI.Utils
                 {
                     //Check if the custom property is an ICollection of SurveyBase object or just a SurveyBase object:
                     ICollection collection = obj as ICollection;
-                    // An enum return type also takes this branch, and Count is then read by
-                    // reflection on the returned object. That object must expose Count even if it
-                    // is not an ICollection.
-                    if (collection != null || retAsType.IsEnum)
+                    // Only an ICollection takes this branch, and its Count is then read by
+                    // reflection on the returned object.
+                    if (collection != null)
                     {
                         //Get the size
                         int size = (int)obj.GetType().InvokeMember("Count",
@@ -152,8 +151,8 @@ namespace Autodesk.Gis.Map.Survey.UI.Utils
                                 Object[] arr = Array.CreateInstance(elementType, size) as Object[];
 
                                 int i = 0;
-                                // collection is null here when the branch was entered only through
-                                // retAsType.IsEnum.
+                                // collection is never null here, since only an ICollection enters
+                                // this branch.
                                 foreach (Object item in collection)
                                     arr[i++] = cInfo.Invoke(new Object[] { item });
                                 custom = arr;
