@@ -62,20 +62,24 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 throw new InvalidOperationException(Autodesk.AutoCAD.DynamoNodes.Resources.Resources.EXCEPTION_MESSAGE_BLOCK_REFERENCE_RECUSIVE_REF);
 
             // A uniformly scaled block cannot take a coordinate system whose X and Z scales
-            // differ; a scaled orthogonal system passes even so.
+            // differ.
             if (sourceBlock.TheBlock.BlockScaling == BlockScaling.Uniform &&
-                !coordinateSystem.IsScaledOrtho &&
                 !Utilities.Aeq(coordinateSystem.XScaleFactor, coordinateSystem.ZScaleFactor))
             {
                 throw new InvalidOperationException(Autodesk.AutoCAD.DynamoNodes.Resources.Resources.EXCEPTION_MESSAGE_BLOCK_REQUIRE_UNIFORM_SCALING);
             }
 
-            // The coordinate system is scaled by its own X factor when the block needs uniform
-            // scaling. For example, X scale 2 gives a further scale of 2 before the system is
-            // turned into the block transform.
+            // The coordinate system takes its own X factor on every axis when the block needs
+            // uniform scaling. For example, X scale 2 gives a scale of 2 on each axis before the
+            // system is turned into the block transform.
             if (sourceBlock.TheBlock.BlockScaling == BlockScaling.Uniform)
             {
-                coordinateSystem = coordinateSystem.Scale(coordinateSystem.XScaleFactor);
+                var uniformScale = coordinateSystem.XScaleFactor;
+                coordinateSystem = DSGeometry.CoordinateSystem.ByOriginVectors(
+                    coordinateSystem.Origin,
+                    coordinateSystem.XAxis.Normalized().Scale(uniformScale),
+                    coordinateSystem.YAxis.Normalized().Scale(uniformScale),
+                    coordinateSystem.ZAxis.Normalized().Scale(uniformScale));
             }
 
             // The constructor places the reference at the origin of the coordinate system, and the
