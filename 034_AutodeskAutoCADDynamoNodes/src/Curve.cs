@@ -71,7 +71,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             var ti = TheCurve.GetType().GetProperty(propertyName);
             // The exact type check keeps SetValue from being called with a value of the wrong
             // type; a mismatch is silently skipped.
-            if (ti != null && ti.PropertyType == typeof(TProperty))
+            if (ti != null && ti.CanWrite && ti.PropertyType == typeof(TProperty))
             {
                 // The entity is held read-only between calls, so it is opened for write only for
                 // this one assignment.
