@@ -328,8 +328,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // The document is locked and a transaction is opened just for this lookup. The number
             // is cast to a native pointer, so it is expected to be a raw object id value from this
             // session. Anything that is not an Entity reaches InternalMakeObject as null.
+            var database = TheDocument.Database;
             using (TheDocument.LockDocument())
-            using (var database = TheDocument.Database)
             using (var transaction = database.TransactionManager.StartTransaction())
             {
                 dynamoObject = Object.InternalMakeObject(
@@ -538,9 +538,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
                                     variable.Name));
                             }
 
-                            // Angle types are written in the raw units given here; they are not
-                            // converted from degrees as the getter converts them.
-                            value = test;
+                            // Angle types are given in degrees, as the getter reports them, and are
+                            // converted to radians before they are written.
+                            value = variable.PrimaryType == 1 ? test : test * Math.PI / 180.0;
                             break;
                         }
 
