@@ -67,14 +67,17 @@ namespace Autodesk.AutoCAD.DynamoNodes
     {
       // Lower-casing first lets the " mm" suffix match regardless of case.
       lw = lw.ToLower();
+      bool isMm = lw.Contains(" mm");
+      bool isInch = lw.Contains("\"");
       lw = lw.Replace(" mm", "");
       lw = lw.Replace("\"", "");
 
       if (double.TryParse(lw, out double w))
       {
-        // LWUNITS 0 means widths are given in inches, so convert to millimetres before snapping.
-        if ((short)Autodesk.AutoCAD.ApplicationServices.Core
-            .Application.GetSystemVariable("LWUNITS") == 0)
+        // An inch suffix, or LWUNITS 0 with no suffix, means the width is in inches, so convert
+        // to millimetres before snapping.
+        if (isInch || (!isMm && (short)Autodesk.AutoCAD.ApplicationServices.Core
+            .Application.GetSystemVariable("LWUNITS") == 0))
         {
           w *= 25.4;
         }
