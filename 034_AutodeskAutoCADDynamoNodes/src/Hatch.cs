@@ -83,6 +83,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         (ctx) => new Autodesk.AutoCAD.DatabaseServices.Hatch(),
                         (ctx, hatch, existing) =>
                         {
+                            hatch.PatternScale = patternScale;
+                            hatch.PatternAngle = patternAngle.ToRad();
                             hatch.SetHatchPattern(HatchPatternType.PreDefined, patternName);
                             // Any loops left on the entity are cleared before the boundary is
                             // appended, so only the new boundary remains.
@@ -134,13 +136,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
                                     break;
                             }
 
-                            // The hatch is evaluated after the loops are set and before scale and
-                            // angle are applied. Without this step the fill would not be built
-                            // from the new boundary.
+                            // The hatch is evaluated after the loops, scale and angle are set.
+                            // Without this step the fill would not be built from the new boundary.
                             hatch.EvaluateHatch(true);
-
-                            hatch.PatternScale = patternScale;
-                            hatch.PatternAngle = patternAngle.ToRad();
 
                             hatch.Draw();
                             return true;
@@ -244,9 +242,10 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
                         // Iterate over the polyline vertices
                         List<Autodesk.DesignScript.Geometry.Curve> polylineCurves = new List<Autodesk.DesignScript.Geometry.Curve>();
-                        // The loop stops one short of the vertex count because each segment needs
-                        // the vertex after it. The bulge stored on the last vertex is never read.
-                        for (int b = 0; b < vertexCount - 1; b++)
+                        // Each segment runs to the vertex after it, wrapping to the first vertex.
+                        // If the first vertex is repeated at the end, the closing segment is skipped.
+                        int segmentCount = vertexCount < 2 || bulgeVertexCollection[0].Vertex.IsEqualTo(bulgeVertexCollection[vertexCount - 1].Vertex) ? vertexCount - 1 : vertexCount;
+                        for (int b = 0; b < segmentCount; b++)
                         {
                             BulgeVertex currentVertex = bulgeVertexCollection[b];
                             double bulge = currentVertex.Bulge;
@@ -255,7 +254,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                             {
                                 // If bulge is 0, it's a straight line
                                 var start = currentVertex.Vertex.ToDyn();
-                                var end = bulgeVertexCollection[b + 1].Vertex.ToDyn();
+                                var end = bulgeVertexCollection[(b + 1) % vertexCount].Vertex.ToDyn();
                                 var line = Autodesk.DesignScript.Geometry.Line.ByStartPointEndPoint(start, end);
                                 // Straight segments are wrapped in a one-curve PolyCurve, while
                                 // arcs are added as they are. The join below accepts both kinds.
@@ -265,7 +264,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                             {
                                 // If bulge is not 0, it's an arc
                                 var start = currentVertex.Vertex.ToDyn().ToAc2d();
-                                var end = bulgeVertexCollection[b + 1].Vertex.ToDyn().ToAc2d();
+                                var end = bulgeVertexCollection[(b + 1) % vertexCount].Vertex.ToDyn().ToAc2d();
 
                                 // Build the arc from the end points and the bulge
                                 var arc = new CircularArc2d(start, end, bulge, false).ToArc();
