@@ -64,7 +64,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             bool freezeInNewViewports = false, 
             short transparency = 0)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name, nameof(name));
 
             if (document == null)
             {
@@ -121,14 +121,14 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         // so the rest of the transaction holds it for read, as in the other
                         // branch.
                         layerTable.UpgradeOpen();
-                        layerRecord = new LayerTableRecord();
+                        layerRecord = new LayerTableRecord { Name = name };
                         layerTable.Add(layerRecord);
                         ctx.Transaction.AddNewlyCreatedDBObject(layerRecord, true);
                         layerTable.DowngradeOpen();
                     }
 
-                    // Name is assigned on both paths so that a new record gets its name; for an
-                    // existing record it is the same name that Has matched.
+                    // Name is assigned on both paths; a new record already has it from before the
+                    // Add, and for an existing record it is the same name that Has matched.
                     layerRecord.Name = name;
                     layerRecord.LineWeight = dwgLineWeight;
                     layerRecord.LinetypeObjectId = linetypeId;
@@ -205,7 +205,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         [IsVisibleInDynamoLibrary(false)]
         internal static LayerTableRecord GetLayerTableRecord(string name, Autodesk.AutoCAD.ApplicationServices.Document acDocument)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name, nameof(name));
 
             if (acDocument != null)
             {
@@ -237,7 +237,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         [IsVisibleInDynamoLibrary(false)]
         private static LinetypeTableRecord GetLinetypeTableRecord(string linetype, Autodesk.AutoCAD.ApplicationServices.Document acDocument)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(linetype));
+            ArgumentException.ThrowIfNullOrWhiteSpace(linetype, nameof(linetype));
 
             if (acDocument != null)
             {
@@ -291,7 +291,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// </summary>
         public Layer SetLinetype(string linetype)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(linetype));
+            ArgumentException.ThrowIfNullOrWhiteSpace(linetype, nameof(linetype));
 
             // The linetype is looked up in the document that owns this layer's database, not the
             // current document.
@@ -419,7 +419,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             // The document default is applied first, so a missing document never causes the
             // failure here; only the name lookup can throw.
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name, nameof(name));
 
             return new Layer(Layer.GetLayerTableRecord(name, document.AcDocument));
         }
