@@ -372,7 +372,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         plotSettingDictionary.GetAt(pageSetupName).GetObject(OpenMode.ForRead) as PlotSettings;
                     // CopyFrom is run on a fresh copy opened in this transaction, because the
                     // cached layout object may belong to another transaction.
-                    var copyDestination = Reopen();
+                    var copyDestination = (Autodesk.AutoCAD.DatabaseServices.Layout)ctx.Transaction.GetObject(
+                        TheLayout.ObjectId, OpenMode.ForRead);
                     copyDestination.UpgradeOpen();
                     copyDestination.CopyFrom(copySource);
                     copyDestination.DowngradeOpen();
