@@ -758,9 +758,13 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 {
                     acmtext.Width = width;
                     acmtext.Height = height;
-                    // The text height takes the same value as the defined height here, so the
-                    // height argument of this older node sizes both the box and the characters.
-                    acmtext.TextHeight = height;
+                    // When the height is above zero, the text height takes the same value as the
+                    // defined height here, so the height argument of this older node sizes both
+                    // the box and the characters. A height of zero keeps the default text height.
+                    if (height > 0.0)
+                    {
+                        acmtext.TextHeight = height;
+                    }
                     // The point is copied coordinate by coordinate into an AutoCAD point.
                     acmtext.Location = new Point3d(insertionPoint.X, insertionPoint.Y, insertionPoint.Z);
                     // Static columns are set before the count, gutter and width, so that those
