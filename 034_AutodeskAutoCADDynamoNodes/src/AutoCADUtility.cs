@@ -318,7 +318,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <param name="name">Name of the multileader style to get.</param>
         internal static ObjectId GetMLeaderTableRecordId(string name)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(name));
+            ArgumentException.ThrowIfNullOrWhiteSpace(name, nameof(name));
             // A missing style only logs a warning here. The dictionary lookup below then decides
             // the result.
             if (!Document.Current.MultileaderStyles.Contains(name, StringComparer.CurrentCultureIgnoreCase))

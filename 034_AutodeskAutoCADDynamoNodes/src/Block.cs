@@ -412,7 +412,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if (document == null)
                 document = Document.Current;
             
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(blockName), nameof(blockName));
+            ArgumentException.ThrowIfNullOrWhiteSpace(blockName, nameof(blockName));
             return AutoCADUtility.GetBlockByName(blockName, document.AcDocument);
         }
 

@@ -38,8 +38,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 block = AutoCADUtility.GetCtxModelSpace();
             }
 
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(contents));
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(style));
+            ArgumentException.ThrowIfNullOrWhiteSpace(contents, nameof(contents));
+            ArgumentException.ThrowIfNullOrWhiteSpace(style, nameof(style));
             ArgumentNullException.ThrowIfNull(textLocation!, nameof(textLocation));
             ArgumentNullException.ThrowIfNull(arrowheadLocations!, nameof(arrowheadLocations));
 
@@ -141,7 +141,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             ArgumentNullException.ThrowIfNull(blockLocation!, nameof(blockLocation));
             ArgumentNullException.ThrowIfNull(arrowheadLocations!, nameof(arrowheadLocations));
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(style));
+            ArgumentException.ThrowIfNullOrWhiteSpace(style, nameof(style));
 
             MLeaderStyle mleaderStyle;
             using (var docContext = new DocumentContext(Document.Current.AcDocument))
