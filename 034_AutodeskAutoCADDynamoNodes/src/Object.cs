@@ -1043,11 +1043,6 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 throw new ArgumentException(Resources.Resources.EXCEPTION_FILE_EXTENSION_MUST_BE_DWG);
             }
 
-            if (!overwrite && File.Exists(drawingFilePath))
-            {
-                throw new InvalidOperationException(string.Format(Resources.Resources.BLOCK_EXPORT_FILE_0_EXISTS, drawingFilePath));
-            }
-
             // Relative paths resolve against the current drawing's folder, so an unsaved drawing
             // has no base folder and is rejected.
             if (!Path.IsPathRooted(drawingFilePath))
@@ -1058,8 +1053,13 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     drawingFilePath = Path.Combine(Document.Current.Folder, drawingFilePath);
             }
 
-            // The directory check uses info, built from the path as given, so for relative paths
-            // it is judged against the process working directory rather than the combined path.
+            if (!overwrite && File.Exists(drawingFilePath))
+            {
+                throw new InvalidOperationException(string.Format(Resources.Resources.BLOCK_EXPORT_FILE_0_EXISTS, drawingFilePath));
+            }
+
+            // The directory check uses info, rebuilt from the resolved path.
+            info = new FileInfo(drawingFilePath);
             if (info.Directory == null || !info.Directory.Exists)
             {
                 throw new DirectoryNotFoundException(string.Format(Resources.Resources.EXCEPTION_DIRECTORY_NOT_FOUND, info.DirectoryName));
