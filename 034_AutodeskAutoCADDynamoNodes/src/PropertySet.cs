@@ -122,11 +122,12 @@ namespace Autodesk.AutoCAD.DynamoNodes
             {
                 throw new ArgumentException(String.Format(Resources.Resources.EXCEPTION_MESSAGE_PROPERTY_NOT_EXISTING, name));
             }
-            // This only checks that the set still opens as a PropertySet. Writes still go through
-            // the _ps instance that is already held.
+            // This only checks that the set still opens as a PropertySet. Writes go through the
+            // _ps instance opened again in the transaction below.
             this.Reopen();
             using (var doco = new DocumentContext(_ps.Database))
             {
+                _ps = (Adsk.PropertySet)doco.Transaction.GetObject(_ps.ObjectId, OpenMode.ForRead);
                 Adsk.PropertySetData data = null;
                 try
                 {
