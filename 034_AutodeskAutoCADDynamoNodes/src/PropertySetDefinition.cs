@@ -213,9 +213,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             ArgumentException.ThrowIfNullOrWhiteSpace(sourcePropertyName);
             ArgumentException.ThrowIfNullOrWhiteSpace(dataFormat);
 
-            // Disposing db here disposes _psd.Database when the using block ends, after the
-            // transaction context has been disposed.
-            using (var db = _psd.Database)
+            // db is the document's own database, so it is not disposed here; only the
+            // transaction context is.
+            var db = _psd.Database;
             using (var doc = new DocumentContext(db))
             {
                 var propertySetApplyToClasses = _psd.AppliesToFilter;
@@ -233,9 +233,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 if(propertySetDef is null) { return null; };
 
                 Autodesk.Aec.PropertyData.DatabaseServices.PropertyDefinition newPropertyDef = null;
-                // The search runs over _psd.Definitions, while a new definition is added to the
-                // write-opened propertySetDef below; both refer to the same object id.
-                foreach (var obj in _psd.Definitions)
+                // The search runs over the write-opened propertySetDef, the same object a new
+                // definition is added to below.
+                foreach (var obj in propertySetDef.Definitions)
                 {
                     if (obj is not Autodesk.Aec.PropertyData.DatabaseServices.PropertyDefinition temp ||
                         !temp.Name.Equals(sourcePropertyName)) continue;
@@ -560,6 +560,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // Each setter opens for write only around the single change and then returns to read.
             // The cached Name, Description and filter properties of this wrapper are not
             // refreshed.
+            using var tx = new DocumentContext(_psd.Database);
             var psd = Reopen();
             psd.UpgradeOpen();
             psd.AppliesToAll = appliesToAll;
@@ -574,6 +575,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <returns>Modified PropertySetDefinition.</returns>
         public PropertySetDefinition SetAppliesToFilter(List<string> appliesTo)
         {
+            using var tx = new DocumentContext(_psd.Database);
             var psd = Reopen();
             psd.UpgradeOpen();
             var classNames = new System.Collections.Specialized.StringCollection();
@@ -590,6 +592,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <returns>Modified PropertySetDefinition.</returns>
         public PropertySetDefinition SetDescription(string description)
         {
+            using var tx = new DocumentContext(_psd.Database);
             var psd = Reopen();
             psd.UpgradeOpen();
             psd.Description = description;
@@ -604,6 +607,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <returns></returns>
         public PropertySetDefinition SetLocked(bool locked)
         {
+            using var tx = new DocumentContext(_psd.Database);
             var psd = Reopen();
             psd.UpgradeOpen();
             psd.IsLocked = locked;
