@@ -358,7 +358,7 @@ public class Table : Object
             else if (maxColumns < TheTable.Columns.Count)
             {
                 //delete entire columns
-                TheTable.DeleteColumns(maxColumns - 1, TheTable.Columns.Count - maxColumns);
+                TheTable.DeleteColumns(maxColumns, TheTable.Columns.Count - maxColumns);
             }
         }
 
