@@ -68,11 +68,21 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     Console.WriteLine(file.FullName);
                 }
 
-                // GetDirectories is not inside the try, so an error listing subfolders still
-                // throws.
-                foreach (var subDir in root.GetDirectories())
+                // An error listing subfolders is handled the same way as one listing files.
+                try
                 {
-                    SearchFile(subDir, lemma, files);
+                    foreach (var subDir in root.GetDirectories())
+                    {
+                        SearchFile(subDir, lemma, files);
+                    }
+                }
+                catch (UnauthorizedAccessException e)
+                {
+                    DynamoServices.LogWarningMessageEvents.OnLogWarningMessage(e.Message);
+                }
+                catch (DirectoryNotFoundException e)
+                {
+                    Console.WriteLine(e.Message);
                 }
             }
 
