@@ -208,6 +208,69 @@ namespace Tests
         }
 
         [Fact]
+        public void AViewportsModelToPaperTransformAgreesWithItsPointMapping()
+        {
+            NewDrawing();
+            var layout = Autodesk.AutoCAD.DynamoNodes.Layout.GetLayoutByName("Layout1");
+            var viewport = NewCall(() => Autodesk.AutoCAD.DynamoNodes.Viewport.ByCenterHeightWidth(layout, P(5, 4), 6, 8, P(100, 50), 0.5));
+
+            var byPoint = viewport.PointFromModelToPaper(P(104, 52));
+            var byTransform = (Ds.Point)P(104, 52).Transform(viewport.ModelToPaperTransform);
+
+            Assert.Equal(7.0, byPoint.X, 9);
+            Assert.Equal(5.0, byPoint.Y, 9);
+            Assert.Equal(byPoint.X, byTransform.X, 9);
+            Assert.Equal(byPoint.Y, byTransform.Y, 9);
+        }
+
+        [Fact]
+        public void AUniformBlockTakesTheScaleOfItsCoordinateSystemOnce()
+        {
+            var document = NewDrawing();
+            using (var tr = document.Database.TransactionManager.StartTransaction())
+            {
+                var bt = (BlockTable)tr.GetObject(document.Database.BlockTableId, OpenMode.ForWrite);
+                var btr = new BlockTableRecord { Name = "MARK", BlockScaling = BlockScaling.Uniform };
+                bt.Add(btr);
+                tr.AddNewlyCreatedDBObject(btr, true);
+                tr.Commit();
+            }
+            var block = AutoCADUtility.GetBlockByName("MARK");
+            Ds.CoordinateSystem Scaled(double x, double y, double z) => Ds.CoordinateSystem.ByOriginVectors(P(10, 5),
+                Ds.Vector.ByCoordinates(x, 0, 0), Ds.Vector.ByCoordinates(0, y, 0), Ds.Vector.ByCoordinates(0, 0, z));
+
+            var reference = NewCall(() => Autodesk.AutoCAD.DynamoNodes.BlockReference.ByCoordinateSystem(block, Scaled(2, 2, 2)));
+
+            var placed = (Autodesk.AutoCAD.DatabaseServices.BlockReference)reference.InternalDBObject;
+            Assert.Equal(2.0, placed.ScaleFactors.X, 9);
+            Assert.Equal(2.0, placed.ScaleFactors.Z, 9);
+            Assert.Equal(new AcGe.Point3d(10, 5, 0), placed.Position);
+            Assert.Throws<InvalidOperationException>(() => NewCall(() => Autodesk.AutoCAD.DynamoNodes.BlockReference.ByCoordinateSystem(block, Scaled(2, 2, 1))));
+        }
+
+        [Fact]
+        public void ValuesGivenInTheirOwnUnitsAreStoredInTheDrawingsUnits()
+        {
+            NewDrawing();
+            object lwunits = HostApplication.GetSystemVariable("LWUNITS");
+            object angbase = HostApplication.GetSystemVariable("ANGBASE");
+            try
+            {
+                HostApplication.SetSystemVariable("LWUNITS", (short)0);
+                Assert.Equal("0.25 mm", NodeLayer.ByName("Thin", lineweight: "0.25 mm").Lineweight);
+
+                var document = NodeDocument.Current.SetSystemVariable("ANGBASE", 90);
+                Assert.Equal(Math.PI / 2, (double)HostApplication.GetSystemVariable("ANGBASE"), 9);
+                Assert.Equal(90.0, (double)document.SystemVariable("ANGBASE")["Value"], 9);
+            }
+            finally
+            {
+                HostApplication.SetSystemVariable("LWUNITS", lwunits);
+                HostApplication.SetSystemVariable("ANGBASE", angbase);
+            }
+        }
+
+        [Fact]
         public void ABlockIsImportedFromAnotherDrawingFile()
         {
             string source = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dyn034_" + Path.GetRandomFileName())).FullName, "trees.dwg");

@@ -241,10 +241,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
         {
             get
             {
-                // This product uses the inverse of the paper-to-display part, whereas the
-                // conversion methods below invert the whole product. The two therefore differ
-                // unless the display-to-world part is the identity.
-                var retTransform = TheViewport.DCS2WCS() * TheViewport.PSDCS2DCS().Inverse();
+                // This inverts the whole paper-to-model product, as the conversion methods below
+                // do, so the two always agree.
+                var retTransform = (TheViewport.DCS2WCS() * TheViewport.PSDCS2DCS()).Inverse();
                 return retTransform.ToDyn();
             }
         }
@@ -445,7 +444,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <returns name="viewport">AutoCAD Viewport</returns>
         public Viewport SetAnnotationScale(string annotationScale, bool syncScale = true)
         {
-            ArgumentException.ThrowIfNullOrWhiteSpace(nameof(annotationScale));
+            ArgumentException.ThrowIfNullOrWhiteSpace(annotationScale, nameof(annotationScale));
 
             var annotationScales = GetAnnotationScales();
             // With no annotation scales defined, the viewport is returned unchanged instead of
