@@ -197,6 +197,7 @@ namespace Express
     private float SHALLOWTt;
     private float SHEETTt;
     private float CHANNELTt;
+    private bool inputsLoaded;
     /// <summary>
     /// Control arrays addressed by segment index. Each list's order must match the _0, _1, _2
     /// control suffixes, because the compute and load loops pair list index i with array column i +
@@ -229,6 +230,7 @@ namespace Express
     public TR55()
     {
       this.Activated += new System.EventHandler(this.TR55_Activated);
+      this.FormClosed += (s, e) => this.inputsLoaded = false;
       this.Load += new System.EventHandler(this.TR55_Load);
       this.CHANNELA = new List<TextBox>();
       this.CHANNELL = new List<TextBox>();
@@ -2638,12 +2640,14 @@ namespace Express
     }
 
     /// <summary>
-    /// Runs on every activation, not only the first. Each time, it reloads all segment inputs from
-    /// row Module1.Sc and blanks the results, so uncomputed edits in the boxes are replaced by the
-    /// stored values.
+    /// Runs on every activation, but loads only on the first one after the dialog opens. Then it
+    /// reloads all segment inputs from row Module1.Sc and blanks the results.
     /// </summary>
     private void TR55_Activated(object eventSender, EventArgs eventArgs)
     {
+      if (this.inputsLoaded)
+        return;
+      this.inputsLoaded = true;
       short num1 = 1;
       do
       {
