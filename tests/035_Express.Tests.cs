@@ -26,6 +26,8 @@ namespace Tests
 
         private static ExpressForm Open()
         {
+            // Hosted, as in the CAD program: closing the window leaves the process running.
+            Express.MainMenu.m_bRunningFromC3D = true;
             var form = new ExpressForm();
             form.Show();
             Application.DoEvents();

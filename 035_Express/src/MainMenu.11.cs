@@ -33,7 +33,7 @@ namespace Express
         {
             bool flag2;
             string str = Module1.LocalRootFolderExpress + @"\Express.ini";
-            if (!m_bRunningFromC3D)
+            if (m_bRunningFromC3D)
             {
                 flag2 = true;
             }
