@@ -174,7 +174,7 @@ public partial class MainMenu : UserControl
 		{
 			{ var withBlock = Printer; withBlock.Line(XMINV + tick * SCX, StartY, XMINV + tick * SCX, StartY + YSCALE * YScaleTicks, Microsoft.VisualBasic.Information.RGB(0, 0, 0)); }
 			Printer.CurrentX = XMINV + tick * SCX;
-			GridText = (XMINV + tick * SCX * LengthIn2MM.Factor).ToString("0");
+			GridText = ((XMINV + tick * SCX) * LengthIn2MM.Factor).ToString("0");
 			Printer.CurrentY = (float)((double)StartY - 0.5 * System.Math.Abs(Printer.TextHeight(GridText)));
 			Printer.CurrentX = (float)((double)Printer.CurrentX - 0.5 * Printer.TextWidth(GridText));
 			Printer.Write(GridText);
@@ -209,11 +209,11 @@ public partial class MainMenu : UserControl
 			Printer.CurrentX = (float)((double)XMINV + LIMIT * SCX + 0.02 * Printer.ScaleWidth + Printer.TextWidth("A"));
 			if (Operators.CompareString(Module1.UnitTime, Express.My.Resources.Resources.ExpressApp__hrs_, false) == 0)
 			{
-				GridText = (Module1.ReqTime[tick] / 60f).ToString("0.00");
+				GridText = (Module1.ReqTime[StageIndexAtHeight(StartY + tick * YSCALE)] / 60f).ToString("0.00");
 			}
 			else
 			{
-				GridText = Module1.ReqTime[tick].ToString("0.0");
+				GridText = Module1.ReqTime[StageIndexAtHeight(StartY + tick * YSCALE)].ToString("0.0");
 			}
 			Printer.Write(GridText);
 		}
@@ -331,7 +331,7 @@ public partial class MainMenu : UserControl
 			Printer.CurrentX = XMINV + tick * SCX;
 			if (UnitConvertersManager.IsSI)
 			{
-				GridText = (XMINV + tick * SCX * FlowCfs2Cms.Factor).ToString("0.00#");
+				GridText = ((XMINV + tick * SCX) * FlowCfs2Cms.Factor).ToString("0.00#");
 			}
 			else
 			{

@@ -37,7 +37,7 @@ namespace Express
                 Printer.CurrentX = XMINV + v * SCX;
 
                 if (UnitConvertersManager.IsSI)
-                    GridText = (XMINV + v * SCX * FlowCfs2Cms.Factor).ToString("0.00#");
+                    GridText = ((XMINV + v * SCX) * FlowCfs2Cms.Factor).ToString("0.00#");
                 else
                     GridText = (XMINV + v * SCX).ToString("0");
 
@@ -276,7 +276,7 @@ namespace Express
                 Printer.CurrentX = XMINV + v * SCX;
 
                 if (UnitConvertersManager.IsSI)
-                    GridText = (XMINV + v * SCX * FlowCfs2Cms.Factor).ToString("0.00");
+                    GridText = ((XMINV + v * SCX) * FlowCfs2Cms.Factor).ToString("0.00");
                 else
                     GridText = (XMINV + v * SCX).ToString("0");
 
