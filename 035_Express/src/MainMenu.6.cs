@@ -222,9 +222,9 @@ namespace Express
                 GridCR.set_RowHeight(2, (int)Math.Round(GridRowHt * HMDFfactor));
                 // Units tags for the columns
                 GridCR.Col = 0;
-                // Storm durations of 6 or more are labelled in hours, shorter ones in minutes.
+                // SCS storm durations of 6 or more are labelled in hours, all others in minutes.
                 // This matches the time conversion in the data loop.
-                if (Module1.STDUR[Module1.Sc] >= 6f)
+                if (Module1.STDUR[Module1.Sc] >= 6f & Module1.HydType[Module1.Sc] == ExpressEnums.EnumHydType.ExpressApp_SCS)
                     GridCR.Text = Resources.ExpressApp__hrs_;
                 else
                     GridCR.Text = Resources.ExpressApp__min_;
