@@ -20,11 +20,11 @@ namespace Express
                 if (SaveAnswer == Microsoft.VisualBasic.MsgBoxResult.Yes)
                     FileModule.SaveFile();
             }
-            Module1.INeedSaved = false;
             Module1.Msg = My.Resources.Resources.ExpressApp_Clear_all_data_;
             Interaction.Beep();
             if (Interaction.MsgBox(Module1.Msg, Microsoft.VisualBasic.MsgBoxStyle.Question | Microsoft.VisualBasic.MsgBoxStyle.YesNo, My.Resources.Resources.ExpressApp_Clear_Data) == Microsoft.VisualBasic.MsgBoxResult.Yes)
             {
+                Module1.INeedSaved = false;
                 Module1.Title = My.Resources.Resources.ExpressApp_New_hxp;
                 Module1.FILN = "";
                 Module1.CulvName = "";
@@ -133,9 +133,10 @@ namespace Express
                 if (SaveAnswer == Microsoft.VisualBasic.MsgBoxResult.Yes)
                     FileModule.SaveFile();
             }
-            Module1.INeedSaved = false;
             Module1.RunButClicked = false;
             CMDialog1Open.FileName = "";
+            string oldFileName = Module1.FILN;
+            string oldTitle = Module1.Title;
             try
             {
                 CMDialog1Open.Title = My.Resources.Resources.MainMenu_Open_Project;
@@ -149,13 +150,19 @@ namespace Express
                 Module1.FILN = CMDialog1Open.FileName;
                 Module1.Title = Path.GetFileName(CMDialog1Open.FileName);
                 FileModule.OpenFile();
+                Module1.INeedSaved = false;
                 SetSectionBut();
                 MainMenu_Activated(this, new EventArgs());
                 Cursor = Cursors.Default;
                 ProgressBar.Value = ProgressBar.Minimum;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Module1.FILN = oldFileName;
+                Module1.Title = oldTitle;
+                Cursor = Cursors.Default;
+                ProgressBar.Value = ProgressBar.Minimum;
+                Interaction.MsgBox(ex.Message, Microsoft.VisualBasic.MsgBoxStyle.Critical, My.Resources.Resources.MainMenu_Open_Project);
             }
         }
 
