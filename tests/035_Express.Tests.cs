@@ -125,6 +125,45 @@ namespace Tests
             }
         }
 
+        /// <summary>A long rational hydrograph, written in minutes, is headed in minutes: FAA Tc for C = 0.3,
+        /// 12000 ft at 0.5 %: 1.8 (1.1 - 0.3) 12000^0.5 / 0.5^0.333 = 198.8, so 199 min; the hydrograph ends at
+        /// 2 Tc = 398 min (6.6 hrs), and the peak row shows 199.</summary>
+        [Fact]
+        public void Hydrograph_LongRational_TimesAndHeaderInMinutes()
+        {
+            using (var form = Open())
+            {
+                Module1.B10.EngValue = 60f;
+                Module1.D10 = 10f;
+                Module1.E10 = 0.8f;
+                Module1.SHALLOWFL[Module1.Sc, 1].EngValue = 12000f;
+                Module1.SHALLOWSLOPE[Module1.Sc, 1] = 0.5f;
+                Run(form, form.Menu.TaskBut3, form.Menu.RadioButton12,
+                    (2, "10"), (3, "0.3"), (4, "FAA"), (5, "1"), (9, "10"), (10, "0"));
+                Assert.Equal(199, Module1.TC[Module1.Sc]);
+                Assert.True(Module1.STDUR[Module1.Sc] >= 6f);
+                Assert.Equal("min", form.Menu.GridCR.GetCellText(2, 0));
+                Assert.Equal("199", form.Menu.GridCR.GetCellText(3 + 199, 0));
+                form.Close();
+            }
+        }
+
+        /// <summary>Sharp-crested rectangular weir, L = 2 ft, 1 ft deep, passes at most 3.33 x 2 x 1^1.5 = 6.7 cfs:
+        /// a known Q of 3 cfs computes, one of 1000 cfs cannot and leaves no current result.</summary>
+        [Theory]
+        [InlineData("3", true)]
+        [InlineData("1000", false)]
+        public void Weir_KnownQ_IsCurrentOnlyWhenItComputes(string flow, bool current)
+        {
+            using (var form = Open())
+            {
+                Run(form, form.Menu.TaskBut4, form.Menu.RadioButton14,
+                    (2, "Sharp"), (3, "2"), (4, "1"), (8, "Known Q"), (9, flow));
+                Assert.Equal(current, Module1.WeirCurrentCalc[Module1.Sc]);
+                form.Close();
+            }
+        }
+
         /// <summary>Kirpich Tc screen: 1000 ft at 2 %: Tc = 0.0078 x 1000^0.77 x 0.02^-0.385 = 7.18, so 7 min.</summary>
         [Fact]
         public void KirpichScreen_SetsTc()

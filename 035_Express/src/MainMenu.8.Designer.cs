@@ -1333,10 +1333,10 @@ namespace Express
                     ProgressBar.Minimum = 0;
                     ProgressBar.Maximum = 1;
                     ProgressBar.Value = 0;
-                    Module1.InlQ[Module1.Sc].EngValue = Module1.InlQMax[Module1.Sc].EngValue;
-                    float InFlow = Module1.InlQ[Module1.Sc].EngValue;
+                    Module1.InlQ[InlNPoints].EngValue = Module1.InlQMax[Module1.Sc].EngValue;
+                    float InFlow = Module1.InlQ[InlNPoints].EngValue;
                     Module3.INLETCALC(ref InFlow);
-                    Module1.InlQ[Module1.Sc].EngValue = InFlow;
+                    Module1.InlQ[InlNPoints].EngValue = InFlow;
                     ProgressBar.Value = 1;
                     Module1.InlQC[InlNPoints].EngValue = Module1.QC[Module1.Sc];
                     Module1.InlQBY[InlNPoints].EngValue = Module1.QBY[Module1.Sc];
@@ -1625,10 +1625,11 @@ namespace Express
                             if (Module1.ErrorCalcStop)
                             {
                                 Module1.HydCurrentCalc[Module1.Sc] = false;
-                                Module1.ErrorCalcStop = false;
                             }
-
-                            Module4.SCSCALC();
+                            else
+                            {
+                                Module4.SCSCALC();
+                            }
                             break;
                         }
 
@@ -2208,7 +2209,7 @@ namespace Express
                 }
 
                 ProgressBar.Value = ProgressBar.Minimum;
-                if (!Module1.ErrorCalcStop)
+                if (!Module1.ErrorCalcStop & Module1.WeirCurrentCalc[Module1.Sc])
                 {
                     Module1.WeirCurrentCalc[Module1.Sc] = true;
                 }
