@@ -457,13 +457,14 @@ namespace Express
 				Pic1.Print(ref GridText);
 				// `ReqTime` is held in minutes; it is shown in hours only when the time unit text
 				// is the hours resource. For example, 90 → 1.50.
+				short stageIdx = StageIndexAtHeight(StartY + v * YSCALE);
 				if (Module1.UnitTime == My.Resources.Resources.ExpressApp__hrs_)
 				{
-					GridText = (Module1.ReqTime[(int)v] / 60).ToString("0.00");
+					GridText = (Module1.ReqTime[(int)stageIdx] / 60).ToString("0.00");
 				}
 				else
 				{
-					GridText = Module1.ReqTime[(int)v].ToString("0.0");
+					GridText = Module1.ReqTime[(int)stageIdx].ToString("0.0");
 				}
 				Pic1.CurrentY = (float)(StartY + v * YSCALE + 0.5 * Math.Abs(Pic1.TextHeight(GridText)));
 				Pic1.CurrentX = (float)(XMINV + LIMIT * SCX + 0.02 * Pic1.ScaleWidth + Pic1.TextWidth("A"));
@@ -542,6 +543,18 @@ namespace Express
 			Pic1.CurrentY = (float)(K - 0.5 * Pic1.TextHeight(GridText));
 			Pic1.ForeColor = Information.QBColor(0);
 			Pic1.Print(ref GridText);
+		}
+
+		// Returns the first stage index whose stage is at or above `height`, or `StageMax`
+		// when no stage reaches it.
+		private short StageIndexAtHeight(float height)
+		{
+			short s;
+			for (s = 0; s < Module1.StageMax; s++)
+			{
+				if (Module1.PStage[(int)s] >= height) break;
+			}
+			return s;
 		}
 
 	}
