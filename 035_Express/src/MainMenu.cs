@@ -676,7 +676,7 @@ namespace Express
         private static extern int InternetAutodial(int dwFlags, int dwReserved);
         [DllImport("wininet.dll", EntryPoint = "InternetAutodialHangup", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int InternetAutodialHangup(int dwReserved);
-        [DllImport("shell.dll", EntryPoint = "ShellExecute", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("shell32.dll", EntryPoint = "ShellExecuteA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int ShellExecute(int hWnd, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpOperation, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpFile, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpParameters, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpDirectory, int nShowCmd);
 
         [SpecialName]
