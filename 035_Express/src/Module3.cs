@@ -311,7 +311,7 @@ namespace Express {
 			double gutterFlow = default;
 			double outsideFlow = default;
 			double totalQ = bypassFlow;
-			ProximateFlowCalc(ref totalQ, ref curbDepth, ref edgeDepth, ref gutterFlow, ref outsideFlow, J);
+			ProximateFlowCalc(ref totalQ, ref curbDepth, ref edgeDepth, ref gutterFlow, ref outsideFlow, Module1.Sc);
 			bypassFlow = (float)totalQ;
 			if (edgeDepth > 0.0) {
 				Module1.GSpread = (float)(edgeDepth / Module1.INSX[(int)Module1.Sc] + Module1.INGW[(int)Module1.Sc].EngValue);
