@@ -63,6 +63,8 @@ namespace Express
 		{
 			Activated += this.SCSPrecip_Activated;
 			Load += this.SCSPrecip_Load;
+			// Edits not stored by OK are dropped on closing, so the next opening reloads the grid.
+			FormClosed += (s, e) => OKBUT.Enabled = false;
 			SSPanel1 = new List<Panel>();
 			InitializeComponent();
 			SSPanel1 = new List<Panel>();
@@ -96,6 +98,7 @@ namespace Express
 		bool ActiveDummy;
 		private void SCSPrecip_Activated(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			if (OKBUT.Enabled) return;
 			GridSet();
 			Text = string.Format(My.Resources.Resources.SCSPrecip_SCS_Precipitation_Data____0_, Module1.PRECIPTITLE);
 			// OK stays disabled until Grid_AfterEdit reports an edit.
@@ -105,6 +108,7 @@ namespace Express
 		{
 			// Centres the form on the primary screen and changes only X and Y.
 			SetBounds(Convert.ToInt32(Math.Round(VB6Compatability.TwipsToPixelsX((VB6Compatability.PixelsToTwipsX(Screen.PrimaryScreen.Bounds.Width) - VB6Compatability.PixelsToTwipsX(this.Width)) / 2))), Convert.ToInt32(Math.Round(VB6Compatability.TwipsToPixelsY((VB6Compatability.PixelsToTwipsY(Screen.PrimaryScreen.Bounds.Height) - VB6Compatability.PixelsToTwipsY(this.Height)) / 2))), 0, 0, System.Windows.Forms.BoundsSpecified.X | System.Windows.Forms.BoundsSpecified.Y);
+			OKBUT.Enabled = false;
 			SCSPrecip_Activated(this, new System.EventArgs());
 		}
 		private void Grid_AfterEdit(System.Object eventSender, C1.Win.C1FlexGrid.RowColEventArgs eventArgs)
@@ -132,6 +136,7 @@ namespace Express
 				}
 			}
 			// Redisplays the stored values, including any reset to 0, and disables OK again.
+			OKBUT.Enabled = false;
 			SCSPrecip_Activated(this, new System.EventArgs());
 		}
 	}
