@@ -394,9 +394,9 @@ namespace Autodesk.Civil.BrileTra
         }
 
         /// <summary>
-        /// The attribute gives false as the default, but the field starts as true.
+        /// The attribute gives true as the default, matching the field's starting value.
         /// </summary>
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowExSlope 
         { 
             get { return _showExSlope; }
@@ -407,7 +407,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowIdealSlope
         {
             get { return _showIdealSlope; }
@@ -418,7 +418,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowSlopeTolerance
         {
             get { return _showSlopeTolerance; }
@@ -483,7 +483,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowDifference
         {
             get { return _showDifference; }
@@ -494,7 +494,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowLaneBreak
         {
             get
@@ -523,7 +523,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowCorrectedSlope
         {
             get { return _showCorrectedSlope; }
@@ -534,7 +534,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowRelGradient
         {
             get { return _showRelGradient; }
@@ -545,7 +545,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowAcceptedSlope
         {
             get { return _showAcceptedSlope; }
@@ -556,7 +556,7 @@ namespace Autodesk.Civil.BrileTra
             }
         }
 
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool ShowAcceptedRelGradient
         {
             get { return _showAcceptedRelGradient; }
@@ -653,7 +653,9 @@ namespace Autodesk.Civil.BrileTra
             this.ShowIdealSlope = this.ShowIdealSlope;
             this.ShowSlopeTolerance = this.ShowSlopeTolerance;
             this.ShowDifference = this.ShowDifference;
+            bool showLaneBreak = _showLaneBreak;
             this.ShowLaneBreak = this.ShowLaneBreak;
+            _showLaneBreak = showLaneBreak;
             this.ShowCorrectedSlope = this.ShowCorrectedSlope;
             this.ShowRelGradient = this.ShowRelGradient;
             this.ShowAcceptedSlope = this.ShowAcceptedSlope;
