@@ -120,12 +120,14 @@ public class AeccReportCorrectedSlopeCellFormatter : AeccReportSlopeCellCompareO
   public override void FormatDataGridViewCell(DataGridViewCell cell, double? newValue, double? oldValue = null)
   {
     base.FormatDataGridViewCell(cell, newValue, oldValue);
-    // Both values must be present; a null on either side leaves the background unchanged, and it
-    // is never reset to the default here.
+    // Both values must be present and differ for the cell to be flagged; otherwise the background
+    // is reset to the default.
     if (newValue != null && oldValue != null && !((double)newValue).EqualTo((double)oldValue))
     {
       cell.Style.BackColor = Utils.ColorBackColorNotSame;
     }
+    else
+      cell.Style.BackColor = Utils.ColorBackColorDefault;
   }
 }
 
@@ -148,6 +150,8 @@ public class AeccReportDifferenceCellFormatter : AeccReportSlopeCellCompareOther
     {
       cell.Style.BackColor = Utils.ColorBackColorOutofRange;
     }
+    else
+      cell.Style.BackColor = Utils.ColorBackColorDefault;
   }
 }
 
