@@ -49,8 +49,10 @@ namespace Autodesk.Civil.BrileTra
             if (bl == null)
                 return;
 
-            // CurrentRegionHasRehab is read here before its null check below, so a null region
-            // throws at this point.
+            // Without a current region there is nothing to rebind.
+            if (instance.CurrentRegionHasRehab == null)
+                return;
+
             BaselineRegion blRegion = bl.BaselineRegions[instance.CurrentRegionHasRehab.Name];
 
             if (blRegion == null)
