@@ -122,11 +122,14 @@ namespace Autodesk.Civil.BrileTra.View
         {
             // The model applies m_trans itself, so the Graphics keeps an identity transform,
             // clipped to the area being repainted.
-            System.Drawing.Graphics gr = this.CreateGraphics();
-            gr.Transform = new Matrix();
-            gr.Clip = new Region(e.ClipRectangle);
-            gr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            m_geom_model.draw(gr, m_trans);
+            using (System.Drawing.Graphics gr = this.CreateGraphics())
+            using (Region clip = new Region(e.ClipRectangle))
+            {
+                gr.Transform = new Matrix();
+                gr.Clip = clip;
+                gr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                m_geom_model.draw(gr, m_trans);
+            }
         }
 
         protected override void Dispose(bool disposing)
