@@ -58,6 +58,7 @@ namespace Autodesk.Civil.BrileTra.View
         public AeccRehabColorRange()
         {
             InitializeComponent();
+            ColorRangeCount = _colorRangeCount;
         }
 
         private void AeccRehabColorRange_Paint(object sender, PaintEventArgs e)
@@ -203,8 +204,8 @@ namespace Autodesk.Civil.BrileTra.View
             // Index colorRanges is the first fill color, so zero depth maps there. Example: maxCut
             // -4, maxFill 2 and 5 ranges give interval 0.8, start 5 + floor(-5) = 0 and end 5 +
             // floor(2.5) = 7.
-            int cutStartColor = colorRanges + (int)Math.Floor(maxCut / cutColorInterval);      // Get Start Color
-            int fillEndColor = colorRanges + (int)Math.Floor(maxFill / cutColorInterval);      // Get End Color
+            int cutStartColor = cutColorInterval == 0 ? colorRanges : colorRanges + (int)Math.Floor(maxCut / cutColorInterval);      // Get Start Color
+            int fillEndColor = cutColorInterval == 0 ? colorRanges : colorRanges + (int)Math.Floor(maxFill / cutColorInterval);      // Get End Color
 
             // When maxFill has the larger magnitude its quotient reaches colorRanges, giving index
             // 2*colorRanges, one past the list. The start never drops below 0 because |maxCut| is
@@ -308,7 +309,7 @@ namespace Autodesk.Civil.BrileTra.View
                 // with 10 ranges, MaxCut -1, MaxFill 5: band 0.5, end 19, start 19 - 12 = 7.
                 EndColorIndex = colorCount - 1;
                 var colorSize = Math.Abs(MaxFill) / ColorRangeCount;
-                StartColorIndex = EndColorIndex - (int)((MaxFill - MaxCut) / colorSize);
+                StartColorIndex = Math.Max(0, EndColorIndex - (int)((MaxFill - MaxCut) / colorSize));
             }
             
              
