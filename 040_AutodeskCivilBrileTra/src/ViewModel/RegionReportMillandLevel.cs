@@ -173,7 +173,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
             MaxFill = d_MaxFill;
 
             //init lane numbers
-            double testingStation = this._rehabBaselineRegion.GetStations()[1];
+            double testingStation = _mlRows[_mlRows.Count > 1 ? 1 : 0].Station;
             RehabInfoAtStation rehabInfoAtSampleStation = regionReportCrossSlopeCorrection.GetRehabInfoAtStation(testingStation);
             this._leftLaneNumber = rehabInfoAtSampleStation.GetRehabLaneNumber(true);
             this._rightLaneNumber = rehabInfoAtSampleStation.GetRehabLaneNumber(false);
@@ -466,9 +466,12 @@ namespace Autodesk.Civil.BrileTra.ViewModel
             }
             int i = _offset.CompareTo(other.Offset);
             bool bEqual = DoubleExtensions.EqualTo(_offset, other.Offset);
-            // Equal offsets are not treated as equal: the left point sorts first, so CompareTo is
-            // not symmetric and sorting can give unstable results.
-            if (bEqual && _side == LaneSideType.LeftSide)
+            // At equal offsets the left point sorts first; points on the same side compare equal.
+            if (bEqual && _side == other.Side)
+            {
+                i = 0;
+            }
+            else if (bEqual && _side == LaneSideType.LeftSide)
             {
                 i = -1;
             }
