@@ -24,12 +24,12 @@ namespace Tests
         /// baseline "BL", region "R1" applying every 50 an assembly of one Overlay_Mill_Level_Crown
         /// subassembly that targets TIN surface "EG". The overlay top falls 2 % from the crown to
         /// edges 6 either side, its datum 0.05 below it; the existing slope is 3 %, and EG lies
-        /// 0.04 below FG at the crown and falls 3 % either side, so it crosses the datum 1 either side
-        /// of the crown; with datumSplitAtGround each lane's datum is two links that meet there. With
-        /// overlayShape an "Overlay" shape is bounded by the overlay and datum links and vertical
-        /// links at the edges.
+        /// 0.04 below FG at the crown and falls 3 % either side out to groundHalfWidth, so it crosses
+        /// the datum 1 either side of the crown; with datumSplitAtGround each lane's datum is two
+        /// links that meet there. With overlayShape an "Overlay" shape is bounded by the overlay and
+        /// datum links and vertical links at the edges.
         /// </summary>
-        private static (string Drawing, string Corridor) MakeDrawing(bool datumSplitAtGround = false, bool overlayShape = false)
+        private static (string Drawing, string Corridor) MakeDrawing(bool datumSplitAtGround = false, bool overlayShape = false, double groundHalfWidth = 10.0)
         {
             var db = new Database(true, true);
             var civil = CivilDocument.GetCivilDocument(db);
@@ -48,7 +48,7 @@ namespace Tests
                 // Offsets run right of the direction of travel (+x): offset o lies at y = -o.
                 Func<double, double, Point3d> ground = (x, y) => new Point3d(x, y, 9.96 + 0.02 * x - 0.03 * Math.Abs(y));
                 var surface = (TinSurface)tr.GetObject(eg, OpenMode.ForWrite);
-                foreach (double y in new[] { -10.0, 10.0 })
+                foreach (double y in new[] { -groundHalfWidth, groundHalfWidth })
                 {
                     surface.AddTriangle(ground(0, 0), ground(100, 0), ground(100, y));
                     surface.AddTriangle(ground(0, 0), ground(100, y), ground(0, y));
@@ -131,6 +131,19 @@ namespace Tests
             // level depth (overlay above datum) there too. The samples at -10 and 10 lie off the lanes.
             Assert.Equal("0+050.00 | -6.000 | *0.050 | 0.000 | *-0.010 |  |  |  | *0.040 | *-0.010 | *0.040 |  |  |  | 0.000 | *-0.010 | 6.000 | *0.050",
                 millLevel);
+        }
+
+        /// <summary>
+        /// EG covers only 5.5 either side of the centreline, so the lane edges at -6 and 6 lie off
+        /// the ground: they get no depth, rather than one measured to the baseline elevation, while
+        /// the samples at -5, 0 and 5 keep theirs and the report is still shown.
+        /// </summary>
+        [Fact]
+        public void RehabReportsCommandGivesNoDepthWhereTheLaneLiesOffTheGround()
+        {
+            var (crossSlope, millLevel) = ReadReports(MakeDrawing(groundHalfWidth: 5.5), page => (Row(page.CrossSlopeGrid, 1), Row(page.MillLevelGrid, 1)));
+            Assert.Equal(CrossSlopeRowAt50, crossSlope);
+            Assert.Equal("0+050.00 |  |  | 0.000 | *-0.010 |  |  |  | *0.040 | *-0.010 | *0.040 |  |  |  | 0.000 | *-0.010 |  | ", millLevel);
         }
 
         [Fact]

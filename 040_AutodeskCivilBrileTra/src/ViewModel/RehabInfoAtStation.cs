@@ -96,7 +96,16 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                     if (item.OffsetInLink(dOffset))
 
                     {
-                        double egSufaceEle = getEGElevation(dOffset);
+                        double egSufaceEle;
+                        try
+                        {
+                            egSufaceEle = getEGElevation(dOffset);
+                        }
+                        catch (Exception)
+                        {
+                            // No ground at this offset (off the surface): no depth is given for it.
+                            continue;
+                        }
                         levelElevation = item.LevelElevation(dOffset, egSufaceEle, out absLevelElevation);
                         millElevation = item.MillElevation(dOffset, egSufaceEle, out absMillElevation);
                         // Null plus a number stays null, so a missing absolute value is not turned
@@ -117,7 +126,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
 
         /// <summary>
         /// Ground elevation at the offset, relative to the baseline elevation. If the lookup
-        /// throws, the result falls back to 0 or to the raw surface value, with no error raised.
+        /// throws, the exception is passed on to the caller.
         /// </summary>
         public double getEGElevation(double dOffset)
         {
@@ -135,7 +144,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
             }
             catch (Exception e)
             {
-                
+                throw;
             }
 
             retValue -= baseLevel;
