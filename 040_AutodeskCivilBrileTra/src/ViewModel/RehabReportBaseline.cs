@@ -79,6 +79,11 @@ namespace Autodesk.Civil.BrileTra.ViewModel
         {
             get
             {
+                Transaction tr = _rehabReportCorridor.CorridorId.Database.TransactionManager.TopTransaction;
+                if (tr != null && _baseline.ProfileId.ValidAndNotEased())
+                {
+                    return tr.GetObject(_baseline.ProfileId, OpenMode.ForRead) as Profile;
+                }
                 return _baselineProfile;
             }
         }
