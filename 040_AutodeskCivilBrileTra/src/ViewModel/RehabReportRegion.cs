@@ -484,7 +484,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
             {
                 return 0.0;
             }
-            return _laneIndices.Max(p => p.LaneWidth);
+            return _laneIndices.Min(p => p.LaneWidth);
         }
 
         private RegionReportBase CreateRegionReport(ReportType reportType)
