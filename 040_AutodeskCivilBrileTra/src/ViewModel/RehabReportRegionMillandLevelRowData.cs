@@ -186,7 +186,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                 // offset in SamplingOffsets.
                 if (_millOrLevelPointsRowData.TryGetValue(offset, out mlrp))
                 {
-                    _millOrLevelPointsRowData.Add(offset, mlrp);
+                    _millOrLevelPointsRowData[offset] = mlrp;
                    
                 }
                 else if (rehabInfoAtStation.getDeltaElevationByOffset(ObjectId.Null, offset,
@@ -270,9 +270,18 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                         else if (!samplePointIndexList.TryGetValue(i, out offsetValue)) { continue; }
 
                         MillandLevelReportPoint mlrp = null;
-                        // A missing offset ends the whole method here, so later SamplePoint,
-                        // EdgePoint and ControlPoint elements are not written.
-                        if (!_millOrLevelPointsRowData.TryGetValue(offsetValue, out mlrp)) { return; }
+                        // A missing offset closes this element with empty values, as for columns
+                        // with no data.
+                        if (!_millOrLevelPointsRowData.TryGetValue(offsetValue, out mlrp))
+                        {
+                            writer.WriteAttributeString("Offset", samplePointList[i].ToString());
+                            writer.WriteAttributeString("LevelValue", string.Empty);
+                            writer.WriteAttributeString("MillValue", string.Empty);
+                            writer.WriteAttributeString("AbsLevelValue", string.Empty);
+                            writer.WriteAttributeString("AbsMillValue", string.Empty);
+                            writer.WriteEndElement();
+                            continue;
+                        }
                         writer.WriteAttributeString("Offset", samplePointList[i].ToString());
                         writer.WriteAttributeString("LevelValue", mlrp.LevelString());
                         writer.WriteAttributeString("MillValue", mlrp.MillString());
