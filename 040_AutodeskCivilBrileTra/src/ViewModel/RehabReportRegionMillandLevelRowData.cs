@@ -270,23 +270,13 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                         else if (!samplePointIndexList.TryGetValue(i, out offsetValue)) { continue; }
 
                         MillandLevelReportPoint mlrp = null;
-                        // A missing offset closes this element with empty values, as for columns
-                        // with no data.
-                        if (!_millOrLevelPointsRowData.TryGetValue(offsetValue, out mlrp))
-                        {
-                            writer.WriteAttributeString("Offset", samplePointList[i].ToString());
-                            writer.WriteAttributeString("LevelValue", string.Empty);
-                            writer.WriteAttributeString("MillValue", string.Empty);
-                            writer.WriteAttributeString("AbsLevelValue", string.Empty);
-                            writer.WriteAttributeString("AbsMillValue", string.Empty);
-                            writer.WriteEndElement();
-                            continue;
-                        }
+                        // A missing offset gets empty values, as for columns with no data.
+                        _millOrLevelPointsRowData.TryGetValue(offsetValue, out mlrp);
                         writer.WriteAttributeString("Offset", samplePointList[i].ToString());
-                        writer.WriteAttributeString("LevelValue", mlrp.LevelString());
-                        writer.WriteAttributeString("MillValue", mlrp.MillString());
-                        writer.WriteAttributeString("AbsLevelValue", mlrp.AbsLevelString());
-                        writer.WriteAttributeString("AbsMillValue", mlrp.AbsMillString());
+                        writer.WriteAttributeString("LevelValue", mlrp?.LevelString() ?? string.Empty);
+                        writer.WriteAttributeString("MillValue", mlrp?.MillString() ?? string.Empty);
+                        writer.WriteAttributeString("AbsLevelValue", mlrp?.AbsLevelString() ?? string.Empty);
+                        writer.WriteAttributeString("AbsMillValue", mlrp?.AbsMillString() ?? string.Empty);
                         writer.WriteEndElement();
                     }
                     else
