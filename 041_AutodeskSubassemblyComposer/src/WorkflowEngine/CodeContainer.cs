@@ -309,13 +309,14 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         }
 
         /// <summary>
-        /// Adds the new name before removing the old one, so a rename differing only in case
-        /// removes the name entirely. The result is false when the old name was not in the set.
+        /// Removes the old name before adding the new one, so a rename differing only in case
+        /// keeps the name in the set. The result is false when the old name was not in the set.
         /// </summary>
         internal bool UpdateExistingCodeNames(string oldName, string newName)
         {
+            bool removed = ExistingCodeNames.Remove(oldName.ToLowerInvariant());
             ExistingCodeNames.Add(newName.ToLowerInvariant());
-            return ExistingCodeNames.Remove(oldName.ToLowerInvariant());
+            return removed;
         }
     }
 
