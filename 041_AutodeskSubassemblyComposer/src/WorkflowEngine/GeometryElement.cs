@@ -426,9 +426,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 }
                 if (this.Points.Count == 2)
                 {
-                   // A two-point link returns 0 rather than a fitted value, so the result for two
-                   // points is not the start point's Y.
-                   return 0.0;
+                   // A two-point link is fitted exactly, so the result for two points is the
+                   // start point's Y.
+                   return this.StartPoint.Y;
                 }
                 else
                 {
