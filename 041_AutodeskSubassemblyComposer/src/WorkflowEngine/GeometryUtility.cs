@@ -85,6 +85,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                     // Line2 is vertical
                     x = line2StartPt.X;
                     y = k1 * x + b1;
+                    if (!extendLine2 &&
+                        (y > Math.Max(line2EndPt.Y, line2StartPt.Y) || y < Math.Min(line2EndPt.Y, line2StartPt.Y)))
+                    {
+                        return null;
+                    }
                 }
                 else
                 {
