@@ -18,13 +18,15 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.KayJayToKayLu
             Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
 
             var matches = regex.Matches(xaml);
-            foreach (Match match in matches)
+            for (int i = matches.Count - 1; i >= 0; i--)
             {
+                Match match = matches[i];
                 string appId = match.Groups["fp"].Value;
                 var replaceStr = appId + " True,";
 
-                // Replaces every occurrence of the captured text across the document.
-                xaml = xaml.Replace(appId, replaceStr);
+                // Replaces only the captured text of this match.
+                int fpIndex = match.Groups["fp"].Index;
+                xaml = xaml.Remove(fpIndex, appId.Length).Insert(fpIndex, replaceStr);
             }
 
             return xaml;
