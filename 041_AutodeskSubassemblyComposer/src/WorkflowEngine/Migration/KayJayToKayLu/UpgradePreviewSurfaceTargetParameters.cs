@@ -18,13 +18,16 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.KayJayToKayLu
             Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
 
             var matches = regex.Matches(xaml);
+            int offset = 0;
             foreach (Match match in matches)
             {
                 string appId = match.Groups["fp"].Value;
                 var replaceStr = appId + " True,";
 
-                // Replaces every occurrence of the captured text across the document.
-                xaml = xaml.Replace(appId, replaceStr);
+                // Replaces the captured text at this match only.
+                int start = match.Groups["fp"].Index + offset;
+                xaml = xaml.Remove(start, appId.Length).Insert(start, replaceStr);
+                offset += replaceStr.Length - appId.Length;
             }
 
             return xaml;
