@@ -10,9 +10,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
     {
         public string UpgradeXaml(string xamlContent)
         {
-            // Only opening tags start with "<asaa:"; closing tags begin "</asaa:" and are left as
-            // they are.
-            return xamlContent.Replace("<asaa:", "<asa:");
+            // Opening tags start with "<asaa:" and closing tags begin "</asaa:"; both are
+            // changed.
+            return xamlContent.Replace("<asaa:", "<asa:").Replace("</asaa:", "</asa:");
         }
 
         public string DowngradeXaml(string xamlContent)
