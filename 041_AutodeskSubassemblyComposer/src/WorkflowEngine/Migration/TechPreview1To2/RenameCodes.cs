@@ -64,9 +64,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
             }
 
 
-            foreach (XmlNode childNode in node.ChildNodes)
+            for (int i = node.ChildNodes.Count - 1; i >= 0; i--)
             {
-                AddNewAttributes(childNode, attributePointCodes, attributeLinkCodes);
+                AddNewAttributes(node.ChildNodes[i], attributePointCodes, attributeLinkCodes);
             }
         }
 
