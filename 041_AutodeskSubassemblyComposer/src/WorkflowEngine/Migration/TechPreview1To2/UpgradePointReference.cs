@@ -42,7 +42,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
 
         private void UpgradePointAttribute(XmlNode node)
         {
-            // Expects these point attributes to exist on each matching element.
+            // Upgrades these point attributes where they exist on each matching element.
             if (node.Name == "asa:CreatePoint")
             {
                 var nodeName = node.Attributes["FromPoint"];
@@ -74,6 +74,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
         /// </summary>
         private static void UpgradePointAttribute(ref XmlAttribute attributePoint)
         {
+            if (attributePoint == null)
+                return;
             var pointStr = attributePoint.Value;
             if (pointStr.Contains("SubassemblyGeometry.GetPoint"))
             {
