@@ -24,10 +24,19 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.YabuliRTWToYabul
 
                 var oldStr = $"new EnumType({key})";
                 var newStr = $"new EnumType({key}, &quot;{name}&quot;)";
-                // Replace works on the whole document, so every use of the same key gets the name
-                // from this match. Once a key is replaced, later matches with that key find
-                // nothing left to change.
-                result = result.Replace(oldStr, newStr);
+                // Each declaration takes its own name first, so declarations that share a key
+                // keep their own names.
+                result = result.Replace(match.Value, match.Value.Replace(oldStr, newStr));
+            }
+
+            foreach (Match match in matches)
+            {
+                var key = match.Groups["key"].Value;
+                var name = match.Groups["name"].Value;
+
+                // Every other use of the key in the document gets the name of the first
+                // declaration with that key; later matches with that key find nothing left.
+                result = result.Replace($"new EnumType({key})", $"new EnumType({key}, &quot;{name}&quot;)");
             }
 
             return result;
