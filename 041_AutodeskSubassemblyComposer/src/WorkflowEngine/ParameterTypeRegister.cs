@@ -150,7 +150,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
             {
                 // Skips names already listed, such as a group named like a built-in type or a
                 // repeated group name; Dictionary.Add would throw on a duplicate key.
-                if (!InoutUINames.Contains(group.Name))
+                if (!InoutUINames.Contains(group.Name) && !_dictionaryWithDisplayName.ContainsKey(group.Name))
                 {
                     _dictionaryWithDisplayName.Add(group.Name, new ParameterStruct(typeof(ExtendParameter)));
                     InoutUINames.Add(group.Name);
