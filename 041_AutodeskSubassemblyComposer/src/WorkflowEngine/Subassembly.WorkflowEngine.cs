@@ -299,7 +299,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 tempPoints = new List<Point>();
                 tempPoints.AddRange(visitLinks[0].Points);
 
-                List<Link> visited = new List<Link>();
+                List<Link> visited = new List<Link>(allVisitedLinks);
                 visited.Add(visitLinks[0]);
                 int end = tempPoints.Count - 1;
                 while (visited.Count < Links.Count)
@@ -318,8 +318,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 {
                     return null;
                 }
-                tempShape.Links = visited;
-                allVisitedLinks.AddRange(visited);
+                tempShape.Links = visited.GetRange(allVisitedLinks.Count, visited.Count - allVisitedLinks.Count);
+                allVisitedLinks.AddRange(tempShape.Links);
             }
 
             return tempShape;
@@ -373,10 +373,13 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                     {
                         List<Point> tempPoints = new List<Point>();
                         tempPoints.AddRange(InternalShapes[i].Links[0].Points);
-                        List<Link> visited = new List<Link>();
+                        // The links of the other outlines count as visited, so the walk keeps to
+                        // this outline where outlines share a point.
+                        List<Link> others = Links.FindAll(l => !InternalShapes[i].Links.Contains(l));
+                        List<Link> visited = new List<Link>(others);
                         visited.Add(InternalShapes[i].Links[0]);
                         int end = tempPoints.Count - 1;
-                        while (visited.Count < InternalShapes[i].Links.Count)
+                        while (visited.Count - others.Count < InternalShapes[i].Links.Count)
                         {
                             var newpoints = FindNext(tempPoints[end], visited);
                             if (newpoints == null)
@@ -388,11 +391,11 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                         }
                         // On a broken outline, the points gathered for earlier outlines are
                         // returned. With no internal shapes, the result is empty.
-                        if (visited.Count < InternalShapes[i].Links.Count || !tempPoints[0].Equals(tempPoints[end]))
+                        if (visited.Count - others.Count < InternalShapes[i].Links.Count || !tempPoints[0].Equals(tempPoints[end]))
                         {
                             return ptsList;
                         }
-                        InternalShapes[i].Links = visited;
+                        InternalShapes[i].Links = visited.GetRange(others.Count, visited.Count - others.Count);
                         ptsList.AddRange(tempPoints);
                     }
                 }
