@@ -132,6 +132,11 @@ public class InfoObj_base_Converter : Newtonsoft.Json.JsonConverter
     {
         Globals.Initialize_globals();       // check if intialized 
 
+        if (reader.TokenType == Newtonsoft.Json.JsonToken.Null)
+        {
+            return null;
+        }
+
         // Loading the whole object first lets "$typeid" be read wherever it sits among the
         // properties, at the cost of buffering each object in memory.
         var obj = Newtonsoft.Json.Linq.JObject.Load(reader);
