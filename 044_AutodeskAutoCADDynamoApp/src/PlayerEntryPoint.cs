@@ -60,7 +60,7 @@ namespace Autodesk.AutoCAD.DynamoApp
                 dynamoHost.AppProcess.Port = _playerServer.Start(PlayerServer.Owner.ACAD);
             }
 
-            if (GetPlayerAppProcessFromHost() == null || GetPlayerHostClientFromHost == null)
+            if (GetPlayerAppProcessFromHost() == null || GetPlayerHostClientFromHost() == null)
             {
                 // Shouldn't occur
                 DynamoPlayerLogger.Default?.LogError("Null app process or AutoCAD client on startup");
