@@ -115,7 +115,14 @@ namespace Autodesk.AutoCAD.DynamoApp
                         break;
 
                     case DynamoModelState.RUNNER:
-                        RunAction();
+                        if (DocumentContextRequiresModelRestart() || requiresShowUI)
+                        {
+                            DynamoStartOrRestartEvent.Raise(requiresShowUI);
+                        }
+                        else
+                        {
+                            RunAction();
+                        }
                         break;
 
                     default:
