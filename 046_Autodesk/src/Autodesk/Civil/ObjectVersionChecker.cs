@@ -35,7 +35,7 @@ namespace Autodesk.Civil
             // The native database pointer is taken from the wrapper and passed straight through
             // without copying the object.
             void* pointer1 = database.UnmanagedObject.ToPointer();
-            return Module1.IsDatabaseReadOnly((global::AcDbDatabase*)pointer1);
+            return !Module1.IsDatabaseReadOnly((global::AcDbDatabase*)pointer1);
         }
 
         /// <summary>
