@@ -64,9 +64,13 @@ namespace Autodesk.Civil.IDDA.Data.APSDrainageSystem
                 return outfalls;
             }
 
-            // Each condition maps to its own branch below. Any value not listed falls through to
-            // free discharge with no warning.
+            // Each condition maps to its own branch below. Any value not listed, or a maximum
+            // crown condition with no connected pipe or channel, falls through to free discharge
+            // with no warning.
             TailwaterConditionType tailwaterCondition = structureData.Structure.TailwaterCondition;
+            // The crown level is the same for every event, so it is computed once, outside the
+            // loop.
+            double crownLevel = tailwaterCondition == TailwaterConditionType.MaximumCrown ? GetMaximumCrownLevel(inletDetails, oidCache) : double.MinValue;
             if (tailwaterCondition == TailwaterConditionType.Fixed)
             {
                 double structureTailwaterElevation = structureData.Structure.TailwaterElevation;
@@ -126,11 +130,8 @@ namespace Autodesk.Civil.IDDA.Data.APSDrainageSystem
                     outfalls.Add(fixedSurchargeInfoObj);
                 }
             }
-            else if (tailwaterCondition == TailwaterConditionType.MaximumCrown)
+            else if (tailwaterCondition == TailwaterConditionType.MaximumCrown && crownLevel != double.MinValue)
             {
-                // The crown level is the same for every event, so it is computed once, outside the
-                // loop.
-                double crownLevel = GetMaximumCrownLevel(inletDetails, oidCache);
 
                 // The same rule applies here: one event-less entry when there are no events,
                 // otherwise one entry per event.
