@@ -123,7 +123,8 @@ internal static class APSStructureReader
     // Only rectangular chambers have a separate inner width; round ones carry just the diameter.
     if (structureData.Structure.BoundingShape == BoundingShapeType.Rectangular)
     {
-      manhole.InnerWidth = ConvertValueToMetres(structureData.Structure.InnerLength);
+      manhole.InnerWidth = ConvertValueToMetres(structureData.Structure.InnerDiameterOrWidth);
+      manhole.InnerDiameterLength = ConvertValueToMetres(structureData.Structure.InnerLength);
     }
 
     manhole.CoverType = Autodesk_aec_water_component_manhole_1_0_0CoverType.NoChamber;
@@ -261,7 +262,7 @@ internal static class APSStructureReader
     {
       // A channel ending at this structure flows into it, and one starting here carries water out.
       // A channel that starts and ends here adds both an inlet and an outlet.
-      if (connection.EndConnectionId == structureData.Oid
+      if (connection?.EndConnectionId == structureData.Oid
         && referenceData.ObjectIdToGuid.TryGetValue(channelId, out var structureGuid))
       {
         inletDetails.Add(new Autodesk_aec_water_inlet_inletDetails_1_0_0
@@ -279,7 +280,7 @@ internal static class APSStructureReader
       }
 
       // Outlet destination for open channels
-      if (connection.StartConnectionId == structureData.Oid
+      if (connection?.StartConnectionId == structureData.Oid
         && referenceData.ObjectIdToGuid.TryGetValue(channelId, out var outletGuid))
       {
         outletDetails.Add(new Autodesk_aec_water_outlet_outletDetails_1_0_0
