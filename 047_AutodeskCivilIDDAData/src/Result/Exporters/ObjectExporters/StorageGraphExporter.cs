@@ -42,8 +42,8 @@ namespace Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters
         private const int ChartColSpan = 12;  // columns wide  (≈ 768 px)
         private const int ChartRowSpan = 25;  // rows tall      (≈ 500 px)
         /// <summary>
-        /// Not used directly; the row advance below hard-codes 27, which equals ChartRowSpan +
-        /// BlockRowGap.
+        /// The row advance below uses at least 27 rows, which equals ChartRowSpan + BlockRowGap,
+        /// and more when the data rows run past the chart.
         /// </summary>
         private const int BlockRowGap = 2;   // blank rows between consecutive SWC blocks
         private const int ChartLeftOffsetCols = 5; // chart left edge = startCol + this
@@ -160,8 +160,8 @@ namespace Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters
                 if (dataLastRow < dataFirstRow)
                 {
                     // The empty-data branch is unreachable in practice because the enumerator
-                    // skips elements whose table is empty, but it still advances by the same 27
-                    // rows as a charted block, so block spacing stays uniform either way.
+                    // skips elements whose table is empty, but it still advances by 27 rows,
+                    // the minimum advance of a charted block.
                     curRow += 27; // advance past this block anyway
                     continue;
                 }
@@ -198,8 +198,8 @@ namespace Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters
                                ChartColSpan, 
                                ChartRowSpan);
                 
-                // Advance row cursor: chart occupies ChartRowSpan rows + gap
-                curRow += 27; // blank rows between blocks
+                // Advance row cursor: chart occupies ChartRowSpan rows + gap, or the data rows + gap if longer
+                curRow = Math.Max(curRow + 27, dataLastRow + BlockRowGap + 1); // blank rows between blocks
             }
 
             // ----------------------------------------------------------------
