@@ -66,8 +66,12 @@ public static class StructureExporter
                 continue;
             }
 
+            if (!structureRawData.TryGetValue(id, out StructureExportRawData rawData))
+            {
+                continue;
+            }
+
             Autodesk_aec_water_payload_elementSpec_structure_1_0_0 structure = ds.Structures[id];
-            StructureExportRawData rawData = structureRawData[id];
             List<object> dataToExport = GetStructureData(structure.WaterStructure, rawData, dimensionsMap);
             structureData.Add(dataToExport);
         }
