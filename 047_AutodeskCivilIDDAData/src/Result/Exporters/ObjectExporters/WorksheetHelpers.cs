@@ -18,8 +18,10 @@ namespace Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters
             sheetData = new SheetData();
 
             var firstChild = wsPart.Worksheet.FirstChild;
-            // SheetData is placed first among the worksheet's children.
-            if (firstChild is not null) wsPart.Worksheet.InsertBefore(sheetData, firstChild);
+            var preceding = wsPart.Worksheet.ChildElements.LastOrDefault(e => e is SheetProperties || e is SheetDimension || e is SheetViews || e is SheetFormatProperties || e is Columns);
+            // SheetData is placed after the elements the schema puts ahead of it, else first among the worksheet's children.
+            if (preceding is not null) wsPart.Worksheet.InsertAfter(sheetData, preceding);
+            else if (firstChild is not null) wsPart.Worksheet.InsertBefore(sheetData, firstChild);
             else wsPart.Worksheet.Append(sheetData);
 
             return sheetData;
