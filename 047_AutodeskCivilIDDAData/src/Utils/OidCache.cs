@@ -32,7 +32,11 @@ public class OidCache : IObjectIdReadonlyLookup
         {
             // Check if cached object is disposed or erased
             if (entity != null && !entity.IsErased && !entity.IsDisposed)
+            {
+                if (mode == OpenMode.ForWrite && !entity.IsWriteEnabled)
+                    entity.UpgradeOpen();
                 return entity as T;
+            }
 
             // Dropping an entry also removes its handle text from both maps, so lookups stop
             // resolving it.
