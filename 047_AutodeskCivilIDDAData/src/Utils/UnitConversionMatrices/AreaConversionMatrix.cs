@@ -72,7 +72,7 @@ internal static class AreaConversionMatrix
                     { "SquareFoot", 1 },
                     { "SquareKilometer", 9.290303999749463e-8 },
                     { "SquareMeter", 0.092903129906446560 },
-                    { "SquareMileStatute", 3.587006427915519e-8 },
+                    { "SquareMile", 3.587006427915519e-8 },
                     { "SquareYard", 0.1111111111111111 },
                 }.ToFrozenDictionary())
             },
