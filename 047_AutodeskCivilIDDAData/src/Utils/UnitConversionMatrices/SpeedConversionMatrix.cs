@@ -93,8 +93,8 @@ internal static class SpeedConversionMatrix
                 (Resources.Resources.SPEED_UNIT_INCHPERHOUR, new Dictionary<string, double>() {
                     { "MillimeterPerHour", 1 },
                     { "MeterPerHour", 0.001 },
-                    { "MeterPerSecond", 2.7777777777777776e-7 },
-                    { "FootPerSecond", 0.0000009113444152814231 },
+                    { "MeterPerSec", 2.7777777777777776e-7 },
+                    { "FootPerSec", 0.0000009113444152814231 },
                     { "KilometerPerHour", 0.000001 },
                     { "MilePerHour", 0.000000621371192237334 },
                     { "InchPerHour", 0.03937007874015748 },
