@@ -367,8 +367,7 @@ namespace Autodesk.Civil.UiCogo.Data
             _adjustOptionViewModel = adjustOp;
             _angularBalanceResults = null;
             // When the subset is too small, the input list and every adjusted list are cleared,
-            // and the rule collection itself is emptied. After that, adjustments produce nothing
-            // until a new CogoTraverseMgr is built.
+            // and the rule collection is rebuilt with one empty result list per rule.
             if (CogoAdjustResults.ItemsCountWithoutSideShot(SubSetInputResults) < MIN_VALID_POINTS_NUM)
             {
                 this.InputResults.Clear();
@@ -378,6 +377,10 @@ namespace Autodesk.Civil.UiCogo.Data
                 }
 
                 _ssAdjustedResultsCollection.Clear();
+                foreach (var rule in CogoAdjustmentRuleManager.Rules)
+                {
+                    _ssAdjustedResultsCollection.Add(new CogoAdjustResults(rule));
+                }
                 return;
             }
 
