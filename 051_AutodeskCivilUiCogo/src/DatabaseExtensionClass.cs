@@ -13,7 +13,7 @@ namespace Autodesk.Civil.UiCogo {
       using (Transaction tran = db.TransactionManager.StartTransaction()) {
         // Open the Block table for read
 
-        BlockTable bt = tran.GetObject(HostApplicationServices.WorkingDatabase.BlockTableId, OpenMode.ForRead) as BlockTable;
+        BlockTable bt = tran.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
         // Open the Block table record Model space for modification
         BlockTableRecord btr = tran.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
         // Append the new entity to the Model space and the transaction
