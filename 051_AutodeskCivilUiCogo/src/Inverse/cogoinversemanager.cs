@@ -7,7 +7,7 @@ namespace Autodesk.Civil.UiCogo.Inverse
         #region Singleton
 
         private static CogoInverseManager _mgr;
-        public CogoInverseManager Instance
+        public static CogoInverseManager Instance
         {
             get
             {
