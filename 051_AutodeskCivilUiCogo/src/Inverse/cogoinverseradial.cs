@@ -4,7 +4,7 @@ namespace Autodesk.Civil.UiCogo.Inverse
 {
     internal class CogoInverseRadial : CogoInverse
     {
-        public override string InverseType => "Point to Point";
+        public override string InverseType => "Radial";
         public CogoInversePoint OccupiedPoint { get; set; }
         public CogoInversePoint BacksightPoint { get; set; }
 
