@@ -51,6 +51,11 @@ namespace Autodesk.Civil.UiCogo.TrvxFile
             {
                 isFromLineChord = false;
             }
+            // Without a delta angle, derive it from the arc length and radius.
+            if (double.IsNaN(arcDeltaAngle) && !double.IsNaN(arcLength) && !double.IsNaN(arcRadius))
+            {
+                arcDeltaAngle = arcLength / arcRadius;
+            }
             // The delta angle is negated for the rotation, which reverses its turning direction
             // around +Z.
             double arcRotateAngle = -arcDeltaAngle;
