@@ -38,8 +38,8 @@ namespace Autodesk.Civil.UiCogo
         {
             using(var tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
             {
-                // The point is opened inside CogoPoint_GetCogoPoint's own transaction, which has
-                // already been disposed when UpgradeOpen runs here.
+                // The point is opened inside CogoPoint_GetCogoPoint's nested transaction, which hands
+                // it over to this transaction when it commits.
                 var cogoPoint = pointNum.CogoPoint_GetCogoPoint();
                 if(cogoPoint == null)
                     return false;
@@ -56,19 +56,23 @@ namespace Autodesk.Civil.UiCogo
         /// </summary>
         public static bool CogoPoint_GetNorthEast(this UInt32 pointNum, ref double northing, ref double easting)
         {
-            CogoPoint cogoPoint = pointNum.CogoPoint_GetCogoPoint();	
+            using(var tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
+            {
+                CogoPoint cogoPoint = pointNum.CogoPoint_GetCogoPoint();
 
-            if(cogoPoint == null)
-                return false;
+                if(cogoPoint == null)
+                    return false;
 
-            northing = cogoPoint.Northing;
-            easting = cogoPoint.Easting;
-            return true;
+                northing = cogoPoint.Northing;
+                easting = cogoPoint.Easting;
+                tr.Commit();
+                return true;
+            }
         }
 
         /// <summary>
-        /// Opens the point for read in a transaction that is disposed on return. The object is used
-        /// after the transaction ends.
+        /// Opens the point for read in a nested transaction that is committed on return. The object is
+        /// handed to the caller's enclosing transaction.
         /// </summary>
         public static CogoPoint CogoPoint_GetCogoPoint(this UInt32 pointNum)
         {
@@ -86,7 +90,11 @@ namespace Autodesk.Civil.UiCogo
 
                          var obId = cogoPointCollection.GetPointByPointNumber(pointNum);
                          if(obId.IsValid)
-                             return obId.GetObject(OpenMode.ForRead) as CogoPoint;
+                         {
+                             var cogoPoint = tr.GetObject(obId, OpenMode.ForRead) as CogoPoint;
+                             tr.Commit();
+                             return cogoPoint;
+                         }
                      }
                  }
              }
