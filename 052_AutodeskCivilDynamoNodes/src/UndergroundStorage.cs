@@ -276,7 +276,7 @@ namespace Autodesk.Civil.DynamoNodes
 
             // Only straight segments are accepted, so the boundary can be passed on as a list of
             // 2D corner points.
-            if (polyCurve.Curves().Any((curve => curve is not Line)))
+            if (polyCurve.Curves().Any((curve => curve is not Autodesk.DesignScript.Geometry.Line)))
                 throw new ArgumentException(Resources.Resources.WARNING_POLYCURVE_UNSUPPORTED_COMPONENTS);
         }
     }
