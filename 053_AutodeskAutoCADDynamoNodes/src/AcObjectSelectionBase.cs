@@ -297,7 +297,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         protected void OnEntityErased(DBObject obj)
         {
             // Erasures in documents other than the one the selection was made in are ignored.
-            if (SelectionResults.Any() && DocumentContext.StartupDocument.Equals(SelectionOwner))
+            if (SelectionResults.Any() && DocumentContext.StartupDocument?.Equals(SelectionOwner) == true)
             {
                 // Only mark this node as modified when the erased object
                 // is part of its own selection.
