@@ -217,8 +217,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
         {
             try
             {
-                // A default value stores no identifier.
-                return Equals(modelObject, default(T)) ? null : FormatForSerialize(new[] { modelObject });
+                // A null value stores no identifier.
+                return modelObject == null ? null : FormatForSerialize(new[] { modelObject });
             }
             catch
             {
