@@ -47,7 +47,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 var itemValue = item;
                 Items.Add(new DynamoDropDownItem(itemDName, itemValue));
             }
-            return SelectionState.Done;
+            return SelectionState.Restore;
         }
 
         public override IEnumerable<AssociativeNode> BuildOutputAst(List<AssociativeNode> inputAstNodes)
