@@ -426,8 +426,16 @@ namespace ObreRel.C3D.ProjectExplorer
             var y = 0.0;
             // PointLocation fills x, y and the direction as out values. The direction is stored as
             // Bearing.
-            c3dAlignment.PointLocation(stationValue, 0.0, 0.0, ref x, ref y, ref dir_radius);
-            var stationValueFormatted = GetFormattedStationStringWithoutRangeChecks(ts, c3dAlignment, stationValue, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
+            try
+            {
+                c3dAlignment.PointLocation(stationValue, 0.0, 0.0, ref x, ref y, ref dir_radius);
+            }
+            catch
+            {
+                x = double.NaN;
+                y = double.NaN;
+            }
+            var stationValueFormatted = GetFormattedStationStringWithRangeChecksAndPreValidatedAlignment(ts, c3dAlignment, stationValue, lStyle.StrStationDisplayFormat, lStyle.AlignmentStationFormat);
 
             //Instantaneous Radius: Note: It is desirable to find the instantaneous radius directly (e.g a sample location along a bell curon of infinitely small length
             var sampleRadius = cvxSubEntity.Radius;
