@@ -628,13 +628,13 @@ namespace ObreRel.C3D.ProjectExplorer
 					{
 						if ( surface != null )
 						{
-							if ( !(surface is TinSurface) )
+							if ( !(surface is TinSurface) || surface is TinVolumeSurface )
 								allTINSurfaces = false;
 
 							if ( !(surface is TinVolumeSurface) )
 								allVolumeTinSurfaces = false;
 
-							if ( !(surface is Autodesk.Civil.DatabaseServices.GridSurface) )
+							if ( !(surface is Autodesk.Civil.DatabaseServices.GridSurface) || surface is GridVolumeSurface )
 								allGridSurfaces = false;
 
 							if ( !(surface is GridVolumeSurface) )
