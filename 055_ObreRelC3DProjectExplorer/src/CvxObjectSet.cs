@@ -155,7 +155,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			if (tempDwgReportString.Length == 2)
 			{
 				this.OutputFileName = tempDwgReportString[1];
-				this.UseSpecificReportStyle = true;
+				this.UseSpecificReportStyle = false;
 			}
 			//here, we check if the object set uses an overridden report style
 			else if (tempDwgReportString.Length == 3)
