@@ -55,7 +55,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // DuplicateRecordCloning.Ignore keeps a same-named definition that already exists in
             // the destination. The id map then resolves to that existing record instead of a new
             // copy.
-            srcDb.WblockCloneObjects(idsToClone, btr.ObjectId, wBlockIdMap, DuplicateRecordCloning.Ignore, false);
+            srcDb.WblockCloneObjects(idsToClone, bt.ObjectId, wBlockIdMap, DuplicateRecordCloning.Ignore, false);
 
             // The destination definition id comes from the clone map. If it is not present in the
             // destination block table, no reference is created.
