@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,11 +45,11 @@ namespace ObreRel.C3D.ProjectExplorer
             htmlWriter.RenderBeginTag(HtmlTextWriterTag.Style);
             htmlWriter.WriteLine("body {");
             htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-family", reportStyle.PreferredFont));
-            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontSize.ToString() + "pt"));
-            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-left", reportStyle.PageMarginLeftInCm.ToString() + "cm"));
-            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-right", reportStyle.PageMarginRightInCm.ToString() + "cm"));
-            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-top", reportStyle.PageMarginTopInCm.ToString() + "cm"));
-            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-bottom", reportStyle.PageMarginBottomInCm.ToString() + "cm"));
+            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontSize.ToString(CultureInfo.InvariantCulture) + "pt"));
+            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-left", reportStyle.PageMarginLeftInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-right", reportStyle.PageMarginRightInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-top", reportStyle.PageMarginTopInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+            htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("margin-bottom", reportStyle.PageMarginBottomInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
             htmlWriter.WriteLine("}");
             htmlWriter.WriteLine(".pageheader {");
             // Any other alignment value writes no text-align, leaving the class empty.
@@ -119,7 +120,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // which suppresses them even though a width and colour are given.
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("border", borderWidthInPoints + " " + tableBorderMode + " " + CvxUtilities.ColorRgbToHex(reportStyle.TableBorderColor.Color)));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-family", reportStyle.PreferredHeaderFont));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontHeaderSize.ToString() + "pt"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontHeaderSize.ToString(CultureInfo.InvariantCulture) + "pt"));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("color", CvxUtilities.ColorRgbToHex(reportStyle.TableFgColorHeaderRow.Color)));
                 if (reportStyle.TableBackgroundIsShown)
                     htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("background-color", CvxUtilities.ColorRgbToHex(reportStyle.TableBgColorHeaderRow.Color)));
@@ -131,18 +132,18 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-weight", "normal"));
                 }
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-left", reportStyle.CellMarginLeftInCm.ToString()+"cm"));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-right", reportStyle.CellMarginRightInCm.ToString() + "cm"));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-top", reportStyle.CellMarginTopInCm.ToString() + "cm"));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-bottom", reportStyle.CellMarginBottomInCm.ToString() + "cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-left", reportStyle.CellMarginLeftInCm.ToString(CultureInfo.InvariantCulture)+"cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-right", reportStyle.CellMarginRightInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-top", reportStyle.CellMarginTopInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-bottom", reportStyle.CellMarginBottomInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("vertical-align", CvxUtilities.ConvertVerticalAlignmentToCssValue(reportStyle.CellVerticalAlignment)));
                 htmlWriter.WriteLine("}");
                 htmlWriter.WriteLine(".datatable td {");
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("border", borderWidthInPoints + " " + tableBorderMode + " " + CvxUtilities.ColorRgbToHex(reportStyle.TableBorderColor.Color)));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-left", reportStyle.CellMarginLeftInCm.ToString()+"cm"));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-right", reportStyle.CellMarginRightInCm.ToString() + "cm"));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-top", reportStyle.CellMarginTopInCm.ToString() + "cm"));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-bottom", reportStyle.CellMarginBottomInCm.ToString() + "cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-left", reportStyle.CellMarginLeftInCm.ToString(CultureInfo.InvariantCulture)+"cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-right", reportStyle.CellMarginRightInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-top", reportStyle.CellMarginTopInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("padding-bottom", reportStyle.CellMarginBottomInCm.ToString(CultureInfo.InvariantCulture) + "cm"));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("vertical-align", CvxUtilities.ConvertVerticalAlignmentToCssValue(reportStyle.CellVerticalAlignment)));
                 if (reportStyle.TableDataRowsAreBold)
                 {
@@ -173,7 +174,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 htmlWriter.WriteLine("}");
                 htmlWriter.WriteLine(".datatable th.title {");
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-family", reportStyle.TitleRowFont));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.TitleRowFontSize.ToString() + "pt"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.TitleRowFontSize.ToString(CultureInfo.InvariantCulture) + "pt"));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("color", CvxUtilities.ColorRgbToHex(reportStyle.TitleRowFgColor.Color)));
                 if (reportStyle.TableBackgroundIsShown)
                     htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("background-color", CvxUtilities.ColorRgbToHex(reportStyle.TitleRowBgColor.Color)));
@@ -188,7 +189,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 htmlWriter.WriteLine("}");
                 htmlWriter.WriteLine(".datatable td.notes {");
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-family", reportStyle.PreferredNotesFont));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontSizeNotesRow.ToString() + "pt"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontSizeNotesRow.ToString(CultureInfo.InvariantCulture) + "pt"));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("color", CvxUtilities.ColorRgbToHex(reportStyle.TableFgColorNotesRow.Color)));
                 if (reportStyle.TableBackgroundIsShown)
                     htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("background-color", CvxUtilities.ColorRgbToHex(reportStyle.TableBgColorNotesRow.Color)));
@@ -203,7 +204,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 htmlWriter.WriteLine("}");
                 htmlWriter.WriteLine(".datatable td.totals {");
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-family", reportStyle.PreferredTotalsRowFont));
-                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontSizeTotalsRow.ToString() + "pt"));
+                htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("font-size", reportStyle.FontSizeTotalsRow.ToString(CultureInfo.InvariantCulture) + "pt"));
                 htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("color", CvxUtilities.ColorRgbToHex(reportStyle.TableFgColorTotalsRow.Color)));
                 if (reportStyle.TableBackgroundIsShown)
                     htmlWriter.WriteLine(CvxUtilities.RenderHtmlStyleAttribute("background-color", CvxUtilities.ColorRgbToHex(reportStyle.TableBgColorTotalsRow.Color)));
@@ -486,7 +487,7 @@ namespace ObreRel.C3D.ProjectExplorer
             if (useFixedHeaderColumn)
             {
                 fixedHeaderColumnWidth = headerColumnFixedWidth;
-                htmlWriter.AddAttribute(HtmlTextWriterAttribute.Style, string.Format("width: {0}%", fixedHeaderColumnWidth.ToString(formatString)));
+                htmlWriter.AddAttribute(HtmlTextWriterAttribute.Style, string.Format("width: {0}%", fixedHeaderColumnWidth.ToString(formatString, CultureInfo.InvariantCulture)));
                 htmlWriter.RenderBeginTag(HtmlTextWriterTag.Col); // <col style="width:20%">
                 htmlWriter.RenderEndTag();
                 // The fixed header column uses up one of the counted columns, so only the rest
@@ -500,7 +501,7 @@ namespace ObreRel.C3D.ProjectExplorer
             double dynamicColumnWidth = (100 - fixedHeaderColumnWidth) / columnCount;
             for (int i = 0; i < columnCount; i++)
             {
-                htmlWriter.AddAttribute(HtmlTextWriterAttribute.Style, string.Format("width: {0}%", dynamicColumnWidth.ToString(formatString)));
+                htmlWriter.AddAttribute(HtmlTextWriterAttribute.Style, string.Format("width: {0}%", dynamicColumnWidth.ToString(formatString, CultureInfo.InvariantCulture)));
                 htmlWriter.RenderBeginTag(HtmlTextWriterTag.Col); // <col style="width:${columnWidthPercent}%">
                 htmlWriter.RenderEndTag();
             }
