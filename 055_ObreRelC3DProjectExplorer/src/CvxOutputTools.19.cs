@@ -113,14 +113,12 @@ namespace ObreRel.C3D.ProjectExplorer
                             }
 
                             // Widens every column under the group by one character per pass until
-                            // the group name fits with one spare character. After the first pass
-                            // the size is the plain sum of widths without the separating spaces,
-                            // so the widths grow more than the earlier sum would suggest; the
-                            // widened widths are shared with the header and data rows written
-                            // later.
+                            // the group name fits with one spare character. Each pass sums the
+                            // widths plus the separating spaces; the widened widths are shared
+                            // with the header and data rows written later.
                             while (gName.Length > gSize - 1)
                             {
-                                gSize = 0;
+                                gSize = groupColumnIndexes.Length - 1;
                                 for (int a = dcIndex; a < dcIndex + groupColumnIndexes.Length; a++)
                                 {
                                     columnWidths[a]++;
@@ -571,6 +569,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             {
                                 lines.Add(current.ToString().TrimEnd());
                                 current.Clear();
+                                continue;
                             }
                             // Now add the hyphenated part as its own line segment.
                             lines.Add(chunk);
@@ -599,9 +598,8 @@ namespace ObreRel.C3D.ProjectExplorer
         internal static void GenerateReportToXLSXFile(LayoutStyle lStyle, ReportStyle reportStyle, List<CvxObjectSetItem> cvxItems, string objectSetName,
             int thisRevision, string titleCellText, string reportOutputFileAndPath, List<int[]> objectSetsOutputHistory, ref Timer timerObjectModified)
         {
-            // File.OpenWrite does not empty an existing file, so leftover bytes past the new
-            // content can remain if the new output is shorter.
-            using (FileStream fs0 = File.OpenWrite(reportOutputFileAndPath))
+            // File.Create empties an existing file before the new content is written.
+            using (FileStream fs0 = File.Create(reportOutputFileAndPath))
             {
                 using (IWorkbookExporter workbook = SpreadExporter.CreateWorkbookExporter(SpreadDocumentFormat.Xlsx, fs0))
                 {
