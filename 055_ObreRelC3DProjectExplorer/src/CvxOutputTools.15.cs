@@ -617,9 +617,8 @@ namespace ObreRel.C3D.ProjectExplorer
                     {
                         var currentItem = cvxItems[cvxItemsIndex];
                         var entID = currentItem.ObjectId;
-                        // Items with invalid ids are skipped before the neighbour checks. The
-                        // neighbours are still worked out from the full list, so an invalid item
-                        // can still count as a chain partner.
+                        // Items with invalid ids are skipped before the neighbour checks, and
+                        // the items around them do not chain across them.
                         if (!NetApi.IsValidObjectId(entID)) continue;
                         // look at the previous (before we subjugate this CvxItem and look at something else).
                         var prevBaseObjectType = getAdjacentBaseObjectType(cvxItems, cvxItemsIndex - 1);
@@ -637,10 +636,12 @@ namespace ObreRel.C3D.ProjectExplorer
                         // item continues the previous one. A middle item is both.
                         var isChainBuildingTable = cvxItemsFollowingTableLayout == currentTableLayout &&
                                                    baseObjectTypeCurrent == cvxItemsFollowingBaseObjectType &&
-                                                   !currentItem.UseSubObjectTable;
+                                                   !currentItem.UseSubObjectTable &&
+                                                   cvxItemsIndex + 1 < cvxItems.Count && NetApi.IsValidObjectId(cvxItems[cvxItemsIndex + 1].ObjectId);
                         var isChainEndingTable = prevTableLayout == currentTableLayout &&
                                                  prevBaseObjectType == baseObjectTypeCurrent &&
-                                                 !currentItem.UseSubObjectTable;
+                                                 !currentItem.UseSubObjectTable &&
+                                                 cvxItemsIndex > 0 && NetApi.IsValidObjectId(cvxItems[cvxItemsIndex - 1].ObjectId);
 
                         // Only a new chain start clears the gathered rows and notes. Clearing
                         // inside a chain would lose the earlier rows.

@@ -246,7 +246,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     CvxObjectSetItem cvxItem = cvxItems[i];
                     ObjectId entityId = cvxItem.ObjectId;
                     // Items whose object no longer resolves are skipped before the neighbour
-                    // checks, but they still count as neighbours for the items around them.
+                    // checks, and the items around them do not merge across them.
                     if (!NetApi.IsValidObjectId(entityId))
                     {
                         continue;
@@ -266,13 +266,19 @@ namespace ObreRel.C3D.ProjectExplorer
                     // being closed here.
                     bool pushesDataToNextObjectTable = currentTableLayout == nextTableLayout
                                                        && currentType == nextType
-                                                       && cvxItem.UseSubObjectTable == false;
+                                                       && cvxItem.UseSubObjectTable == false
+                                                       && i + 1 < cvxItems.Count
+                                                       && NetApi.IsValidObjectId(cvxItems[i + 1].ObjectId)
+                                                       && cvxItems[i + 1].UseSubObjectTable == false;
                     // An item joins the previous table only when both neighbours share base type
                     // and table layout and this item has no sub-object table; an item with a
                     // sub-object table always starts its own table.
                     bool hasDataFromPreviousObjectTable = prevTableLayout == currentTableLayout
                                                           && prevType == currentType
-                                                          && cvxItem.UseSubObjectTable == false;
+                                                          && cvxItem.UseSubObjectTable == false
+                                                          && i > 0
+                                                          && NetApi.IsValidObjectId(cvxItems[i - 1].ObjectId)
+                                                          && cvxItems[i - 1].UseSubObjectTable == false;
 
                     // A new table starts here, so rows and notes collected for earlier items are
                     // dropped; a merged run keeps accumulating into the same lists.
