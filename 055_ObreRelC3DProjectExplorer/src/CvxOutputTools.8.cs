@@ -147,7 +147,7 @@ internal partial class CvxOutputTools
                                 // (0,0,0) to (10,4,0).
                                 points.Add(new AcGe.Point3d(minPoint.X, minPoint.Y, 0));
                                 points.Add(new AcGe.Point3d(maxPoint.X, maxPoint.Y, 0));
-                                AcDb.Section section = new (points, AcGe.Vector3d.XAxis)
+                                AcDb.Section section = new (points, AcGe.Vector3d.ZAxis)
                                 {
                                     State = AcDb.SectionState.Plane
                                 };
