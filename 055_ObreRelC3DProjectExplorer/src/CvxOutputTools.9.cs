@@ -493,7 +493,10 @@ namespace ObreRel.C3D.ProjectExplorer
                         foreach (var obj in exportHatch.Curves[i])
                         {
                             var c2d = (Autodesk.AutoCAD.Geometry.Curve2d) obj;
-                            hatchEdgeTypes.Add((int)Enum.Parse(typeof(HatchEdgeType), HatchEdgeType.Line.ToString()));
+                            hatchEdgeTypes.Add((int)(c2d is Autodesk.AutoCAD.Geometry.CircularArc2d ? HatchEdgeType.CircularArc
+                                : c2d is Autodesk.AutoCAD.Geometry.EllipticalArc2d ? HatchEdgeType.EllipticalArc
+                                : c2d is Autodesk.AutoCAD.Geometry.NurbCurve2d ? HatchEdgeType.Spline
+                                : HatchEdgeType.Line));
                         }
 
                         tr.AppendLoop(exportHatch.LoopTypes[i], exportHatch.Curves[i], hatchEdgeTypes);
