@@ -374,8 +374,8 @@ namespace ObreRel.C3D.ProjectExplorer
             // try to save the file
             try
             {
-                // FileMode.Create overwrites any existing file. If writing fails, the exception is
-                // swallowed and no report is produced, with no message to the user.
+                // FileMode.Create overwrites any existing file. If writing fails, no report is
+                // produced and the user is shown the error message.
                 using (Stream output = new FileStream(reportOutputFileAndPath, FileMode.Create))
                 {
                     switch (reportOutputType)
@@ -392,9 +392,10 @@ namespace ObreRel.C3D.ProjectExplorer
                     }
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-                // locked or invalid directory - silent fail
+                // locked or invalid directory - tell the user
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
