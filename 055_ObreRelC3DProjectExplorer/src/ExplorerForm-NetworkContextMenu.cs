@@ -391,7 +391,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         bool offsetCoordinatesInvalidated = false;
                         // The stored value is a ratio and the dialog works in percent, so 0.02 is
                         // shown as 2.
-                        double slopePercentage = 100 * NetApi.GetPipePropertyDoubleByPipe(tr, pipe, paramType);
+                        double slopePercentage = 100 * NetApi.GetPipePropertyDoubleByPipe(tr, pipe, EditableParams.PipeParams.Slope);
                         double length2d = NetApi.GetPipePropertyDoubleByPipe(tr, pipe, EditableParams.PipeParams.Length2D);
 
                         double startCrown = NetApi.GetPipePropertyDoubleByPipe(tr, pipe, EditableParams.PipeParams.StartCrownLevel);
