@@ -314,7 +314,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     if (NetApi.IsValidObjectId(item))
                     {
-                        using FeatureLine featureLine = transaction.GetObject(item, OpenMode.ForRead) as FeatureLine;
+                        using FeatureLine featureLine = transaction.GetObject(item, OpenMode.ForWrite) as FeatureLine;
                         if (featureLine != null)
                         {
                             using Point3dCollection siteFeatureLinePoints = NetApi.GetSiteFeatureLinePoints(transaction, featureLine);
@@ -382,7 +382,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 {
                     if (NetApi.IsValidObjectId(item))
                     {
-                        using FeatureLine featureLine = transaction.GetObject(item, OpenMode.ForRead) as FeatureLine;
+                        using FeatureLine featureLine = transaction.GetObject(item, OpenMode.ForWrite) as FeatureLine;
                         if (featureLine != null)
                         {
                             bool flag = NetApi.IsSiteFeatureLineClosed(transaction, featureLine);
