@@ -191,7 +191,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 						    foreach (KeyValuePair<int, double> fItem in selectedIndices)
 						    {
-								int indexIfClosed = fItem.Key;
+								int indexIfClosed = (isFLClosed && fItem.Key == cvxPointsList.Count - 1) ? 0 : fItem.Key;
 								double elev = fItem.Value;
 
 							    // The feature line is updated and the cached UI point is updated
