@@ -81,14 +81,14 @@ namespace ObreRel.C3D.ProjectExplorer
 
                                     // A spiral has no closed form here, so its shape comes from
                                     // the parent alignment at ten-part steps. A Length of zero
-                                    // makes the step zero and the loop below never ends.
+                                    // makes the step zero, and then no samples are taken.
                                     double incrementFactor = subEntity.Length / 10.0;
                                     // Samples run from one tenth past the start station up to one
                                     // tenth before the end; the end point is added after the loop.
                                     // With Length 100 over stations 200 to 300 the step is 10 and
                                     // the samples fall at 210, 220 … 290. Floating-point
                                     // accumulation can skip the last sample.
-                                    for (double i = subEntity.StartStation + incrementFactor; i <= (subEntity.EndStation - incrementFactor); i += incrementFactor)
+                                    for (double i = subEntity.StartStation + incrementFactor; incrementFactor > 0.0 && i <= (subEntity.EndStation - incrementFactor); i += incrementFactor)
                                     {
                                         double ptX = 0.0, ptY = 0.0;
                                         acAlign.PointLocation(i, 0.0, ref ptX, ref ptY);
