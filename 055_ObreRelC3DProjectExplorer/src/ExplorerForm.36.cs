@@ -554,7 +554,7 @@ internal partial class ExplorerForm : Form
         {
             if (pressurePipeNetwork != null)
             {
-                CvxListViewTools.RemoveViolationsFromListViewItem(lvObjectSetItems.SelectedItems[0],
+                CvxListViewTools.RemoveViolationsFromListViewItem(itm,
                                                                   NetApi.SetImageIndexForPressureNetwork(pressurePipeNetwork.IsReferenceObject));
                 CvxListViewTools.RemoveEditableParametersFromListViewItem(itm, preferencesStyle);
                 int[] dataIndexes = cvxItem.GetParameterIndexes(cvxObjectSet, objectSetItemDataColumns);
@@ -563,7 +563,7 @@ internal partial class ExplorerForm : Form
                                                                 (CvxObjectSetItemSubObjectTypeForPressureNetworks)(cvxItem.SubObjectType),
                                                                 pressurePipeNetwork,
                                                                 pipeAlignmentId, pSetFilterForPipes,
-                                                                lvObjectSetItems.SelectedItems[0]);
+                                                                itm);
             }
         }
     }
@@ -576,8 +576,8 @@ internal partial class ExplorerForm : Form
                                                CvxObjectSetItem cvxItem,
                                                CvxPropertySetFilter pSetFilter)
     {
-        // The violation reset targets the first selected row, not itm.
-        CvxListViewTools.RemoveViolationsFromListViewItem(lvObjectSetItems.SelectedItems[0], 66);
+        // The violation reset targets itm.
+        CvxListViewTools.RemoveViolationsFromListViewItem(itm, 66);
         CvxListViewTools.RemoveEditableParametersFromListViewItem(itm, preferencesStyle);
         int[] dataIndexes = cvxItem.GetParameterIndexes(cvxObjectSet, objectSetItemDataColumns);
         CvxListViewTools.SetSubItemStyleForEditableValues(itm, dataIndexes, preferencesStyle);
@@ -590,7 +590,7 @@ internal partial class ExplorerForm : Form
                     updateBlockTableRecordViolationsForObjectSetItem(t, cvxObjectSet, cvxItem,
                                                                      blkRec,
                                                                      pSetFilter,
-                                                                     lvObjectSetItems.SelectedItems[0]);
+                                                                     itm);
             }
         }
     }
@@ -600,7 +600,7 @@ internal partial class ExplorerForm : Form
                                                                CvxObjectSetItem cvxItem,
                                                                CvxPropertySetFilter pSetFilter)
     {
-        CvxListViewTools.RemoveViolationsFromListViewItem(lvObjectSetItems.SelectedItems[0], 166);
+        CvxListViewTools.RemoveViolationsFromListViewItem(itm, 166);
         CvxListViewTools.RemoveEditableParametersFromListViewItem(itm, preferencesStyle);
         int[] dataIndexes = cvxItem.GetParameterIndexes(cvxObjectSet, objectSetItemDataColumns);
         CvxListViewTools.SetSubItemStyleForEditableValues(itm, dataIndexes, preferencesStyle);
@@ -613,7 +613,7 @@ internal partial class ExplorerForm : Form
                     updatePropertySetDefViolationsForObjectSetItem(t, cvxObjectSet, cvxItem,
                                                                    psetDef,
                                                                    pSetFilter,
-                                                                   lvObjectSetItems.SelectedItems[0]);
+                                                                   itm);
             }
         }
     }
@@ -623,7 +623,7 @@ internal partial class ExplorerForm : Form
                                                     CvxObjectSetItem cvxItem,
                                                     CvxPropertySetFilter pSetFilter)
     {
-        CvxListViewTools.RemoveViolationsFromListViewItem(lvObjectSetItems.SelectedItems[0], 14);
+        CvxListViewTools.RemoveViolationsFromListViewItem(itm, 14);
         CvxListViewTools.RemoveEditableParametersFromListViewItem(itm, preferencesStyle);
         int[] dataIndexes = cvxItem.GetParameterIndexes(cvxObjectSet, objectSetItemDataColumns);
         CvxListViewTools.SetSubItemStyleForEditableValues(itm, dataIndexes, preferencesStyle);
@@ -636,7 +636,7 @@ internal partial class ExplorerForm : Form
                     updatePointGroupViolationsForObjectSetItem(t, cvxObjectSet, cvxItem,
                                                                 ptGrp,
                                                                 pSetFilter,
-                                                                lvObjectSetItems.SelectedItems[0]);
+                                                                itm);
             }
         }
     }
