@@ -612,10 +612,9 @@ namespace ObreRel.C3D.ProjectExplorer
         /// </summary>
         private void removePropertySetReferences()
         {
-            // This returns early only if both checks fail. With one definition selected and no
-            // reference rows, or reference rows and no single definition, the code below still
-            // runs.
-            if (lvPropertySetDefs.SelectedItems.Count != 1 && lvPropertySetRefs.SelectedItems.Count == 0)
+            // This returns early unless exactly one definition and at least one reference row
+            // are selected.
+            if (lvPropertySetDefs.SelectedItems.Count != 1 || lvPropertySetRefs.SelectedItems.Count == 0)
                 return;
 
             // Get unique ObjectIds from the selected listview items
