@@ -102,6 +102,11 @@ namespace ObreRel.C3D.ProjectExplorer
             // featureLineView_VerticalScale. With the 4 px/m example and exaggeration 5, one metre
             // of elevation spans 20 px.
             double psScaleFactorV = (((pBoxFeatureLineView.Width - 100) / featureLineView_LineLength) * featureLineView_HorizontalScale) * preferencesStyle.FeatureLineViewScaleExaggeration;
+            if (!(psScaleFactorH > 0) || !(psScaleFactorV > 0))
+            {
+                g.Dispose();
+                return;
+            }
 
             int psStationStart = PlotStationOrOffsetOnViewer(psCenterStationOrigin, msStationStart, msStationMid, psScaleFactorH);
             int psStationEnd = PlotStationOrOffsetOnViewer(psCenterStationOrigin, featureLineView_LineLength, msStationMid, psScaleFactorH);

@@ -77,6 +77,11 @@ namespace ObreRel.C3D.ProjectExplorer
          double lengthToDisplay = (pBoxPressureView.Width - 100) / pressureView_Length;
          double psScaleFactorH = lengthToDisplay * pressureView_HorizontalScale;
          double psScaleFactorV = lengthToDisplay * pressureView_HorizontalScale * preferencesStyle.PressureViewScaleExaggeration;
+         if (!(psScaleFactorH > 0) || !(psScaleFactorV > 0))
+         {
+            g.Dispose();
+            return;
+         }
 
          int psStationStart = CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, pressureView_StartStation, msStationMid, psScaleFactorH);
          int psStationEnd = CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, pressureView_EndStation, msStationMid, psScaleFactorH);

@@ -63,12 +63,17 @@ namespace ObreRel.C3D.ProjectExplorer
             double lengthToDisplay = (pBoxNetworkView.Width - 100) / networkView_Length;
             double psScaleFactorH = lengthToDisplay * networkView_HorizontalScale;
             double psScaleFactorV = lengthToDisplay * networkView_HorizontalScale * preferencesStyle.NetworkViewScaleExaggeration;
+            if (!(psScaleFactorH > 0) || !(psScaleFactorV > 0))
+            {
+                g.Dispose();
+                return;
+            }
 
             double spacingHorizAxis = preferencesStyle.NetworkViewGridSpacingHorizAxis;
             double spacingVertAxis = preferencesStyle.NetworkViewGridSpacingVertAxis;
 
             // The grid spacing doubles until gridlines are at least 30 pixels apart, as in the
-            // other profile-based views. Both scale factors are positive after the checks above.
+            // other profile-based views. Both scale factors are positive after the check above.
             while (spacingVertAxis * psScaleFactorV < 30 ||
                    spacingHorizAxis * psScaleFactorH < 30)
             {
