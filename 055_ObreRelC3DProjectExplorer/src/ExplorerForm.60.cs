@@ -1052,6 +1052,14 @@ namespace ObreRel.C3D.ProjectExplorer
             double requestedPlotSpacingPsH = preferencesStyle.ProfileViewGridSpacingHorizAxis;
             double requestedPlotSpacingPsV = preferencesStyle.ProfileViewGridSpacingVertAxis;
 
+            // A box too narrow for the reserved width, or a non-positive spacing, leaves nothing to draw.
+            if (!(psScaleFactorH > 0) || !(psScaleFactorV > 0)
+                || !(requestedPlotSpacingPsH > 0) || !(requestedPlotSpacingPsV > 0))
+            {
+                g.Dispose();
+                return;
+            }
+
             #region Handle grid density
             // Both grid spacings double together until each is at least 30 pixels on screen, so
             // their ratio stays fixed. For example, a horizontal spacing of 10 at 1.2 pixels per
