@@ -100,7 +100,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 List<CvxSubassembly> subassemblies = this.baseSubassemblies_forMainUI.Where(x => subassemblyIds.Contains(x.Id)).ToList();
 
                 // Check the project-scoped subassemblyView_AssemblyContext variable to see if the project is viewing SubassemblyView in Assembly or Subassembly context
-                if (this.preferencesStyle.SubassemblyViewAssemblyContext == true && NetApi.IsValidObjectId(subassemblies[0].AssemblyId))
+                if (this.preferencesStyle.SubassemblyViewAssemblyContext == true && subassemblies.Count > 0 && NetApi.IsValidObjectId(subassemblies[0].AssemblyId))
                 {
                     // Replace the list with all the objects that comprise the first selected object's assembly                
                     subassemblies = this.baseSubassemblies_forMainUI.Where(x => x.AssemblyId == subassemblies[0].AssemblyId).ToList();
