@@ -124,8 +124,8 @@ namespace ObreRel.C3D.ProjectExplorer
 		}
 
 		/// <summary>
-		/// Lists pressure networks; the valve flag per network drives both the row image and the
-		/// reference flag argument.
+		/// Lists pressure networks; the flag per network (the network's reference flag, despite the
+		/// variable's name) drives both the row image and the reference flag argument.
 		/// </summary>
 		private void fillPressureNetworkListView
 		(
