@@ -325,8 +325,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 }
             }
 
-            // The copy item always targets lvPropertySets, whichever list opened the menu.
-            lvPropertySetsMenu.Items.Add(CvxMenuTools.AddGenericMenuItem_CopyToClipboard(lvPropertySets));
+            // The copy item targets the list that opened the menu.
+            lvPropertySetsMenu.Items.Add(CvxMenuTools.AddGenericMenuItem_CopyToClipboard(lv));
             e.Cancel = false;
         }
 
