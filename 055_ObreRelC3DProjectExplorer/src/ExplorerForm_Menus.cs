@@ -190,9 +190,9 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // The class comparison is by identity, so only these exact part classes are
                 // expanded. Other classes, including derived ones, are passed through unchanged.
-                if (ReferenceEquals(objectId.ObjectClass, RXObject.GetClass(typeof(PressurePipe))) ||
-                        ReferenceEquals(objectId.ObjectClass, RXObject.GetClass(typeof(PressureFitting))) ||
-                        ReferenceEquals(objectId.ObjectClass, RXObject.GetClass(typeof(PressureAppurtenance))))
+                if (objectId.ObjectClass == RXObject.GetClass(typeof(PressurePipe)) ||
+                        objectId.ObjectClass == RXObject.GetClass(typeof(PressureFitting)) ||
+                        objectId.ObjectClass == RXObject.GetClass(typeof(PressureAppurtenance)))
                 {
                     // A part whose run has no alignment adds just itself.
                     if (NetApi.GetAlignmentIdFromPressurePipeRunByPartId(objectId, out ObjectId alignemntId))
