@@ -131,7 +131,7 @@ namespace ObreRel.C3D.ProjectExplorer
 		}
 
 		/// <summary>
-		/// The check runs on drop-down close rather than on selection change.
+		/// The check runs on drop-down close and on user-committed selection changes.
 		/// </summary>
 		private void cbStartStructure_DropDownClosed(object sender, EventArgs e)
 		{
@@ -249,6 +249,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			cbStartStructure.Size = new Size(158, 21);
 			cbStartStructure.TabIndex = 1;
 			cbStartStructure.DropDownClosed += cbStartStructure_DropDownClosed;
+			cbStartStructure.SelectionChangeCommitted += cbStartStructure_DropDownClosed;
 
 			// cbEndStructure
 			cbEndStructure.Anchor = AnchorStyles.Top | AnchorStyles.Right;
@@ -259,6 +260,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			cbEndStructure.Size = new Size(158, 21);
 			cbEndStructure.TabIndex = 3;
 			cbEndStructure.DropDownClosed += cbEndStructure_DropDownClosed;
+			cbEndStructure.SelectionChangeCommitted += cbEndStructure_DropDownClosed;
 
 			// groupBox1
 			groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
