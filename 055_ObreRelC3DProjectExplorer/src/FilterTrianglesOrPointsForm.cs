@@ -156,7 +156,9 @@ namespace ObreRel.C3D.ProjectExplorer {
       }
  
       // Runs after the visibility changes, because isOKbuttonEnabled ignores hidden checkboxes.
+      // Checkboxes read as not visible until the form is shown, so the state is computed again then.
       btnOk.Enabled = isOKbuttonEnabled();
+      Shown += (s, a) => btnOk.Enabled = isOKbuttonEnabled();
 
     }
 
