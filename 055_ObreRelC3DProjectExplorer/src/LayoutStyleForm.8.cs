@@ -86,10 +86,11 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             //detach the listview event handlers
             lv.DoubleClick -= listViewCodes_DoubleClick;
-            // This list does not detach or reattach MouseUp. The suppression flag set on MouseDown
-            // is cleared only by the MouseUp handler that the options list attaches.
+            // MouseUp is detached and reattached along with MouseDown, so the suppression flag set
+            // on MouseDown is cleared for this list as well.
             lv.ItemCheck -= listView_ItemCheck;
             lv.MouseDown -= listView_MouseDown;
+            lv.MouseUp -= listView_MouseUp;
             lv.KeyDown -= listView_KeyDown;
 
             lv.Columns.Clear();
@@ -129,6 +130,7 @@ namespace ObreRel.C3D.ProjectExplorer
             lv.DoubleClick += listViewCodes_DoubleClick;
             lv.ItemCheck += listView_ItemCheck;
             lv.MouseDown += listView_MouseDown;
+            lv.MouseUp += listView_MouseUp;
             lv.KeyDown += listView_KeyDown;
         }
 
