@@ -661,7 +661,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private static void addHatchedPolygonToTransientGraphics(AcDb.Transaction ts, AcGi.TransientManager tm, AcDb.DBObjectCollection markers, AcGe.IntegerCollection intCol, AcGe.Point2d[] sourcePoints, Color highlightColor)
         {
-            using (AcDb.Database db = AcAp.Application.DocumentManager.MdiActiveDocument.Database)
+            AcDb.Database db = AcAp.Application.DocumentManager.MdiActiveDocument.Database;
             {
                 using (AcDb.BlockTable bt = ts.GetObject(db.BlockTableId, AcDb.OpenMode.ForRead) as AcDb.BlockTable)
                 {
