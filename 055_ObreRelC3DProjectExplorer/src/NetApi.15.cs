@@ -453,11 +453,18 @@ namespace ObreRel.C3D.ProjectExplorer
                     string[] dateArray = XRecord[0].Split('/');
                     if (dateArray.Length == 3)
                     {
-                        // Non-numeric parts or an out-of-range date throw here and are not caught.
-                        XRecord[0] = new DateTime(
-                            System.Int32.Parse(dateArray[2]), // Year
-                            System.Int32.Parse(dateArray[0]), // Month
-                            System.Int32.Parse(dateArray[1])).ToShortDateString();  // Day
+                        // Non-numeric parts or an out-of-range date give four empty strings.
+                        try
+                        {
+                            XRecord[0] = new DateTime(
+                                System.Int32.Parse(dateArray[2]), // Year
+                                System.Int32.Parse(dateArray[0]), // Month
+                                System.Int32.Parse(dateArray[1])).ToShortDateString();  // Day
+                        }
+                        catch (System.Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentOutOfRangeException)
+                        {
+                            return new string[] { "", "", "", "" };
+                        }
                     }
                 }
                 return new string[] { XRecord[0], XRecord[1], XRecord[2], XRecord[3] };
