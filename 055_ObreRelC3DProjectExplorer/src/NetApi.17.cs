@@ -197,7 +197,17 @@ namespace ObreRel.C3D.ProjectExplorer
                                 Point3d c3dSiteFeatureLineStartPointIn3d = new Point3d(cvxSample.Coordinate.X, cvxSample.Coordinate.Y, cvxSample.Elevation);
                                 // The direction of the source alignment at the sample is passed
                                 // with the sample point to the feature-line search.
-                                Vector3d firstDerivVector = c3dSourceAlignment.GetFirstDerivative(c3dSiteFeatureLineStartPointIn3d);
+                                Vector3d firstDerivVector;
+                                try
+                                {
+                                    firstDerivVector = c3dSourceAlignment.GetFirstDerivative(new Point3d(cvxSample.Coordinate.X, cvxSample.Coordinate.Y, 0.0));
+                                }
+                                catch
+                                {
+                                    // A sample where the alignment gives no derivative keeps its
+                                    // reset values.
+                                    continue;
+                                }
                                 Point3d nearPoint;
                                 double nearStation;
                                 // When the search fails, the sample keeps its reset values,
@@ -792,6 +802,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // With extend set to false, the closest point is limited to the curve's real ends
                 // and never falls on an extension.
                 rtnPoint = c3dComparedLine2d.GetClosestPointTo(c3dFeatureLineStartPointIn3d, false);
+                rtnPoint = c3dComparedLine.GetClosestPointTo(rtnPoint, Vector3d.ZAxis, false);
                 // The plan point is turned into a distance along the real feature line. Reading
                 // the point back at that distance then yields the 3D location with its elevation.
                 rtnStation = c3dComparedLine.GetDistAtPoint(rtnPoint);

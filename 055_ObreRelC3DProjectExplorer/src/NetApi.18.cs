@@ -23,6 +23,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 // found in plan only, whatever the elevations. The perpendicular of the first
                 // derivative is passed as the projection direction.
                 rtnPoint = c3dComparedLine2d.GetClosestPointTo(point2d, firstDerivative.GetPerpendicularVector(), false);
+                rtnPoint = c3dComparedLine.GetClosestPointTo(rtnPoint, Vector3d.ZAxis, false);
                 rtnStation = c3dComparedLine.GetDistAtPoint(rtnPoint);
                 // The station is measured on the 3D feature line and the point is then re-read at
                 // that station, so the returned point carries the compared line's real Z rather
