@@ -119,8 +119,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 mText.UseBackgroundColor = exportMText.UseBackgroundColor;
                 mText.BackgroundFill = exportMText.BackgroundFill;
                 // The background scale, transparency and fill colour are only copied when a
-                // background colour is in use. Otherwise the defaults of the new MText stay.
-                if (exportMText.UseBackgroundColor)
+                // background fill is in use. Otherwise the defaults of the new MText stay.
+                if (exportMText.BackgroundFill)
                 {
                     mText.BackgroundScaleFactor = exportMText.BackgroundScaleFactor;
                     mText.BackgroundTransparency = exportMText.BackgroundTransparency;

@@ -352,9 +352,9 @@ namespace ObreRel.C3D.ProjectExplorer
             }
 
 
-            // Background scale, transparency and fill color are only read when a background color
+            // Background scale, transparency and fill color are only read when a background fill
             // is in use; otherwise they keep their defaults.
-            if (text.UseBackgroundColor)
+            if (text.BackgroundFill)
             {
                 xMText.BackgroundScaleFactor = text.BackgroundScaleFactor;
                 xMText.BackgroundTransparency = text.BackgroundTransparency;
