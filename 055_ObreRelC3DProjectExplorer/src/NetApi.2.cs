@@ -167,13 +167,13 @@ namespace ObreRel.C3D.ProjectExplorer
                     else if (j == rowContent.Count - 1 && dataColumns.HasTotalsRow)
                     {
                         // The sum spans the data columns between the header column and the totals
-                        // column. The start and end row are both rowIndex + 1, which is the
-                        // 1-based row number of this same row.
+                        // column. The start and end row are both the 1-based row number this same
+                        // row will have once a hidden title row is deleted.
                         if (dataColumns.FilteredDataColumns[i].HasTotalValue)
                         {
                             int startColIndex = tableStyle.ShowHeaderRow == true ? 1 : 0;
                             int endColIndex = j - 1;
-                            int targetRowIndex = rowIndex + 1;
+                            int targetRowIndex = tableStyle.ShowTitleRow ? rowIndex + 1 : rowIndex;
                             addTotalsCellToAutoCADTable(ts, tableStyle, acadTable, targetRowIndex, targetRowIndex, rowIndex, startColIndex,
                                 endColIndex, j, dataColumns.FilteredDataColumns[i], lStyle);
                         }
