@@ -239,7 +239,7 @@ namespace ObreRel.C3D.ProjectExplorer
             CvxPressurePipeRun cvxPipeRun = new CvxPressurePipeRun(c3dPipeRun.Name, c3dPipeRun.VerticalOffset, (int)c3dPipeRun.VerticalOffsetType, networkId)
             {
                 PartIds = GetPressurePipeRunPartIds(ts, c3dPipeRun),
-                Violations = GetPressurePipeRunPartNames(ts, c3dPipeRun),
+                Violations = new string[0],
             };
 
             // check if pipe run has plan alignment
