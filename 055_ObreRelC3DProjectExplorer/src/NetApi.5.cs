@@ -673,6 +673,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 case EntityVerticalConstraintType.ElevationPointPointPoint:
                     cvxEntity.PassThroughPoint1 = new Point2d(c3dParabola.ThroughPoint1Station, c3dParabola.ThroughPoint1Elevation);
                     cvxEntity.PassThroughPoint2 = new Point2d(c3dParabola.ThroughPoint2Station, c3dParabola.ThroughPoint2Elevation);
+                    cvxEntity.PassThroughPoint3 = new Point2d(c3dParabola.ThroughPoint3Station, c3dParabola.ThroughPoint3Elevation);
                     break;
                 case EntityVerticalConstraintType.ElevationPointRadius:
                 case EntityVerticalConstraintType.ElevationPointRadiusHighLow:
