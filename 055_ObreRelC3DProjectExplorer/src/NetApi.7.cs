@@ -140,7 +140,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         case TypeInfoDouble.Station:
                         case TypeInfoDouble.StationFactored:
                         case TypeInfoDouble.StationLinear:
-                            displayValue = (param.Value).ConvertGradeToFormattedString(lStyle);
+                            displayValue = param.Value.ToString(lStyle.StrStationDisplayFormat, System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         default:
                             displayValue = param.Value.ToString(lStyle.StrWorldDisplayFormat, System.Globalization.CultureInfo.InvariantCulture);
