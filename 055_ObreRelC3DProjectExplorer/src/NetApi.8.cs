@@ -822,8 +822,8 @@ namespace ObreRel.C3D.ProjectExplorer
                 featurelineCount += featurelines.Count;
             }
 
-            // This column is filled from the number of entries returned by SortedStations.
-            int regionCount = c3dBaseline.SortedStations().Count();
+            // This column is filled from the number of regions in the baseline.
+            int regionCount = c3dBaseline.BaselineRegions.Count;
 
             // Index 3 is left as an empty string so the column positions stay aligned with the
             // layout, because region names are not read here.
