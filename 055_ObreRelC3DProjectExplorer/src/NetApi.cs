@@ -623,27 +623,27 @@ namespace ObreRel.C3D.ProjectExplorer
                         if (acBlkRef != null)
                         {
                             // Inverse of the division done on read: a displayed scale of 2 with
-                            // UnitFactor 1000 is written back as 2000. The same product is also
-                            // applied to Easting, Northing and Level, and Rotation ignores it and
+                            // UnitFactor 1000 is written back as 2000. Easting, Northing and Level
+                            // take the raw input, and Rotation ignores it and
                             // converts the displayed bearing instead.
                             double userDoubleValue = myDoubleValue * acBlkRef.UnitFactor;
 
                             if (myParamType == BlockReferenceParams.Easting)
                             {
-                                acBlkRef.Position = new Point3d(userDoubleValue, acBlkRef.Position.Y,
+                                acBlkRef.Position = new Point3d(myDoubleValue, acBlkRef.Position.Y,
                                     acBlkRef.Position.Z);
                             }
 
                             if (myParamType == BlockReferenceParams.Northing)
                             {
-                                acBlkRef.Position = new Point3d(acBlkRef.Position.X, userDoubleValue,
+                                acBlkRef.Position = new Point3d(acBlkRef.Position.X, myDoubleValue,
                                     acBlkRef.Position.Z);
                             }
 
                             if (myParamType == BlockReferenceParams.Level)
                             {
                                 acBlkRef.Position = new Point3d(acBlkRef.Position.X, acBlkRef.Position.Y,
-                                    userDoubleValue);
+                                    myDoubleValue);
                             }
 
                             if (myParamType == BlockReferenceParams.ScaleX)
