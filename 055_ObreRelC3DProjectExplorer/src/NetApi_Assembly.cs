@@ -575,7 +575,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         return 0;
                     }
 
-                    using (Subassembly c3dSubassembly = ts.GetObject(subAssemblyId, OpenMode.ForWrite) as Subassembly)
+                    using (Subassembly c3dSubassembly = ts.GetObject(subAssemblyId, OpenMode.ForRead) as Subassembly)
                     {
                         if (c3dSubassembly is null)
                         {
