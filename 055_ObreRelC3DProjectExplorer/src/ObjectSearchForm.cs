@@ -277,7 +277,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                                     // text.
                                                     foreach (ListViewItem alignmentItem in (List<ListViewItem>)tPage.Tag)
                                                     {
-                                                        if ((ObjectId)alignmentItem.Tag == profile.AlignmentId)
+                                                        if (alignmentItem.Tag != null && (ObjectId)alignmentItem.Tag == profile.AlignmentId)
                                                         {
                                                             filteredItems.Add(alignmentItem);
                                                             break;
