@@ -143,7 +143,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     }
                 }
 
-                streamWriter.WriteLine(string.Join(csvDelimiter, row));
+                streamWriter.WriteLine(string.Join(csvDelimiter, row.Select(cell => quoteCsvCell(cell, csvDelimiter))));
             }
 
             //inline notes row
@@ -199,7 +199,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         row[j] = CvxUtilities.SetCellTextCase(row[j], reportStyle.ForceUpperCase);
                     }
                 }
-                streamWriter.WriteLine(string.Join(csvDelimiter, row));
+                streamWriter.WriteLine(string.Join(csvDelimiter, row.Select(cell => quoteCsvCell(cell, csvDelimiter))));
 
                 //inline notes row (below the data row)
                 if (hasInlineNotes)
@@ -213,6 +213,17 @@ namespace ObreRel.C3D.ProjectExplorer
 
             //total row
             addTotalsRowToCsvFile(streamWriter, tableContent, dataColumns, reportStyle, lStyle, csvDelimiter);
+        }
+
+        private static string quoteCsvCell(string cell, string csvDelimiter)
+        {
+            if (string.IsNullOrEmpty(cell)) { return cell; }
+            bool hasDelimiter = !string.IsNullOrEmpty(csvDelimiter) && cell.Contains(csvDelimiter);
+            if (hasDelimiter || cell.IndexOfAny(new[] { '\r', '\n' }) >= 0)
+            {
+                return "\"" + cell.Replace("\"", "\"\"") + "\"";
+            }
+            return cell;
         }
 
         private static void formatHeaderCellsforCsvFiles(string[] headerCells, bool isUpperCase)
