@@ -246,7 +246,7 @@ internal partial class Module1
             {
                 throw new System.ArgumentOutOfRangeException(paramName);
             }
-            else if (paramName != null && message != null)
+            else if (message != null)
             {
                 throw new System.ArgumentOutOfRangeException(paramName, message);
             }
