@@ -242,9 +242,11 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
                     }
                     // The existing file's size and last write time are shown in the dialog.
                     FileInfo sourceFile = new FileInfo(conflictedFileName);
+                    string sourceSize = sourceFile.Exists ? sourceFile.Length.ToString() + "Byte" : string.Empty;
+                    string sourceTime = sourceFile.Exists ? sourceFile.LastWriteTime.ToString() : string.Empty;
 
                     View.FileConflictsTaskDialog fileConflictsDlg = new View.FileConflictsTaskDialog(conflictedFileName,
-                                                                            sourceFile.Length.ToString() + "Byte", sourceFile.LastWriteTime.ToString(),
+                                                                            sourceSize, sourceTime,
                                                                             newConflictedFileName, true);
 
                     // Once apply-to-all is ticked, this choice is used for every remaining
