@@ -30,7 +30,8 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
 
         /// <summary>
         /// Detaching runs before the command is built, so the prompt sequence below is built only
-        /// after any matching xrefs are gone. hasXref still reflects the state before detaching.
+        /// after any matching xrefs are gone. hasXref still reflects the state before detaching;
+        /// the xref answers are sent only when xrefs remain after it.
         /// </summary>
         public static void DoAecObjExport(ViewModelEnum.XREFOption xrefOption)
         {
@@ -80,7 +81,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
                     for (int nIndex = 0; nIndex < 100; nIndex++)
                         commandPart3 += LineBreak;
 
-                    if (hasXref)
+                    if (hasXref && (xrefOption != ViewModelEnum.XREFOption.Detach || Utils.HasXref_GetResolvedXrefNames(doc)))
                     {
                         if (bindXref)
                         {
@@ -120,8 +121,8 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
         }
 
         /// <summary>
-        /// Node 0 of the xref graph is the host drawing, so the loop detaches node 1 until only the
-        /// host remains. The graph is rebuilt after every detach because node indices shift.
+        /// Node 0 of the xref graph is the host drawing, so the loop detaches the first node not yet
+        /// skipped until no such node remains. The graph is rebuilt after every detach because node indices shift.
         /// </summary>
         private static void DetachXrefs()
         {
@@ -145,20 +146,23 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
                         XrefGraph xg = db.GetHostDwgXrefGraph(true);
                         int nNumNodes = xg.NumNodes;
 
-                        // A node whose path does not end in lowercase ".dwg" is not detached. The
-                        // loop then sees the same node count and never ends.
-                        while (nNumNodes > 1)
+                        // A node whose path does not end in ".dwg" (any case) is not detached. The
+                        // loop then skips it and moves on to the next node.
+                        int nIndex = 1;
+                        while (nNumNodes > nIndex)
                         {
-                            XrefGraphNode xNode = xg.GetXrefNode(1);
+                            XrefGraphNode xNode = xg.GetXrefNode(nIndex);
                             string strXRefName = xNode.Name;
 
                             BlockTableRecord myBlockTableRecord = (BlockTableRecord)tr.GetObject(xNode.BlockTableRecordId, OpenMode.ForRead);
                             string strPath = myBlockTableRecord.GetXrefDatabase(true).Filename;
-                            if (strPath.EndsWith(".dwg", StringComparison.Ordinal))
+                            if (strPath.EndsWith(".dwg", StringComparison.OrdinalIgnoreCase))
                             {
                                 ObjectId xId = xNode.BlockTableRecordId;
                                 db.DetachXref(xId);
                             }
+                            else
+                                nIndex++;
                             xg = db.GetHostDwgXrefGraph(true);
                             nNumNodes = xg.NumNodes;
                         }
