@@ -533,9 +533,13 @@ public class ExportCommand : ICommand
             // "[A]x=1[EXPORTSECTION]y=2[B]z=3" becomes "[A]x=1" + new section + "[B]z=3". With no
             // later '[', everything after the header is dropped.
             var diIndex = srcContent.IndexOf("[EXPORTSECTION]", StringComparison.Ordinal);
-            // With no export section, the result is only the new section, and the rest of the
-            // saved content is not kept.
-            if (diIndex < 0) return contentForExportSection;
+            // With no export section, the new section is appended after the saved content.
+            if (diIndex < 0)
+            {
+                if (srcContent.Length > 0 && !srcContent.EndsWith("\n", StringComparison.Ordinal))
+                    srcContent += Environment.NewLine;
+                return srcContent + contentForExportSection;
+            }
             var contentBeforeExportSection = srcContent.Substring(0, diIndex);
             var contentAfterExportSection = string.Empty;
             var diFBIndex = srcContent.IndexOf("[", diIndex + "[EXPORTSECTION]".Length, StringComparison.Ordinal);
