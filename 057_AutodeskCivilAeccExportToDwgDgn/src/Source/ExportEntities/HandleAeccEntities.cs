@@ -355,7 +355,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 							// so erasing never meets an already erased object.
 							if(!id.IsValid || id.IsErased || id.IsEffectivelyErased)
 								continue;
-							DBObject obj = m_tr.GetObject(id, OpenMode.ForWrite);
+							DBObject obj = m_tr.GetObject(id, OpenMode.ForWrite, false, true);
 							if(obj != null)
 							{
 								try
@@ -376,7 +376,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 							{
 								if(!id.IsValid || id.IsErased || id.IsEffectivelyErased)
 									continue;
-								MLeader m = m_tr.GetObject(id, OpenMode.ForWrite) as MLeader;
+								MLeader m = m_tr.GetObject(id, OpenMode.ForWrite, false, true) as MLeader;
 								if(m != null)
 								{
 									try
