@@ -275,7 +275,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                     // transaction no longer holds them open.
                     foreach (DBObject dbObj in dbocTobeDeleted)
                     {
-                        Entity ent = (Entity)dbObj.ObjectId.GetObject(OpenMode.ForWrite);
+                        Entity ent = (Entity)dbObj.ObjectId.GetObject(OpenMode.ForWrite, false, true);
                         if (ent != null)
                         {
                             ent.Erase();
@@ -362,10 +362,9 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 
                 if (eraseOldEntity)
                 {
-                    // The object came from a closed read-only transaction, so it has to be
-                    // upgraded to write before it is erased.
-                    dbObj.UpgradeOpen();
-                    dbObj.Erase();
+                    // The object came from a closed read-only transaction, so it is opened
+                    // again for write in this transaction before it is erased.
+                    m_tr.GetObject(dbObj.ObjectId, OpenMode.ForWrite, false, true).Erase();
                 }
             }
         }
