@@ -760,7 +760,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
                     case ViewModelEnum.XREFOption.BindInsert:
                     case ViewModelEnum.XREFOption.BindExplode:
                     case ViewModelEnum.XREFOption.BindInsertExplode:
-                        GetXrefNamesAndBind(AcApi.CurDoc, bIncludeNestedXrefs, bExplode);
+                        GetXrefNamesAndBind(AcApi.CurDoc, xrefOption == ViewModelEnum.XREFOption.BindInsert || xrefOption == ViewModelEnum.XREFOption.BindInsertExplode, bExplode);
                         break;
                     case ViewModelEnum.XREFOption.Detach:
                         DetachXrefs();
@@ -852,19 +852,23 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
                         }
                         aad.XrefGraph xg = db.GetHostDwgXrefGraph(true);
                         int numXrefs = xg.NumNodes;
-                        // Index 1 is read again after every pass because the graph is rebuilt. A
-                        // non-DWG xref at node 1 is never detached, so its node count never falls
-                        // and the loop does not end.
-                        while (numXrefs > 1)
+                        // The graph is rebuilt after every pass. A node that is not detached is
+                        // skipped by moving on to the next index, so the loop ends.
+                        int nodeIx = 1;
+                        while (numXrefs > nodeIx)
                         {
-                            aad.XrefGraphNode xNode = xg.GetXrefNode(1);
+                            aad.XrefGraphNode xNode = xg.GetXrefNode(nodeIx);
                             string blockname = xNode.Name;
                             aad.BlockTableRecord btr = (aad.BlockTableRecord)tr.GetObject(xNode.BlockTableRecordId, aad.OpenMode.ForRead);
                             string xrefFile = btr.GetXrefDatabase(true).Filename;
-                            if (xrefFile.EndsWith(DwgFileSuffix, StringComparison.Ordinal))
+                            if (xrefFile.EndsWith(DwgFileSuffix, StringComparison.OrdinalIgnoreCase))
                             {
                                 aad.ObjectId id = xNode.BlockTableRecordId;
                                 db.DetachXref(id);
+                            }
+                            else
+                            {
+                                nodeIx++;
                             }
 
                             // At the end of the loop we need to refresh our entity collection and decrement our numXrefs value.
@@ -901,9 +905,8 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
             List<string> resovledXrefNames = new List<string>();
             using (doc.LockDocument())
             {
-                // The using block disposes the Document's own database when it ends, and any later
+                // The Document's own database is used here and is left open, since any later
                 // use of docCur.Database relies on that object.
-                using (db)
                 {
                     using (tr)
                     {
@@ -992,6 +995,11 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source
                             WriteExceptionLog("GetXrefNamesAndBind db.BindXrefs", e);
                         }
                         tr.Commit();
+                    }
+                    if (bExplode)
+                    {
+                        _sXrefNames = new List<string>(resovledXrefNames);
+                        ExplodeXrefBlockRefernces(db);
                     }
                 }
             }
