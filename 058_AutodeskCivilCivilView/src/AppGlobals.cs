@@ -1,5 +1,6 @@
 // ReSharper disable RedundantNameQualifier
 
+using System.Globalization;
 using Lanvitec.Core.Configuration;
 using Lanvitec.Core.Extensions.StringExtensions;
 
@@ -78,9 +79,9 @@ namespace Autodesk.Civil.CivilView
             if (Settings["IncludeAppliedSubassemblyShapes"].IsNotEmpty() && bool.TryParse(Settings["IncludeAppliedSubassemblyShapes"], out bool includeAppliedSub))
                 IncludeAppliedSubassemblyShapes = includeAppliedSub;
 
-            // Parsed with the current culture, so a value such as 1E-06 or 0.000001 depends on the
-            // machine's decimal separator.
-            if (Settings["AccuracyEpsilon"].IsNotEmpty() && double.TryParse(Settings["AccuracyEpsilon"], out double epsilon))
+            // Parsed with the invariant culture, so a value such as 1E-06 or 0.000001 does not depend
+            // on the machine's decimal separator.
+            if (Settings["AccuracyEpsilon"].IsNotEmpty() && double.TryParse(Settings["AccuracyEpsilon"], NumberStyles.Float, CultureInfo.InvariantCulture, out double epsilon))
                 AccuracyEpsilon = epsilon;
         }
     }
