@@ -94,11 +94,11 @@ namespace Autodesk.Civil.CivilView {
         }
 
         /// <summary>
-        /// This forwards to Extraction, not AppliedAssemblyExtraction, so AppliedAssemblyExtraction
-        /// subscribers do not see events arriving through this handler.
+        /// This forwards to AppliedAssemblyExtraction, so AppliedAssemblyExtraction
+        /// subscribers see events arriving through this handler.
         /// </summary>
         protected void AppliedAssemblyExtractionEventHandler(object sender, CivItemExtractionEventArgs e) {
-            OnExtraction(e);
+            OnAppliedAssemblyExtraction(e);
         }
 
         protected void FeaturelineMatchingEventHandler(object sender, CivilizerMessageEventArgs e) {
