@@ -988,9 +988,9 @@ public static class CivilExtractionExtensions
 
         for (int i = 0; i < obj.CalculatedPoints.Count; i++)
         {
-            // Child points get the link's parent, not the link, and their index within the link.
+            // Child points get the link as their parent, and their index within the link.
             // They are flagged as extracted but not added to the lookup table.
-            var newObj = obj.CalculatedPoints[i].CreateCivilizedObject(parent, i, parameters);
+            var newObj = obj.CalculatedPoints[i].CreateCivilizedObject(ret, i, parameters);
             newObj.ExportFlags.IsExtracted = true;
             ret.Points.Add(newObj);
         }
