@@ -437,16 +437,18 @@ namespace Autodesk.Civil.CivilView
             // around to it. The flag is cleared afterwards.
             linkClosestToSubAssemblyOrigin.Skip = true;
             calculatedLink = linkClosestToSubAssemblyOrigin;
+            bool followPrevious = calculatedLink.NextLinkInSequence == null;
             while (true)
             {
                 // Links are appended and the list is never cleared here, so a second call adds a
                 // second copy of the chain.
                 this.linkSequence.Add(calculatedLink);
-                if (calculatedLink.NextLinkInSequence == null || calculatedLink.NextLinkInSequence.Skip)
+                Dex3ExportCalculatedLink followingLink = followPrevious ? calculatedLink.PreviousLinkInSequence : calculatedLink.NextLinkInSequence;
+                if (followingLink == null || followingLink.Skip)
                 {
                     break;
                 }
-                calculatedLink = calculatedLink.NextLinkInSequence;
+                calculatedLink = followingLink;
             }
             linkClosestToSubAssemblyOrigin.Skip = false;
 

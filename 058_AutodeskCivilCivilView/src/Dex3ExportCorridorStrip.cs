@@ -1106,6 +1106,15 @@ namespace Autodesk.Civil.CivilView
                 endDistance += link.SubAssemblyBelongedTo.LinkSequence[i].GetLength();
             }
 
+            // A sequence that starts at the free end of its last link runs back from point 1 to
+            // point 0 of each link, so point 1 takes the start distance.
+            if (link.SubAssemblyBelongedTo.LinkSequence[0].NextLinkInSequence == null)
+            {
+                double distance = startDistance;
+                startDistance = endDistance;
+                endDistance = distance;
+            }
+
             Vec2D[] out2Ds = new Vec2D[2];
             if (u < 0) // SEQUENCE STRETCH
             {
