@@ -88,9 +88,8 @@ namespace Autodesk.Civil.CivilView
             this.EndStation = br.ReadDouble();
             this.UniqueId = br.ReadInt32();
             int sortedStationsCount = br.ReadInt32();
-            // A count of 0 leaves SortedStations null, not an empty array, so AsString then prints
-            // NULL.
-            if (sortedStationsCount > 0)
+            // A count of 0 gives an empty SortedStations array, so it can be written again.
+            if (sortedStationsCount >= 0)
             {
                 this.SortedStations = new double[sortedStationsCount];
                 for (int i = 0; i < sortedStationsCount; i++)

@@ -89,7 +89,7 @@ namespace Autodesk.Civil.CivilView
       UniqueId      = br.ReadInt32();
 
       int sortedStationsCount = br.ReadInt32();
-      if (sortedStationsCount > 0)
+      if (sortedStationsCount >= 0)
       {
         SortedStations        = new double[sortedStationsCount];
         for (int i = 0; i < sortedStationsCount; i++)
