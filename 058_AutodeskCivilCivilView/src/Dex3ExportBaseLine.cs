@@ -184,8 +184,7 @@ namespace Autodesk.Civil.CivilView
       UniqueId      = br.ReadInt32();
 
       int sortedStationsCount = br.ReadInt32();
-      // A stored count of zero leaves SortedStations as it was instead of creating an empty array,
-      // so a later Write may see null.
+      // A stored count of zero gives an empty array, so a later Write does not see null.
       if (sortedStationsCount > 0)
       {
         SortedStations = new double[sortedStationsCount];
@@ -193,6 +192,10 @@ namespace Autodesk.Civil.CivilView
         {
           SortedStations[i] = br.ReadDouble();
         }
+      }
+      else
+      {
+        SortedStations = new double[0];
       }
       int pointsCount = br.ReadInt32();
       for (int i = 0; i < pointsCount; i++)
