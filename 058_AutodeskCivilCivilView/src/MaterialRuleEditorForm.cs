@@ -22,6 +22,8 @@ namespace Autodesk.Civil.CivilView
             InitializeLocalization();
 
             Mask = mask;
+            // Only the OK button clears this, so any other way of closing keeps the mask as passed in.
+            GotCanceled = true;
             _cbTypes.Items.Add("MATERIAL");
             _cbTypes.Items.Add("SURFACE");
             _cbTypes.Items.Add("LAYER");
