@@ -29,9 +29,9 @@ namespace DalnoLio
                 // trailing '|' reaches File.Copy and ends the action with Failure.
                 string[] files=session.CustomActionData["TARGETFILES"].Split('|');
                 string version=session.CustomActionData["VERSION"];
-                // BACKUPDIR is read with the indexer and not checked with ContainsKey; a null
-                // result skips the replacement step and leaves only the backups.
-                string newFileDir = session.CustomActionData["BACKUPDIR"];
+                // BACKUPDIR is optional; without it the replacement step is skipped and only the
+                // backups are made.
+                string newFileDir = session.CustomActionData.ContainsKey("BACKUPDIR") ? session.CustomActionData["BACKUPDIR"] : null;
                 
                 foreach(string target in files ){
                     // Back up target file
@@ -150,12 +150,12 @@ namespace DalnoLio
 
                 // GetValue returns null when the value name is absent, and SetValue with null
                 // throws, so the target name must already exist.
-                object objOldValue = key.GetValue(strTargetName);
+                object objOldValue = key.GetValue(strTargetName, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                 session.Log("====>Old registry value: {0}", objOldValue);
 
                 // The old value is saved under the "_org" name before the new value is written, so
                 // the original is kept if the second write fails.
-                key.SetValue(strBackupName, objOldValue);
+                key.SetValue(strBackupName, objOldValue, key.GetValueKind(strTargetName));
                 
                 // The new value is always written as a string, whatever the type of the old value.
                 key.SetValue(strTargetName, strNewValue);
@@ -200,11 +200,11 @@ namespace DalnoLio
                 RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64)
                                             .OpenSubKey(strTargetKey, RegistryKeyPermissionCheck.ReadWriteSubTree);
 
-                object objBackupValue = key.GetValue(strBackupName);                                                        //the type of the target value is varing. so, here, I define a general type 'object'
+                object objBackupValue = key.GetValue(strBackupName, null, RegistryValueOptions.DoNotExpandEnvironmentNames);                                                        //the type of the target value is varing. so, here, I define a general type 'object'
                 session.Log("==>Got the backup value: {0}", objBackupValue);           
-                // The backup object is written back as read, and the value type is inferred from
-                // that object.
-                key.SetValue(strTargetName, objBackupValue);
+                // The backup object is written back as read, with the value type of the backup
+                // entry.
+                key.SetValue(strTargetName, objBackupValue, key.GetValueKind(strBackupName));
 
                 session.Log("==>Remove the backup registry value");
                 // The backup name is removed only after the restore write has succeeded.
