@@ -6,6 +6,7 @@ using System.Linq;
 using Autodesk.SubassemblyComposer.FileAccess;
 using Autodesk.SubassemblyComposer.GeomMath;
 using Autodesk.SubassemblyComposer.WorkflowEngine;
+using Autodesk.SubassemblyComposer.WorkflowEngine.Migration;
 using Xunit;
 using Point = Autodesk.SubassemblyComposer.WorkflowEngine.Point;
 using Version = Autodesk.SubassemblyComposer.WorkflowEngine.Version;
@@ -22,6 +23,21 @@ namespace Tests
         static Link LinkOf(Point a, Point b)
         {
             return new Link(a, b);
+        }
+
+        // A package folder holding only a configuration of the given version and the workflow;
+        // brings it up to the current version and returns the workflow's text.
+        static string UpgradeWorkflow(Version from, string xaml)
+        {
+            var folder = PktFileAccess.GenerateWorkingFolder("Test");
+            var pkt = new PktStructure { WorkingFolder = folder, XamlFile = Path.Combine(folder, "Old.xaml"), CfgFile = Path.Combine(folder, "Old.cfg") };
+            File.WriteAllText(pkt.XamlFile, xaml);
+            var cfg = new Configuration();
+            cfg.CreatedWith.Version = from.ToString();
+            CfgFileAccess.SaveConfiguration(pkt.CfgFile, cfg);
+
+            MigrationManager.UpgradeToLatestVersion(pkt, false);
+            return File.ReadAllText(pkt.XamlFile);
         }
 
         // A package written by an older version (ForKayJay) with a workflow, catalog entry,
@@ -109,6 +125,69 @@ namespace Tests
             Assert.Equal("System.IO.FileFormatException", error.GetType().FullName);
         }
 
+        // Two lanes read the same ground, offset and elevation targets: each call gains one True.
+        [Fact]
+        public void UpgradedTargetsSharingANameGainOneArgumentEach()
+        {
+            var xaml = "<Activity x:Class=\"Lane\" xmlns=\"http://schemas.microsoft.com/netfx/2009/xaml/activities\" " +
+                "xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\"><x:Members>";
+            foreach (var side in new[] { "Left", "Right" })
+                xaml += "<x:Property Name=\"EG" + side + "\" Type=\"InArgument(asw:SurfaceTarget)\" Default=\"[new PreviewSurfaceTarget(&quot;EG&quot;, -1000, 12.5, 1000, 12.5)]\" />" +
+                    "<x:Property Name=\"Edge" + side + "\" Type=\"InArgument(asw:OffsetTarget)\" Default=\"[new PreviewOffsetTarget(&quot;Edge&quot;, 7.2)]\" />" +
+                    "<x:Property Name=\"Top" + side + "\" Type=\"InArgument(asw:ElevationTarget)\" Default=\"[new PreviewElevationTarget(&quot;Top&quot;, 13.1)]\" />";
+            xaml += "</x:Members></Activity>";
+
+            var upgraded = UpgradeWorkflow(Version.ForKayJay, xaml);
+
+            Assert.Equal(2, upgraded.Split(new[] { "new PreviewSurfaceTarget(&quot;EG&quot;, True, -1000" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, upgraded.Split(new[] { "new PreviewOffsetTarget(&quot;Edge&quot;, True, 7.2" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, upgraded.Split(new[] { "new PreviewElevationTarget(&quot;Top&quot;, True, 13.1" }, StringSplitOptions.None).Length - 1);
+        }
+
+        // Two enum items declared with the same key keep their own names; a parameter default
+        // that uses a key gets the name of the item declared with it.
+        [Fact]
+        public void UpgradedEnumItemsKeepTheirOwnNames()
+        {
+            var xaml = "<Activity x:Class=\"Lane\" xmlns=\"http://schemas.microsoft.com/netfx/2009/xaml/activities\" " +
+                "xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\"><x:Members>" +
+                "<x:Property Name=\"Base\" Type=\"InArgument(asw:EnumType)\" Default=\"[new EnumType(302)]\" /></x:Members>" +
+                "<Sequence><Sequence.Variables>" +
+                "<Variable x:TypeArguments=\"asw:EnumType\" Default=\"[new EnumType(301)]\" Modifiers=\"ReadOnly\" Name=\"Gravel\" />" +
+                "<Variable x:TypeArguments=\"asw:EnumType\" Default=\"[new EnumType(301)]\" Modifiers=\"ReadOnly\" Name=\"Sand\" />" +
+                "<Variable x:TypeArguments=\"asw:EnumType\" Default=\"[new EnumType(302)]\" Modifiers=\"ReadOnly\" Name=\"Rock\" />" +
+                "</Sequence.Variables></Sequence></Activity>";
+
+            var upgraded = UpgradeWorkflow(Version.YabuliRTW, xaml);
+
+            Assert.Contains("Default=\"[new EnumType(301, &quot;Gravel&quot;)]\" Modifiers=\"ReadOnly\" Name=\"Gravel\"", upgraded);
+            Assert.Contains("Default=\"[new EnumType(301, &quot;Sand&quot;)]\" Modifiers=\"ReadOnly\" Name=\"Sand\"", upgraded);
+            Assert.Contains("Name=\"Base\" Type=\"InArgument(asw:EnumType)\" Default=\"[new EnumType(302, &quot;Rock&quot;)]\"", upgraded);
+        }
+
+        // A first-version workflow: a point placed without a from-point and a cut-or-fill
+        // condition (written under the old prefix) that holds a point of its own.
+        [Fact]
+        public void FirstVersionWorkflowWithConditionUpgrades()
+        {
+            var xaml = "<Activity x:Class=\"Lane\" xmlns=\"http://schemas.microsoft.com/netfx/2009/xaml/activities\" " +
+                "xmlns:asa=\"clr-namespace:Autodesk.SubassemblyComposer.ActivityLibrary;assembly=Subassembly.ActivityLibrary\" " +
+                "xmlns:asaa=\"clr-namespace:Autodesk.SubassemblyComposer.ActivityLibrary;assembly=Subassembly.ActivityLibrary\" " +
+                "xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\"><x:Members></x:Members><Sequence>" +
+                "<asa:CreatePoint Name=\"P1\" />" +
+                "<asaa:CutOrFillCondition Point=\"[SubassemblyGeometry.GetPoint(&quot;P1&quot;)]\"><asaa:CutOrFillCondition.Cut>" +
+                "<asa:CreatePoint Name=\"P2\" FromPoint=\"[SubassemblyGeometry.GetPoint(&quot;P1&quot;)]\" />" +
+                "</asaa:CutOrFillCondition.Cut></asaa:CutOrFillCondition></Sequence></Activity>";
+
+            var upgraded = UpgradeWorkflow(Version.TechPreview1, xaml);
+
+            Assert.Contains("PointNumber=\"P1\" SubassemblyErrorCenter=", upgraded);
+            Assert.Contains("PointNumber=\"P2\" FromPoint=\"P1\"", upgraded);
+            Assert.Contains("<asa:CutOrFillCondition Point=\"P1\" Geometry=\"[Geometry]\"", upgraded);
+            Assert.Contains("</asa:CutOrFillCondition>", upgraded);
+            Assert.DoesNotContain("asaa:CutOrFillCondition", upgraded);
+        }
+
         // A lane edge 3.6 out at -2% from an origin at offset 100, elevation 50.
         [Fact]
         public void PointFromSlopeHasOffsetElevationAndLinkSlope()
@@ -158,6 +237,23 @@ namespace Tests
             Assert.Null(open.Points);
         }
 
+        // A box with two holes that meet at one point: the outline, then each hole, each closed.
+        [Fact]
+        public void ShapeWithHolesMeetingAtAPointGivesEachHole()
+        {
+            Point a = Named("P1", 0, 0), b = Named("P2", 20, 0), c = Named("P3", 20, -20), d = Named("P4", 0, -20);
+            Point v = Named("P5", 10, -10), e = Named("P6", 5, -5), f = Named("P7", 5, -15), g = Named("P8", 15, -5), h = Named("P9", 15, -15);
+            var shape = new Shape();
+            shape.Links.AddRange(new[] { LinkOf(a, b), LinkOf(b, c), LinkOf(c, d), LinkOf(d, a) });
+            shape.Links.AddRange(new[] { LinkOf(e, f), LinkOf(f, v), LinkOf(v, e), LinkOf(g, h), LinkOf(h, v), LinkOf(v, g) });
+            for (int i = 0; i < shape.Links.Count; i++)
+                shape.Links[i].GeometryId = "L" + (i + 1);
+
+            Assert.Equal(new[] { "P1", "P2", "P3", "P4", "P1", "P6", "P7", "P5", "P6", "P8", "P9", "P5", "P8" },
+                shape.Points.Select(p => p.GeometryId).ToArray());
+            Assert.Equal(new[] { 4, 3, 3 }, shape.InternalShapes.Select(s => s.Links.Count).ToArray());
+        }
+
         [Fact]
         public void LinkIntersectionKeepsToSegmentsUnlessExtended()
         {
@@ -171,6 +267,27 @@ namespace Tests
             Assert.Empty(GeometryFactory.LinkIntersection(shortLink, diagonal, false, false));
             var extended = GeometryFactory.LinkIntersection(shortLink, diagonal, true, false);
             Assert.Equal(2, extended.Single().X, 9);
+        }
+
+        // A ray passing over a short vertical wall meets the floor beyond it.
+        [Fact]
+        public void RayOverAShortWallMeetsTheFloorBeyond()
+        {
+            var ditch = new[] { new Point(2, 0), new Point(2, -1), new Point(6, -1) };
+
+            var hit = GeometryUtility.GetIntersectPoint(new Point(0, 2), -0.5, true, ditch);
+
+            Assert.Equal(6, hit.X, 9);
+            Assert.Equal(-1, hit.Y, 9);
+        }
+
+        // A two-point link is fitted exactly: the intercept at its start is the start's Y.
+        [Fact]
+        public void TwoPointLinkRegressionInterceptIsItsStartY()
+        {
+            var lane = new Link(new Point(2, 1.5), new Point(6, 0.5));
+
+            Assert.Equal(1.5, lane.LinearRegressionInterceptY, 9);
         }
 
         [Fact]

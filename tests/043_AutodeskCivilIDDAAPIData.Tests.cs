@@ -149,6 +149,20 @@ namespace Tests
         }
 
         [Fact]
+        public void SchemaReadsNullRecordAsNull()
+        {
+            var input = SmallNetwork();
+            ((Autodesk_aec_water_component_catchment_1_0_1_infoObj)input.Value.DrainageSystems["DS1"].Inflows["C1"].WaterInflow).Value.RunOffDetails = null;
+            var json = JsonConvert.SerializeObject(input);
+
+            var read = JsonConvert.DeserializeObject<InputTopClass>(json, new InfoObj_base_Converter());
+
+            var system = read.Value.DrainageSystems["DS1"];
+            Assert.Null(Assert.IsType<Autodesk_aec_water_component_catchment_1_0_1_infoObj>(system.Inflows["C1"].WaterInflow).Value.RunOffDetails);
+            Assert.IsType<Autodesk_aec_water_component_hydraulicConnection_1_0_0_infoObj>(system.Connections["P1"].WaterConnection);
+        }
+
+        [Fact]
         public void ImportingAddsRainfallsUnderNewIdsAndUniqueLabels()
         {
             HostApplicationServices.WorkingDatabase = new Database(true, true);

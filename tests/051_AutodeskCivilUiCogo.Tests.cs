@@ -179,6 +179,19 @@ namespace Tests
                 Assert.Contains(text, report);
         }
 
+        // A quarter turn of radius 100 from (1000,1000) about (1100,1000), given by its arc length and no delta angle.
+        [Fact]
+        public void ArcGivenByItsLengthEndsWhereItsTurnTakesIt()
+        {
+            string length = (50 * Math.PI).ToString("R", CultureInfo.InvariantCulture);
+            var input = LoadInputRows(WriteTraverse(
+                Row("Point", double.NaN, double.NaN, "1000\t1000"),
+                "Arc,,,,False,0,100,," + length + ",,,"));
+
+            Assert.Equal(1100.0, input[1].LocationPoint2d.X, 9);
+            Assert.Equal(1100.0, input[1].LocationPoint2d.Y, 9);
+        }
+
         // A link traverse from (1000,1000) ending 0.05 short in X and 0.10 short in Y of its known end.
         [Fact]
         public void OpenTraverseIsAdjustedByEveryRuleOntoItsClosurePoint()

@@ -96,6 +96,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheLayerDropDownKeepsThePickedLayerWhenTheDrawingGainsALayer()
+        {
+            NewDrawing();
+            Layer.ByName("Walls");
+            var node = new ListLayerName();
+            node.SelectedString = "Walls";
+
+            Layer.ByName("Doors");
+            node.PopulateItems();
+
+            Assert.Equal("Walls", node.SelectedString);
+        }
+
+        [Fact]
         public void ALayerDropDownInAGraphGivesTheLayerChosenInTheFile()
         {
             string drawing = HostHarness.TempDrawing(
@@ -154,6 +168,20 @@ namespace Tests
             var call = CallOf(node, new List<AssociativeNode>());
             Assert.Equal("ByCoordinates", call.Method.Name);
             Assert.Equal(new[] { 1.0, 2.0, 3.0 }, call.FormalArguments.Cast<DoubleNode>().Select(d => d.Value));
+        }
+
+        [Fact]
+        public void APointPickedAtTheOriginIsFoundAgainWhenTheGraphIsLoaded()
+        {
+            NewDrawing();
+            var node = new PickPoint();
+            node.UpdateSelection(new[] { AcGe.Point3d.Origin });
+
+            var loaded = new PickPoint(node.SelectionIdentifier, node.InPorts, node.OutPorts);
+            loaded.RestoreSelection();
+
+            var call = CallOf(loaded, new List<AssociativeNode>());
+            Assert.Equal(new[] { 0.0, 0.0, 0.0 }, call.FormalArguments.Cast<DoubleNode>().Select(d => d.Value));
         }
     }
 }

@@ -270,6 +270,45 @@ namespace Tests
             Assert.DoesNotContain("Error in command", output);
             Assert.Null(Explorer());
         }
+
+        // A profile view squeezed to less than its 100-pixel margin, as minimizing the window
+        // leaves it, is left blank; the window's thread is stopped if the drawing never ends.
+        [Fact]
+        public void ProfileViewOfANarrowPaneIsDrawnWithoutHanging()
+        {
+            string output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
+            var window = System.Threading.Thread.CurrentThread;
+            var drawn = new System.Threading.ManualResetEvent(false);
+            bool stopped = false;
+            var watch = new System.Threading.Thread(() =>
+            {
+                if (drawn.WaitOne(TimeSpan.FromSeconds(30)))
+                    return;
+                stopped = true;
+                window.Abort();
+            }) { IsBackground = true };
+            try
+            {
+                Form form = Explorer();
+                Assert.True(form != null, output);
+                OpenTab(form, "tPageAlignments");
+                var alignments = Find<ListView>(form, "lvAlignments");
+                alignments.SelectedIndices.Add(Row(alignments, "CL").Index);
+                OpenTab(form, "tPageAlignments");
+                watch.Start();
+                Find<PictureBox>(form, "pBoxProfileView").Width = 80;
+            }
+            catch (System.Threading.ThreadAbortException)
+            {
+                System.Threading.Thread.ResetAbort();
+            }
+            finally
+            {
+                drawn.Set();
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
+            }
+            Assert.False(stopped, "The profile view of a narrow pane never finished drawing.");
+        }
     }
 
     /// <summary>
@@ -529,6 +568,272 @@ namespace Tests
                 Assert.Equal(12.5, read.AlignmentIntervalTangent);
                 Assert.Equal("(nothing)", read.GenericLabelNone);
             }
+        }
+
+        /// <summary>
+        /// A drawing holding what <paramref name="content"/> adds (which gives the object of the
+        /// set), with one set of the named action, saved as the explorer saves its sets.
+        /// </summary>
+        private static string MakeDrawingWithSetOf(string outputFolder, string action, string setName, Func<Database, ObjectId> content)
+        {
+            var db = new Database(true, true);
+            ObjectId item = content(db);
+            string path = Path.Combine(outputFolder, "sets.dwg");
+            db.SaveAs(path, DwgVersion.Current);
+
+            var document = CoreApp.DocumentManager.Open(path);
+            object set = New("CvxObjectSet", setName, setName, Enum.Parse(PartType("ObjectSetAction"), action));
+            Set(set, "Name", setName);
+            Set(set, "OutputPath", outputFolder + Path.DirectorySeparatorChar);
+            IList sets = ListOf(PartType("CvxObjectSet"));
+            sets.Add(set);
+            IList items = ListOf(PartType("CvxObjectSetItem"));
+            items.Add(New("CvxObjectSetItem", document.Database.GetObjectId(false, item.Handle, 0), string.Empty));
+            IList itemLists = ListOf(items.GetType());
+            itemLists.Add(items);
+            Call(PartType("NetApi"), "WriteObjectSetsToNOD", sets);
+            Call(PartType("NetApi"), "WriteObjectSetItemsToNOD", itemLists);
+            document.Database.SaveAs(path, DwgVersion.Current);
+            return path;
+        }
+
+        private static ObjectId AddAlignment(Database db, string name, Point3d end, string description = "")
+        {
+            ObjectId id = Alignment.Create(CivilDocument.GetCivilDocument(db), name, ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var alignment = (Alignment)tr.GetObject(id, OpenMode.ForWrite);
+                alignment.Entities.AddFixedLine(new Point3d(0, 0, 0), end);
+                alignment.Description = description;
+                tr.Commit();
+            }
+            return id;
+        }
+
+        [Fact]
+        public void ExportTo2dDwgFileWritesTheReferencesOfTheSetsBlock()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSetOf(outputFolder, "ExportTo2dDWGFile", "Block export", db =>
+            {
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var tree = new BlockTableRecord { Name = "TREE" };
+                    ObjectId block = ((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForWrite)).Add(tree);
+                    tr.AddNewlyCreatedDBObject(tree, true);
+                    var circle = new Circle(Point3d.Origin, Vector3d.ZAxis, 1);
+                    tree.AppendEntity(circle);
+                    tr.AddNewlyCreatedDBObject(circle, true);
+                    var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForWrite);
+                    var reference = new BlockReference(new Point3d(10, 5, 0), block);
+                    space.AppendEntity(reference);
+                    tr.AddNewlyCreatedDBObject(reference, true);
+                    tr.Commit();
+                    return block;
+                }
+            });
+
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string exported = Directory.GetFiles(outputFolder, "*.dwg").SingleOrDefault(f => Path.GetFileName(f) != "sets.dwg");
+            Assert.True(exported != null, output);
+            var written = new Database(false, true);
+            written.ReadDwgFile(exported, FileShare.Read, true, string.Empty);
+            using (var tr = written.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(written), OpenMode.ForRead);
+                var reference = space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<BlockReference>().SingleOrDefault();
+                Assert.True(reference != null, output);
+                Assert.Equal("TREE", reference.Name);
+                Assert.Equal(new Point3d(10, 5, 0), reference.Position);
+            }
+        }
+
+        [Fact]
+        public void XlsxReportWrittenOverALargerOlderFileReadsBack()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToXLSXFile", "Alignment book", db => AddAlignment(db, "CL", new Point3d(100, 0, 0)));
+            // The report of an earlier run, larger than the one written now.
+            string file = Path.Combine(outputFolder, "Alignment book.xlsx");
+            File.WriteAllBytes(file, Enumerable.Repeat((byte)'x', 1 << 20).ToArray());
+
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            Assert.True(new FileInfo(file).Length < 1 << 20, output);
+            using (var book = new XLWorkbook(file))
+                Assert.Contains(book.Worksheets.SelectMany(s => s.CellsUsed()), c => c.GetString() == "CL");
+        }
+
+        [Fact]
+        public void CsvReportKeepsADescriptionHoldingTheDelimiterInOneCell()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToCsvFile", "Alignment list", db => AddAlignment(db, "CL", new Point3d(100, 0, 0), "Main line, north"));
+
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string file = Path.Combine(outputFolder, "Alignment list.csv");
+            Assert.True(File.Exists(file), output);
+            Assert.Contains(File.ReadAllLines(file), line => line.StartsWith("CL,\"Main line, north\","));
+        }
+
+        [Fact]
+        public void HtmlReportMadeUnderACommaDecimalCultureWritesItsLengthsWithAPoint()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToHTMLFile", "Alignment page", db => AddAlignment(db, "CL", new Point3d(100, 0, 0)));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            string output;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            string file = Path.Combine(outputFolder, "Alignment page.htm");
+            Assert.True(File.Exists(file), output);
+            // The default cell padding, 0.2 cm.
+            string page = File.ReadAllText(file);
+            Assert.Contains("0.2cm", page);
+            Assert.DoesNotContain("0,2cm", page);
+        }
+
+        // An alignment brought in from another program keeps the import's date, here with its
+        // time, in a record of its own.
+        [Fact]
+        public void ReportOfAnImportedAlignmentWhoseDateHoldsATimeIsWritten()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToTextFile", "Imported", db =>
+            {
+                ObjectId id = AddAlignment(db, "CL", new Point3d(100, 0, 0));
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var alignment = (Alignment)tr.GetObject(id, OpenMode.ForWrite);
+                    alignment.CreateExtensionDictionary();
+                    var dictionary = (DBDictionary)tr.GetObject(alignment.ExtensionDictionary, OpenMode.ForWrite);
+                    var values = new[] { "3/14/2021 10:22:00", "CL", "Design", "design.12da" }.Select(v => new TypedValue((int)DxfCode.Text, v));
+                    var record = new Xrecord { Data = new ResultBuffer(values.ToArray()) };
+                    dictionary.SetAt("12D1", record);
+                    tr.AddNewlyCreatedDBObject(record, true);
+                    tr.Commit();
+                }
+                return id;
+            });
+
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string report = Path.Combine(outputFolder, "Imported.txt");
+            Assert.True(File.Exists(report), output);
+            Assert.Matches(@"CL\s.*0\+000\.00\s+0\+100\.00\s+100\.0000", File.ReadAllText(report));
+        }
+
+        // A block drawn in metres inserted into a millimetre drawing: the easting typed for it in
+        // the explorer is where it goes.
+        [Fact]
+        public void EastingTypedForABlockOfOtherUnitsIsItsNewPosition()
+        {
+            string path = Path.Combine(NewFolder(), "block.dwg");
+            var db = new Database(true, true) { Insunits = UnitsValue.Millimeters };
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var tree = new BlockTableRecord { Name = "TREE", Units = UnitsValue.Meters };
+                ObjectId block = ((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForWrite)).Add(tree);
+                tr.AddNewlyCreatedDBObject(tree, true);
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForWrite);
+                var reference = new BlockReference(new Point3d(10, 5, 0), block);
+                space.AppendEntity(reference);
+                tr.AddNewlyCreatedDBObject(reference, true);
+                tr.Commit();
+            }
+            db.SaveAs(path, DwgVersion.Current);
+            var database = CoreApp.DocumentManager.Open(path).Database;
+            ObjectId id;
+            using (var tr = database.TransactionManager.StartTransaction())
+                id = ((BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(database), OpenMode.ForRead)).Cast<ObjectId>()
+                    .Single(i => tr.GetObject(i, OpenMode.ForRead) is BlockReference);
+
+            Call(PartType("NetApi"), "SetBlockReferencePropertyDouble", id, Enum.Parse(PartType("EditableParams.BlockReferenceParams"), "Easting"), 250.0, New("LayoutStyle"));
+
+            using (var tr = database.TransactionManager.StartTransaction())
+                Assert.Equal(new Point3d(250, 5, 0), ((BlockReference)tr.GetObject(id, OpenMode.ForRead)).Position);
+        }
+
+        // The older drawings keep their sets under the first storage key, six values a set; a
+        // report value of two parts names no report style of the set's own.
+        [Fact]
+        public void SetOfTheOldestStorageRunsWithTheGlobalReportStyle()
+        {
+            string outputFolder = NewFolder();
+            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToTextFile", "unused", db => AddAlignment(db, "CL", new Point3d(100, 0, 0)));
+            var database = CoreApp.DocumentManager.MdiActiveDocument.Database;
+            using (var tr = database.TransactionManager.StartTransaction())
+            {
+                var nod = (DBDictionary)tr.GetObject(database.NamedObjectsDictionaryId, OpenMode.ForWrite);
+                var items = ((Xrecord)tr.GetObject(nod.GetAt("3AMS_OBJECTSETS_CONTENT_R2023"), OpenMode.ForRead)).Data.AsArray();
+                foreach (string key in new[] { "3AMS_OBJECTSETS_LIST_R2023", "3AMS_OBJECTSETS_CONTENT_R2023" })
+                    nod.Remove(key);
+                void Store(string key, params TypedValue[] values)
+                {
+                    var record = new Xrecord { Data = new ResultBuffer(values) };
+                    nod.SetAt(key, record);
+                    tr.AddNewlyCreatedDBObject(record, true);
+                }
+                Store("3AMS_OBJECTSETS_LIST", new TypedValue((int)DxfCode.Int32, 1), new TypedValue((int)DxfCode.Text, "Old set"),
+                    new TypedValue((int)DxfCode.Text, string.Empty), new TypedValue((int)DxfCode.Text, "|False"),
+                    new TypedValue((int)DxfCode.Text, outputFolder + Path.DirectorySeparatorChar), new TypedValue((int)DxfCode.Text, "|Old report"));
+                Store("3AMS_OBJECTSETS_CONTENT", new TypedValue((int)DxfCode.Int32, 1), items[1], new TypedValue((int)DxfCode.Int32, 0), new TypedValue((int)DxfCode.Text, string.Empty));
+                tr.Commit();
+            }
+            database.SaveAs(drawing, DwgVersion.Current);
+
+            string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
+
+            string report = Path.Combine(outputFolder, "Old report.txt");
+            Assert.True(File.Exists(report), output);
+            Assert.Matches(@"CL\s.*0\+000\.00\s+0\+100\.00\s+100\.0000", File.ReadAllText(report));
+        }
+
+        // An object of a set erased while the explorer holds the set: the object before it in the
+        // set is still written to the report.
+        [Fact]
+        public void ReportKeepsTheRowOfTheObjectBeforeAnErasedOne()
+        {
+            string outputFolder = NewFolder();
+            MakeDrawingWithSetOf(outputFolder, "GenerateReportToTextFile", "unused", db =>
+            {
+                AddAlignment(db, "CL2", new Point3d(0, 50, 0));
+                return AddAlignment(db, "CL", new Point3d(100, 0, 0));
+            });
+            var database = CoreApp.DocumentManager.MdiActiveDocument.Database;
+            IList items = ListOf(PartType("CvxObjectSetItem"));
+            using (var tr = database.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(database), OpenMode.ForRead);
+                var alignments = space.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).OfType<Alignment>().ToList();
+                foreach (string name in new[] { "CL", "CL2" })
+                {
+                    // Each alignment as one row of the set's table, without a table of its own.
+                    object item = New("CvxObjectSetItem", alignments.Single(a => a.Name == name).ObjectId, string.Empty);
+                    Set(item, "SubObjectTableLayout", Enum.Parse(PartType("SubObjectTableLayout"), "None"));
+                    items.Add(item);
+                }
+                tr.GetObject(alignments.Single(a => a.Name == "CL2").ObjectId, OpenMode.ForWrite).Erase();
+                tr.Commit();
+            }
+            object reportStyle = New("ReportStyle");
+            Call(reportStyle, "InitializeListVariables");
+            string file = Path.Combine(outputFolder, "Report.txt");
+            object[] args = { New("LayoutStyle"), reportStyle, items, file, "Report", 1, "Report", Enum.Parse(PartType("ReportOutputType"), "TxtFile"),
+                new System.Collections.Generic.List<int[]>(), new System.Windows.Forms.Timer() };
+
+            Assert.True((bool)Call(PartType("CvxOutputTools"), "GenerateReportToFile", args));
+            Assert.Matches(@"CL\s.*0\+000\.00\s+0\+100\.00\s+100\.0000", File.ReadAllText(file));
         }
 
         private sealed class Deleting : IDisposable

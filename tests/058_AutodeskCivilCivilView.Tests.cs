@@ -282,6 +282,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ClosingTheMaterialRuleEditorWithoutOkKeepsTheRule()
+        {
+            var mask = new MaterialMask("Top", "LINK", 3, 1.0, 1.0, string.Empty);
+            var editor = new MaterialRuleEditorForm(mask);
+            // The mask is cleared and the window closed as its close button does, on a thread of its own (see Export).
+            editor.Shown += (s, e) => { Field<TextBox>(editor, "_tbMask").Text = string.Empty; editor.Close(); };
+            var worker = new System.Threading.Thread(() => editor.ShowDialog());
+            worker.SetApartmentState(System.Threading.ApartmentState.STA);
+            worker.Start();
+            worker.Join();
+
+            Assert.True(editor.GotCanceled);
+            Assert.Same(mask, editor.Mask);
+        }
+
+        [Fact]
         public void GetLoadedAssembliesListsThePartAndItsLibraries()
         {
             var run = HostHarness.Run(new[] { "CVGetLoadedAssemblies" }, "--parts", "Autodesk.Civil.CivilView");

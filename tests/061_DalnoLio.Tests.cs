@@ -86,5 +86,38 @@ namespace Tests
                 hklm.DeleteSubKeyTree(keyPath, false);
             }
         }
+
+        [Fact]
+        public void BacksUpAndRestoresARegistryValueOfItsOwnKind()
+        {
+            var keyPath = @"SOFTWARE\DalnoLioTests" + Guid.NewGuid().ToString("N");
+            var hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+            using (var key = hklm.CreateSubKey(keyPath))
+            {
+                key.SetValue("Path", @"%SystemRoot%\old", RegistryValueKind.ExpandString);
+                key.SetValue("Size", 5L, RegistryValueKind.QWord);
+            }
+            var log = new StringWriter();
+            try
+            {
+                foreach (var name in new[] { "Path", "Size" })
+                {
+                    var data = "TARGETREGKEY=" + keyPath + ";TARGETREGNAME=" + name + ";NEWVALUE=new";
+                    Assert.Equal(ActionResult.Success, CustomActions.BackupAndSetRegistryValue(SessionWith(data, log)));
+                    Assert.Equal(ActionResult.Success, CustomActions.RestoreRegistryValue(SessionWith(data, log)));
+                }
+                using (var key = hklm.OpenSubKey(keyPath))
+                {
+                    Assert.Equal(RegistryValueKind.ExpandString, key.GetValueKind("Path"));
+                    Assert.Equal(@"%SystemRoot%\old", key.GetValue("Path", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
+                    Assert.Equal(RegistryValueKind.QWord, key.GetValueKind("Size"));
+                    Assert.Equal(5L, key.GetValue("Size"));
+                }
+            }
+            finally
+            {
+                hklm.DeleteSubKeyTree(keyPath, false);
+            }
+        }
     }
 }
