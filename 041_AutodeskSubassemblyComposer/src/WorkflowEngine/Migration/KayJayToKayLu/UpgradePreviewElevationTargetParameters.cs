@@ -17,19 +17,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.KayJayToKayLu
             var pattern = "new PreviewElevationTarget\\((?<fp>&quot;[a-z]\\w*&quot;,)";
             Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
 
-            var matches = regex.Matches(xaml);
-            for (int i = matches.Count - 1; i >= 0; i--)
-            {
-                Match match = matches[i];
-                string appId = match.Groups["fp"].Value;
-                var replaceStr = appId + " True,";
-
-                // Replaces only the captured text of this match.
-                int fpIndex = match.Groups["fp"].Index;
-                xaml = xaml.Remove(fpIndex, appId.Length).Insert(fpIndex, replaceStr);
-            }
-
-            return xaml;
+            // Each match, and only its own text, gets " True," after the captured identifier.
+            return regex.Replace(xaml, "$0 True,");
         }
 
         public string DowngradeXaml(string xamlContent)

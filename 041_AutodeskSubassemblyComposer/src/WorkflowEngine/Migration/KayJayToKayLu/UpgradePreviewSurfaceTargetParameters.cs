@@ -17,20 +17,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.KayJayToKayLu
             var pattern = "new PreviewSurfaceTarget\\((?<fp>&quot;[a-z]\\w*&quot;,)";
             Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
 
-            var matches = regex.Matches(xaml);
-            int offset = 0;
-            foreach (Match match in matches)
-            {
-                string appId = match.Groups["fp"].Value;
-                var replaceStr = appId + " True,";
-
-                // Replaces the captured text at this match only.
-                int start = match.Groups["fp"].Index + offset;
-                xaml = xaml.Remove(start, appId.Length).Insert(start, replaceStr);
-                offset += replaceStr.Length - appId.Length;
-            }
-
-            return xaml;
+            // Each match, and only its own text, gets " True," after the captured identifier.
+            return regex.Replace(xaml, "$0 True,");
         }
 
         public string DowngradeXaml(string xamlContent)
