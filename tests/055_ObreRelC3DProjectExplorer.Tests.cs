@@ -368,15 +368,17 @@ namespace Tests
             MakeDrawingWithSets(outputFolder, "GenerateReportToTextFile", setNames);
 
         /// <summary>As above, the sets running the named action instead of the text report.</summary>
-        private static string MakeDrawingWithSets(string outputFolder, string action, params string[] setNames)
+        private static string MakeDrawingWithSets(string outputFolder, string action, params string[] setNames) =>
+            MakeDrawingWithSets(outputFolder, action, db => AddAlignment(db, "CL", new Point3d(100, 0, 0)), setNames);
+
+        /// <summary>
+        /// As above, each set holding the object that <paramref name="content"/> adds to the drawing
+        /// instead of alignment "CL".
+        /// </summary>
+        private static string MakeDrawingWithSets(string outputFolder, string action, Func<Database, ObjectId> content, params string[] setNames)
         {
             var db = new Database(true, true);
-            ObjectId cl = Alignment.Create(CivilDocument.GetCivilDocument(db), "CL", ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
-            using (var tr = db.TransactionManager.StartTransaction())
-            {
-                ((Alignment)tr.GetObject(cl, OpenMode.ForWrite)).Entities.AddFixedLine(new Point3d(0, 0, 0), new Point3d(100, 0, 0));
-                tr.Commit();
-            }
+            ObjectId item = content(db);
             string path = Path.Combine(outputFolder, "sets.dwg");
             db.SaveAs(path, DwgVersion.Current);
 
@@ -392,7 +394,7 @@ namespace Tests
                 Set(set, "OutputPath", outputFolder + Path.DirectorySeparatorChar);
                 sets.Add(set);
                 IList items = ListOf(itemType);
-                items.Add(New("CvxObjectSetItem", cl, string.Empty));
+                items.Add(New("CvxObjectSetItem", document.Database.GetObjectId(false, item.Handle, 0), string.Empty));
                 itemLists.Add(items);
             }
             Type netApi = PartType("NetApi");
@@ -400,6 +402,19 @@ namespace Tests
             Assert.Equal(setNames.Length, Call(netApi, "WriteObjectSetItemsToNOD", itemLists));
             document.Database.SaveAs(path, DwgVersion.Current);
             return path;
+        }
+
+        private static ObjectId AddAlignment(Database db, string name, Point3d end, string description = "")
+        {
+            ObjectId id = Alignment.Create(CivilDocument.GetCivilDocument(db), name, ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var alignment = (Alignment)tr.GetObject(id, OpenMode.ForWrite);
+                alignment.Entities.AddFixedLine(new Point3d(0, 0, 0), end);
+                alignment.Description = description;
+                tr.Commit();
+            }
+            return id;
         }
 
         private static string NewFolder()
@@ -570,51 +585,11 @@ namespace Tests
             }
         }
 
-        /// <summary>
-        /// A drawing holding what <paramref name="content"/> adds (which gives the object of the
-        /// set), with one set of the named action, saved as the explorer saves its sets.
-        /// </summary>
-        private static string MakeDrawingWithSetOf(string outputFolder, string action, string setName, Func<Database, ObjectId> content)
-        {
-            var db = new Database(true, true);
-            ObjectId item = content(db);
-            string path = Path.Combine(outputFolder, "sets.dwg");
-            db.SaveAs(path, DwgVersion.Current);
-
-            var document = CoreApp.DocumentManager.Open(path);
-            object set = New("CvxObjectSet", setName, setName, Enum.Parse(PartType("ObjectSetAction"), action));
-            Set(set, "Name", setName);
-            Set(set, "OutputPath", outputFolder + Path.DirectorySeparatorChar);
-            IList sets = ListOf(PartType("CvxObjectSet"));
-            sets.Add(set);
-            IList items = ListOf(PartType("CvxObjectSetItem"));
-            items.Add(New("CvxObjectSetItem", document.Database.GetObjectId(false, item.Handle, 0), string.Empty));
-            IList itemLists = ListOf(items.GetType());
-            itemLists.Add(items);
-            Call(PartType("NetApi"), "WriteObjectSetsToNOD", sets);
-            Call(PartType("NetApi"), "WriteObjectSetItemsToNOD", itemLists);
-            document.Database.SaveAs(path, DwgVersion.Current);
-            return path;
-        }
-
-        private static ObjectId AddAlignment(Database db, string name, Point3d end, string description = "")
-        {
-            ObjectId id = Alignment.Create(CivilDocument.GetCivilDocument(db), name, ObjectId.Null, ObjectId.Null, ObjectId.Null, ObjectId.Null);
-            using (var tr = db.TransactionManager.StartTransaction())
-            {
-                var alignment = (Alignment)tr.GetObject(id, OpenMode.ForWrite);
-                alignment.Entities.AddFixedLine(new Point3d(0, 0, 0), end);
-                alignment.Description = description;
-                tr.Commit();
-            }
-            return id;
-        }
-
         [Fact]
         public void ExportTo2dDwgFileWritesTheReferencesOfTheSetsBlock()
         {
             string outputFolder = NewFolder();
-            string drawing = MakeDrawingWithSetOf(outputFolder, "ExportTo2dDWGFile", "Block export", db =>
+            string drawing = MakeDrawingWithSets(outputFolder, "ExportTo2dDWGFile", db =>
             {
                 using (var tr = db.TransactionManager.StartTransaction())
                 {
@@ -631,7 +606,7 @@ namespace Tests
                     tr.Commit();
                     return block;
                 }
-            });
+            }, "Block export");
 
             string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
 
@@ -653,7 +628,7 @@ namespace Tests
         public void XlsxReportWrittenOverALargerOlderFileReadsBack()
         {
             string outputFolder = NewFolder();
-            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToXLSXFile", "Alignment book", db => AddAlignment(db, "CL", new Point3d(100, 0, 0)));
+            string drawing = MakeDrawingWithSets(outputFolder, "GenerateReportToXLSXFile", "Alignment book");
             // The report of an earlier run, larger than the one written now.
             string file = Path.Combine(outputFolder, "Alignment book.xlsx");
             File.WriteAllBytes(file, Enumerable.Repeat((byte)'x', 1 << 20).ToArray());
@@ -669,7 +644,7 @@ namespace Tests
         public void CsvReportKeepsADescriptionHoldingTheDelimiterInOneCell()
         {
             string outputFolder = NewFolder();
-            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToCsvFile", "Alignment list", db => AddAlignment(db, "CL", new Point3d(100, 0, 0), "Main line, north"));
+            string drawing = MakeDrawingWithSets(outputFolder, "GenerateReportToCsvFile", db => AddAlignment(db, "CL", new Point3d(100, 0, 0), "Main line, north"), "Alignment list");
 
             string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
 
@@ -682,7 +657,7 @@ namespace Tests
         public void HtmlReportMadeUnderACommaDecimalCultureWritesItsLengthsWithAPoint()
         {
             string outputFolder = NewFolder();
-            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToHTMLFile", "Alignment page", db => AddAlignment(db, "CL", new Point3d(100, 0, 0)));
+            string drawing = MakeDrawingWithSets(outputFolder, "GenerateReportToHTMLFile", "Alignment page");
             CultureInfo culture = CultureInfo.CurrentCulture;
             string output;
             try
@@ -709,7 +684,7 @@ namespace Tests
         public void ReportOfAnImportedAlignmentWhoseDateHoldsATimeIsWritten()
         {
             string outputFolder = NewFolder();
-            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToTextFile", "Imported", db =>
+            string drawing = MakeDrawingWithSets(outputFolder, "GenerateReportToTextFile", db =>
             {
                 ObjectId id = AddAlignment(db, "CL", new Point3d(100, 0, 0));
                 using (var tr = db.TransactionManager.StartTransaction())
@@ -724,7 +699,7 @@ namespace Tests
                     tr.Commit();
                 }
                 return id;
-            });
+            }, "Imported");
 
             string output = ProjectExplorer055Tests.Run(drawing, "AeccRunProjectExplorerActions\n\n");
 
@@ -770,7 +745,7 @@ namespace Tests
         public void SetOfTheOldestStorageRunsWithTheGlobalReportStyle()
         {
             string outputFolder = NewFolder();
-            string drawing = MakeDrawingWithSetOf(outputFolder, "GenerateReportToTextFile", "unused", db => AddAlignment(db, "CL", new Point3d(100, 0, 0)));
+            string drawing = MakeDrawingWithSets(outputFolder, "GenerateReportToTextFile", "unused");
             var database = CoreApp.DocumentManager.MdiActiveDocument.Database;
             using (var tr = database.TransactionManager.StartTransaction())
             {
@@ -805,11 +780,11 @@ namespace Tests
         public void ReportKeepsTheRowOfTheObjectBeforeAnErasedOne()
         {
             string outputFolder = NewFolder();
-            MakeDrawingWithSetOf(outputFolder, "GenerateReportToTextFile", "unused", db =>
+            MakeDrawingWithSets(outputFolder, "GenerateReportToTextFile", db =>
             {
                 AddAlignment(db, "CL2", new Point3d(0, 50, 0));
                 return AddAlignment(db, "CL", new Point3d(100, 0, 0));
-            });
+            }, "unused");
             var database = CoreApp.DocumentManager.MdiActiveDocument.Database;
             IList items = ListOf(PartType("CvxObjectSetItem"));
             using (var tr = database.TransactionManager.StartTransaction())
