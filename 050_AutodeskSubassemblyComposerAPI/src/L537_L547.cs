@@ -124,7 +124,7 @@ namespace Autodesk.SubassemblyComposer.API
 		}
 		/// <summary>
 		/// The second link is built from whatever id the caller passes, not from the next numbered
-		/// class. The local name ending in 538 has no tie to link L538. Both links are looked up
+		/// class. Both links are looked up
 		/// fresh on each call, so the answer reflects the engine state at that moment.
 		/// </summary>
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
@@ -132,11 +132,11 @@ namespace Autodesk.SubassemblyComposer.API
 			SALink sALink537 = new SALink("L537");
 			// The caller-supplied id goes to SALink unchanged. This class does not check null,
 			// empty or unknown ids, so how those behave is up to SALink.
-			SALink sALink538 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// The order matters: this class's link is always the first argument, so extendLink1
 			// applies to L537 and extendLink2 to the link named by link2Id. With both flags false,
 			// as by default, the call asks about the links as they stand.
-			return sALink537.HasIntersection(sALink538, extendLink1, extendLink2);
+			return sALink537.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -246,10 +246,10 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink538 = new SALink("L538");
-			SALink sALink539 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// L538 is always the first link here, so extendLink1 extends L538 and extendLink2
 			// extends the link named by link2Id.
-			return sALink538.HasIntersection(sALink539, extendLink1, extendLink2);
+			return sALink538.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -358,10 +358,9 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink539 = new SALink("L539");
-			SALink sALink540 = new SALink(link2Id);
-			// L539 is the first link. The local name ending in 540 does not mean the argument is
-			// L540; it is whatever id the caller passed.
-			return sALink539.HasIntersection(sALink540, extendLink1, extendLink2);
+			SALink otherLink = new SALink(link2Id);
+			// L539 is the first link. otherLink is whatever id the caller passed.
+			return sALink539.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -470,10 +469,10 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink540 = new SALink("L540");
-			SALink sALink541 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// L540 is the first link, so extendLink1 applies to it. The caller's id is used
 			// exactly as given.
-			return sALink540.HasIntersection(sALink541, extendLink1, extendLink2);
+			return sALink540.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -582,10 +581,10 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink541 = new SALink("L541");
-			SALink sALink542 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// L541 is the first link, so extendLink1 applies to it and extendLink2 to the link
 			// named by link2Id.
-			return sALink541.HasIntersection(sALink542, extendLink1, extendLink2);
+			return sALink541.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -694,9 +693,9 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink542 = new SALink("L542");
-			SALink sALink543 = new SALink(link2Id);
-			// L542 is the first link. The local name ending in 543 is not tied to link L543.
-			return sALink542.HasIntersection(sALink543, extendLink1, extendLink2);
+			SALink otherLink = new SALink(link2Id);
+			// L542 is the first link. otherLink is whatever id the caller passed.
+			return sALink542.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -805,10 +804,10 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink543 = new SALink("L543");
-			SALink sALink544 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// L543 is the first link, so extendLink1 applies to it and extendLink2 to the caller's
 			// link.
-			return sALink543.HasIntersection(sALink544, extendLink1, extendLink2);
+			return sALink543.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -917,9 +916,9 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink544 = new SALink("L544");
-			SALink sALink545 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// L544 is the first link. The second link is whatever id the caller passed.
-			return sALink544.HasIntersection(sALink545, extendLink1, extendLink2);
+			return sALink544.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -1028,10 +1027,10 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink545 = new SALink("L545");
-			SALink sALink546 = new SALink(link2Id);
+			SALink otherLink = new SALink(link2Id);
 			// L545 is the first link, so extendLink1 applies to it and extendLink2 to the caller's
 			// link.
-			return sALink545.HasIntersection(sALink546, extendLink1, extendLink2);
+			return sALink545.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -1140,9 +1139,9 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink546 = new SALink("L546");
-			SALink sALink547 = new SALink(link2Id);
-			// L546 is the first link. The local name ending in 547 is not tied to link L547.
-			return sALink546.HasIntersection(sALink547, extendLink1, extendLink2);
+			SALink otherLink = new SALink(link2Id);
+			// L546 is the first link. otherLink is whatever id the caller passed.
+			return sALink546.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 	/// <summary>
@@ -1252,10 +1251,9 @@ namespace Autodesk.SubassemblyComposer.API
 		public static bool HasIntersection(string link2Id, bool extendLink1 = false, bool extendLink2= false)
 		{
 			SALink sALink547 = new SALink("L547");
-			SALink sALink548 = new SALink(link2Id);
-			// L547 is the first link. The local name ending in 548 does not mean a class or link
-			// of that number exists here; the second link is whatever id the caller passes.
-			return sALink547.HasIntersection(sALink548, extendLink1, extendLink2);
+			SALink otherLink = new SALink(link2Id);
+			// L547 is the first link. otherLink is whatever id the caller passed.
+			return sALink547.HasIntersection(otherLink, extendLink1, extendLink2);
 		}
 	}
 }
