@@ -134,7 +134,7 @@ namespace AeccHomePageInterop
                     // If the file is in the workspace, trigger sync on open
                     AeccBIM360DriveInterop.SyncOnNextOpen(workspacePaths);
                 }
-                docsManager.Open((string)filePath, openObj.forReadOnly);
+                docsManager.Open(filePath, openObj.forReadOnly);
 
                 return ConverterUtils.ToJSONResult(ReturnCode.Success, string.Empty);
             }
