@@ -69,13 +69,13 @@ namespace Autodesk.Aec.Ifc.Interop
         private AC3DObjectTypeEnum GetObjectType(ObjectId id)
         {
             RXClass rXClass = id.ObjectClass;
-            AC3DObjectTypeEnum kC3DObjTypeEnum_Unknown = AC3DObjectTypeEnum.kC3DObjTypeEnum_Unknown;
+            AC3DObjectTypeEnum objectType = AC3DObjectTypeEnum.kC3DObjTypeEnum_Unknown;
             string name = rXClass.Name;
             if (name == "AeccDbAlignment")
             {
-                kC3DObjTypeEnum_Unknown = AC3DObjectTypeEnum.kC3DObjTypeEnum_Alignment;
+                objectType = AC3DObjectTypeEnum.kC3DObjTypeEnum_Alignment;
             }
-            return kC3DObjTypeEnum_Unknown;
+            return objectType;
         }
 
         /// <summary>
@@ -83,13 +83,13 @@ namespace Autodesk.Aec.Ifc.Interop
         /// </summary>
         public override OpObjectBase CreateObject(ObjectId id, Matrix3d transformation, TransactionManager tm, bool alwaysReturnObject, OpSpatialContainerBase container)
         {
-            OpObjectBase base2 = null;
+            OpObjectBase opObject = null;
             string name = id.ObjectClass.Name;
             if (name == "AeccDbAlignment")
             {
-                base2 = new OpAlignment(id, transformation);
+                opObject = new OpAlignment(id, transformation);
             }
-            return base2;
+            return opObject;
         }
 
         private OpObjectBase InstantiateObject(ObjectId id, Matrix3d transformation, TransactionManager tm, OpSpatialContainerBase container)
@@ -98,12 +98,12 @@ namespace Autodesk.Aec.Ifc.Interop
             {
                 return null;
             }
-            DBObject obj2 = tm.GetObject(id, OpenMode.ForRead, false);
-            OpObjectBase base2 = null;
-            string name = obj2.GetRXClass().Name;
+            DBObject dbObject = tm.GetObject(id, OpenMode.ForRead, false);
+            OpObjectBase opObject = null;
+            string name = dbObject.GetRXClass().Name;
             if (name == "AeccDbAlignment")
             {
-                base2 = new OpAlignment(id, transformation);
+                opObject = new OpAlignment(id, transformation);
             }
             return null;
         }
@@ -127,25 +127,25 @@ namespace Autodesk.Aec.Ifc.Interop
         public override void Sort(ref ObjectIdCollection ids, TransactionManager tm)
         {
             IList<ObjectIdCollection> list = new List<ObjectIdCollection>();
-            int num = 2;
-            for (int i = 0; i < num; i++)
+            int typeCount = 2;
+            for (int i = 0; i < typeCount; i++)
             {
                 list.Add(new ObjectIdCollection());
             }
             foreach (ObjectId id in ids)
             {
                 // The enum value is used directly as a list index, so every value GetObjectType
-                // returns must be below num.
+                // returns must be below typeCount.
                 int objectType = (int) this.GetObjectType(id);
                 list[objectType].Add(id);
             }
             // The buckets hold every id, so the collection can be emptied before it is refilled.
             ids.Clear();
-            for (int j = 0; j < num; j++)
+            for (int j = 0; j < typeCount; j++)
             {
-                foreach (ObjectId id2 in list[j])
+                foreach (ObjectId sortedId in list[j])
                 {
-                    ids.Add(id2);
+                    ids.Add(sortedId);
                 }
             }
         }
