@@ -196,7 +196,7 @@ namespace Autodesk.Gis.Map.Workflow.Activities
             }
             set
             {
-                SetValue(LayerFileProperty, (string)value);
+                SetValue(LayerFileProperty, value);
             }
         }
         public static DependencyProperty LayerFileProperty = DependencyProperty.Register("LayerFile", typeof(string), typeof(SaveLayer)); 
