@@ -111,29 +111,29 @@ namespace AeccSetFeatureElevCorridor.Domain
 		/// Takes the feature line from the relation and snaps to its nearest existing vertex; false
 		/// if it has none or lookup fails.
 		/// </summary>
-		public bool GetFeatureLine(PointCorridorRelation p3d)
+		public bool GetFeatureLine(PointCorridorRelation relation)
 		{
-			bool flag;
+			bool found;
 			try
 			{
 				using (Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.LockDocument())
 				{
 					this.pCvDoc = CivilApplication.ActiveDocument;
-					this.pFeatureLine = p3d.FeatureLine;
-					flag = this.getClosestPoint(p3d.PointForCalculate);
+					this.pFeatureLine = relation.FeatureLine;
+					found = this.getClosestPoint(relation.PointForCalculate);
 				}
 			}
 			catch (Exception ex)
 			{
-				flag = false;
+				found = false;
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ex.ToString());
 			}
-			return flag;
+			return found;
 		}
 
 		private bool getClosestPoint(Point3d p3d)
 		{
-			bool flag;
+			bool found;
 			try
 			{
 				// Keyed by plan distance, so the first key is the nearest vertex; a vertex at
@@ -142,10 +142,10 @@ namespace AeccSetFeatureElevCorridor.Domain
 				Point3dCollection points = this.pFeatureLine.GetPoints(FeatureLinePointType.AllPoints);
 				foreach (Point3d point3d in points)
 				{
-					double num = AcGeom.Distance2D(point3d, p3d);
+					double distance = AcGeom.Distance2D(point3d, p3d);
 					try
 					{
-						sortedDictionarys.Add(num, point3d);
+						sortedDictionarys.Add(distance, point3d);
 					}
 					catch
 					{
@@ -153,21 +153,21 @@ namespace AeccSetFeatureElevCorridor.Domain
 				}
 				if (sortedDictionarys.Count > 0)
 				{
-					flag = true;
-					double[] array = sortedDictionarys.Keys.ToArray<double>();
-					this.pBasePoint = sortedDictionarys[array[0]];
+					found = true;
+					double[] distances = sortedDictionarys.Keys.ToArray<double>();
+					this.pBasePoint = sortedDictionarys[distances[0]];
 				}
 				else
 				{
-					flag = false;
+					found = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				flag = false;
+				found = false;
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ex.ToString());
 			}
-			return flag;
+			return found;
 		}
 
 		/// <summary>
@@ -175,7 +175,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 		/// baselines whose name contains this feature line's name are searched first; only if none
 		/// matches are all such baselines searched.
 		/// </summary>
-		public bool GetCorridorFeatureLine(PointCorridorRelation p3d, bool bInsertPoint = false)
+		public bool GetCorridorFeatureLine(PointCorridorRelation relation, bool bInsertPoint = false)
 		{
 			bool flag;
 			try
@@ -189,7 +189,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 					{
 						using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
 						{
-							foreach (Baseline baseline in p3d.Corridor.Baselines)
+							foreach (Baseline baseline in relation.Corridor.Baselines)
 							{
 								// Name matching is by substring, so a feature line named "FL1"
 								// also matches a baseline named "FL10".
@@ -204,7 +204,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 									{
 										foreach (FeatureLinePoint featureLinePoint in corridorFeatureLine.FeatureLinePoints)
 										{
-											double num = AcGeom.Distance2D(p3d.PointForCalculate, featureLinePoint.XYZ);
+											double num = AcGeom.Distance2D(relation.PointForCalculate, featureLinePoint.XYZ);
 											try
 											{
 												// Equal distances collide and the later corridor
@@ -228,7 +228,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 							}
 							if (!flag1)
 							{
-								foreach (Baseline baseline1 in p3d.Corridor.Baselines)
+								foreach (Baseline baseline1 in relation.Corridor.Baselines)
 								{
 									if (baseline1.BaselineType != CorridorBaselineType.MainBaseline || !baseline1.IsFeatureLineBased())
 									{
@@ -240,7 +240,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 										{
 											foreach (FeatureLinePoint featureLinePoint1 in corridorFeatureLine1.FeatureLinePoints)
 											{
-												double num1 = AcGeom.Distance2D(p3d.PointForCalculate, featureLinePoint1.XYZ);
+												double num1 = AcGeom.Distance2D(relation.PointForCalculate, featureLinePoint1.XYZ);
 												try
 												{
 													corridorFeatureLines.Add(num1, corridorFeatureLine1);
@@ -264,12 +264,12 @@ namespace AeccSetFeatureElevCorridor.Domain
 									this.pCorridorItem = new CorridorItem();
 									this.pCorridorItem.pCorridor = (Corridor)item.CorridorId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
 									this.pCorridorFeatureLineItem = new CorridorFeatureLineItem(item, item.CodeName);
-									this.pCorridorFeatureLineItem.GetClosestPoint(p3d.PointForCalculate);
+									this.pCorridorFeatureLineItem.GetClosestPoint(relation.PointForCalculate);
 									// The insert point is the pick's projection on the base
 									// feature line, kept for a later insert-mode update.
 									if (bInsertPoint)
 									{
-										this.pInsertPoint = p3d.PointOnBaseFeatureLine;
+										this.pInsertPoint = relation.PointOnBaseFeatureLine;
 									}
 								}
 							}
@@ -443,7 +443,7 @@ namespace AeccSetFeatureElevCorridor.Domain
 		/// </summary>
 		public Point3d GetPointOnFeatureLine(Point3d p3d)
 		{
-			Point3d _Point3d = new Point3d();
+			Point3d nearestPoint = new Point3d();
 			try
 			{
 				Point3dCollection point3dCollections = new Point3dCollection();
@@ -452,13 +452,13 @@ namespace AeccSetFeatureElevCorridor.Domain
 				Point3d[] point3dArray = new Point3d[point3dCollections.Count];
 				point3dCollections.CopyTo(point3dArray, 0);
 				int nearestTo = PointCorridorRelation.GetNearestTo(point3dArray, p3d);
-				_Point3d = point3dArray[nearestTo];
+				nearestPoint = point3dArray[nearestTo];
 			}
 			catch (Exception ex)
 			{
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ex.ToString());
 			}
-			return _Point3d;
+			return nearestPoint;
 		}
 	}
 }

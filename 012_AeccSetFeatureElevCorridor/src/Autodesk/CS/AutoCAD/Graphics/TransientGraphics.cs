@@ -194,15 +194,15 @@ namespace Autodesk.CS.AutoCAD.Graphics
 					case GlyphShape.Square:
 					case GlyphShape.X:
 						// Half side length of the square and X; with size 2 the radius is 1 and
-						// num is 0.707, so the corners sit on the circle of radius 1.
-						double num = szGlyph / Math.Sqrt(2);
+						// halfSide is 0.707, so the corners sit on the circle of radius 1.
+						double halfSide = szGlyph / Math.Sqrt(2);
 
-						var topPt = new AcGe.Point3d(ptCen.X, ptCen.Y + num, ptCen.Z);
-						var lftPt = new AcGe.Point3d(topPt.X - num, topPt.Y, ptCen.Z);
-						var rhtPt = new AcGe.Point3d(topPt.X + num, topPt.Y, ptCen.Z);
-						var botPt = new AcGe.Point3d(ptCen.X, ptCen.Y - num, ptCen.Z);
-						var lftBotPt = new AcGe.Point3d(botPt.X - num, botPt.Y, ptCen.Z);
-						var rhtBotPt = new AcGe.Point3d(botPt.X + num, botPt.Y, ptCen.Z);
+						var topPt = new AcGe.Point3d(ptCen.X, ptCen.Y + halfSide, ptCen.Z);
+						var lftPt = new AcGe.Point3d(topPt.X - halfSide, topPt.Y, ptCen.Z);
+						var rhtPt = new AcGe.Point3d(topPt.X + halfSide, topPt.Y, ptCen.Z);
+						var botPt = new AcGe.Point3d(ptCen.X, ptCen.Y - halfSide, ptCen.Z);
+						var lftBotPt = new AcGe.Point3d(botPt.X - halfSide, botPt.Y, ptCen.Z);
+						var rhtBotPt = new AcGe.Point3d(botPt.X + halfSide, botPt.Y, ptCen.Z);
 
 						Autodesk.AutoCAD.DatabaseServices.Polyline ply = null;
 
