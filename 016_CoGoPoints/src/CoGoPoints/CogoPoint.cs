@@ -50,11 +50,11 @@ namespace CoGoPoints
                 {
                     // Every CogoPoint in the drawing is erased, not only those from earlier runs,
                     // so each call leaves just the points created here.
-                    foreach (ObjectId ooo in civDoc.CogoPoints)
+                    foreach (ObjectId pointId in civDoc.CogoPoints)
                     {
-                        if (ooo.IsValid)
+                        if (pointId.IsValid)
                         {
-                            AeccDbMgd.CogoPoint point = trans.GetObject(ooo, OpenMode.ForWrite) as AeccDbMgd.CogoPoint;
+                            AeccDbMgd.CogoPoint point = trans.GetObject(pointId, OpenMode.ForWrite) as AeccDbMgd.CogoPoint;
                             if (point != null)
                                 point.Erase();
                         }
@@ -67,13 +67,13 @@ namespace CoGoPoints
 
                 // One failing block reference is skipped by the empty catch, so the rest still
                 // convert; a null list throws here, outside any catch.
-                foreach (var newPoint in blockReferences)
+                foreach (var reference in blockReferences)
                 {
                     try
                     {
                         // Only references whose block name equals blockName exactly become points;
                         // others are silently ignored.
-                        if (newPoint.InternalDBObject is DbBlockRef blockRef && blockRef.Name == blockName)
+                        if (reference.InternalDBObject is DbBlockRef blockRef && blockRef.Name == blockName)
                         {
                             // The block name is passed as the raw description of the new point.
                             var cogoPointId = CivilDocument.GetCivilDocument(ctx.Database).CogoPoints.Add(blockRef.Position, blockRef.Name, true);
