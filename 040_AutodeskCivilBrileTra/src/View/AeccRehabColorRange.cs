@@ -19,7 +19,7 @@ namespace Autodesk.Civil.BrileTra.View
         private static readonly int IndicatorSemiWidth = AeccRehabColorRange.IndicatorWidth / 2;
 
         private static readonly int Transparency = 128;  // 0 for full transparance, 255 for full opacity
-        private static readonly double FullColorComponent = (double)255;
+        private static readonly double FullColorComponent = 255;
         
         /// <summary>
         /// Number of steps per side; the strip holds twice this many colors.
@@ -278,12 +278,12 @@ namespace Autodesk.Civil.BrileTra.View
             for (int stepIndex = 0; stepIndex < colorRanges; stepIndex++)  // Cut part
             {
 
-                sampleColorsList.Add(Color.FromArgb(Transparency, (int)FullColorComponent, (int)(byte)(FullColorComponent * (double)stepIndex / (double)colorRanges), (int)(byte)(FullColorComponent * (double)stepIndex / (double)colorRanges)));
+                sampleColorsList.Add(Color.FromArgb(Transparency, (int)FullColorComponent, (byte)(FullColorComponent * stepIndex / colorRanges), (byte)(FullColorComponent * stepIndex / colorRanges)));
             }
 
             for (int stepIndex = colorRanges - 1; stepIndex >= 0; stepIndex--) // Fill part
             {
-                sampleColorsList.Add(Color.FromArgb(Transparency, (int)((byte)(FullColorComponent * (double)stepIndex / (double)colorRanges)), (int)FullColorComponent, (int)((byte)(FullColorComponent * (double)stepIndex / (double)colorRanges))));
+                sampleColorsList.Add(Color.FromArgb(Transparency, (byte)(FullColorComponent * stepIndex / colorRanges), (int)FullColorComponent, (byte)(FullColorComponent * stepIndex / colorRanges)));
             }
             return sampleColorsList;
         }
