@@ -313,7 +313,7 @@ namespace Autodesk.Civil.UiCogo.ViewModel
             else if ( this.Type.Contains( "Side Shot" ) )
                 content[0] = "Side Shot";
             else
-                content[0] = "Point";//ISSUE 797: When exporting an imported trvx, converts LINE to POINT
+                content[0] = "Point";// When exporting an imported trvx, converts LINE to POINT
 
             if ( this.Type.Contains( "Point" ) )
             {
