@@ -23,17 +23,17 @@ namespace Autodesk.Civil.UiCogo
         /// </summary>
         private static double Normalize(this double angle, double min, double max)
         {
-            Func<double, bool> OutRange = (val) =>
+            Func<double, bool> InRange = (val) =>
             {
                 return (val >= min && val < max);
             };
-            if(OutRange(angle))
+            if(InRange(angle))
                 return angle;
             double sign = (angle >= max ? -1 : 1);
             do
             {
                 angle += sign*(Math.PI*2);
-            }while(!(OutRange(angle)));
+            }while(!(InRange(angle)));
             return angle;
         }
 

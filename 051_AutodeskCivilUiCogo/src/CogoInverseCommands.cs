@@ -321,14 +321,14 @@ namespace Autodesk.Civil.UiCogo
             Point2d pt = Point2d.Origin;
             // Each successive angle dimension is drawn 2 units further out, at 2, 4, 6 and so on,
             // so arcs for later points do not overlap earlier ones.
-            int theRealNumber = 1;
+            int arcIndex = 1;
             // Loops until the user cancels. Every point is measured from the same centre and
             // backsight.
             while (SelectPoint(out pt))
             {
                 AddLineBetweenPoints(ptCenter, pt);
-                AddArcDimensionBetweenPoints(ptCenter, ptBacksight, pt, 2 * theRealNumber);
-                theRealNumber++;
+                AddArcDimensionBetweenPoints(ptCenter, ptBacksight, pt, 2 * arcIndex);
+                arcIndex++;
             }
         }
 

@@ -43,7 +43,7 @@ namespace Autodesk.Civil.UiCogo
                 // the throw.
                 if (twoPts.Count() == 2)
                 {
-                    Func<string, Point3d?> f = (strPoint) =>
+                    Func<string, Point3d?> parsePoint = (strPoint) =>
                     {
                         Point3d? retPoint = null;
 
@@ -69,10 +69,10 @@ namespace Autodesk.Civil.UiCogo
                         return retPoint;
                     };
 
-                    var first = f(twoPts.First());
+                    var first = parsePoint(twoPts.First());
                     if (first != null)
                     {
-                        var second = f(twoPts.Last());
+                        var second = parsePoint(twoPts.Last());
                         if (second != null)
                         {
                             // The direction runs from the first point to the second. Identical

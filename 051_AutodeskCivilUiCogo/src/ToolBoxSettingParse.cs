@@ -29,8 +29,8 @@ namespace Autodesk.Civil.UiCogo
                 // Checks the product's own registry root first, then the shared Autodesk key.
                 string strPathSettings = HostApplicationServices.Current.UserRegistryProductRootKey + regPathSettings;
 
-                RegistryKey hklmKey = Registry.CurrentUser;
-                RegistryKey subkey = hklmKey.OpenSubKey(strPathSettings);
+                RegistryKey hkcuKey = Registry.CurrentUser;
+                RegistryKey subkey = hkcuKey.OpenSubKey(strPathSettings);
 
                 object obj = null;
 

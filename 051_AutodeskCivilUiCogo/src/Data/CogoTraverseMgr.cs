@@ -106,8 +106,8 @@ namespace Autodesk.Civil.UiCogo.Data
                 {
                     return result;
                 }
-                var aad = AdjustedResultsCollection.ToList();
-                foreach (var adjustedResult in aad)
+                var adjustedResultSets = AdjustedResultsCollection.ToList();
+                foreach (var adjustedResult in adjustedResultSets)
                 {
                     if (adjustedResult.AdjustedResults.Count != inputCount)
                     {
@@ -136,7 +136,7 @@ namespace Autodesk.Civil.UiCogo.Data
                     }
                     // Single throws if any adjust rule has no option, or more than one option,
                     // whose Rule.Name matches the result's AdjustRuleName.
-                    foreach (var results in aad.Where(j => _adjustOptionViewModel.AdjustOptions.Single(k => k.Rule.Name == j.AdjustRuleName).Included))
+                    foreach (var results in adjustedResultSets.Where(j => _adjustOptionViewModel.AdjustOptions.Single(k => k.Rule.Name == j.AdjustRuleName).Included))
                     {
                         results.AdjustedResults[i].SideNumber = InputResults[i].SideNumber;
                         result.Add(results.AdjustedResults[i]);
@@ -447,15 +447,15 @@ namespace Autodesk.Civil.UiCogo.Data
             {
                 if (this._angularBalanceResults != null)
                     lst2dInput = this.GetPointsAngularBalanced(SubSetAngularBalanceResults);
-                var aft = b.Rule;
-                var lstX2dCalculated = aft.Adjust(pob, poc, lst2dInput);
+                var adjustRule = b.Rule;
+                var lstX2dCalculated = adjustRule.Adjust(pob, poc, lst2dInput);
                 if (lstX2dCalculated == null || lstX2dCalculated.Count < MIN_VALID_POINTS_NUM)
                 {
                     continue;
                 }
 
                 var closureCC = new ClosureSummaryViewModel(
-                    aft.Name,
+                    adjustRule.Name,
                     CogoClosureSummary.CalculateClosedClosureSummary(lstX2dCalculated, poc)
                     );
                 closureCC.BackgroundBrush = new System.Windows.Media.SolidColorBrush(b.Color);
@@ -492,23 +492,23 @@ namespace Autodesk.Civil.UiCogo.Data
             {
                 if (this._angularBalanceResults != null)
                     lst2dInput = this.GetPointsAngularBalanced(SubSetAngularBalanceResults);
-                var aft = b.Rule;
-                var lstX2dCalculated = aft.Adjust(pob, poc, lst2dInput);
+                var adjustRule = b.Rule;
+                var lstX2dCalculated = adjustRule.Adjust(pob, poc, lst2dInput);
                 if (lstX2dCalculated == null || lstX2dCalculated.Count <= 0)
                 {
                     continue;
                 }
 
-                var closure2dcc = new ClosureSummaryViewModel(aft.Name, CogoClosureSummary.CalculateOpenClosureSummary(lstX2dCalculated, poc, ObserveDirection, ClosureDirection));
+                var closure2dcc = new ClosureSummaryViewModel(adjustRule.Name, CogoClosureSummary.CalculateOpenClosureSummary(lstX2dCalculated, poc, ObserveDirection, ClosureDirection));
 
                 // Only the "Grant Line" rule reports a scale and a rotation. These are formatted
                 // with the drawing's distance precision and angle precision, and the rotation is
                 // converted from radians to degrees; for example, 0.01 rad gives 0.573 (d).
-                if (aft.Name == "Grant Line")
+                if (adjustRule.Name == "Grant Line")
                 {
                     CivilDocument doc = CivilApplication.ActiveDocument;
-                    closure2dcc.Scale = string.Format("{0:f" + doc.Settings.DrawingSettings.AmbientSettings.Distance.Precision.Value.ToString() + "}", aft.ScaleFactor);
-                    closure2dcc.Rotation = string.Format("{0:f" + doc.Settings.DrawingSettings.AmbientSettings.Angle.Precision.Value.ToString() + "} (d)", aft.DeltaRotation * 180 / Math.PI);
+                    closure2dcc.Scale = string.Format("{0:f" + doc.Settings.DrawingSettings.AmbientSettings.Distance.Precision.Value.ToString() + "}", adjustRule.ScaleFactor);
+                    closure2dcc.Rotation = string.Format("{0:f" + doc.Settings.DrawingSettings.AmbientSettings.Angle.Precision.Value.ToString() + "} (d)", adjustRule.DeltaRotation * 180 / Math.PI);
                 }
                 closure2dcc.BackgroundBrush = new System.Windows.Media.SolidColorBrush(b.Color);
                 this._closureSummaries.Add(closure2dcc);
