@@ -10,14 +10,12 @@ namespace Autodesk.Civil.UiCogo
         /// </summary>
         public static Color ToWinformColor(this IColor.Color color)
         {
-            var retColor = Color.FromArgb(color.A, color.R, color.G, color.B);
-            return retColor;
+            return Color.FromArgb(color.A, color.R, color.G, color.B);
         }
 
         public static IColor.Color ToWpfColor(this Color color)
         {
-            var retColor = IColor.Color.FromArgb(color.A, color.R, color.G, color.B);
-            return retColor;
+            return IColor.Color.FromArgb(color.A, color.R, color.G, color.B);
         }
         
     }

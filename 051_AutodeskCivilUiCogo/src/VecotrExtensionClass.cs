@@ -18,9 +18,7 @@ namespace Autodesk.Civil.UiCogo
         {
             // The angle is measured counter-clockwise about Z, so the result is in 0..2PI, not the
             // smaller angle.
-            var ang = vecStart.ToVector3d().GetAngleTo(vecEnd.ToVector3d(), Vector3d.ZAxis);
-
-            return ang;
+            return vecStart.ToVector3d().GetAngleTo(vecEnd.ToVector3d(), Vector3d.ZAxis);
         }
     }
     
