@@ -3,7 +3,6 @@ using System;
 namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
 {
     /// <summary>
-    /// Issue: ASC-4919
     /// For conditions the namespace was asaa: instead of asa:
     /// </summary>
     internal class ChangeConditionNamespace : IXamlMigrator

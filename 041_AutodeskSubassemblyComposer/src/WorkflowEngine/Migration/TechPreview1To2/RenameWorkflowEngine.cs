@@ -3,7 +3,7 @@ using System;
 namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
 {
     /// <summary>
-    /// Migrate Subassembly.WorkflowEngining to Subassembly.WorkflowEngine  PR#27719. 
+    /// Migrate Subassembly.WorkflowEngining to Subassembly.WorkflowEngine.
     /// </summary>
     internal class RenameWorkflowEngine : IXamlMigrator
     {
