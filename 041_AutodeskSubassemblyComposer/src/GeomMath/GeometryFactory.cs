@@ -439,8 +439,7 @@ namespace Autodesk.SubassemblyComposer.GeomMath
                 geoPt = GeometryMath.RotatePoint(geoPt, geoFromPt, Math.PI);
             }
 
-            var addPt = GetPoint(geoPt);
-            return addPt;
+            return GetPoint(geoPt);
         }
 
         /// -----------------------------------------------------------------------------
@@ -492,8 +491,7 @@ namespace Autodesk.SubassemblyComposer.GeomMath
                 geoPt = GeometryMath.RotatePoint(geoPt, geoFromPt, Math.PI);
             }
 
-            var addPt = GetPoint(geoPt);
-            return addPt;
+            return GetPoint(geoPt);
         }
 
         /// -----------------------------------------------------------------------------
@@ -518,8 +516,7 @@ namespace Autodesk.SubassemblyComposer.GeomMath
                 geoPt = GeometryMath.RotatePoint(geoPt, geoFromPt, Math.PI);
             }
 
-            var addPt = GetPoint(geoPt);
-            return addPt;
+            return GetPoint(geoPt);
         }
 
         /// -----------------------------------------------------------------------------

@@ -73,8 +73,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         public override bool IsValid(string paramValue)
         {
             bool result;
-            bool ret = bool.TryParse(paramValue, out result);
-            return ret;
+            return bool.TryParse(paramValue, out result);
         }
 
         public override void ParseValue(string paramValue)

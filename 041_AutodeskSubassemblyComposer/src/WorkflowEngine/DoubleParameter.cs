@@ -73,8 +73,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         public override bool IsValid(string paramValue)
         {
             double result;
-            bool ret = double.TryParse(paramValue, out result);
-            return ret;
+            return double.TryParse(paramValue, out result);
         }
 
         public override void ParseValue(string paramValue)

@@ -156,14 +156,12 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
         public EnumItem FindEnumItem(string itemName)
         {
             // Matching ignores case, so "left" finds "Left". The first match wins.
-            var result = (from i in Items where string.Compare(i.Name, itemName, StringComparison.OrdinalIgnoreCase) == 0 select i).FirstOrDefault();
-            return result;
+            return (from i in Items where string.Compare(i.Name, itemName, StringComparison.OrdinalIgnoreCase) == 0 select i).FirstOrDefault();
         }
 
         public EnumGroup FindEnumGroup(string groupName)
         {
-            var result = (from g in Groups where string.Compare(g.Name, groupName, StringComparison.OrdinalIgnoreCase) == 0 select g).FirstOrDefault();
-            return result;
+            return (from g in Groups where string.Compare(g.Name, groupName, StringComparison.OrdinalIgnoreCase) == 0 select g).FirstOrDefault();
         }
 
         public EnumGroup FindEnumGroupByItemName(string itemName)

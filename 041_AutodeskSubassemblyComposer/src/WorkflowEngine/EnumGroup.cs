@@ -79,8 +79,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 throw new ArgumentNullException();
             }
 
-            var n = string.Compare(_guid, rhs._guid, StringComparison.Ordinal);
-            return n;
+            return string.Compare(_guid, rhs._guid, StringComparison.Ordinal);
         }
 
         public void SetEnum(ObservableCollection<EnumItem> tmp)

@@ -36,8 +36,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
 
         public double DistanceTo(Point targetPoint)
         {
-            double dist = DistanceBetween(this, targetPoint);
-            return dist;
+            return DistanceBetween(this, targetPoint);
         }
 
         public static double DistanceBetween(Point p1, Point p2)
