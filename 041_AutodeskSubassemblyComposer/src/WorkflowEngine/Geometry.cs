@@ -165,7 +165,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
 
         private static bool SamePlace(Point a, Point b)
         {
-            return GeometryUtility.FuzzyEqual(a.X, b.X, 1e-6) && GeometryUtility.FuzzyEqual(a.Y, b.Y, 1e-6);
+            return GeometryUtility.FuzzyEqual(a.X, b.X, GeometryUtility.DefaultDoubleTolerance) && GeometryUtility.FuzzyEqual(a.Y, b.Y, GeometryUtility.DefaultDoubleTolerance);
         }
 
         public void RemoveDummyShapes()
