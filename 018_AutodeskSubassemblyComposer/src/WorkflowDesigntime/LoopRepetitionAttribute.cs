@@ -22,10 +22,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                 if (null != arg && arg.Expression is Literal<int>)
                 {
                     Literal<int> loopRepetition = arg.Expression as Literal<int>;
-                    if (loopRepetition.Value < 0)
+                    if (loopRepetition.Value < MinLoopRepetition)
                     {
-                        // The lower bound is the literal 0, which equals MinLoopRepetition.
-                        modelProperty.SetValue(new InArgument<int>(0));
+                        modelProperty.SetValue(new InArgument<int>(MinLoopRepetition));
                     }
                     // This is a separate if, but only one of the two bounds can apply to a single
                     // value.

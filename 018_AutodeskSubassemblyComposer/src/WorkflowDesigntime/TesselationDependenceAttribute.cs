@@ -21,10 +21,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                 if (null != arg && arg.Expression is Literal<int>)
                 {
                     Literal<int> tessellation = arg.Expression as Literal<int>;
-                    // The lower bound is the literal 2, which equals MinTessellation.
-                    if (tessellation.Value < 2)
+                    if (tessellation.Value < MinTessellation)
                     {
-                        modelProperty.SetValue(new InArgument<int>(2));
+                        modelProperty.SetValue(new InArgument<int>(MinTessellation));
                     }
                     else if (tessellation.Value > MaxTessellation)
                     {
