@@ -478,7 +478,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             }
 
             // Get side
-            int side = context.GetValue(this.Side) == 1 ? -1 : 1;
+            int side = context.GetValue(this.Side) == (int)SASide.Left ? -1 : 1;
 
             Point thisPoint = null;
             // Calculate the new point position

@@ -81,7 +81,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
             double slope = this.Slope.Get(context);
             bool reverseDirection = context.GetValue(ReverseSlopeDirection);
             // Side 1 maps to -1 and every other value, including 0, maps to 1.
-            int sideOfLink = context.GetValue(Side) == 1 ? -1 : 1;
+            int sideOfLink = context.GetValue(Side) == (int)SASide.Left ? -1 : 1;
             bool isLeft = true;
 
             // The slope goes left unless exactly one of "side is -1" and "reverse" holds. For

@@ -103,7 +103,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 
             // A Side value of 1 maps to -1; every other value maps to +1, and the sign is passed
             // to the rule.
-            int side = context.GetValue(Side) == 1 ? -1 : 1;
+            int side = context.GetValue(Side) == (int)SASide.Left ? -1 : 1;
             // The rule may return null, an empty list or several candidate points; Index picks one
             // of them.
             List<Point> p = _currentRule.Execute(context, geometry, side, this);

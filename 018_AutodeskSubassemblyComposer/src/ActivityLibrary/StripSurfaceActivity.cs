@@ -271,7 +271,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 			Geometry geometry = context.GetValue(Geometry);
 
 			// Precalculate parameters.
-			int signSide = Side != null && context.GetValue(Side) == 1 ? -1 : +1;
+			int signSide = Side != null && context.GetValue(Side) == (int)SASide.Left ? -1 : +1;
 			double startX = context.GetValue(StartOffset) * signSide;
 			double endX = context.GetValue(EndOffset) * signSide;
 			double _depth = context.GetValue(DepthForLayoutMode);
@@ -301,7 +301,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
 			}
 
 			// Precalculate parameters.
-			int signSide = Side != null && context.GetValue(Side) == 1 ? -1 : +1;
+			int signSide = Side != null && context.GetValue(Side) == (int)SASide.Left ? -1 : +1;
 			double startX = context.GetValue(StartOffset) * signSide;
 			double endX = context.GetValue(EndOffset) * signSide;
 
