@@ -35,7 +35,7 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary
                 if (property.PropertyType == typeof(System.Resources.ResourceManager))
                 {
                     var rm = (System.Resources.ResourceManager)property.GetValue(null, null);
-                    DisplayNameValue = (string)rm.GetString(resourceKey);
+                    DisplayNameValue = rm.GetString(resourceKey);
                     _cacheResources.Add(key, DisplayNameValue);
                     return;
                 }

@@ -86,8 +86,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
                 resultTree = RebuildTree(resultTree);
                 ExpandTreeNodes(resultTree);
             }
-            var ret = CreateCodePathTree(resultTree);
-            return ret;
+            return CreateCodePathTree(resultTree);
 
         }
 

@@ -106,8 +106,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowDesigntime
 
         private List<ModelItem> Find()
         {
-            var modelItems = Traverse();
-            return modelItems;
+            return Traverse();
         }
         /// <summary>
         /// Asks the user only when references were found and no choice is stored yet; returns false
