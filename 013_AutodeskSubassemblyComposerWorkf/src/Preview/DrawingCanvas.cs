@@ -25,7 +25,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
 
         #region Constructors region
         /// <summary>
-        /// The bounds start inverted, so the first point given to GetBoundingBox sets all four
+        /// The bounds start inverted, so the first point given to ExtendBoundingBox sets all four
         /// sides.
         /// </summary>
         public DrawingCanvas()
@@ -142,7 +142,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
         #endregion
 
         #region protected Function
-        protected void GetBoundingBox(Point pt)
+        protected void ExtendBoundingBox(Point pt)
         {
             Top = (pt.Y > Top) ? pt.Y : Top;
             Bottom = (pt.Y) < Bottom ? (pt.Y) : Bottom;

@@ -301,7 +301,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
                     continue;
 
                 Point pP2D = new Point(point.Offset, point.Elevation);
-                GetBoundingBox(pP2D);
+                ExtendBoundingBox(pP2D);
                 Color color = point.IsAuxiliary ? AuxColor : PointColor;
                 DashStyle dashStyle = point.IsAuxiliary ? DashStyles.Dash : DashStyles.Solid;
 
@@ -348,8 +348,8 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
             {
                 var StartPt = new Point(link.Points[i].Offset, link.Points[i].Elevation);
                 var EndPt = new Point(link.Points[i + 1].Offset, link.Points[i + 1].Elevation);
-                GetBoundingBox(StartPt);
-                GetBoundingBox(EndPt);
+                ExtendBoundingBox(StartPt);
+                ExtendBoundingBox(EndPt);
 
                 Color color = link.IsAuxiliary ? AuxColor : LinkColor;
                 DashStyle dashStyle = link.IsAuxiliary ? DashStyles.Dash : DashStyles.Solid;
@@ -378,7 +378,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
             for (int i = 0; i < link.Points.Count; i++)
             {
                 var Pts = new Point(link.Points[i].Offset, link.Points[i].Elevation);
-                GetBoundingBox(Pts);
+                ExtendBoundingBox(Pts);
                 pl[i] = Pts;
             }
 
@@ -689,13 +689,13 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
 
             // get boundary box of points
             Clear();
-            // Clear resets the bounding box, which GetBoundingBox then grows. An empty point list
+            // Clear resets the bounding box, which ExtendBoundingBox then grows. An empty point list
             // leaves the extents at -infinity, which the check below detects.
             foreach (WorkflowEngine.Point point in _clonePoints)
             {
                 // calculate the boundary for the current cloned points
                 Point pP2D = new Point(point.Offset, point.Elevation);
-                GetBoundingBox(pP2D);
+                ExtendBoundingBox(pP2D);
             }
             var deltaX = Right - Left;
             var deltaY = Top - Bottom;
@@ -738,7 +738,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
                 point.Y = clonedPoint.Y * _adjustment;
                 // calculate the boundary for the current points
                 Point pP2D = new Point(point.Offset, point.Elevation);
-                GetBoundingBox(pP2D);
+                ExtendBoundingBox(pP2D);
             }
 
             foreach (var key in saGeometries.elevationTargets.Keys)
