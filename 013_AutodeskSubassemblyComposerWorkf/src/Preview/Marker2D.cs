@@ -33,8 +33,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEditor.Preview
         // corner, vertex 2 is the right, and vertex 0 is the apex.
         Point rbPoint = new Point(vertexes[2].X + radiation, vertexes[0].Y + radiation);
 
-        Rect rect = new Rect(ltPoint, rbPoint);
-        return rect;
+        return new Rect(ltPoint, rbPoint);
       }
     }
 
