@@ -33,12 +33,12 @@ namespace Autodesk.SubassemblyComposer.CivilRuntime
             // Only a fixed assembly on an offset alignment is measured from the baseline. The
             // fixed offset and elevation are then added, e.g. offset 3.0 plus fixed offset 1.5
             // gives 4.5.
-            var origin = rwState.CurrentAlignmentIsOffsetAlignment && rwState.CurrentAssemblyOffsetIsFixed;
+            var fromBaseline = rwState.CurrentAlignmentIsOffsetAlignment && rwState.CurrentAssemblyOffsetIsFixed;
             oOrigin.Station = rwState.CurrentStation;
             oOrigin.Offset = rwState.CurrentOffset;
             oOrigin.Elevation = rwState.CurrentElevation;
 
-            if (origin)
+            if (fromBaseline)
             {
                 oAlignmentId = rwState.CurrentBaselineId;
                 oOrigin.Offset = rwState.CurrentOffset + rwState.CurrentAssemblyFixedOffset;
