@@ -111,7 +111,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private ToolStripMenuItem addCogoPointsMenuItem_PointName(List<uint> myPointNumbersList, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Point_Names_Open"),
                 Tag = myPointNumbersList,
@@ -120,8 +120,8 @@ namespace ObreRel.C3D.ProjectExplorer
             // The point numbers are stored in the tag when the menu is built. The click handler
             // resolves them to ids when it runs, so points deleted in the meantime fail the id
             // check and are skipped.
-            obj.Click += click_CogoPointsMenuItem_PointName;
-            return obj;
+            menuItem.Click += click_CogoPointsMenuItem_PointName;
+            return menuItem;
         }
 
         private void click_CogoPointsMenuItem_PointName(object sender, EventArgs e)
@@ -178,14 +178,14 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private ToolStripMenuItem addCogoPointsMenuItem_PointStyle(List<uint> myPointNumbersList, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Point_Styles_Open"),
                 Tag = myPointNumbersList,
                 Enabled = isEnabled
             };
-            obj.Click += click_CogoPointsMenuItem_PointStyle;
-            return obj;
+            menuItem.Click += click_CogoPointsMenuItem_PointStyle;
+            return menuItem;
         }
 
         private void click_CogoPointsMenuItem_PointStyle(object sender, EventArgs e)
@@ -268,28 +268,28 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private ToolStripMenuItem addSiteFeatureLineMenuItem_ConstantElevation(List<ObjectId> objectIds, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Constant_Elevation_Open"),
                 Tag = objectIds,
                 Enabled = isEnabled
             };
-            obj.Click += click_SiteFeatureLineMenuItem_ConstantElevation;
+            menuItem.Click += click_SiteFeatureLineMenuItem_ConstantElevation;
             // The tag holds the feature line ids picked when the menu was built. The click handler
             // changes those lines, not the current list selection.
-            return obj;
+            return menuItem;
         }
 
         private ToolStripMenuItem addSiteFeatureLineMenuItem_ConstantGradeHoldStart(List<ObjectId> objectIds, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Constant_Grade_Open"),
                 Tag = objectIds,
                 Enabled = isEnabled
             };
-            obj.Click += click_SiteFeatureLineMenuItem_ConstantGradeHoldStart;
-            return obj;
+            menuItem.Click += click_SiteFeatureLineMenuItem_ConstantGradeHoldStart;
+            return menuItem;
         }
 
         private void click_SiteFeatureLineMenuItem_ConstantGradeHoldStart(object sender, EventArgs e)
@@ -322,7 +322,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             // point or none are left unchanged.
                             if (siteFeatureLinePoints.Count > 1)
                             {
-                                bool flag = NetApi.IsSiteFeatureLineClosed(transaction, featureLine, siteFeatureLinePoints);
+                                bool isClosed = NetApi.IsSiteFeatureLineClosed(transaction, featureLine, siteFeatureLinePoints);
                                 // The first point's elevation is held. Every other point is set
                                 // from it by distance along the line: z + grade × distance. For
                                 // example, start z 100, value 0.02 and distance 50 give 101.
@@ -333,7 +333,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                     // the last point sits on the first one, so it is also skipped;
                                     // otherwise the line would be set at its full length and no
                                     // longer close.
-                                    if (i != 0 && (!flag || i != siteFeatureLinePoints.Count - 1))
+                                    if (i != 0 && (!isClosed || i != siteFeatureLinePoints.Count - 1))
                                     {
                                         // Distance is measured along the feature line, not in a
                                         // straight line, so curved segments count their arc
@@ -385,13 +385,13 @@ namespace ObreRel.C3D.ProjectExplorer
                         using FeatureLine featureLine = transaction.GetObject(item, OpenMode.ForWrite) as FeatureLine;
                         if (featureLine != null)
                         {
-                            bool flag = NetApi.IsSiteFeatureLineClosed(transaction, featureLine);
+                            bool isClosed = NetApi.IsSiteFeatureLineClosed(transaction, featureLine);
                             int siteFeatureLinePointsCount = NetApi.GetSiteFeatureLinePointsCount(transaction, featureLine);
                             for (int i = 0; i < siteFeatureLinePointsCount; i++)
                             {
                                 // On a closed line the last point is the same as the first, so it
                                 // is skipped. Setting the first point already moves it.
-                                if (!flag || i != siteFeatureLinePointsCount - 1)
+                                if (!isClosed || i != siteFeatureLinePointsCount - 1)
                                 {
                                     featureLine.SetPointElevation(i, value);
                                 }
@@ -407,50 +407,50 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private ToolStripMenuItem addFeatureLinePointMenuItem_Elevation(List<CvxSiteFeatureLinePoint> cvxPoints, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Constant_Elevation_to_Points_Open"),
                 Tag = cvxPoints,
                 Enabled = isEnabled
             };
-            obj.Click += click_FeatureLinePointMenuItem_Elevation;
-            return obj;
+            menuItem.Click += click_FeatureLinePointMenuItem_Elevation;
+            return menuItem;
         }
 
         private ToolStripMenuItem addFeatureLinePointMenuItem_GradeHoldStart(List<CvxSiteFeatureLinePoint> cvxPoints, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Constant_Grade_Points_Hold_Start_Open"),
                 Tag = cvxPoints,
 				Enabled = isEnabled
 			};
-            obj.Click += click_FeatureLinePointMenuItem_GradeHoldStart;
-            return obj;
+            menuItem.Click += click_FeatureLinePointMenuItem_GradeHoldStart;
+            return menuItem;
         }
 
         private ToolStripMenuItem addFeatureLinePointMenuItem_GradeHoldEnd(List<CvxSiteFeatureLinePoint> cvxPoints, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Constant_Grade_Points_Hold_End_Open"),
                 Tag = cvxPoints,
 				Enabled = isEnabled
 			};
-            obj.Click += click_FeatureLinePointMenuItem_GradeHoldEnd;
-            return obj;
+            menuItem.Click += click_FeatureLinePointMenuItem_GradeHoldEnd;
+            return menuItem;
         }
 
         private ToolStripMenuItem addFeatureLinePointMenuItem_GradeHoldBoth(List<CvxSiteFeatureLinePoint> cvxPoints, bool isEnabled)
         {
-            ToolStripMenuItem obj = new ToolStripMenuItem
+            ToolStripMenuItem menuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Constant_Grade_Points_Hold_Both_Open"),
                 Tag = cvxPoints,
 				Enabled = isEnabled
 			};
-            obj.Click += click_FeatureLinePointMenuItem_GradeHoldBoth;
-            return obj;
+            menuItem.Click += click_FeatureLinePointMenuItem_GradeHoldBoth;
+            return menuItem;
         }
 
         private void click_FeatureLinePointMenuItem_GradeHoldStart(object sender, EventArgs e)
@@ -463,7 +463,7 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             // The hold point is the first entry in SelectedIndices. ListView returns these in
             // ascending order, so it is the lowest selected row.
-            int num = lvSiteFeaturelinePoints.SelectedIndices[0];
+            int topItem_index = lvSiteFeaturelinePoints.SelectedIndices[0];
             // The points belong to the feature line selected in the line list. If that selection
             // is gone, nothing is changed.
             ObjectId objectIdFromSelectedListViewItem = CvxListViewTools.GetObjectIdFromSelectedListViewItem(lvSiteFeaturelines);
@@ -471,30 +471,30 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 return;
             }
-            double z = siteFeatureLinePoints_forMainUI[num].Coordinate.Z;
-            double station = siteFeatureLinePoints_forMainUI[num].Station;
-            double value = 0.0;
-            DialogResult dialogResult = showEditSlopeGradeForm(Localizer.GetString("EXUI_Edit_Grade_Hold_Start_Elevation"), layoutStyle_explorerUI.WorldDecimalPlaces, ref value, true);
+            double topElev = siteFeatureLinePoints_forMainUI[topItem_index].Coordinate.Z;
+            double topStation = siteFeatureLinePoints_forMainUI[topItem_index].Station;
+            double gradeDelta = 0.0;
+            DialogResult dialogResult = showEditSlopeGradeForm(Localizer.GetString("EXUI_Edit_Grade_Hold_Start_Elevation"), layoutStyle_explorerUI.WorldDecimalPlaces, ref gradeDelta, true);
             if (dialogResult != DialogResult.OK)
             {
                 return;
             }
-            List<KeyValuePair<int, double>> list = new List<KeyValuePair<int, double>>();
+            List<KeyValuePair<int, double>> newValueIndices = new List<KeyValuePair<int, double>>();
             foreach (int selectedIndex in lvSiteFeaturelinePoints.SelectedIndices)
             {
-                if (selectedIndex != num)
+                if (selectedIndex != topItem_index)
                 {
-                    double station2 = siteFeatureLinePoints_forMainUI[selectedIndex].Station;
+                    double eachStation = siteFeatureLinePoints_forMainUI[selectedIndex].Station;
                     // Elevation comes from the station difference to the hold point. For example,
-                    // hold z 10 at station 0, value 0.05 and station 20 give 11. The hold point
+                    // hold z 10 at station 0, grade 0.05 and station 20 give 11. The hold point
                     // itself is left out, so it keeps its elevation.
-                    double value2 = z + value * (station2 - station);
-                    list.Add(new KeyValuePair<int, double>(selectedIndex, value2));
+                    double eachElev = topElev + gradeDelta * (eachStation - topStation);
+                    newValueIndices.Add(new KeyValuePair<int, double>(selectedIndex, eachElev));
                 }
             }
             // The new elevations are sent as pairs of row index and elevation, so the helper can
             // map each one to its vertex and update the cached rows.
-            setSiteFeatureLinePointElevations(objectIdFromSelectedListViewItem, siteFeatureLinePoints_forMainUI, list, layoutStyle_explorerUI);
+            setSiteFeatureLinePointElevations(objectIdFromSelectedListViewItem, siteFeatureLinePoints_forMainUI, newValueIndices, layoutStyle_explorerUI);
             if (dialogResult == DialogResult.OK)
             {
                 lvSiteFeaturelinePoints.Invalidate();

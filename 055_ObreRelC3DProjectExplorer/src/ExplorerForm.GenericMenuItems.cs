@@ -154,7 +154,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 Text = Localizer.GetString("EXUI_Find_Corridor_in_ProjectExplorer"),
                 Enabled = isEnabled,
-                Tag = (object)new KeyValuePair<System.Windows.Forms.ListView, ObjectId>(listView, myObjectId),
+                Tag = new KeyValuePair<System.Windows.Forms.ListView, ObjectId>(listView, myObjectId),
                 Name = myListViewItemName,
             };
             stripMenuItem.Click += new EventHandler(click_AssemblyRelatedCorridorMenuItem_Find);
@@ -179,7 +179,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 Text = Localizer.GetString("EXUI_Menu_Delete"),
                 Enabled = isEnabled,
-                Tag = (object)new KeyValuePair<System.Windows.Forms.ListView, ObjectId>(listView, myObjectId),
+                Tag = new KeyValuePair<System.Windows.Forms.ListView, ObjectId>(listView, myObjectId),
                 Name = myListViewItemName
             };
             toolStripMenuItem.Click += new EventHandler(click_GenericMenuItem_Erase);
@@ -256,7 +256,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // Any class with no branch above keeps the generic properties text set at the start.
             stripMenuItem.Text = str;
             stripMenuItem.Enabled = isEnabled;
-            stripMenuItem.Tag = (object)new KeyValuePair<System.Windows.Forms.ListView, ObjectId>(listView, entityId);
+            stripMenuItem.Tag = new KeyValuePair<System.Windows.Forms.ListView, ObjectId>(listView, entityId);
             stripMenuItem.Name = myListViewItemName;
             stripMenuItem.Click += new EventHandler(click_GenericMenuItem_Properties);
             return stripMenuItem;
@@ -282,7 +282,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem stripMenuItem = new ToolStripMenuItem
             {
                 Text = Localizer.GetString("MENU_RemovePropertySetReferences"),
-                Tag = (object)oIds,
+                Tag = oIds,
                 Enabled = isEnabled
             };
             stripMenuItem.Click += new EventHandler(click_PropertySetRefsMenuItem_Remove);
@@ -304,7 +304,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 Text = Localizer.GetString("EXUI_Menu_Point_Group_Properties_Open"),
                 Enabled = isEnabled,
-                Tag = (object)myObjectId,
+                Tag = myObjectId,
                 Name = myListViewItemName
             };
             stripMenuItem.Click += new EventHandler(click_GenericMenuItem_PointGroupProperties);
@@ -340,8 +340,8 @@ namespace ObreRel.C3D.ProjectExplorer
             this.ddEndStructure.SetText(endStructure, true);
             // The helper's collection is read by position. Index 0 is the start structure and
             // index 1 is the end structure, so it must hold at least two ids.
-            this.ddStartStructure.Tag = (object)structureIds[0];
-            this.ddEndStructure.Tag = (object)structureIds[1];
+            this.ddStartStructure.Tag = structureIds[0];
+            this.ddEndStructure.Tag = structureIds[1];
             // Setting the combos first lets the pipe-run view rebuild for just the span between
             // these two structures.
             this.bl_tabPipeRun_NeedsUpdating = true;
@@ -403,17 +403,17 @@ namespace ObreRel.C3D.ProjectExplorer
             foreach (CvxObjectSetItem myObjectSetItem in objectSetItems)
             {
                 // Items are located by IndexOf, so an item not found in the collection is skipped.
-                int num = this.objectSetItemsCollection[objectSetIndex].IndexOf(myObjectSetItem);
-                if (num != -1)
+                int itemIndex = this.objectSetItemsCollection[objectSetIndex].IndexOf(myObjectSetItem);
+                if (itemIndex != -1)
                 {
                     // Inserting the copy at the original's index puts the copy first and pushes
-                    // the original one place down. The original therefore ends up at num + 1,
+                    // the original one place down. The original therefore ends up at itemIndex + 1,
                     // which is the index recorded for reselection.
-                    if (num < this.objectSetItemsCollection[objectSetIndex].Count)
-                        this.objectSetItemsCollection[objectSetIndex].Insert(num, myObjectSetItem.Copy());
+                    if (itemIndex < this.objectSetItemsCollection[objectSetIndex].Count)
+                        this.objectSetItemsCollection[objectSetIndex].Insert(itemIndex, myObjectSetItem.Copy());
                     else
                         this.objectSetItemsCollection[objectSetIndex].Add(myObjectSetItem.Copy());
-                    intList.Add(num + 1);
+                    intList.Add(itemIndex + 1);
                 }
             }
             this.bl_tabObjectSets_NeedsUpdating = true;

@@ -26,12 +26,12 @@ namespace ObreRel.C3D.ProjectExplorer
 				// without a check.
 				foreach (KeyValuePair<ObjectId, List<Point2d>> networkView_StructureCenterline in networkView_StructureCenterlines)
 			{
-				Point2d point2d = networkView_StructureCenterline.Value[0];
-				float num = CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, point2d.X, msStationMid, psScaleFactorH);
+				Point2d centerlinePoint = networkView_StructureCenterline.Value[0];
+				float psStationX = CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, centerlinePoint.X, msStationMid, psScaleFactorH);
 				PointF[] points = new PointF[2]
 				{
-					new PointF(num, (float)pBoxNetworkView.Height),
-					new PointF(num, 0f)
+					new PointF(psStationX, (float)pBoxNetworkView.Height),
+					new PointF(psStationX, 0f)
 				};
 				g.DrawLines(pen, points);
 			}
@@ -46,9 +46,9 @@ namespace ObreRel.C3D.ProjectExplorer
 			foreach (KeyValuePair<ObjectId, Point2d[]> networkView_PipeCenterline in networkView_PipeCenterlines)
 			{
 				List<PointF> list = new List<PointF>();
-				foreach (Point2d point2d2 in networkView_PipeCenterline.Value)
+				foreach (Point2d pipePoint in networkView_PipeCenterline.Value)
 				{
-					PointF item = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, point2d2.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, point2d2.Y, msElevationMid, psScaleFactorV));
+					PointF item = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, pipePoint.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, pipePoint.Y, msElevationMid, psScaleFactorV));
 					list.Add(item);
 				}
 				// At least two points are needed for DrawLines, so a pipe with a single point is
@@ -96,12 +96,12 @@ namespace ObreRel.C3D.ProjectExplorer
 			{
 				return;
 			}
-			foreach (List<Point2d> item2 in networkView_PipeCoverRuleRange)
+			foreach (List<Point2d> coverRange in networkView_PipeCoverRuleRange)
 			{
 				List<PointF> list = new List<PointF>();
-				foreach (Point2d item3 in item2)
+				foreach (Point2d rangePoint in coverRange)
 				{
-					PointF item = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, item3.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, item3.Y, msElevationMid, psScaleFactorV));
+					PointF item = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, rangePoint.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, rangePoint.Y, msElevationMid, psScaleFactorV));
 					list.Add(item);
 				}
 				// A polygon fill needs at least three points, so shorter ranges are skipped.
@@ -154,11 +154,10 @@ namespace ObreRel.C3D.ProjectExplorer
 			foreach (KeyValuePair<ObjectId, List<Point2d[]>> networkView_PipeOutline in networkView_PipeOutlines)
 			{
 				using Pen pen = new Pen(list.Contains(networkView_PipeOutline.Key) ? color : color2, 1f);
-				foreach (Point2d[] item2 in networkView_PipeOutline.Value)
+				foreach (Point2d[] outline in networkView_PipeOutline.Value)
 				{
 					List<PointF> list2 = new List<PointF>();
-					Point2d[] array = item2;
-					foreach (Point2d point2d in array)
+					foreach (Point2d point2d in outline)
 					{
 						PointF item = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, point2d.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, point2d.Y, msElevationMid, psScaleFactorV));
 						list2.Add(item);
@@ -171,13 +170,12 @@ namespace ObreRel.C3D.ProjectExplorer
 			}
 			foreach (KeyValuePair<ObjectId, List<Point2d[]>> networkView_StructureOutline in networkView_StructureOutlines)
 			{
-				bool flag = list.Contains(networkView_StructureOutline.Key);
-				using Pen pen2 = new Pen(flag ? color : color2, 1f);
-				foreach (Point2d[] item3 in networkView_StructureOutline.Value)
+				bool isSelected = list.Contains(networkView_StructureOutline.Key);
+				using Pen pen2 = new Pen(isSelected ? color : color2, 1f);
+				foreach (Point2d[] outline in networkView_StructureOutline.Value)
 				{
 					List<PointF> list3 = new List<PointF>();
-					Point2d[] array = item3;
-					foreach (Point2d point2d2 in array)
+					foreach (Point2d point2d2 in outline)
 					{
 						PointF item2 = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, point2d2.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, point2d2.Y, msElevationMid, psScaleFactorV));
 						list3.Add(item2);
@@ -189,7 +187,7 @@ namespace ObreRel.C3D.ProjectExplorer
 				}
 				// A selected structure with no outline would otherwise leave no mark. It gets a
 				// full-height line at its centerline station, drawn with the primary-colour pen.
-				if (!(flag && networkView_StructureOutline.Value.Count == 0 && networkView_StructureCenterlines.ContainsKey(networkView_StructureOutline.Key)))
+				if (!(isSelected && networkView_StructureOutline.Value.Count == 0 && networkView_StructureCenterlines.ContainsKey(networkView_StructureOutline.Key)))
 				{
 					continue;
 				}
@@ -262,26 +260,26 @@ namespace ObreRel.C3D.ProjectExplorer
 				return;
 			}
 				using Pen pen = new Pen(preferencesStyle.NetworkViewGridLinesColor.Color, 1f);
-				Point2d point2d = CvxViewerTools.ProfileBasedViewerCanvasSpaceToModelSpace(networkView_HorizontalScale, preferencesStyle.NetworkViewScaleExaggeration, 0, 0, msElevationMid, pSpaceOrigin, networkView_Length, 100, msStationMid, pBoxNetworkView.Width);
-				Point2d point2d2 = CvxViewerTools.ProfileBasedViewerCanvasSpaceToModelSpace(networkView_HorizontalScale, preferencesStyle.NetworkViewScaleExaggeration, pBoxNetworkView.Width, pBoxNetworkView.Height, msElevationMid, pSpaceOrigin, networkView_Length, 100, msStationMid, pBoxNetworkView.Width);
+				Point2d msViewExtentMin = CvxViewerTools.ProfileBasedViewerCanvasSpaceToModelSpace(networkView_HorizontalScale, preferencesStyle.NetworkViewScaleExaggeration, 0, 0, msElevationMid, pSpaceOrigin, networkView_Length, 100, msStationMid, pBoxNetworkView.Width);
+				Point2d msViewExtentMax = CvxViewerTools.ProfileBasedViewerCanvasSpaceToModelSpace(networkView_HorizontalScale, preferencesStyle.NetworkViewScaleExaggeration, pBoxNetworkView.Width, pBoxNetworkView.Height, msElevationMid, pSpaceOrigin, networkView_Length, 100, msStationMid, pBoxNetworkView.Width);
 				// The start is snapped down to a spacing multiple and then one extra spacing is
 				// added past each end. This keeps partly visible cells at the edges ruled. For
 				// example, with spacing 10 and a left-edge station of 123, lines start at 110.
-				double num = Math.Floor(point2d.X / msGridSpacingH) * msGridSpacingH - msGridSpacingH;
-				double num2 = Math.Ceiling(point2d2.X / msGridSpacingH) * msGridSpacingH + msGridSpacingH;
-				for (double num3 = num; num3 <= num2; num3 += msGridSpacingH)
+				double msStationViewStart = Math.Floor(msViewExtentMin.X / msGridSpacingH) * msGridSpacingH - msGridSpacingH;
+				double msStationViewEnd = Math.Ceiling(msViewExtentMax.X / msGridSpacingH) * msGridSpacingH + msGridSpacingH;
+				for (double msSLn = msStationViewStart; msSLn <= msStationViewEnd; msSLn += msGridSpacingH)
 				{
-					int num4 = CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, num3, msStationMid, psScaleFactorH);
-					g.DrawLine(pen, num4, 0, num4, pBoxNetworkView.Height);
+					int psSLnX = CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, msSLn, msStationMid, psScaleFactorH);
+					g.DrawLine(pen, psSLnX, 0, psSLnX, pBoxNetworkView.Height);
 				}
-				// The vertical range is taken from point2d2.Y (the bottom) up to point2d.Y (the
+				// The vertical range is taken from msViewExtentMax.Y (the bottom) up to msViewExtentMin.Y (the
 				// top), for the reason given above.
-				double num5 = Math.Floor(point2d2.Y / msGridSpacingV) * msGridSpacingV - msGridSpacingV;
-				double num6 = Math.Ceiling(point2d.Y / msGridSpacingV) * msGridSpacingV + msGridSpacingV;
-				for (double num7 = num5; num7 <= num6; num7 += msGridSpacingV)
+				double msElevationViewStart = Math.Floor(msViewExtentMax.Y / msGridSpacingV) * msGridSpacingV - msGridSpacingV;
+				double msElevationViewEnd = Math.Ceiling(msViewExtentMin.Y / msGridSpacingV) * msGridSpacingV + msGridSpacingV;
+				for (double msElev = msElevationViewStart; msElev <= msElevationViewEnd; msElev += msGridSpacingV)
 				{
-					int num8 = CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, num7, msElevationMid, psScaleFactorV);
-					g.DrawLine(pen, 0, num8, pBoxNetworkView.Width, num8);
+					int psElevY = CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, msElev, msElevationMid, psScaleFactorV);
+					g.DrawLine(pen, 0, psElevY, pBoxNetworkView.Width, psElevY);
 				}
 			}
 
@@ -358,8 +356,7 @@ namespace ObreRel.C3D.ProjectExplorer
 								continue;
 							}
 								List<PointF> list = new List<PointF>();
-								Point2d[] array2 = array;
-								foreach (Point2d point2d in array2)
+								foreach (Point2d point2d in array)
 								{
 									PointF item = new PointF(CvxViewerTools.PlotStationOrOffsetOnViewer(psCenterStationOrigin, point2d.X, msStationMid, psScaleFactorH), (float)CvxViewerTools.PlotElevationOnViewer(psCenterElevationOrigin, point2d.Y, msElevationMid, psScaleFactorV));
 									list.Add(item);
@@ -406,12 +403,12 @@ namespace ObreRel.C3D.ProjectExplorer
 		{
 			if (e.Button == MouseButtons.Middle)
 			{
-				int num = e.X - networkView_DragStart[0];
-				int num2 = e.Y - networkView_DragStart[1];
+				int deltaX = e.X - networkView_DragStart[0];
+				int deltaY = e.Y - networkView_DragStart[1];
 				int[] pSpaceOrigin = new int[2]
 				{
-					networkView_DragCoords[0] + num,
-					networkView_DragCoords[1] + num2
+					networkView_DragCoords[0] + deltaX,
+					networkView_DragCoords[1] + deltaY
 				};
 				redrawNetworkView(pSpaceOrigin);
 			}
@@ -474,7 +471,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			preferencesStyle.NetworkViewScaleExaggeration = (int)((ToolStripMenuItem)sender).Tag;
 			// The vertical scale is rebuilt from the horizontal scale, so the new exaggeration
 			// takes effect without changing the horizontal zoom.
-			networkView_VerticalScale = networkView_HorizontalScale * (double)preferencesStyle.NetworkViewScaleExaggeration;
+			networkView_VerticalScale = networkView_HorizontalScale * preferencesStyle.NetworkViewScaleExaggeration;
 			ddNvScaleFactor.Text = string.Format(Localizer.GetString("EXUI_ExaggeratedScale_ForViewer"), preferencesStyle.NetworkViewScaleExaggeration.ToString("F2", CultureInfo.InvariantCulture));
 			redrawNetworkView(networkView_DragCoords);
 		}
@@ -515,8 +512,7 @@ namespace ObreRel.C3D.ProjectExplorer
 			{
 				// This ticks the menu item whose Tag equals the current exaggeration, so at most
 				// matching items appear checked.
-				bool flag = (int)dropDownItem.Tag == preferencesStyle.NetworkViewScaleExaggeration;
-				dropDownItem.Checked = flag;
+				dropDownItem.Checked = (int)dropDownItem.Tag == preferencesStyle.NetworkViewScaleExaggeration;
 			}
 		}
 

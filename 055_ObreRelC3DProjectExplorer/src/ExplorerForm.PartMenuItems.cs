@@ -22,7 +22,7 @@ namespace ObreRel.C3D.ProjectExplorer
 	{
 		private ToolStripMenuItem addPartMenuItem_SetPipeSlope(ListView listView, ObjectId myObjectId, bool isEnabled, DomainType domainType)
 		{
-			ToolStripMenuItem obj = new ToolStripMenuItem
+			ToolStripMenuItem menuItem = new ToolStripMenuItem
 			{
 				Enabled = (isEnabled && domainType == DomainType.Pipe),
 				Tag = new KeyValuePair<ListView, ObjectId>(listView, myObjectId),
@@ -30,13 +30,13 @@ namespace ObreRel.C3D.ProjectExplorer
 			};
 			// The tag carries a single ObjectId, so this action always edits one pipe, unlike the
 			// list-based actions.
-			obj.Click += click_PartMenuItem_SetPipeSlope;
-			return obj;
+			menuItem.Click += click_PartMenuItem_SetPipeSlope;
+			return menuItem;
 		}
 
 		private ToolStripMenuItem addPartMenuItem_SetObjectStyle(ListView listView, List<ObjectId> myObjectIdList, bool isEnabled, DomainType domainType, string strPipeText, string strStructureText)
 		{
-			ToolStripMenuItem obj = new ToolStripMenuItem
+			ToolStripMenuItem menuItem = new ToolStripMenuItem
 			{
 				Enabled = isEnabled,
 				Tag = new KeyValuePair<ListView, List<ObjectId>>(listView, myObjectIdList)
@@ -44,20 +44,20 @@ namespace ObreRel.C3D.ProjectExplorer
 			// For any other domain type the item gets no text and no handler.
 			if (domainType == DomainType.Pipe)
 			{
-				obj.Text = strPipeText;
-				obj.Click += click_PartMenuItem_SetPipeStyle;
+				menuItem.Text = strPipeText;
+				menuItem.Click += click_PartMenuItem_SetPipeStyle;
 			}
 			else if (domainType == DomainType.Structure)
 			{
-				obj.Text = strStructureText;
-				obj.Click += click_PartMenuItem_SetStructureStyle;
+				menuItem.Text = strStructureText;
+				menuItem.Click += click_PartMenuItem_SetStructureStyle;
 			}
-			return obj;
+			return menuItem;
 		}
 
 		private void click_PartMenuItem_SetStructureStyle(object sender, EventArgs e)
 		{
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			List<ObjectId> value = keyValuePair.Value;
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 			int selectedIndex = 0;
@@ -137,7 +137,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 		private void click_PartMenuItem_SetPipeSlope(object sender, EventArgs e)
 		{
-			KeyValuePair<ListView, ObjectId> keyValuePair = (KeyValuePair<ListView, ObjectId>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, ObjectId> keyValuePair = (KeyValuePair<ListView, ObjectId>)((ToolStripMenuItem)sender).Tag;
 			ObjectId value = keyValuePair.Value;
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 			DialogResult dialogResult = DialogResult.Cancel;
@@ -214,7 +214,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 		private void click_PartMenuItem_SetPipeStyle(object sender, EventArgs e)
 		{
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			List<ObjectId> value = keyValuePair.Value;
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 			int selectedIndex = 0;
@@ -313,7 +313,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 		private void click_GenericMenuItem_SetConstantPipeCover(object sender, EventArgs e)
 		{
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			setConstantPipeCover(keyValuePair.Value);
 		}
 
@@ -334,7 +334,7 @@ namespace ObreRel.C3D.ProjectExplorer
 		private void click_GenericMenuItem_SetPipeReferenceSurface(object sender, EventArgs e)
 		{
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			List<ObjectId> value = keyValuePair.Value;
 			ObjectId defaultValue = ObjectId.Null;
 			Dictionary<ObjectId, string> dictionary = new Dictionary<ObjectId, string>();
@@ -368,7 +368,7 @@ namespace ObreRel.C3D.ProjectExplorer
 		private void click_GenericMenuItem_SetStructureReferenceSurface(object sender, EventArgs e)
 		{
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			List<ObjectId> value = keyValuePair.Value;
 			ObjectId defaultValue = ObjectId.Null;
 			Dictionary<ObjectId, string> dictionary = new Dictionary<ObjectId, string>();
@@ -399,7 +399,7 @@ namespace ObreRel.C3D.ProjectExplorer
 		private void click_GenericMenuItem_SetStructureAutoSurfaceAdjust(object sender, EventArgs e)
 		{
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			List<ObjectId> value = keyValuePair.Value;
 			int selectedIndex = 0;
 			using (Transaction transaction = mdiActiveDocument.Database.TransactionManager.StartTransaction())
@@ -439,7 +439,7 @@ namespace ObreRel.C3D.ProjectExplorer
 		private void click_GenericMenuItem_SetStructureSurfaceAdjustmentValue(object sender, EventArgs e)
 		{
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripItem)(ToolStripMenuItem)sender).Tag;
+			KeyValuePair<ListView, List<ObjectId>> keyValuePair = (KeyValuePair<ListView, List<ObjectId>>)((ToolStripMenuItem)sender).Tag;
 			List<ObjectId> value = keyValuePair.Value;
 			double defaultValue = 0.0;
 			using (Transaction transaction = mdiActiveDocument.Database.TransactionManager.StartTransaction())
