@@ -333,7 +333,7 @@ namespace ObreRel.C3D.ProjectExplorer
             // the source list is empty. Another list view given an empty source leaves the preview
             // alone. The check is on the source list itself, so a filter that hides every item
             // does not trigger the reset.
-            if (cvxSubassemblies.Count == 0 && (object)contentListView == (object)lvBaseSubassemblies)
+            if (cvxSubassemblies.Count == 0 && contentListView == lvBaseSubassemblies)
             {
                 CvxViewerTools.SetSectionViewerZoomFactorToZoomExtents(false, this.pBoxSubassemblyView, this.preferencesStyle.SubassemblyViewScaleExaggeration, this.subassemblyView_MaxOffset - this.subassemblyView_MinOffset, 100, this.subassemblyView_MinElevation, this.subassemblyView_MaxElevation, ref this.subassemblyView_HorizontalScale, ref this.subassemblyView_VerticalScale);
                 this.subassemblyView_DragCoords = CvxViewerTools.GetViewerCenterPoint(this.pBoxSubassemblyView.Width, this.pBoxSubassemblyView.Height);

@@ -98,7 +98,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem rebuildSelectedCorridorMenu = new ToolStripMenuItem()
             {
                 Text = Localizer.GetString("EXUI_Menu_Rebuild_Corridor"),
-                Tag = (object)rebuildObjectId,
+                Tag = rebuildObjectId,
                 Enabled = rebuildMenuEnabled && !isReferenceObject
             };
             rebuildSelectedCorridorMenu.Click += new System.EventHandler(click_CorridorMenu_RebuildSelected);
@@ -140,7 +140,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem corridorDescriptionMenuItem = new ToolStripMenuItem()
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Description_Open"),
-                Tag = (object)myObjectIdList,
+                Tag = myObjectIdList,
                 Enabled = isEnabled
             };
             corridorDescriptionMenuItem.Click += new System.EventHandler(this.click_CorridorMenuItem_Description);
@@ -152,7 +152,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem corridorStyleMenuItem = new ToolStripMenuItem()
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Corridor_Styles_Open"),
-                Tag = (object)myObjectIdList,
+                Tag = myObjectIdList,
                 Enabled = isEnabled
             };
             corridorStyleMenuItem.Click += new System.EventHandler(this.click_CorridorMenuItem_CorridorStyle);
@@ -163,7 +163,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem corridorCodeSetStyleMenuItem = new ToolStripMenuItem()
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Code_Set_Styles_Open"),
-                Tag = (object)myObjectIdList,
+                Tag = myObjectIdList,
                 Enabled = isEnabled
             };
             corridorCodeSetStyleMenuItem.Click += new System.EventHandler(this.click_CorridorMenuItem_CodeSetStyle);
@@ -379,7 +379,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem corridorAutomaticRebuildMenuItem = new ToolStripMenuItem()
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Automatic_Rebuild_Modes_Open"),
-                Tag = (object)myObjectIdList,
+                Tag = myObjectIdList,
                 Enabled = isEnabled
             };
             corridorAutomaticRebuildMenuItem.Click += new System.EventHandler(this.click_CorridorMenuItem_AutomaticRebuild);
@@ -477,7 +477,7 @@ namespace ObreRel.C3D.ProjectExplorer
             ToolStripMenuItem corridorRegionLockMenuItem = new ToolStripMenuItem()
             {
                 Text = Localizer.GetString("EXUI_Menu_Set_Region_Lock_Modes_Open"),
-                Tag = (object)myObjectIdList,
+                Tag = myObjectIdList,
                 Enabled = isEnabled
             };
             corridorRegionLockMenuItem.Click += new System.EventHandler(this.click_CorridorMenuItem_RegionLock);

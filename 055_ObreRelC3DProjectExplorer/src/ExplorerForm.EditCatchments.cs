@@ -352,7 +352,7 @@ namespace ObreRel.C3D.ProjectExplorer
 					{
 						// 0.1 is used only when the first id is not a Catchment. The range check
 						// below limits the entry to 0.01–1.0.
-						var runoffCoefficient = (double)0.1;
+						var runoffCoefficient = 0.1;
 						using (var catchment = trans.GetObject(catchmentIds[0],
 											OpenMode.ForRead) as Autodesk.Civil.DatabaseServices.Catchment)
 						{

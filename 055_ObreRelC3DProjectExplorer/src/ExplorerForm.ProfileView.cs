@@ -818,12 +818,12 @@ namespace ObreRel.C3D.ProjectExplorer
                     }
                     else
                     {
-                        int plotStation = (int)vt.PlotStationOrOffsetOnViewer(
+                        int plotStation = vt.PlotStationOrOffsetOnViewer(
                             psCenterStationOrigin,
                             psStation,
                             msStationMid,
                             psScaleFactorH);
-                        int plotElevation = (int)vt.PlotElevationOnViewer(
+                        int plotElevation = vt.PlotElevationOnViewer(
                             psCenterElevationOrigin,
                             psElevation,
                             msElevationMid,
@@ -874,12 +874,12 @@ namespace ObreRel.C3D.ProjectExplorer
                         continue;
                     }
 
-                    int plotStationStart = (int)vt.PlotStationOrOffsetOnViewer(
+                    int plotStationStart = vt.PlotStationOrOffsetOnViewer(
                         psCenterStationOrigin,
                         currentProfileEntity.StartStation,
                         msStationMid,
                         psScaleFactorH);
-                    int plotStationEnd = (int)vt.PlotStationOrOffsetOnViewer(
+                    int plotStationEnd = vt.PlotStationOrOffsetOnViewer(
                         psCenterStationOrigin,
                         currentProfileEntity.EndStation,
                         msStationMid,

@@ -419,10 +419,10 @@ internal partial class ExplorerForm : Form
         // labels cannot overlap. With ascent 12 px, grid 5 and scale 1.5 px per unit (7.5 px), the
         // step becomes 10 (15 px).
         double hzLabelSpacing = msGridSpacingH;
-        while ((double)views_FontAscentPx > hzLabelSpacing * psScaleFactorH) hzLabelSpacing *= 2;
+        while (views_FontAscentPx > hzLabelSpacing * psScaleFactorH) hzLabelSpacing *= 2;
 
         double vtLabelSpacing = msGridSpacingV;
-        while ((double)views_FontAscentPx > vtLabelSpacing * psScaleFactorV) vtLabelSpacing *= 2;
+        while (views_FontAscentPx > vtLabelSpacing * psScaleFactorV) vtLabelSpacing *= 2;
 
         // Grid labels use one decimal place. Start and end stations use the configured world
         // display format instead.

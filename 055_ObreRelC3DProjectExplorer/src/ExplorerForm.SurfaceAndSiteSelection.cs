@@ -41,7 +41,7 @@ namespace ObreRel.C3D.ProjectExplorer;
           }
         // Runs whether or not the dialog was confirmed, so toolbar selection is cleared even on
         // cancel.
-        clearToolStripSelections.Invoke((object)this.tsPointGroups, null);
+        clearToolStripSelections.Invoke(this.tsPointGroups, null);
       }
 
     private void btnRemovePointFilter_Click(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace ObreRel.C3D.ProjectExplorer;
           this.setGRIDSurfaceTabPageTitles(surfaceCells_forMainUI.Count, filteredCellsCount, pointAndTriangleFilter.IsActive, - 1);
           }
         }
-      clearToolStripSelections.Invoke((object)this.tsSurfaces, null);
+      clearToolStripSelections.Invoke(this.tsSurfaces, null);
       }
 
     private void btnRemoveTriangleFilter_Click(object sender, EventArgs e)
