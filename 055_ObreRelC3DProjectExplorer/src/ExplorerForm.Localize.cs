@@ -24,15 +24,15 @@ namespace ObreRel.C3D.ProjectExplorer
             // Each ImageIndex is a position in the image list the tab control uses; a value past
             // the end of that list leaves the tab without an icon, so keep these in step with any
             // change to the list.
-            this.tPageAlignments.ImageIndex = 8;
-            this.tPageAlignmentStations.ImageIndex = 132;
-            this.tPageAlignmentDesignSubEntities.ImageIndex = 132;
-            this.tPageAlignmentDesignPIs.ImageIndex = 132;
-            this.tPageProfileDesignEntities.ImageIndex = 132;
-            this.tPageProfileDesignPVIs.ImageIndex = 132;
-            this.tPageSuperelevation.ImageIndex = 132;
-            this.tPageCantCurves.ImageIndex = 132;
-            this.tPageAlignmentPropertySets.ImageIndex = 132;
+            this.tPageAlignments.ImageIndex = CvxIconIndexes.AlignmentCenterline;
+            this.tPageAlignmentStations.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageAlignmentDesignSubEntities.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageAlignmentDesignPIs.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageProfileDesignEntities.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageProfileDesignPVIs.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageSuperelevation.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageCantCurves.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageAlignmentPropertySets.ImageIndex = CvxIconIndexes.ObjectGeneric;
 
             this.ddCreateAlignment.ToolTipText = Localizer.GetString("EXUI_Create_Alignment");
             this.ddCreateProfile.ToolTipText = Localizer.GetString("EXUI_Create_Profile");
@@ -104,9 +104,9 @@ namespace ObreRel.C3D.ProjectExplorer
             this.tsAlignmentStations.ImageList = this.imageList_16;       // sets imagelist properly so interval icons can be displayed
             // These three interval labels take their icons from imageList_16, which the line above
             // assigns to tsAlignmentStations.
-            this.lbIntervalTangents.ImageIndex = 141;
-            this.lbIntervalCurves.ImageIndex = 140;
-            this.lbIntervalSpirals.ImageIndex = 139;
+            this.lbIntervalTangents.ImageIndex = CvxIconIndexes.AlignmentTangent;
+            this.lbIntervalCurves.ImageIndex = CvxIconIndexes.AlignmentCurve;
+            this.lbIntervalSpirals.ImageIndex = CvxIconIndexes.AlignmentSpiral;
             this.lbIntervalTangents.ToolTipText = Localizer.GetString("EXUI_Line_Interval");
             this.lbIntervalCurves.ToolTipText = Localizer.GetString("EXUI_Curve_Interval");
             this.lbIntervalSpirals.ToolTipText = Localizer.GetString("EXUI_Spiral_Interval");
@@ -139,9 +139,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Assemblies
             this.tPageAssemblies.ToolTipText = Localizer.GetString("EUIcategoryAssemblies");
-            this.tPageAssemblies.ImageIndex = 3;
-            this.tPageSubassemblies.ImageIndex = 132;
-            this.tPageAssemblyCorridorRefs.ImageIndex = 0;
+            this.tPageAssemblies.ImageIndex = CvxIconIndexes.Assembly;
+            this.tPageSubassemblies.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageAssemblyCorridorRefs.ImageIndex = CvxIconIndexes.Corridor;
             this.btnCreateAssembly.ToolTipText = Localizer.GetString("EXUI_Create_Assembly_Open");
             this.btnSearchAssemblies.ToolTipText = Localizer.GetString("EXUI_Search_Open");
 
@@ -197,9 +197,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Subassemblies
             this.tPageBaseSubassemblies.ToolTipText = Localizer.GetString("EUIcategorySubassemblies");
-            this.tPageBaseSubassemblies.ImageIndex = 4;
-            this.tPageBaseSubassemblyParams.ImageIndex = 4;
-            this.tPageBaseSubassemblyRefs.ImageIndex = 0;
+            this.tPageBaseSubassemblies.ImageIndex = CvxIconIndexes.Subassembly;
+            this.tPageBaseSubassemblyParams.ImageIndex = CvxIconIndexes.Subassembly;
+            this.tPageBaseSubassemblyRefs.ImageIndex = CvxIconIndexes.Corridor;
             this.btnUpdateSubassemblies.ToolTipText = Localizer.GetString("EXUI_UpdateAllSubassemblies");
             this.btnSearchBaseSubassemblies.ToolTipText = Localizer.GetString("EXUI_Search_Open");
 
@@ -254,9 +254,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Corridors
             this.tPageCorridors.ToolTipText = Localizer.GetString("EUIcategoryCorridors");
-            this.tPageCorridors.ImageIndex = 0;
-            this.tPageCorridorBaselines.ImageIndex = 132;
-            this.tPageCorridorFeaturelines.ImageIndex = 132;
+            this.tPageCorridors.ImageIndex = CvxIconIndexes.Corridor;
+            this.tPageCorridorBaselines.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageCorridorFeaturelines.ImageIndex = CvxIconIndexes.ObjectGeneric;
             this.btnCreateCorridor.ToolTipText = Localizer.GetString("EXUI_Create_Corridor_Open");
             this.btnRebuildCorridors.ToolTipText = Localizer.GetString("EXUI_Rebuild_All_Corridors");
             this.btnCvMoveToStartStation.ToolTipText = Localizer.GetString("EXUI_Go_to_Start_Station");
@@ -335,11 +335,11 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Point Groups
             this.tPagePointGroups.ToolTipText = Localizer.GetString("EUIcategoryPointGroups");
-            this.tPagePointGroups.ImageIndex = 14;
-            this.tPagePoints.ImageIndex = 132;
+            this.tPagePointGroups.ImageIndex = CvxIconIndexes.PointGroup;
+            this.tPagePoints.ImageIndex = CvxIconIndexes.ObjectGeneric;
             // Property set pages across the tabs all use index 166, the same image the property
             // set search items use.
-            this.tPageCogoPointPropertySets.ImageIndex = 166;
+            this.tPageCogoPointPropertySets.ImageIndex = CvxIconIndexes.PropertySet;
             this.ddCreatePointGroup.ToolTipText = Localizer.GetString("EXUI_Create_Point_Group");
             // The filter buttons show text captions and not just tooltips, so their width follows
             // the length of the translation.
@@ -361,8 +361,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Surfaces
             this.tPageSurfaces.ToolTipText = Localizer.GetString("EUIcategorySurfaces");
-            this.tPageSurfaces.ImageIndex = 7;
-            this.tPageTriangles.ImageIndex = 132;
+            this.tPageSurfaces.ImageIndex = CvxIconIndexes.SurfaceTin;
+            this.tPageTriangles.ImageIndex = CvxIconIndexes.ObjectGeneric;
             this.ddCreateSurface.ToolTipText = Localizer.GetString("EXUI_Create_Surface");
             this.btnShowTinSurfaces.ToolTipText = Localizer.GetString("EXUI_Show_Hide_Tin_Surfaces");
             this.btnShowGridSurfaces.ToolTipText = Localizer.GetString("EXUI_Show_Hide_Grid_Surfaces");
@@ -389,8 +389,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Feature Lines
             this.tPageFeatureLines.ToolTipText = Localizer.GetString("EUIcategoryFeatureLines");
-            this.tPageFeatureLines.ImageIndex = 16;
-            this.tPageFeaturelinePoints.ImageIndex = 132;
+            this.tPageFeatureLines.ImageIndex = CvxIconIndexes.FeatureLine;
+            this.tPageFeaturelinePoints.ImageIndex = CvxIconIndexes.ObjectGeneric;
             this.ddCreateSiteFeatureLine.ToolTipText = Localizer.GetString("EXUI_Create_Feature_Line");
             this.btnCreateFeatureLinesSite.ToolTipText = Localizer.GetString("EXUI_Create_Site_Open");
             this.lbSiteFilterFeatureLines.Text = Localizer.GetString("EXUI_Filter_by");
@@ -438,8 +438,8 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Parcels
             this.tPageParcels.ToolTipText = Localizer.GetString("EUIcategoryParcels");
-            this.tPageParcels.ImageIndex = 17;
-            this.tPageSegments.ImageIndex = 132;
+            this.tPageParcels.ImageIndex = CvxIconIndexes.Parcels;
+            this.tPageSegments.ImageIndex = CvxIconIndexes.ObjectGeneric;
             this.ddCreateSiteParcel.ToolTipText = Localizer.GetString("EXUI_Create_Parcel");
             this.btnCreateParcelsSite.ToolTipText = Localizer.GetString("EXUI_Create_Site_Open");
             this.lbSiteFilterParcels.Text = Localizer.GetString("EXUI_Filter_by");
@@ -459,7 +459,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Catchments
             this.tPageCatchments.ToolTipText = Localizer.GetString("EUIcategoryCatchments");
-            this.tPageCatchments.ImageIndex = 178;
+            this.tPageCatchments.ImageIndex = CvxIconIndexes.Catchments;
             this.ddCreateCatchment.ToolTipText = Localizer.GetString("EXUI_Create_Catchment");
             this.btnCreateCatchmentGroup.ToolTipText = Localizer.GetString("EXUI_Create_CatchmentGroup_Open");
             this.lbCatchmentFilter.Text = Localizer.GetString("EXUI_Filter_by");
@@ -475,11 +475,11 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Pipe Networks
             this.tPagePipeNetworks.ToolTipText = Localizer.GetString("EUIcategoryPipeNetworks");
-            this.tPagePipeNetworks.ImageIndex = 33;
-            this.tPageStructures.ImageIndex = 132;
-            this.tPagePipes.ImageIndex = 132;
-            this.tPagePipeRun.ImageIndex = 132;
-            this.tPageNetworkPartPropertySets.ImageIndex = 166;
+            this.tPagePipeNetworks.ImageIndex = CvxIconIndexes.PipeNetwork;
+            this.tPageStructures.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPagePipes.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPagePipeRun.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageNetworkPartPropertySets.ImageIndex = CvxIconIndexes.PropertySet;
             this.ddCreateNetwork.ToolTipText = Localizer.GetString("EXUI_Create_Pipe_Network");
             this.btnEditPipeRun.Text = Localizer.GetString("EXUI_Edit_Pipe_Run");
             this.btnEditPipeRun.ToolTipText = Localizer.GetString("EXUI_Edit_Pipe_Run_Slope_Elevations");
@@ -538,13 +538,13 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Pressure Networks
             this.tPagePressureNetworks.ToolTipText = Localizer.GetString("EUIcategoryPressureNetworks");
-            this.tPagePressureNetworks.ImageIndex = 153;
-            this.tPagePressurePipes.ImageIndex = 154;
-            this.tPagePressureFittings.ImageIndex = 155;
-            this.tPagePressureAppurtenances.ImageIndex = 156;
+            this.tPagePressureNetworks.ImageIndex = CvxIconIndexes.PressureNetwork;
+            this.tPagePressurePipes.ImageIndex = CvxIconIndexes.PressurePipe;
+            this.tPagePressureFittings.ImageIndex = CvxIconIndexes.PressureFitting;
+            this.tPagePressureAppurtenances.ImageIndex = CvxIconIndexes.PressureAppurtenance;
             // The pressure pipe run page uses the same image index as the pressure networks tab.
-            this.tPagePressurePipeRun.ImageIndex = 153;
-            this.tPagePressurePartPropertySets.ImageIndex = 166;
+            this.tPagePressurePipeRun.ImageIndex = CvxIconIndexes.PressureNetwork;
+            this.tPagePressurePartPropertySets.ImageIndex = CvxIconIndexes.PropertySet;
 
             this.ddCreatePressureNetwork.ToolTipText = Localizer.GetString("EXUI_Create_Pressure_Network");
             // The colon is appended in code. For a translation "Run", the caption reads "Run:".
@@ -614,9 +614,9 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Sample Lines
             this.tPageSampleLineGroups.ToolTipText = Localizer.GetString("EUIcategorySampleLineGroups");
-            this.tPageSampleLineGroups.ImageIndex = 43;
-            this.tPageSampleLines.ImageIndex = 132;
-            this.tPageSampleLinePoints.ImageIndex = 132;
+            this.tPageSampleLineGroups.ImageIndex = CvxIconIndexes.SampleLineGroup;
+            this.tPageSampleLines.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageSampleLinePoints.ImageIndex = CvxIconIndexes.ObjectGeneric;
 
             this.btnCreateSampleLines.ToolTipText = Localizer.GetString("EXUI_Create_Sample_Lines_Open");
             this.btnSvMoveToStartStation.ToolTipText = Localizer.GetString("EXUI_Go_to_Start_Station");
@@ -664,7 +664,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Property Set Definitions
             this.tPagePropertySetDefs.ToolTipText = Localizer.GetString("EUIcategoryPropertySetDefinitions");
-            this.tPagePropertySetDefs.ImageIndex = 166;
+            this.tPagePropertySetDefs.ImageIndex = CvxIconIndexes.PropertySet;
             this.btnPSetRefAdd.ToolTipText = Localizer.GetString("EXUI_AddPropertySetReferences");
             this.btnPSetRefRemove.ToolTipText = Localizer.GetString("EXUI_RemoveSelectedPropertySetReferences");
             this.btnManagePropertySetDefs.ToolTipText = Localizer.GetString("EXUI_DefinePropertySets");
@@ -694,10 +694,10 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem Blocks
             this.tPageBlocks.ToolTipText = Localizer.GetString("EUIcategoryBlocks");
-            this.tPageBlocks.ImageIndex = 66;
-            this.tPageBlockRefs.ImageIndex = 132;
-            this.tPageBlockAttribs.ImageIndex = 132;
-            this.tPageBlockRefPropertySets.ImageIndex = 166;
+            this.tPageBlocks.ImageIndex = CvxIconIndexes.Block;
+            this.tPageBlockRefs.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageBlockAttribs.ImageIndex = CvxIconIndexes.ObjectGeneric;
+            this.tPageBlockRefPropertySets.ImageIndex = CvxIconIndexes.PropertySet;
             this.btnCreateBlock.ToolTipText = Localizer.GetString("EXUI_Create_Blocks_from_COGO_Points_Open");
             this.lbBlockRefCompareTo.Text = Localizer.GetString("EUI_LBL_CompareTo");
             this.ddBlockRefCompareTo.Text = CvxStringConversions.strNone;
@@ -710,10 +710,10 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // ToolStripTabItems and ToolStripButtons on ToolStripTabItem ObjectSets / Report Builder
             this.tPageObjectSets.ToolTipText = Localizer.GetString("EUIcategoryReportBuilder");
-            this.tPageObjectSets.ImageIndex = 61;
+            this.tPageObjectSets.ImageIndex = CvxIconIndexes.ObjectSet;
             // The object set content page uses the same image as the object sets tab.
-            this.tPageObjectSetContent.ImageIndex = 61;
-            this.tPageObjectSetItemDetails.ImageIndex = 132;
+            this.tPageObjectSetContent.ImageIndex = CvxIconIndexes.ObjectSet;
+            this.tPageObjectSetItemDetails.ImageIndex = CvxIconIndexes.ObjectGeneric;
             this.btnAddObjectSet.ToolTipText = Localizer.GetString("EXUI_New_Object_Set_Open");
             this.btnDeleteObjectSet.ToolTipText = Localizer.GetString("EXUI_Delete_Object_Set");
             this.btnRunActions.Text = Localizer.GetString("EXUI_Run_All_Actions");
