@@ -120,7 +120,7 @@ namespace ObreRel.C3D.ProjectExplorer {
                         // Property set definitions get a filter string with reference type None;
                         // all other object types get an empty filter.
                         if (myObjectId.ObjectClass == RXObject.GetClass(typeof(PropertySetDefinition)))
-                            myObjSetItemFilter = CvxObjectSetUtilities.SetObjectSetItemFilterStringForPropertySetDefinition(PropertySetRefType.None, new CvxPropertySetFilter()); // #392
+                            myObjSetItemFilter = CvxObjectSetUtilities.SetObjectSetItemFilterStringForPropertySetDefinition(PropertySetRefType.None, new CvxPropertySetFilter());
                         objectSetItemsCollection[objectSetIndex].Add(new CvxObjectSetItem(myObjectId, myObjSetItemFilter));
                     }
                 }
