@@ -739,7 +739,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             var itm = new ListViewItem(cvxCantCurve.ToArray(lStyle))
             {
-                ImageIndex = 58,
+                ImageIndex = CvxIconIndexes.Cant,
                 UseItemStyleForSubItems = dataColumns.UseItemStyleForSubItems(parameterIndexes),
                 Tag = cvxCantCurve,
                 IndentCount = 0,
@@ -846,7 +846,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             var itm = new ListViewItem(stringArray)
             {
-                ImageIndex = 4,
+                ImageIndex = CvxIconIndexes.Subassembly,
                 Tag = cvxParam,
                 Name = cvxParam.Key,
                 UseItemStyleForSubItems = dataColumns.UseItemStyleForSubItems(parameterIndexes),
@@ -1014,7 +1014,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             var itm = new ListViewItem(stringArray)
             {
-                ImageIndex = 179,
+                ImageIndex = CvxIconIndexes.FlowPathSegments,
                 Name = segmentIndex.ToString(),
                 UseItemStyleForSubItems = dataColumns.UseItemStyleForSubItems(parameterIndexes),
             };
@@ -1096,7 +1096,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             var itm = new ListViewItem(stringArray)
             {
-                ImageIndex = 66, // insert icon
+                ImageIndex = CvxIconIndexes.Block, // insert icon
                 Name = acadHandle,
                 UseItemStyleForSubItems = dataColumns.UseItemStyleForSubItems(parameterIndexes),
             };
@@ -1130,7 +1130,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             var itm = new ListViewItem(cvxPropertySet.ToArray(lStyle))
             {
-                ImageIndex = 166,
+                ImageIndex = CvxIconIndexes.PropertySet,
                 UseItemStyleForSubItems = false,
                 Tag = cvxPropertySet,
                 IndentCount = 0,
@@ -1167,7 +1167,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             var itm = new ListViewItem(cvxPropertySetDef.ToArray(lStyle))
             {
-                ImageIndex = 166,
+                ImageIndex = CvxIconIndexes.PropertySet,
                 UseItemStyleForSubItems = true,
                 Tag = cvxPropertySetDef.Id,
                 Name = cvxPropertySetDef.Id.Handle.ToString(),
@@ -2476,7 +2476,7 @@ namespace ObreRel.C3D.ProjectExplorer
                     // For data shortcut items, only negative parameter codes are highlighted as
                     // editable. In the other branch any non-zero code counts, so positive codes
                     // show as editable only on non-shortcut items.
-                    if ((int)parameterIndexes[i] < 0)
+                    if (parameterIndexes[i] < 0)
                     {
                         SetSubItemStyleForEditableValue(lvItem.SubItems[i], pStyle.EditableValueHighlightColor.Color);
                     }
@@ -2486,7 +2486,7 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 for (var i = 0; i < parameterIndexes.Length; i++)
                 {
-                    if ((int)parameterIndexes[i] != 0)
+                    if (parameterIndexes[i] != 0)
                     {
                         SetSubItemStyleForEditableValue(lvItem.SubItems[i], pStyle.EditableValueHighlightColor.Color);
                     }

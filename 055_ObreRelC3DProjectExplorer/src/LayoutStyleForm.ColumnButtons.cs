@@ -272,7 +272,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
             ToolStripMenuItem myMenuItem = new ToolStripMenuItem {
                 Text = String.Format(String.Format("{0}...", Localizer.GetString("LSUI_Set_Column_Group_Label")), new object[] { }),
-                Tag = (ListView)listView,
+                Tag = listView,
                 Enabled = isEnabled
             };
             myMenuItem.Click += new EventHandler(click_SetGroupLabel);

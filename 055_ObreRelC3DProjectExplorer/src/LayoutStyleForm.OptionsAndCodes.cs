@@ -112,11 +112,11 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 // Per-item styling is turned off so the editable-value highlight can apply to the
                 // label sub-item alone.
-                ListViewItem lvItem = new ListViewItem((string)columnNames[i])
+                ListViewItem lvItem = new ListViewItem(columnNames[i])
                 {
                     UseItemStyleForSubItems = false
                 };
-                lvItem.SubItems.Add((string)columnDescriptions[i]);
+                lvItem.SubItems.Add(columnDescriptions[i]);
                 // Only sub-item 0, the label, is marked editable. It is the only column that
                 // listViewCodes_DoubleClick lets the user edit.
                 CvxListViewTools.SetSubItemStyleForEditableValue(lvItem.SubItems[0], editableValueHighlightColor);

@@ -24,20 +24,20 @@ internal partial class LayoutStyleForm : Form
 
         // The decimal place values that follow are cast to decimal and go through the same
         // NumericUpDown range check as the intervals above.
-        nmDecimalPlaces.Value = (decimal)layoutStyle.WorldDecimalPlaces;
-        nmPercentPlaces.Value = (decimal)layoutStyle.SlopeDecimalPlaces;
-        nmSpeedDecimalPlaces.Value = (decimal)layoutStyle.SpeedDecimalPlaces;
-        nmStationPlaces.Value = (decimal)layoutStyle.StationDecimalPlaces;
-        nmBearingPlaces.Value = (decimal)layoutStyle.BearingDecimalPlaces;
-        nmElevationPlaces.Value = (decimal)layoutStyle.ElevationDecimalPlaces;
-        nmCantPlaces.Value = (decimal)layoutStyle.CantDecimalPlaces;
-        nmAreaDecimalPlaces.Value = (decimal)layoutStyle.AreaDecimalPlaces;
-        nmVolumeDecimalPlaces.Value = (decimal)layoutStyle.VolumeDecimalPlaces;
-        nmCantGradientDecimalPlaces.Value = (decimal)layoutStyle.CantGradientDecimalPlaces;
+        nmDecimalPlaces.Value = layoutStyle.WorldDecimalPlaces;
+        nmPercentPlaces.Value = layoutStyle.SlopeDecimalPlaces;
+        nmSpeedDecimalPlaces.Value = layoutStyle.SpeedDecimalPlaces;
+        nmStationPlaces.Value = layoutStyle.StationDecimalPlaces;
+        nmBearingPlaces.Value = layoutStyle.BearingDecimalPlaces;
+        nmElevationPlaces.Value = layoutStyle.ElevationDecimalPlaces;
+        nmCantPlaces.Value = layoutStyle.CantDecimalPlaces;
+        nmAreaDecimalPlaces.Value = layoutStyle.AreaDecimalPlaces;
+        nmVolumeDecimalPlaces.Value = layoutStyle.VolumeDecimalPlaces;
+        nmCantGradientDecimalPlaces.Value = layoutStyle.CantGradientDecimalPlaces;
 
         // A description truncation length outside this control's range throws when it is assigned,
         // in the same way as the decimal places above.
-        nmTruncateDesc.Value = (decimal)layoutStyle.DescriptionPropertyTruncationLength;
+        nmTruncateDesc.Value = layoutStyle.DescriptionPropertyTruncationLength;
 
         cbShowAlignmentTangentPoints.Checked = layoutStyle.ShowAlignmentTangentPoints;
         cbShowProfileTangentPoints.Checked = layoutStyle.ShowProfileTangentPoints;

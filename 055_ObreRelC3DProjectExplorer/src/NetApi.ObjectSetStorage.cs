@@ -426,7 +426,7 @@ namespace ObreRel.C3D.ProjectExplorer
             int myWeekOfYear = GetWeekOfYearFromDateTime(currentTime);
             int myAcadMainWindowHandle = GetAcadMainWindowHandle();
             int myReserved = 0; // not used
-            int[] newItem = { myRevision, myWeekOfYear, (int)currentTime.Day, (int)currentTime.Month, (int)currentTime.Year, myAcadMainWindowHandle, (int)currentTime.DayOfYear, myReserved };
+            int[] newItem = { myRevision, myWeekOfYear, currentTime.Day, currentTime.Month, currentTime.Year, myAcadMainWindowHandle, currentTime.DayOfYear, myReserved };
             myList.Add(newItem);
             return myList.Count;
         }
@@ -461,7 +461,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 return;
             }
             int[] oldItem = myList.Last();
-            int[] newItem = { (int)nextRevision, oldItem[1], oldItem[2], oldItem[3], oldItem[4], oldItem[5], oldItem[6], oldItem[7] };
+            int[] newItem = { nextRevision, oldItem[1], oldItem[2], oldItem[3], oldItem[4], oldItem[5], oldItem[6], oldItem[7] };
             myList[myList.Count - 1] = newItem;
         }
 
@@ -476,7 +476,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 return 0;
             }
             int[] currentItem = myList.Last();
-            return (int)(currentItem[0] + 1);
+            return currentItem[0] + 1;
         }
 
         /// <summary>

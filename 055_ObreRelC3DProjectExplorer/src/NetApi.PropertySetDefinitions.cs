@@ -55,7 +55,7 @@ namespace ObreRel.C3D.ProjectExplorer
                             {
                                 // With no valid format, the raw value's ToString is shown
                                 // unformatted.
-                                curValue = ((object)c3dpSet.GetValueAndUnitAt(defProp.Id).Value).ToString();
+                                curValue = c3dpSet.GetValueAndUnitAt(defProp.Id).Value.ToString();
                             }
                         }
                     }

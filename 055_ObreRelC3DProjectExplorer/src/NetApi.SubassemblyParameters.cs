@@ -107,7 +107,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 }
             }
 
-            foreach (var param in ((Subassembly)c3dSubassembly).ParamsDouble)
+            foreach (var param in c3dSubassembly.ParamsDouble)
             {
                 if (subassemblyParameters.Where(x => x.Key == param.Key).ToList().Count <= 0)
                 {

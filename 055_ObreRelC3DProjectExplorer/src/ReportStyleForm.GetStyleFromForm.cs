@@ -582,7 +582,7 @@ namespace ObreRel.C3D.ProjectExplorer
                 comboBoxCell.Items.Add(string.Empty);
             }
 
-            ((DataGridViewCell)cell).Value = string.Empty;
+            cell.Value = string.Empty;
         }
 
         private void mnuCopy_Click(object sender, EventArgs e)

@@ -340,7 +340,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
                 // Runs for every item, also with an empty list; column 1 and warningColor are
                 // handed over so flagged rows are marked by that helper.
-                CvxListViewTools.ApplyViolationToListItem((string[])violationsToolTipList.ToArray(), item, 1, warningColor, Path.GetFileName(fileAndPath));
+                CvxListViewTools.ApplyViolationToListItem(violationsToolTipList.ToArray(), item, 1, warningColor, Path.GetFileName(fileAndPath));
 
 
                 items.Add(item);

@@ -379,7 +379,7 @@ namespace ObreRel.C3D.ProjectExplorer
                         {
                             // The form's startStation and endStation are cast to double before
                             // they are stored.
-                            this.RawFilterString = ObreRel.C3D.ProjectExplorer.CvxObjectSetUtilities.SetObjectSetItemFilterStringForAlignment(form.isStationRangeLimited, (double)form.startStation, (double)form.endStation, pSetFilter, form.piFilter, form.sampleLineGroupIdFilter);
+                            this.RawFilterString = ObreRel.C3D.ProjectExplorer.CvxObjectSetUtilities.SetObjectSetItemFilterStringForAlignment(form.isStationRangeLimited, form.startStation, form.endStation, pSetFilter, form.piFilter, form.sampleLineGroupIdFilter);
                         }
                     }
                 }

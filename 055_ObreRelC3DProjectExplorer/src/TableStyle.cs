@@ -403,15 +403,13 @@ namespace ObreRel.C3D.ProjectExplorer
         internal Boolean ReadTableStyleFromFile(String strFilePath,
             ref TableStyle inwardOptions)
         {
-            Boolean boolReturnValue = readPropertiesFromXmlFile(strFilePath,
+            return readPropertiesFromXmlFile(strFilePath,
                 ref inwardOptions);
-            return boolReturnValue;
         }
 
         internal Boolean WriteTableStyleToFile(String strFilePath)
         {
-            Boolean boolReturnValue = writePropertiesToXmlFile(strFilePath);
-            return boolReturnValue;
+            return writePropertiesToXmlFile(strFilePath);
         }
 
         /// <summary>

@@ -113,22 +113,22 @@ internal partial class ExplorerForm : Form
     /// </summary>
     private void setToolStripComboBoxWidth(ToolStrip toolStrip, ToolStripComboBox comboBox)
     {
-        float num = 100f;
+        float maxTextWidth = 100f;
         using (Graphics graphics = toolStrip.CreateGraphics())
         {
             for (int i = 0; i < comboBox.Items.Count; i++)
             {
                 // Text is measured with the font of cbPropertySetDefsFilter, whichever combo box
                 // is passed in.
-                SizeF sizeF = graphics.MeasureString(comboBox.Items[i].ToString(), ((ToolStripItem)cbPropertySetDefsFilter).Font);
-                if (sizeF.Width > num)
+                SizeF sizeF = graphics.MeasureString(comboBox.Items[i].ToString(), cbPropertySetDefsFilter.Font);
+                if (sizeF.Width > maxTextWidth)
                 {
-                    num = sizeF.Width;
+                    maxTextWidth = sizeF.Width;
                 }
             }
-            ((ToolStripItem)(object)comboBox).Size = new System.Drawing.Size((int)num + ((ToolStripItem)(object)comboBox).Height, ((ToolStripItem)(object)comboBox).Height);
+            comboBox.Size = new System.Drawing.Size((int)maxTextWidth + comboBox.Height, comboBox.Height);
             // The drop-down list opens at the same width as the box.
-            comboBox.DropDownWidth = ((ToolStripItem)(object)comboBox).Size.Width;
+            comboBox.DropDownWidth = comboBox.Size.Width;
         }
     }
 
@@ -164,11 +164,11 @@ internal partial class ExplorerForm : Form
             // Items from the previous category are dropped before the view moves, so stale rows
             // never show under the new host.
             lvPropertySets.Items.Clear();
-            ((ToolStripItem)tbPropertySetSearch).TextChanged -= tbPropertySetSearch_TextChanged;
-            ((ToolStripItem)ddPropertySetFindBy).Text = CvxLocalize.PropertySetSearchTypeEnumToText(cvxPropertySetFilter.SearchType);
-            ((ToolStripItem)ddPropertySetFindBy).Tag = cvxPropertySetFilter.SearchType;
-            ((ToolStripItem)tbPropertySetSearch).Text = cvxPropertySetFilter.SearchString;
-            ((ToolStripItem)tbPropertySetSearch).TextChanged += tbPropertySetSearch_TextChanged;
+            tbPropertySetSearch.TextChanged -= tbPropertySetSearch_TextChanged;
+            ddPropertySetFindBy.Text = CvxLocalize.PropertySetSearchTypeEnumToText(cvxPropertySetFilter.SearchType);
+            ddPropertySetFindBy.Tag = cvxPropertySetFilter.SearchType;
+            tbPropertySetSearch.Text = cvxPropertySetFilter.SearchString;
+            tbPropertySetSearch.TextChanged += tbPropertySetSearch_TextChanged;
             // A Windows Forms control has a single parent, so adding it here removes it from the
             // host of the previous tab.
             control.Controls.Add(lvPropertySets);
@@ -176,9 +176,9 @@ internal partial class ExplorerForm : Form
             // The definitions tab hides Add, Remove and their separator. Property sets are only
             // attached or detached on object tabs.
             bool visible = baseObjectType != CvxBaseObjectType.PropertySetDefinition;
-            ((ToolStripItem)btnPropertySetAdd).Visible = visible;
-            ((ToolStripItem)btnPropertySetRemove).Visible = visible;
-            ((ToolStripItem)toolStripSeparator89).Visible = visible;
+            btnPropertySetAdd.Visible = visible;
+            btnPropertySetRemove.Visible = visible;
+            toolStripSeparator89.Visible = visible;
         }
     }
 
@@ -189,7 +189,7 @@ internal partial class ExplorerForm : Form
     /// </summary>
     private int addContentToPropertySetsListView()
     {
-        ((ToolStripItem)btnPropertySetRemove).Enabled = false;
+        btnPropertySetRemove.Enabled = false;
         // Selected row names are captured before the reset clears the items, so
         // fillPropertySetsListView can reselect them after the rebuild.
         string[] namesArrayFromSelectedListViewItems = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPropertySets);
@@ -402,7 +402,7 @@ internal partial class ExplorerForm : Form
     {
         // The find-by button's Tag must already hold a CvxPropertySetSearchType, or this unboxing
         // cast throws.
-        CvxPropertySetFilter value = new CvxPropertySetFilter((CvxPropertySetSearchType)((ToolStripItem)ddPropertySetFindBy).Tag, ((ToolStripItem)tbPropertySetSearch).Text);
+        CvxPropertySetFilter value = new CvxPropertySetFilter((CvxPropertySetSearchType)ddPropertySetFindBy.Tag, tbPropertySetSearch.Text);
         if (tCtrlExplorerForm.SelectedTab == tPageAlignments)
         {
             propertySetFilters_ForMainUI[CvxBaseObjectType.AlignmentOrProfile] = value;
@@ -493,7 +493,7 @@ internal partial class ExplorerForm : Form
         // afterwards.
         string[] namesArrayFromSelectedListViewItems = CvxListViewTools.GetNamesArrayFromSelectedListViewItems(lvPropertySetRefs);
         // The Tag must hold a PropertySetRefType at this point, or the cast throws.
-        fillPropertySetRefsListView(rebuildColumns: false, lvPropertySetRefs, null, namesArrayFromSelectedListViewItems, propertySetReferences_forMainUI, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI, (PropertySetRefType)((ToolStripItem)ddPropertySetRefsFilter).Tag);
+        fillPropertySetRefsListView(rebuildColumns: false, lvPropertySetRefs, null, namesArrayFromSelectedListViewItems, propertySetReferences_forMainUI, layoutStyle_explorerUI, preferencesStyle.ShowEditableParametersInMainUI, (PropertySetRefType)ddPropertySetRefsFilter.Tag);
         // Definition tab titles are updated with the total number of cached references, not the
         // number left after filtering.
         setPropertySetDefTabPageTitles(propertySetReferences_forMainUI.Count);
