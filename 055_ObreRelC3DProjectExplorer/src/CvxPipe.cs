@@ -512,8 +512,8 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             DataColumnCollection dataColumns = lStyle.GravityPipeRunDataColumns;
             int[] isEditableParameterIndexesToUse = dataColumns.GetParameterIndexes(isEditable);
-            int pipeIconIndex = 34;
-            int pipeViolationIconIndex = 63;
+            int pipeIconIndex = CvxIconIndexes.Pipe;
+            int pipeViolationIconIndex = CvxIconIndexes.PipeViolated;
             bool useStructure = false;
 
             // A structure point takes the structure icons 35 and 64 and the structure flag; the
@@ -521,8 +521,8 @@ namespace ObreRel.C3D.ProjectExplorer
             // keeps its domain.
             if (DomainType == DomainType.Structure)
             {
-                pipeIconIndex = 35;
-                pipeViolationIconIndex = 64;
+                pipeIconIndex = CvxIconIndexes.Structure;
+                pipeViolationIconIndex = CvxIconIndexes.StructureViolated;
                 useStructure = true;
             }
 
@@ -531,11 +531,11 @@ namespace ObreRel.C3D.ProjectExplorer
             {
                 if (DomainType == DomainType.Structure)
                 {
-                    pipeIconIndex = 128;
+                    pipeIconIndex = CvxIconIndexes.StructureDREF;
                 }
                 else
                 {
-                    pipeIconIndex = 127;
+                    pipeIconIndex = CvxIconIndexes.PipeDREF;
                 }
             }
 

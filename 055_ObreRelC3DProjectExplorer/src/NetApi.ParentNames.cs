@@ -18,7 +18,7 @@ namespace ObreRel.C3D.ProjectExplorer
         {
             // Fallback icon for every class not matched below, and also for a null transaction
             // result that never reaches a branch.
-            int imageIndex = 132;
+            int imageIndex = CvxIconIndexes.ObjectGeneric;
             // ObjectClass is read from the id alone, so most branches choose an icon without
             // opening the object; only alignments, profiles, corridors and surfaces are opened,
             // because their icon depends on their subtype.
@@ -49,23 +49,23 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             else if (IsSiteFeatureLineId(oId))
             {
-                imageIndex = 16;
+                imageIndex = CvxIconIndexes.FeatureLine;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Parcel)))
             {
-                imageIndex = 17;
+                imageIndex = CvxIconIndexes.Parcels;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Catchment)))
             {
-                imageIndex = 178;
+                imageIndex = CvxIconIndexes.Catchments;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Assembly)))
             {
-                imageIndex = 3;
+                imageIndex = CvxIconIndexes.Assembly;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(PointGroup)))
             {
-                imageIndex = 14;
+                imageIndex = CvxIconIndexes.PointGroup;
             }
             else if (IsSurfaceId(oId))
             {
@@ -78,47 +78,47 @@ namespace ObreRel.C3D.ProjectExplorer
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Subassembly)))
             {
-                imageIndex = 4;
+                imageIndex = CvxIconIndexes.Subassembly;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(CogoPoint)))
             {
-                imageIndex = 13;
+                imageIndex = CvxIconIndexes.CogoPoint;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Structure)))
             {
-                imageIndex = 35;
+                imageIndex = CvxIconIndexes.Structure;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Pipe)))
             {
-                imageIndex = 34;
+                imageIndex = CvxIconIndexes.Pipe;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(PressurePipe)))
             {
-                imageIndex = 154;
+                imageIndex = CvxIconIndexes.PressurePipe;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(PressureFitting)))
             {
-                imageIndex = 155;
+                imageIndex = CvxIconIndexes.PressureFitting;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(PressureAppurtenance)))
             {
-                imageIndex = 156;
+                imageIndex = CvxIconIndexes.PressureAppurtenance;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(SampleLineGroup)))
             {
-                imageIndex = 43;
+                imageIndex = CvxIconIndexes.SampleLineGroup;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(BlockReference)))
             {
-                imageIndex = 66;
+                imageIndex = CvxIconIndexes.Block;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Body)))
             {
-                imageIndex = 182;
+                imageIndex = CvxIconIndexes.Body;
             }
             else if (oId.ObjectClass == RXObject.GetClass(typeof(Solid3d)))
             {
-                imageIndex = 183;
+                imageIndex = CvxIconIndexes.Solid3d;
             }
 
             return imageIndex;

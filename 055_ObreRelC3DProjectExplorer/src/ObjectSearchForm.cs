@@ -84,20 +84,20 @@ namespace ObreRel.C3D.ProjectExplorer
 
             // These indices refer to positions in the image collection passed to the constructor,
             // so the order of that collection must stay fixed.
-            tPageAlignments.ImageIndex = 8;
-            tPageAssemblies.ImageIndex = 3;
-            tPageBaseSubassemblies.ImageIndex = 4;
-            tPageCorridors.ImageIndex = 0;
-            tPagePointGroups.ImageIndex = 14;
-            tPageSurfaces.ImageIndex = 7;
-            tPageFeaturelines.ImageIndex = 16;
-            tPageParcels.ImageIndex = 17;
-            tPageCatchments.ImageIndex = 178;
-            tPagePipeNetworks.ImageIndex = 33;
-            tPagePressureNetworks.ImageIndex = 153;
-            tPageSampleLineGroups.ImageIndex = 43;
-            tPageBlocks.ImageIndex = 66;
-            tPagePropertySetDefs.ImageIndex = 166;
+            tPageAlignments.ImageIndex = CvxIconIndexes.AlignmentCenterline;
+            tPageAssemblies.ImageIndex = CvxIconIndexes.Assembly;
+            tPageBaseSubassemblies.ImageIndex = CvxIconIndexes.Subassembly;
+            tPageCorridors.ImageIndex = CvxIconIndexes.Corridor;
+            tPagePointGroups.ImageIndex = CvxIconIndexes.PointGroup;
+            tPageSurfaces.ImageIndex = CvxIconIndexes.SurfaceTin;
+            tPageFeaturelines.ImageIndex = CvxIconIndexes.FeatureLine;
+            tPageParcels.ImageIndex = CvxIconIndexes.Parcels;
+            tPageCatchments.ImageIndex = CvxIconIndexes.Catchments;
+            tPagePipeNetworks.ImageIndex = CvxIconIndexes.PipeNetwork;
+            tPagePressureNetworks.ImageIndex = CvxIconIndexes.PressureNetwork;
+            tPageSampleLineGroups.ImageIndex = CvxIconIndexes.SampleLineGroup;
+            tPageBlocks.ImageIndex = CvxIconIndexes.Block;
+            tPagePropertySetDefs.ImageIndex = CvxIconIndexes.PropertySet;
 
             using (Graphics g = CreateGraphics())
             {
