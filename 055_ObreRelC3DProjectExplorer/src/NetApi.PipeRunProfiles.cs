@@ -281,7 +281,7 @@ namespace ObreRel.C3D.ProjectExplorer
                                     // Berechne die min- und max-Überdeckung Bezugsoberfläche/Haltung
                                     Point2d minMaxCover = getPipeMinMaxCover(ts, pipe);
 
-                                    //nach Möglichkeit auch die zulässige Fläche bestimmen, die zwischen Pipeissue_svg.MaxCover und Pipeissue_svg.MinCover liegt
+                                    //nach Möglichkeit auch die zulässige Fläche bestimmen, die zwischen CvxNetworkRuleKey.PipeMaximumCover und CvxNetworkRuleKey.PipeMinimumCover liegt
                                     // Wir brauchen mind. 2 bzw. bis zu 22 Punkten
                                     if (newPointsProfile.Count > 0 && (minMaxCover.X != 0 || minMaxCover.Y != 0))
                                     {
