@@ -680,9 +680,9 @@ namespace Express
         private static extern int ShellExecute(int hWnd, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpOperation, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpFile, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpParameters, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpDirectory, int nShowCmd);
 
         [SpecialName]
-        private bool l;
+        private bool zoomUsesSecondBuffer;
         [SpecialName]
-        private Pen m;
+        private Pen zoomPen;
         [SpecialName]
         private Microsoft.VisualBasic.CompilerServices.StaticLocalInitFlag n;
         /// <summary>
