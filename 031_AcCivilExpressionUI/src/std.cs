@@ -8,7 +8,7 @@ namespace std
     /// </summary>
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct ar
+    internal struct wstring_vector
     {
         private long data;
     }
@@ -18,7 +18,7 @@ namespace std
     /// </summary>
     [NativeCppClass]
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct aq
+    internal struct wstring
     {
         private long data;
     }

@@ -12,8 +12,8 @@ namespace AcCivilExpressionUI
     {
         Hashtable mCachedConnections;
         StringHolder mGeometryPropName;
-        unsafe std.ar* mCSnames;
-        unsafe std.aq* mDstcsname;
+        unsafe std.wstring_vector* mCSnames;
+        unsafe std.wstring* mDstcsname;
         ArrayList mConvertors;
 
         public unsafe AeccEvaluatorContextImp() : base()
