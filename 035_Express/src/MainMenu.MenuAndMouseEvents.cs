@@ -507,19 +507,19 @@ namespace Express
 
         private void Pic1_MouseMove(object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
-            if (m == null)
+            if (zoomPen == null)
             {
-                m = new Pen(Color.Red, 2f);
+                zoomPen = new Pen(Color.Red, 2f);
             }
 
             if (ZoomOn)
             {
-                Image a = (Image)Interaction.IIf(l, ImaBuf2, ImaBuf1);
-                l = !l;
+                Image a = (Image)Interaction.IIf(zoomUsesSecondBuffer, ImaBuf2, ImaBuf1);
+                zoomUsesSecondBuffer = !zoomUsesSecondBuffer;
                 Graphics g = Graphics.FromImage(a);
                 g.Clear(Pic1.BackColor);
                 g.DrawImage(oldImage, 0, 0);
-                g.DrawRectangle(m, Conversions.ToInteger(Math.Round(eventArgs.X - Pic1.Width / 4d)), Conversions.ToInteger(Math.Round(eventArgs.Y - Pic1.Height / 4d)), Conversions.ToInteger(Math.Round(Pic1.Width / 2d)), Conversions.ToInteger(Math.Round(Pic1.Height / 2d)));
+                g.DrawRectangle(zoomPen, Conversions.ToInteger(Math.Round(eventArgs.X - Pic1.Width / 4d)), Conversions.ToInteger(Math.Round(eventArgs.Y - Pic1.Height / 4d)), Conversions.ToInteger(Math.Round(Pic1.Width / 2d)), Conversions.ToInteger(Math.Round(Pic1.Height / 2d)));
                 Pic1.Image = a;
             }
         }
