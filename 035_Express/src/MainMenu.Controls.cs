@@ -31,8 +31,8 @@ namespace Express
 			BUTTON = new Button[6];
 			TaskBut = new Control[6];
 			XLeftLabel = (double)4;
-			XLeftValue = (double)21.5;
-			XRightLabel = (double)46.5;
+			XLeftValue = 21.5;
+			XRightLabel = 46.5;
 			XRightValue = (double)64;
 			// Gives Pic2 a non-null list while InitializeComponent runs; the list is replaced once
 			// the designer has run.
