@@ -384,10 +384,10 @@ namespace AeccEarthWorkPlan
 
             public double DistanceTo(EO_Point oPoint)
             {
-                double nDx = (double) Math.Abs(m_nX - oPoint.x);
-                double nDy = (double) Math.Abs(m_nY - oPoint.y);
+                double nDx = Math.Abs(m_nX - oPoint.x);
+                double nDy = Math.Abs(m_nY - oPoint.y);
 
-                return (double) Math.Sqrt(nDx*nDx + nDy*nDy);
+                return Math.Sqrt(nDx*nDx + nDy*nDy);
             }
 
             /// <summary>
