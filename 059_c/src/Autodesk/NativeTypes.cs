@@ -10,14 +10,14 @@ using Autodesk.Civil.HydroCalcsMgd;
 [NativeCppClass]
 struct _s__CatchableType
 {
-    int data;
+    int yg;
 }
 [StructLayout(LayoutKind.Sequential, Size = 36)]
 [NativeCppClass]
 [UnsafeValueType]
 struct _s__RTTIBaseClassDescriptor
 {
-    int data;
+    int xu;
 }
 namespace Autodesk { namespace Civil { namespace HydroCalcsMgd {
 /// <summary>
@@ -28,7 +28,7 @@ namespace Autodesk { namespace Civil { namespace HydroCalcsMgd {
 [NativeCppClass]
 struct AeccFAAFlowData
 {
-    long data;
+    long xf;
 }
 /// <summary>
 /// This one is 32 bytes, smaller than the other flow types, so sizes must not be copied between
@@ -38,25 +38,25 @@ struct AeccFAAFlowData
 [NativeCppClass]
 struct AeccKirpichFlowData
 {
-    long data;
+    long xe;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 struct AeccTimeOfConcentrationWithFlowSegments
 {
-    long data;
+    long yc;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 struct AeccTimeOfConcentration_FAA
 {
-    long data;
+    long ya;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 struct AeccTimeOfConcentration_Kirpich
 {
-    long data;
+    long xz;
 }
 }}}
 namespace std
@@ -65,12 +65,12 @@ namespace std
 [NativeCppClass]
 struct bad_alloc
 {
-    private long data;
+    private long ww;
 }
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
     struct bad_array_new_length
 {
-    long  data;
+    long  wx;
 }
 }
