@@ -10,14 +10,14 @@ using Autodesk.Civil.HydroCalcsMgd;
 [NativeCppClass]
 struct _s__CatchableType
 {
-    int yg;
+    int data;
 }
 [StructLayout(LayoutKind.Sequential, Size = 36)]
 [NativeCppClass]
 [UnsafeValueType]
 struct _s__RTTIBaseClassDescriptor
 {
-    int xu;
+    int data;
 }
 namespace Autodesk { namespace Civil { namespace HydroCalcsMgd {
 /// <summary>
@@ -28,7 +28,7 @@ namespace Autodesk { namespace Civil { namespace HydroCalcsMgd {
 [NativeCppClass]
 struct AeccFAAFlowData
 {
-    long xf;
+    long data;
 }
 /// <summary>
 /// This one is 32 bytes, smaller than the other flow types, so sizes must not be copied between
@@ -38,25 +38,25 @@ struct AeccFAAFlowData
 [NativeCppClass]
 struct AeccKirpichFlowData
 {
-    long xe;
+    long data;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 struct AeccTimeOfConcentrationWithFlowSegments
 {
-    long yc;
+    long data;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 struct AeccTimeOfConcentration_FAA
 {
-    long ya;
+    long data;
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 [NativeCppClass]
 struct AeccTimeOfConcentration_Kirpich
 {
-    long xz;
+    long data;
 }
 }}}
 namespace std
@@ -65,12 +65,12 @@ namespace std
 [NativeCppClass]
 struct bad_alloc
 {
-    private long ww;
+    private long data;
 }
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
     struct bad_array_new_length
 {
-    long  wx;
+    long  data;
 }
 }
