@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.Security;
 
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Carries two failures: the primary one as InnerException and a later one raised while

@@ -6,7 +6,7 @@ using System.Security;
 using System.Threading;
 
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Stack of cleanup handlers run when the domain unloads or the process exits, under one shared

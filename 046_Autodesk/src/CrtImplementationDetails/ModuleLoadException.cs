@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Serializable so it can cross application-domain or serialization boundaries along with its
