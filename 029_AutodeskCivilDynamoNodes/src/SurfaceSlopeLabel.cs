@@ -34,7 +34,7 @@ namespace Autodesk.Civil.DynamoNodes
             // This check matters because Create treats a null second point as the one-point form.
             // Without it, ByTwoPoints given a null point2 would quietly build a one-point label
             // instead of failing.
-            ArgumentNullException.ThrowIfNull((object)point2, nameof(point2));
+            ArgumentNullException.ThrowIfNull(point2, nameof(point2));
             return SurfaceSlopeLabel.Create(surface, point1, point2, labelStyleName);
         }
 
@@ -50,7 +50,7 @@ namespace Autodesk.Civil.DynamoNodes
           Autodesk.DesignScript.Geometry.Point insertionPoint,
           string labelStyleName = "")
         {
-            return SurfaceSlopeLabel.Create(surface, insertionPoint, (Autodesk.DesignScript.Geometry.Point)null, labelStyleName);
+            return SurfaceSlopeLabel.Create(surface, insertionPoint, null, labelStyleName);
         }
 
         private static SurfaceSlopeLabel Create(
@@ -59,30 +59,30 @@ namespace Autodesk.Civil.DynamoNodes
           Autodesk.DesignScript.Geometry.Point location2,
           string labelStyleName)
         {
-            ArgumentNullException.ThrowIfNull((object)surface, nameof(surface));
-            ArgumentNullException.ThrowIfNull((object)location1, nameof(location1));
+            ArgumentNullException.ThrowIfNull(surface, nameof(surface));
+            ArgumentNullException.ThrowIfNull(location1, nameof(location1));
             // Both points are sampled before the document, layer and style are looked up. Any
             // exception raised here stops creation before a label exists.
             surface.SamplePoint(location1);
-            if (location2 != (Autodesk.DesignScript.Geometry.Point)null)
+            if (location2 != null)
                 surface.SamplePoint(location2);
             Autodesk.Civil.ApplicationServices.CivilDocument MyCivDoc = Autodesk.Civil.ApplicationServices.CivilApplication.ActiveDocument;
             // With no active Civil document the node returns null rather than throwing.
-            if ((Autodesk.AutoCAD.Runtime.DisposableWrapper)MyCivDoc == (Autodesk.AutoCAD.Runtime.DisposableWrapper)null)
-                return (SurfaceSlopeLabel)null;
+            if (MyCivDoc == null)
+                return null;
             string layer = Civil3DUtility.GetDefaultLayerName(Autodesk.Civil.Settings.SettingsObjectLayerType.Label);
             // An empty or unmatched style name falls back to the slope-label style in the
             // add-surface-slope-label command settings.
-            Autodesk.AutoCAD.DatabaseServices.ObjectId objectId = Label.LabelCreationHelper.GetLabelStyleIdOrDefault<Autodesk.Civil.Settings.SettingsCmdAddSurfaceSlopeLabel>(labelStyleName, MyCivDoc.Styles.LabelStyles.SurfaceLabelStyles.SlopeLabelStyles, (Func<Autodesk.Civil.Settings.SettingsCmdAddSurfaceSlopeLabel, PropertyObjectId>)(settings => settings.Styles.SurfaceSlopeLabelStyleId));
+            Autodesk.AutoCAD.DatabaseServices.ObjectId objectId = Label.LabelCreationHelper.GetLabelStyleIdOrDefault<Autodesk.Civil.Settings.SettingsCmdAddSurfaceSlopeLabel>(labelStyleName, MyCivDoc.Styles.LabelStyles.SurfaceLabelStyles.SlopeLabelStyles, settings => settings.Styles.SurfaceSlopeLabelStyleId);
             // The first delegate creates a new label. The second decides whether an existing label
             // can be updated in place.
-            return Autodesk.AutoCAD.DynamoNodes.Object.CommonConstruct<SurfaceSlopeLabel, Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel>(layer, Autodesk.AutoCAD.DynamoNodes.Document.Current.ModelSpace, (Func<Autodesk.AutoCAD.DynamoApp.Services.DocumentContext, Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel>)(ctx =>
+            return Autodesk.AutoCAD.DynamoNodes.Object.CommonConstruct<SurfaceSlopeLabel, Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel>(layer, Autodesk.AutoCAD.DynamoNodes.Document.Current.ModelSpace, ctx =>
           {
               // A null location2 picks the one-point overload, which derives the slope direction
               // itself. Otherwise the two-point overload is used.
-              Autodesk.AutoCAD.DatabaseServices.ObjectId id = location2 == (Autodesk.DesignScript.Geometry.Point)null ? Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel.Create(surface.InternalObjectId, location1.ToAc2d(), objectId) : Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel.Create(surface.InternalObjectId, location1.ToAc2d(), location2.ToAc2d(), objectId);
+              Autodesk.AutoCAD.DatabaseServices.ObjectId id = location2 == null ? Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel.Create(surface.InternalObjectId, location1.ToAc2d(), objectId) : Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel.Create(surface.InternalObjectId, location1.ToAc2d(), location2.ToAc2d(), objectId);
               return ctx.Transaction.GetObject(id, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel;
-          }), (Func<Autodesk.AutoCAD.DynamoApp.Services.DocumentContext, Autodesk.Civil.DatabaseServices.SurfaceSlopeLabel, bool, bool>)((ctx, aLabel, existing) =>
+          }, (ctx, aLabel, existing) =>
             {
                 // A label attached to another surface is not updated; returning false rejects it.
                 if (aLabel.FeatureId != surface.InternalObjectId)
@@ -90,13 +90,13 @@ namespace Autodesk.Civil.DynamoNodes
                 aLabel.Location = location1.ToAc2d();
                 // In one-point mode Location2 is left untouched, so a reused label keeps its
                 // previous second point.
-                if (location2 != (Autodesk.DesignScript.Geometry.Point)null)
+                if (location2 != null)
                     aLabel.Location2 = location2.ToAc2d();
                 // The style is reapplied on every update, so changing the style name takes effect
                 // without recreating the label.
                 aLabel.StyleId = objectId;
                 return true;
-            }));
+            });
         }
 
         /// <summary>String representing the label type</summary>
@@ -139,6 +139,6 @@ namespace Autodesk.Civil.DynamoNodes
         /// <summary>
         /// The surface name comes from the attached object cast to Surface.
         /// </summary>
-        public override string ToString() => string.Format("SurfaceSlopeLabel(Style = {0}, Type = {1}, Surface = {2})", (object)this.TheLabel.StyleName, (object)this.LabelType, (object)(this.ObjectAttachedTo as Surface).Name);
+        public override string ToString() => string.Format("SurfaceSlopeLabel(Style = {0}, Type = {1}, Surface = {2})", this.TheLabel.StyleName, this.LabelType, (this.ObjectAttachedTo as Surface).Name);
     }
 }
