@@ -29,14 +29,14 @@ namespace Autodesk.Civil.DynamoNodes
         public Part ApplyRules()
         {
             this.ThePart.UpgradeOpen();
-            bool flag = this.ThePart.ApplyRules();
+            bool applied = this.ThePart.ApplyRules();
             this.ThePart.DowngradeOpen();
             // On failure an info message is logged and null is returned, so downstream nodes
             // receive null rather than the part.
-            if (flag)
+            if (applied)
                 return this;
             DynamoServices.LogWarningMessageEvents.OnLogInfoMessage(Autodesk.Civil.DynamoNodes.Resources.Resources.PART_APPLYRULES_FAILED_TO_APPLY_RULES_TO_PART);
-            return (Part)null;
+            return null;
         }
 
         /// <summary>Get a dictionary of the data associated with this part</summary>
@@ -156,7 +156,7 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 // A null id returns null instead of opening an object.
                 if (this.ThePart.RefAlignmentId.IsNull)
-                    return (Alignment)null;
+                    return null;
                 using (Autodesk.AutoCAD.DynamoApp.Services.DocumentContext documentContext = new(this.ThePart.Database))
                     return new Alignment(documentContext.Transaction.GetObject(this.ThePart.RefAlignmentId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.Civil.DatabaseServices.Alignment, false);
             }

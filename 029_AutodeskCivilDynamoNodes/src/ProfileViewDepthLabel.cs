@@ -32,7 +32,7 @@ namespace Autodesk.Civil.DynamoNodes
             // starts as a near-zero-length vertical segment. For example, (100, 20) gives (100,
             // 20.00001). point2 is applied only on the update path below.
             var endPt = Point.ByCoordinates(point1.X,
-                                    (double)point1.Y + (double)1.0E-05,
+                                    point1.Y + 1.0E-05,
                                     point1.Z);
 
             Autodesk.Civil.ApplicationServices.CivilDocument doc = CivilApplication.ActiveDocument;
