@@ -123,8 +123,7 @@ namespace Autodesk.Civil.DynamoNodes
                         if (app != null && app.Name == name)
                         {
                             // Not Dynamo-owned, so the drawing object outlives the Dynamo graph.
-                            var pressureAppurtenance = new Appurtenance(app, false);
-                            return pressureAppurtenance;
+                            return new Appurtenance(app, false);
                         }
                     }
                 }
@@ -162,8 +161,7 @@ namespace Autodesk.Civil.DynamoNodes
                         var fitt = ctx.Transaction.GetObject(fittId, AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.Civil.DatabaseServices.PressureFitting;
                         if (fitt != null && fitt.Name == name)
                         {
-                            var pressureFitting = new Fitting(fitt, false);
-                            return pressureFitting;
+                            return new Fitting(fitt, false);
                         }
                     }
                 }
@@ -202,8 +200,7 @@ namespace Autodesk.Civil.DynamoNodes
                     // non-match.
                     if (network?.Name == name)
                     {
-                        var pressureNetwork = new PressureNetwork(network, false);
-                        return pressureNetwork;
+                        return new PressureNetwork(network, false);
                     }
                 }
                 return null;
@@ -239,8 +236,7 @@ namespace Autodesk.Civil.DynamoNodes
                         var pipe = ctx.Transaction.GetObject(pipeId, AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.Civil.DatabaseServices.PressurePipe;
                         if (pipe?.Name == name)
                         {
-                            var pressureNetwork = new PressurePipe(pipe, false);
-                            return pressureNetwork;
+                            return new PressurePipe(pipe, false);
                         }
                     }
                 }

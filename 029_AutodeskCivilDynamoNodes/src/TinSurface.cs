@@ -91,8 +91,7 @@ namespace Autodesk.Civil.DynamoNodes
                     if (hasSurfaceWithSameName)
                     { return null; }
                     ObjectId id = Autodesk.Civil.DatabaseServices.TinSurface.Create(ctx.Database, surfaceName);
-                    var surface = ctx.Transaction.GetObject(id, OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.TinSurface;
-                    return surface;
+                    return ctx.Transaction.GetObject(id, OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.TinSurface;
                 },
                 // Edit TheseObjects
                 (ctx, surface, existing) =>
@@ -205,8 +204,7 @@ namespace Autodesk.Civil.DynamoNodes
                     if (bSameName)
                     { return null; }
                     ObjectId id = Autodesk.Civil.DatabaseServices.TinSurface.Create(ctx.Database, name);
-                    var surface = ctx.Transaction.GetObject(id, OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.TinSurface;
-                    return surface;
+                    return ctx.Transaction.GetObject(id, OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.TinSurface;
                 },
                 // Edit TheseObjects
                 (ctx, surface, existing) =>
