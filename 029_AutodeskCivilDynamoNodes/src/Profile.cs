@@ -600,7 +600,7 @@ namespace Autodesk.Civil.DynamoNodes
         private static Profile ByStationsElevations(ObjectId alignmentId, string name, List<double> pviStations, List<double> pviElevations, string description)
         {
             bool duplicate = false;
-            var layerName = Civil3DUtility.GetDefaultLayerName(SO);
+            var layerName = Civil3DUtility.GetDefaultLayerName(ProfileLayerType);
             // The style and label set come from the Create Profile Layout command settings. When a
             // setting is unset (ObjectId.Null), the first style in the document is used instead.
             var styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileLayout>().StyleSettings.ProfileStyleId.Value;
@@ -664,7 +664,7 @@ namespace Autodesk.Civil.DynamoNodes
                             throw new Exception(String.Format(Resources.Resources.EXCEPTION_MESSAGE_DUPLICATE_PROFILE_NAME, name, alignment.Name));
                         }
 
-                        var layerId = Civil3DUtility.EnsureDefaultLayer(ctx, SO);
+                        var layerId = Civil3DUtility.EnsureDefaultLayer(ctx, ProfileLayerType);
                         var profileId = Autodesk.Civil.DatabaseServices.Profile.CreateByLayout(name, alignmentId, layerId, styleId, labelSetId);
                         return ctx.Transaction.GetObject(profileId, OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.Profile;
                     },
@@ -769,7 +769,7 @@ namespace Autodesk.Civil.DynamoNodes
         private static Profile BySurface(ObjectId alignmentId, ObjectId surfaceId, string name, string description = "")
         {
             bool duplicate = false;
-            var layerName = Civil3DUtility.GetDefaultLayerName(SO);
+            var layerName = Civil3DUtility.GetDefaultLayerName(ProfileLayerType);
             var styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileFromSurface>().StyleSettings.ProfileStyleId.Value;
             if (styleId == ObjectId.Null) styleId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Styles.ProfileStyles[0];
             var labelSetId = Autodesk.Civil.ApplicationServices.CivilDocument.GetCivilDocument(AcAp.DocumentManager.MdiActiveDocument.Database).Settings.GetSettings<SettingsCmdCreateProfileFromSurface>().StyleSettings.ProfileLabelSetId.Value;
@@ -797,7 +797,7 @@ namespace Autodesk.Civil.DynamoNodes
                             return null;
                         }
 
-                        var layerId = Civil3DUtility.EnsureDefaultLayer(ctx, SO);
+                        var layerId = Civil3DUtility.EnsureDefaultLayer(ctx, ProfileLayerType);
                         var profileId = Autodesk.Civil.DatabaseServices.Profile.CreateFromSurface(name, alignmentId, surfaceId, layerId, styleId, labelSetId);
                         return ctx.Transaction.GetObject(profileId, OpenMode.ForWrite) as Autodesk.Civil.DatabaseServices.Profile;
                     },
@@ -861,6 +861,6 @@ namespace Autodesk.Civil.DynamoNodes
             };
         }
 
-        private const SettingsObjectLayerType SO = SettingsObjectLayerType.Profile;
+        private const SettingsObjectLayerType ProfileLayerType = SettingsObjectLayerType.Profile;
     }
 }

@@ -241,20 +241,20 @@ namespace Autodesk.Civil.DynamoNodes
             {
                 // Tries each curve class in turn. Tangents and other kinds return an empty string,
                 // which HighPoint and LowPoint treat as neither crest nor sag.
-                var curve = TheEntity as Autodesk.Civil.DatabaseServices.ProfileCircular;
-                if (curve != null)
+                var circular = TheEntity as Autodesk.Civil.DatabaseServices.ProfileCircular;
+                if (circular != null)
                 {
-                    return curve.CurveType.ToString();
+                    return circular.CurveType.ToString();
                 }
-                var curve2 = TheEntity as Autodesk.Civil.DatabaseServices.ProfileParabolaSymmetric;
-                if (curve2 != null)
+                var symmetricParabola = TheEntity as Autodesk.Civil.DatabaseServices.ProfileParabolaSymmetric;
+                if (symmetricParabola != null)
                 {
-                    return curve2.CurveType.ToString();
+                    return symmetricParabola.CurveType.ToString();
                 }
-                var curve3 = TheEntity as Autodesk.Civil.DatabaseServices.ProfileParabolaAsymmetric;
-                if (curve3 != null)
+                var asymmetricParabola = TheEntity as Autodesk.Civil.DatabaseServices.ProfileParabolaAsymmetric;
+                if (asymmetricParabola != null)
                 {
-                    return curve3.CurveType.ToString();
+                    return asymmetricParabola.CurveType.ToString();
                 }
                 return String.Empty;
             }
