@@ -455,9 +455,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             // An open polyline with n vertices has n-1 segments, and a closed one has n because of
             // the segment back to the first vertex; e.g. 4 vertices give 3 or 4 segments.
-            var num = acadPolyline.Closed ? acadPolyline.NumberOfVertices : acadPolyline.NumberOfVertices - 1;
+            var segmentCount = acadPolyline.Closed ? acadPolyline.NumberOfVertices : acadPolyline.NumberOfVertices - 1;
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < segmentCount; i++)
             {
                 double bulge = acadPolyline.GetBulgeAt(i);
                 // A nonzero bulge marks an arc segment and zero marks a straight segment, so the
@@ -517,9 +517,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
             List<Autodesk.DesignScript.Geometry.Curve> polyCurve = new List<Autodesk.DesignScript.Geometry.Curve>();
             List<Autodesk.DesignScript.Geometry.Curve> curves = new List<Autodesk.DesignScript.Geometry.Curve>();
 
-            var num = acadPolyline.Closed ? acadPolyline.NumberOfVertices : acadPolyline.NumberOfVertices - 1;
+            var segmentCount = acadPolyline.Closed ? acadPolyline.NumberOfVertices : acadPolyline.NumberOfVertices - 1;
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < segmentCount; i++)
             {
                 double bulge = acadPolyline.GetBulgeAt(i);
                 if (bulge != 0.0)

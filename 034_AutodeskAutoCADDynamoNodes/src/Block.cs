@@ -88,11 +88,11 @@ namespace Autodesk.AutoCAD.DynamoNodes
             Block block = null;
             using var dc = new DocumentContext(document?.AcDocument);
 
-            var block1 = AutoCADUtility.GetBlockByName(blockName, dc.Document);
+            var existingBlock = AutoCADUtility.GetBlockByName(blockName, dc.Document);
             // An existing block of the same name is kept unless overwrite is set; the source file
             // is then not read at all.
-            if (block1 != null && !overwrite)
-                return block1;
+            if (existingBlock != null && !overwrite)
+                return existingBlock;
 
             // If a relative path, try to guess it based on drawing
             var path = drawingFilePath;
@@ -110,7 +110,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             // A drawing cannot import from itself; the existing block, or null when none exists,
             // is returned instead of reading the open file a second time.
             if (Path.GetFullPath(path).Equals(Path.GetFullPath(dc.Document.Name), StringComparison.InvariantCultureIgnoreCase))
-                return block1;
+                return existingBlock;
 
             // A missing source file yields null rather than an exception, so callers must test the
             // result.

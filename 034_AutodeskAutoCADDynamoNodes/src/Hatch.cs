@@ -98,12 +98,12 @@ namespace Autodesk.AutoCAD.DynamoNodes
                                     var circleLoop = new Curve2dCollection();
                                     circleLoop.Add(
                                         new CircularArc2d(circle.CenterPoint.ToAc2d(), circle.Radius));
-                                    var circleLoop2 = new IntegerCollection();
+                                    var circleEdgeTypes = new IntegerCollection();
                                     // The edge type code here must match the curve added to the
                                     // loop. Circle and ellipse loops each hold a single closed
                                     // arc.
-                                    circleLoop2.Add(2);
-                                    hatch.AppendLoop(HatchLoopTypes.External, circleLoop, circleLoop2);
+                                    circleEdgeTypes.Add((int)HatchEdgeType.CircularArc);
+                                    hatch.AppendLoop(HatchLoopTypes.External, circleLoop, circleEdgeTypes);
                                     break;
 
                                 case Autodesk.DesignScript.Geometry.Ellipse ellipse:
@@ -113,9 +113,9 @@ namespace Autodesk.AutoCAD.DynamoNodes
                                                                         ellipse.MinorAxis.ToAc2d(),
                                                                         ellipse.MajorAxis.Length,
                                                                         ellipse.MinorAxis.Length));
-                                    var ellipseLoop2 = new IntegerCollection();
-                                    ellipseLoop2.Add(3);
-                                    hatch.AppendLoop(HatchLoopTypes.External, ellipseLoop, ellipseLoop2);
+                                    var ellipseEdgeTypes = new IntegerCollection();
+                                    ellipseEdgeTypes.Add((int)HatchEdgeType.EllipticalArc);
+                                    hatch.AppendLoop(HatchLoopTypes.External, ellipseLoop, ellipseEdgeTypes);
                                     break;
 
                                 default:

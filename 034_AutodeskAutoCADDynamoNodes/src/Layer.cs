@@ -159,12 +159,12 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         layerRecord.Transparency = transp;
                     }
 
-                    Autodesk.AutoCAD.Colors.Color color2 = color.SetColor();
+                    Autodesk.AutoCAD.Colors.Color layerColor = color.SetColor();
                     // A null, ByBlock or ByLayer color is ignored here, leaving the existing or
                     // default layer color. SetColor throws instead for ByBlock and ByLayer.
-                    if (color2 != null && !color2.IsByBlock && !color2.IsByLayer)
+                    if (layerColor != null && !layerColor.IsByBlock && !layerColor.IsByLayer)
                     {
-                        layerRecord.Color = color2;
+                        layerRecord.Color = layerColor;
                     }
 
                     return new Layer(layerRecord);
