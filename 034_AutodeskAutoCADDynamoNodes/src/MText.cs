@@ -151,8 +151,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 block,
                 ctx =>
                 {
-                    AcDB.MText mtext = new AcDB.MText();
-                    return mtext;
+                    return new AcDB.MText();
                 },
                 (ctx, mtext, existing) =>
                 {
@@ -751,8 +750,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 block,
                 ctx =>
                 {
-                    AcDB.MText acmtext = new AcDB.MText();
-                    return acmtext;
+                    return new AcDB.MText();
                 },
                 (ctx, acmtext, existing) =>
                 {

@@ -202,8 +202,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
         /// <returns>Return True if the two objects intersect, otherwise return false.</returns>
         public bool DoesIntersect(Solid otherSolid)
         {
-            var interference = TheSolid.CheckInterference(otherSolid.TheSolid);
-            return interference;
+            return TheSolid.CheckInterference(otherSolid.TheSolid);
         }
 
         public override string ToString()
