@@ -78,14 +78,14 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         private double GetDataPointsCount()
         {
-            var num = 0;
+            var count = 0;
             var stageStorage = _mgdStormwaterControl.GetStageStorage();
             if (stageStorage != null)
             {
-                num = stageStorage.Count;
+                count = stageStorage.Count;
             }
 
-            return num;
+            return count;
         }
 
         private StageStorageCollection GetStageStorage()
