@@ -39,8 +39,8 @@ public static class AeccDynamoPlayerRuntime
     if (!helpLink.EndsWith("/", StringComparison.Ordinal))
       helpLink += "/";
     // The language abbreviation is uppercased to form the language segment of the help path.
-    string str = ((string) registryKey.GetValue("LangAbbrev")).ToUpper();
+    string langAbbrev = ((string) registryKey.GetValue("LangAbbrev")).ToUpper();
     string releaseVersion = AcDynamoRuntime.ReleaseVersion;
-    return helpLink + $"CIV3D/{releaseVersion}/{str}/index.html?contextId%3D{"IDH_AECC_DYNAMO_PLAYER_DLG"}";
+    return helpLink + $"CIV3D/{releaseVersion}/{langAbbrev}/index.html?contextId%3D{"IDH_AECC_DYNAMO_PLAYER_DLG"}";
   }
 }

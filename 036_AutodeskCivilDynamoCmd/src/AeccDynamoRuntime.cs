@@ -15,8 +15,8 @@ public static class AeccDynamoRuntime
   /// Each loader opens a new resource stream per call; the icon is exposed under the key
   /// "/icons/Category.Civil3D.svg".
   /// </summary>
-  private static Func<KeyValuePair<string, Stream>> Civil3DResourceStreamLoader = (Func<KeyValuePair<string, Stream>>) (() => new KeyValuePair<string, Stream>("/icons/Category.Civil3D.svg", Assembly.GetExecutingAssembly().GetManifestResourceStream("Autodesk.Civil.DynamoCmd.Resources.Category.Civil3D.svg")));
-  private static Func<Stream> Civil3DLayoutSpecLoader = (Func<Stream>) (() => Assembly.GetExecutingAssembly().GetManifestResourceStream("Autodesk.Civil.DynamoCmd.Resources.LayoutSpecs.json"));
+  private static Func<KeyValuePair<string, Stream>> Civil3DResourceStreamLoader = () => new KeyValuePair<string, Stream>("/icons/Category.Civil3D.svg", Assembly.GetExecutingAssembly().GetManifestResourceStream("Autodesk.Civil.DynamoCmd.Resources.Category.Civil3D.svg"));
+  private static Func<Stream> Civil3DLayoutSpecLoader = () => Assembly.GetExecutingAssembly().GetManifestResourceStream("Autodesk.Civil.DynamoCmd.Resources.LayoutSpecs.json");
 
   public static void Initialize()
   {

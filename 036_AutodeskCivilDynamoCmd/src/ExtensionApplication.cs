@@ -31,7 +31,7 @@ public class ExtensionApplication : IExtensionApplication
     {
       Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
       // Without an active document there is no editor to show the file prompt.
-      if (mdiActiveDocument == (Document) null)
+      if (mdiActiveDocument == null)
         return;
       PromptOpenFileOptions promptOpenFileOptions = new PromptOpenFileOptions(Autodesk.Civil.DynamoCmd.Resources.Resources.OPEN_SCRIPT_FILE_PROMPT_MESSAGE)
       {
@@ -52,27 +52,27 @@ public class ExtensionApplication : IExtensionApplication
         stopwatch.Start();
         try
         {
-          AcDynamoRuntime.RunDynamoAction((Action) (() =>
+          AcDynamoRuntime.RunDynamoAction(() =>
           {
             // The extension is checked again because the dialog filter alone does not guarantee a
             // ".dyn" name; other files are silently skipped.
             if (!executeScriptName.EndsWith(".dyn", StringComparison.InvariantCultureIgnoreCase))
               return;
             AcDynamoRuntime.RunDynamoScript(executeScriptName);
-          }), (Action) (() => AcDynamoRuntime.WriteLine(Autodesk.Civil.DynamoCmd.Resources.Resources.SCRIPT_IS_RUNNING)), (Action<IList<string>>) (warnings =>
+          }, () => AcDynamoRuntime.WriteLine(Autodesk.Civil.DynamoCmd.Resources.Resources.SCRIPT_IS_RUNNING), warnings =>
           {
             // The warnings callback reports the count and then each warning indented by a tab.
             AcDynamoRuntime.WriteLine(Autodesk.Civil.DynamoCmd.Resources.Resources.RUNNING_FINISHED);
-            AcDynamoRuntime.WriteLine(string.Format(Autodesk.Civil.DynamoCmd.Resources.Resources.SCRIPT_RUN_RESULT_WITH_WARNING, (object) warnings.Count));
-            foreach (string warning in (IEnumerable<string>) warnings)
+            AcDynamoRuntime.WriteLine(string.Format(Autodesk.Civil.DynamoCmd.Resources.Resources.SCRIPT_RUN_RESULT_WITH_WARNING, warnings.Count));
+            foreach (string warning in warnings)
               AcDynamoRuntime.WriteLine("\t" + warning);
-          }), (Action) null);
+          }, null);
         }
         catch (System.Exception ex)
         {
           // Exceptions thrown by the run are reported by message only, so timing is still recorded
           // below.
-          AcDynamoRuntime.WriteLine(string.Format(Autodesk.Civil.DynamoCmd.Resources.Resources.FAILED_TO_RUN_SCRIPT, (object) ex.Message));
+          AcDynamoRuntime.WriteLine(string.Format(Autodesk.Civil.DynamoCmd.Resources.Resources.FAILED_TO_RUN_SCRIPT, ex.Message));
         }
         stopwatch.Stop();
         // Usage timing in seconds and version details are recorded after every attempt on an
