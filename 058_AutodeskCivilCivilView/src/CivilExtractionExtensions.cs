@@ -220,8 +220,7 @@ public static class CivilExtractionExtensions
     #region SampleLines
     public static CivSamplelineGroup CreateCivilizedObject(this SampleLineGroup obj, int index)
     {
-        var readObj = new CivSamplelineGroup(index, obj.Name, obj.DisplayName, obj.Description);
-        return readObj;
+        return new CivSamplelineGroup(index, obj.Name, obj.DisplayName, obj.Description);
     }
 
     public static CivSampleline CreateCivilizedObject(this SampleLine obj, int index, ExportParameters parameters)

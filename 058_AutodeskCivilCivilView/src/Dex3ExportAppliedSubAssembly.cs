@@ -398,22 +398,22 @@ namespace Autodesk.Civil.CivilView
                 return false;
             }
 
-            // Despite the name, true here means the counts do NOT describe a single chain. For
+            // True here means the counts do NOT describe a single chain. For
             // example, 4 open links give 3 next, 3 previous and 2 free slots, which passes. A
             // 4-link cycle gives 4 and 4 with none free, which also passes.
-            bool isValidSequence = true;
+            bool isBrokenSequence = true;
             if (numLinksNotInSequence == 2)
             {
                 if (numNextLinksInSequence == numPreviousLinksInSequence && numActualFaceLinks == numNextLinksInSequence + 1)
                 {
-                    isValidSequence = false;
+                    isBrokenSequence = false;
                 }
             }
             else if (numLinksNotInSequence == 0 && numNextLinksInSequence == numPreviousLinksInSequence && numActualFaceLinks == numNextLinksInSequence)
             {
-                isValidSequence = false;
+                isBrokenSequence = false;
             }
-            if (isValidSequence)
+            if (isBrokenSequence)
             {
                 return false;
             }

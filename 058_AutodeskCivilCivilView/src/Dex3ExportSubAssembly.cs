@@ -152,26 +152,26 @@ namespace Autodesk.Civil.CivilView
             // The fixed fields are read in the same order as Write: two bools, then a double, then
             // the three counted lists.
             DefaultLoopOffsetInLayoutMode = br.ReadDouble();
-            int num = br.ReadInt32();
-            for (int i = 0; i < num; i++)
+            int linkCount = br.ReadInt32();
+            for (int i = 0; i < linkCount; i++)
             {
-                Dex3ExportRoadwayLink item = new Dex3ExportRoadwayLink();
-                item.Read(br);
-                roadwayLinks.Add(item);
+                Dex3ExportRoadwayLink link = new Dex3ExportRoadwayLink();
+                link.Read(br);
+                roadwayLinks.Add(link);
             }
-            int num2 = br.ReadInt32();
-            for (int j = 0; j < num2; j++)
+            int pointCount = br.ReadInt32();
+            for (int j = 0; j < pointCount; j++)
             {
-                Dex3ExportRoadwayPoint item2 = new Dex3ExportRoadwayPoint();
-                item2.Read(br);
-                roadwayPoints.Add(item2);
+                Dex3ExportRoadwayPoint point = new Dex3ExportRoadwayPoint();
+                point.Read(br);
+                roadwayPoints.Add(point);
             }
-            int num3 = br.ReadInt32();
-            for (int k = 0; k < num3; k++)
+            int shapeCount = br.ReadInt32();
+            for (int k = 0; k < shapeCount; k++)
             {
-                Dex3ExportRoadwayShape item3 = new Dex3ExportRoadwayShape();
-                item3.Read(br);
-                roadwayShapes.Add(item3);
+                Dex3ExportRoadwayShape shape = new Dex3ExportRoadwayShape();
+                shape.Read(br);
+                roadwayShapes.Add(shape);
             }
         }
 

@@ -224,9 +224,8 @@ public class ExporterForm : Form
     {
         SelectorToSelection();
         IEnumerable<CivItem> selectedItems = _drawing.GetSelectedItems();
-        // today holds the number of selected items.
-        int today = selectedItems.Count();
-        if (today == 0)
+        int selectedItemCount = selectedItems.Count();
+        if (selectedItemCount == 0)
         {
             MessageBox.Show(Localizer.Get("ErrSelectionErrorNoneSelected"), Localizer.Get("ErrSelectionErrorCaption"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
@@ -255,9 +254,9 @@ public class ExporterForm : Form
 
         ConfigurationToRegistry();
 
-        string mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name;
-        string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(mdiActiveDocument);
-        string directoryName = Path.GetDirectoryName(mdiActiveDocument);
+        string drawingPath = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name;
+        string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(drawingPath);
+        string directoryName = Path.GetDirectoryName(drawingPath);
         SaveFileDialog saveFileDialog = new SaveFileDialog
         {
             FilterIndex = 1,
@@ -282,7 +281,7 @@ public class ExporterForm : Form
         }
 
         string fileName = saveFileDialog.FileName;
-        _drawing.DrawingFileName = mdiActiveDocument;
+        _drawing.DrawingFileName = drawingPath;
         _drawing.ProductVersion = ProductInformation.VersionIdAsDouble;
         int count = _drawing.GetSelectedItems(CivItemType.Assembly).Count();
         int count2 = _drawing.GetSelectedItems(CivItemType.Subassembly).Count();
@@ -291,7 +290,7 @@ public class ExporterForm : Form
         // surface, the types Extract steps for. Assemblies, subassemblies and site featurelines
         // are subtracted because they are never stepped. For example, 10 selected items with 2
         // assemblies, 1 subassembly and 3 featurelines give a maximum of 4.
-        int num = today - count - count2 - count3;
+        int num = selectedItemCount - count - count2 - count3;
         _progressBar.Maximum = num;
         _progressBar.Value = 0;
         // Status handlers call Application.DoEvents during extraction, so a close request can
@@ -467,7 +466,7 @@ public class ExporterForm : Form
             long key = subFolder.Key[0];
             string value = subFolder.Value;
             string text = item.ToString();
-            TreeNode treeNode = new TreeNode(value, 21, 21)
+            TreeNode treeNode = new TreeNode(value, (int)ExportIcons.FolderClosed, (int)ExportIcons.FolderClosed)
             {
                 StateImageIndex = 0,
                 Name = text,
@@ -512,7 +511,7 @@ public class ExporterForm : Form
     {
         _civilTree.BeginUpdate();
         _civilTree.Nodes.Clear();
-        TreeNode treeNode = new TreeNode(Path.GetFileNameWithoutExtension(Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name), 15, 15)
+        TreeNode treeNode = new TreeNode(Path.GetFileNameWithoutExtension(Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name), (int)ExportIcons.Drawing, (int)ExportIcons.Drawing)
         {
             StateImageIndex = 0,
             Tag = _drawing,
@@ -537,7 +536,7 @@ public class ExporterForm : Form
             return;
         }
 
-        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColCorridors"), 13, 13)
+        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColCorridors"), (int)ExportIcons.Corridor, (int)ExportIcons.Corridor)
         {
             StateImageIndex = 0,
             Tag = _drawing
@@ -554,7 +553,7 @@ public class ExporterForm : Form
                 continue;
             }
 
-            TreeNode treeNode2 = new TreeNode(corridor.Head.Name, 13, 13)
+            TreeNode treeNode2 = new TreeNode(corridor.Head.Name, (int)ExportIcons.Corridor, (int)ExportIcons.Corridor)
             {
                 StateImageIndex = 0,
                 Tag = corridor
@@ -566,7 +565,7 @@ public class ExporterForm : Form
             {
                 treeNode2.StateImageIndex = 1;
                 treeNode2.Tag = null;
-                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 14);
+                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.CorridorOutOfDate);
                 treeNode2.ForeColor = Color.Gray;
             }
 
@@ -576,7 +575,7 @@ public class ExporterForm : Form
             {
                 treeNode2.StateImageIndex = 1;
                 treeNode2.Tag = null;
-                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 63);
+                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.CorridorIsReferenceObject);
                 treeNode2.ForeColor = Color.Gray;
             }
         }
@@ -589,7 +588,7 @@ public class ExporterForm : Form
             return;
         }
 
-        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColAlignments"), 0, 0)
+        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColAlignments"), (int)ExportIcons.Alignment, (int)ExportIcons.Alignment)
         {
             StateImageIndex = 0,
             Tag = _drawing
@@ -624,31 +623,31 @@ public class ExporterForm : Form
             {
                 case CivAlignmentType.Centerline:
                     text = Localizer.Get("TNodeColAlignmentsCenterline");
-                    num2 = 0;
+                    num2 = (int)ExportIcons.Alignment;
                     break;
                 case CivAlignmentType.CurbReturn:
                     text = Localizer.Get("TNodeColAlignmentsCurbReturn");
-                    num2 = 1;
+                    num2 = (int)ExportIcons.AlignmentCurbReturn;
                     break;
                 case CivAlignmentType.Offset:
                     text = Localizer.Get("TNodeColAlignmentsOffset");
-                    num2 = 2;
+                    num2 = (int)ExportIcons.AlignmentOffset;
                     break;
                 case CivAlignmentType.Utility:
                     text = Localizer.Get("TNodeColAlignmentsUtility");
-                    num2 = 3;
+                    num2 = (int)ExportIcons.AlignmentUtility;
                     break;
                 case CivAlignmentType.Rail:
                     text = Localizer.Get("TNodeColAlignmentsRail");
-                    num2 = 70;
+                    num2 = (int)ExportIcons.AlignmentRail;
                     break;
                 case CivAlignmentType.Miscellaneous:
                     text = Localizer.Get("TNodeColAlignmentsMisc");
-                    num2 = 0;
+                    num2 = (int)ExportIcons.Alignment;
                     break;
                 default:
                     text = Localizer.Get("TNodeColAlignmentsMisc");
-                    num2 = 0;
+                    num2 = (int)ExportIcons.Alignment;
                     break;
             }
 
@@ -662,7 +661,7 @@ public class ExporterForm : Form
             GenerateCustomFolderNodes(prospectorFoldersByAlignmentType, array[num]);
             foreach (CivAlignment item in item2.Value)
             {
-                TreeNode treeNode2 = new TreeNode(item.Head.Name, 0, 0)
+                TreeNode treeNode2 = new TreeNode(item.Head.Name, (int)ExportIcons.Alignment, (int)ExportIcons.Alignment)
                 {
                     StateImageIndex = 0,
                     Tag = item
@@ -673,22 +672,22 @@ public class ExporterForm : Form
                     switch (item.AlignmentType)
                     {
                         case CivAlignmentType.Centerline:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 65);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentIsReference);
                             break;
                         case CivAlignmentType.CurbReturn:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 66);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentCurbReturnIsReference);
                             break;
                         case CivAlignmentType.Offset:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 67);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentOffsetIsReference);
                             break;
                         case CivAlignmentType.Utility:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 68);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentUtilityIsReference);
                             break;
                         case CivAlignmentType.Rail:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 69);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentRailIsReference);
                             break;
                         default:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 65);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentIsReference);
                             break;
                     }
                 }
@@ -697,22 +696,22 @@ public class ExporterForm : Form
                     switch (item.AlignmentType)
                     {
                         case CivAlignmentType.Centerline:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 0);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.Alignment);
                             break;
                         case CivAlignmentType.CurbReturn:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 1);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentCurbReturn);
                             break;
                         case CivAlignmentType.Offset:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 2);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentOffset);
                             break;
                         case CivAlignmentType.Utility:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 3);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentUtility);
                             break;
                         case CivAlignmentType.Rail:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 70);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.AlignmentRail);
                             break;
                         default:
-                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 0);
+                            treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.Alignment);
                             break;
                     }
                 }
@@ -735,7 +734,7 @@ public class ExporterForm : Form
             return;
         }
 
-        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColPointGroups"), 42, 42)
+        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColPointGroups"), (int)ExportIcons.PointGroup, (int)ExportIcons.PointGroup)
         {
             StateImageIndex = 0,
             Tag = _drawing
@@ -744,7 +743,7 @@ public class ExporterForm : Form
         _ = parentNode.Nodes.Add(treeNode);
         foreach (CivPointGroup pointGroup in pointGroups)
         {
-            TreeNode treeNode2 = new TreeNode(pointGroup.Head.Name, 41, 41)
+            TreeNode treeNode2 = new TreeNode(pointGroup.Head.Name, (int)ExportIcons.Point, (int)ExportIcons.Point)
             {
                 StateImageIndex = 0,
                 Tag = pointGroup
@@ -754,7 +753,7 @@ public class ExporterForm : Form
             {
                 treeNode2.StateImageIndex = 1;
                 treeNode2.Tag = null;
-                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 73);
+                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.PointOutOfDate);
                 treeNode2.ForeColor = Color.Gray;
             }
         }
@@ -767,7 +766,7 @@ public class ExporterForm : Form
             return;
         }
 
-        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColSurfaces"), 56, 56)
+        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColSurfaces"), (int)ExportIcons.Surface, (int)ExportIcons.Surface)
         {
             StateImageIndex = 0,
             Tag = _drawing
@@ -778,7 +777,7 @@ public class ExporterForm : Form
         GenerateCustomFolderNodes(surfaceProspectorFolders, treeNode);
         foreach (CivSurface surface in surfaces)
         {
-            TreeNode treeNode2 = new TreeNode(surface.Head.Name, 56, 56)
+            TreeNode treeNode2 = new TreeNode(surface.Head.Name, (int)ExportIcons.Surface, (int)ExportIcons.Surface)
             {
                 StateImageIndex = 0,
                 Tag = surface
@@ -787,7 +786,7 @@ public class ExporterForm : Form
             // Reference surfaces only change icon (71) and remain selectable.
             if (surface.IsReferenceObject)
             {
-                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 71);
+                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.SurfaceIsReference);
             }
 
             // Out-of-date surfaces become unselectable. This runs after the reference check, so
@@ -796,7 +795,7 @@ public class ExporterForm : Form
             {
                 treeNode2.StateImageIndex = 1;
                 treeNode2.Tag = null;
-                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 72);
+                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.SurfaceIsOutOfDate);
                 treeNode2.ForeColor = Color.Gray;
             }
         }
@@ -809,7 +808,7 @@ public class ExporterForm : Form
             return;
         }
 
-        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColPipeNetworks"), 38, 38)
+        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColPipeNetworks"), (int)ExportIcons.PipeNetwork, (int)ExportIcons.PipeNetwork)
         {
             StateImageIndex = 0,
             Tag = _drawing
@@ -820,7 +819,7 @@ public class ExporterForm : Form
         GenerateCustomFolderNodes(pipeNetworkProspectorFolders, treeNode);
         foreach (CivPipeNetwork network in networks)
         {
-            TreeNode treeNode2 = new TreeNode(network.Head.Name, 38, 38)
+            TreeNode treeNode2 = new TreeNode(network.Head.Name, (int)ExportIcons.PipeNetwork, (int)ExportIcons.PipeNetwork)
             {
                 StateImageIndex = 0,
                 Tag = network
@@ -828,7 +827,7 @@ public class ExporterForm : Form
             GenerateObjectNode(network.Head.FolderHandle, treeNode, treeNode2);
             if (network.IsReferenceObject)
             {
-                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = 64);
+                treeNode2.ImageIndex = (treeNode2.SelectedImageIndex = (int)ExportIcons.PipeNetworkIsReferenceObject);
             }
         }
     }
@@ -840,8 +839,8 @@ public class ExporterForm : Form
             return;
         }
 
-        bool flag = false;
-        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColSites"), 50, 50)
+        bool anySiteListed = false;
+        TreeNode treeNode = new TreeNode(Localizer.Get("TNodeColSites"), (int)ExportIcons.Site, (int)ExportIcons.Site)
         {
             StateImageIndex = 0,
             Tag = _drawing
@@ -849,8 +848,8 @@ public class ExporterForm : Form
         treeNode.Expand();
         foreach (CivSite site in sites)
         {
-            bool flag2 = false;
-            TreeNode treeNode2 = new TreeNode(site.Head.Name, 50, 50)
+            bool siteListed = false;
+            TreeNode treeNode2 = new TreeNode(site.Head.Name, (int)ExportIcons.Site, (int)ExportIcons.Site)
             {
                 StateImageIndex = 0,
                 Tag = site
@@ -858,7 +857,7 @@ public class ExporterForm : Form
             treeNode2.Expand();
             if (site.Alignments.Count > 0)
             {
-                TreeNode treeNode3 = new TreeNode(Localizer.Get("TNodeColAlignments"), 0, 0)
+                TreeNode treeNode3 = new TreeNode(Localizer.Get("TNodeColAlignments"), (int)ExportIcons.Alignment, (int)ExportIcons.Alignment)
                 {
                     StateImageIndex = 0,
                     Tag = _drawing
@@ -866,12 +865,12 @@ public class ExporterForm : Form
                 treeNode3.Expand();
                 _ = treeNode2.Nodes.Add(treeNode3);
                 GenerateNodes(treeNode3, site.Alignments);
-                flag2 = true;
+                siteListed = true;
             }
 
             if (site.Featurelines.Count > 0)
             {
-                TreeNode treeNode4 = new TreeNode(Localizer.Get("TNodeColSiteFeatureLines"), 19, 19)
+                TreeNode treeNode4 = new TreeNode(Localizer.Get("TNodeColSiteFeatureLines"), (int)ExportIcons.FeatureLine, (int)ExportIcons.FeatureLine)
                 {
                     StateImageIndex = 0,
                     Tag = _drawing
@@ -880,29 +879,28 @@ public class ExporterForm : Form
                 _ = treeNode2.Nodes.Add(treeNode4);
                 foreach (CivSiteFeatureline featureline in site.Featurelines)
                 {
-                    TreeNode treeNode5 = new TreeNode(string.Empty, 19, 19)
+                    TreeNode treeNode5 = new TreeNode(string.Empty, (int)ExportIcons.FeatureLine, (int)ExportIcons.FeatureLine)
                     {
                         StateImageIndex = 0
                     };
                     _ = treeNode4.Nodes.Add(treeNode5);
-                    string text = featureline.Head.Name;
-                    treeNode5.Text = text;
+                    treeNode5.Text = featureline.Head.Name;
                     treeNode5.Tag = featureline;
                 }
 
-                flag2 = true;
+                siteListed = true;
             }
 
             // A site is listed only if it has alignments or featurelines, and the Sites category
             // is added only if at least one site was listed.
-            if (flag2)
+            if (siteListed)
             {
                 _ = treeNode.Nodes.Add(treeNode2);
-                flag = true;
+                anySiteListed = true;
             }
         }
 
-        if (flag)
+        if (anySiteListed)
         {
             _ = parentNode.Nodes.Add(treeNode);
         }
@@ -938,10 +936,10 @@ public class ExporterForm : Form
         // Only the first token of the filter text is returned. Commas, spaces and semicolons
         // separate tokens, and empty tokens are dropped. "Top, Datum" gives "Top", while "" or "
         // ;, " gives null, which Export refuses when corridors are selected.
-        string[] array = _tbLinkCodeFilter.Text.Split(new char[3] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries);
-        if (array.Length != 0)
+        string[] tokens = _tbLinkCodeFilter.Text.Split(new char[3] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries);
+        if (tokens.Length != 0)
         {
-            return array[0];
+            return tokens[0];
         }
 
         return null;
@@ -951,13 +949,13 @@ public class ExporterForm : Form
     {
         // Maximum grows instead of being exceeded, because a Value above Maximum makes the
         // progress bar throw. This covers more steps arriving than the estimate in Export.
-        int num = _progressBar.Value + 1;
-        if (num > _progressBar.Maximum)
+        int nextValue = _progressBar.Value + 1;
+        if (nextValue > _progressBar.Maximum)
         {
-            _progressBar.Maximum = num;
+            _progressBar.Maximum = nextValue;
         }
 
-        _progressBar.Value = num;
+        _progressBar.Value = nextValue;
     }
 
     private void AddToLog(string text)
@@ -1085,10 +1083,10 @@ public class ExporterForm : Form
 
     private void AddNewMaterialRule()
     {
-        int num = 0;
+        int insertIndex = 0;
         if (_selectedMaterialIndex != -1)
         {
-            num = _selectedMaterialIndex + 1;
+            insertIndex = _selectedMaterialIndex + 1;
         }
 
         // New rules start as a LAYER match with material id 1, tiling 1.0 by 1.0, and an empty
@@ -1107,9 +1105,9 @@ public class ExporterForm : Form
         listViewItem.SubItems.Add(materialMask.MatchType.ToUpperInvariant());
         listViewItem.SubItems.Add(materialMask.Comment);
         listViewItem.Tag = materialMask;
-        _lvMaterials.Items.Insert(num, listViewItem);
+        _lvMaterials.Items.Insert(insertIndex, listViewItem);
         _lvMaterials.SelectedIndices.Clear();
-        _lvMaterials.SelectedIndices.Add(num);
+        _lvMaterials.SelectedIndices.Add(insertIndex);
         _materialConfigurationNeedsSaving = true;
     }
 
@@ -1461,8 +1459,7 @@ public class ExporterForm : Form
         }
         else
         {
-            string directoryName2 = Path.GetDirectoryName(_parameters.Materials.ConfigurationFile);
-            openFileDialog.InitialDirectory = directoryName2;
+            openFileDialog.InitialDirectory = Path.GetDirectoryName(_parameters.Materials.ConfigurationFile);
         }
 
         if (openFileDialog.ShowDialog() == DialogResult.OK)
@@ -1561,10 +1558,10 @@ public class ExporterForm : Form
 
     private void MaterialsPasteRuleClickMenuItemHandler(object sender, EventArgs e)
     {
-        int num = 0;
+        int insertIndex = 0;
         if (_selectedMaterialIndex != -1)
         {
-            num = _selectedMaterialIndex + 1;
+            insertIndex = _selectedMaterialIndex + 1;
         }
 
         // Each paste makes another fresh copy, so pasted rules are independent of each other and
@@ -1577,9 +1574,9 @@ public class ExporterForm : Form
         listViewItem.SubItems.Add(materialMask.MatchType.ToUpperInvariant());
         listViewItem.SubItems.Add(materialMask.Comment);
         listViewItem.Tag = materialMask;
-        _lvMaterials.Items.Insert(num, listViewItem);
+        _lvMaterials.Items.Insert(insertIndex, listViewItem);
         _lvMaterials.SelectedIndices.Clear();
-        _lvMaterials.SelectedIndices.Add(num);
+        _lvMaterials.SelectedIndices.Add(insertIndex);
         _materialConfigurationNeedsSaving = true;
     }
 
@@ -1664,11 +1661,11 @@ public class ExporterForm : Form
 
     private void _btnViewLog_Click(object sender, EventArgs e)
     {
-        Editor mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-        string[] array = _eventLog.ToString().Split(new string[2] { Environment.NewLine, "\n" }, StringSplitOptions.None);
-        foreach (string text in array)
+        Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
+        string[] lines = _eventLog.ToString().Split(new string[2] { Environment.NewLine, "\n" }, StringSplitOptions.None);
+        foreach (string text in lines)
         {
-            mdiActiveDocument.WriteMessage(text + "\n");
+            editor.WriteMessage(text + "\n");
         }
     }
 
@@ -2046,13 +2043,11 @@ public class ExporterForm : Form
         CivCorridorOffsetBaseline? civCorridorOffsetBaseline = appliedSubAsm.Root.Parameters.LookupTable.GetByHandle(appliedSubAsm.BaselineHookedToHandle) as CivCorridorOffsetBaseline;
         if (civCorridorBaseline != null)
         {
-            CivCorridorBaseline civCorridorBaseline2 = civCorridorBaseline;
-            num = Dex6GetUniqueFingerprint(null, civCorridorBaseline2.Head.UniqueHandle);
+            num = Dex6GetUniqueFingerprint(null, civCorridorBaseline.Head.UniqueHandle);
         }
         else if (civCorridorOffsetBaseline != null)
         {
-            CivCorridorOffsetBaseline civCorridorOffsetBaseline2 = civCorridorOffsetBaseline;
-            num = Dex6GetUniqueFingerprint(null, civCorridorOffsetBaseline2.Head.UniqueHandle);
+            num = Dex6GetUniqueFingerprint(null, civCorridorOffsetBaseline.Head.UniqueHandle);
         }
 
         // An unresolved hooked-to baseline throws here. The exception reaches the per-corridor
@@ -2175,16 +2170,16 @@ public class ExporterForm : Form
 
     private void Dex6ApplyMarkPoints(Dex3ExportCalculatedPoint exportPoint)
     {
-        double num = exportPoint.BaselineXYZ[0];
-        double num2 = exportPoint.BaselineXYZ[1];
+        double pointX = exportPoint.BaselineXYZ[0];
+        double pointY = exportPoint.BaselineXYZ[1];
         for (int i = 0; i < Dex3markPoints.Count; i++)
         {
-            double num3 = Dex3markPoints[i].BaselineXYZ[0];
-            double num4 = Dex3markPoints[i].BaselineXYZ[1];
+            double markX = Dex3markPoints[i].BaselineXYZ[0];
+            double markY = Dex3markPoints[i].BaselineXYZ[1];
             // Exact floating-point comparison of X and Y only. Z is ignored, so a point directly
             // above or below a marker still gets its codes, while a difference in the last bit
             // does not. Every matching marker adds its codes, and repeated codes are kept.
-            if (num3 == num && num4 == num2)
+            if (markX == pointX && markY == pointY)
             {
                 exportPoint.CorridorCodes.AddRange(Dex3markPoints[i].CorridorCodes);
             }

@@ -55,7 +55,7 @@ namespace Autodesk.Civil.CivilView
                             continue;
                         }
 
-                        var civAlignment = (CivAlignment)alignment.CreateCivilizedObject(
+                        var civAlignment = alignment.CreateCivilizedObject(
                             parent: null,
                             elementIndex: alignmentIndex,
                             parameters: parameters);
@@ -117,7 +117,7 @@ namespace Autodesk.Civil.CivilView
                             continue;
                         }
 
-                        var civAlignment = (CivAlignment)alignment.CreateCivilizedObject(
+                        var civAlignment = alignment.CreateCivilizedObject(
                             parent: null,
                             elementIndex: alignmentIndex,
                             parameters: parameters);
