@@ -186,7 +186,7 @@ public class ExportCommand : ICommand
 
             // This flag is set per drawing, not per layout. Once opening a working copy fails,
             // every later checked layout of the same drawing is skipped too.
-            var notExisted = false; // check access to read (case bug description 7520073)
+            var notExisted = false; // check access to read
             var originalFileName = item.OriginalName;
             if (Path.GetExtension(originalFileName) != ".dwg")
             {
@@ -267,7 +267,6 @@ public class ExportCommand : ICommand
                         handlingDocFileName = Utils.GetNotExistingTempDwgFile(originalFileName);
                         AcApi.SaveCurDocAs(handlingDocFileName);
 
-                        // fix bug 5525159
                         if (!AcApi.OpenTheDrawingAndSetCurrent(handlingDocFileName)) notExisted = true;
                     }
                     else
@@ -282,7 +281,7 @@ public class ExportCommand : ICommand
 
                     // This check comes after the open attempt because a failed open also sets the
                     // flag.
-                    if (notExisted) continue; // According to case 7520073: Export to DWG Utility ABENDs while processing a file
+                    if (notExisted) continue; // Export to DWG Utility ABENDs while processing a file
                     
                     // If not writeable, return directly(don't overwrite)
                     if (!Utils.FileWriteable(destDwgFile))
@@ -607,7 +606,6 @@ public class ExportCommand : ICommand
             return;
         }
 
-        // Fix bug[5941397]
         if (Utils.DbHasCivilEntities(db))
         {
             if (!AcApi.ActivateTheDrawingIfOpened(db.Filename))
@@ -682,10 +680,10 @@ public class ExportCommand : ICommand
                 // when it comes back false and the destination is new. This limits the recursion
                 // through ExportOneLayoutToDwg to one extra pass per destination.
                 var repeat = (lastDestDwgFile == destDwgFile);
-                // try to remove the civil entities for the situations that C3D ecport to dwg fails; the bug: 5938557
+                // try to remove the civil entities for the situations that C3D ecport to dwg fails
                 HandleAeccEntities.TryToRemoveC3DEntities(ref tempDwgFileBeforeFinal, Utils.ToDwgVersion(savedDwgFormat), repeat, ref repeat);
 
-                // Fix defect [7939342]: Amendment plan badge text will be removed when export option setting: 'Convert civil objects to AutoCAD objects'
+                // Amendment plan badge text will be removed when export option setting: 'Convert civil objects to AutoCAD objects'
                 // It is strange! when export drawings to "Convert civil objects to AutoCAD objects", the exporting entities are blank. 
                 // if we do export again and open the destination drawing, the entities are back
                 if(!repeat && lastDestDwgFile != destDwgFile) // Try to avoid the dead loop
@@ -1232,7 +1230,7 @@ public class ExportCommand : ICommand
     /// <summary>
     /// Version 2008, 2007, 2004, 2000i, 2000 are not stable when export a paper layout
     /// 
-    /// Regen the temp files according to BugzillaID:7673767
+    /// Regen the temp files
     /// </summary>
     /// <param name="filePath"></param>
     internal static bool ExportPaperLayoutToDwg(string filePath, ExportSaveFormat version)
@@ -1261,8 +1259,8 @@ public class ExportCommand : ICommand
                 if (Utils.CanExportLayoutEngineTreatTextAsMText())
                 {
                     #region Export TestShort.dwg to a temp dwg firstly
-                    // Fix bug 8000228: Exporting to dwg or dgn leaves behind annotation scale line in Major alignment station tag when text height = .100
-                    //                  and scale = .0370	
+                    // Exporting to dwg or dgn leaves behind annotation scale line in Major alignment station tag when text height = .100
+                    //  and scale = .0370	
 
                     bFinalResult = ExportLayoutTreatTextAsMText(filePath, version, currentLayout, blockEngine);
                     #endregion
@@ -1306,7 +1304,7 @@ public class ExportCommand : ICommand
         MTextProcessor pro = new MTextProcessor();
         pro.HandleMTextsAfterExportLayout(tempDbPath);
 
-        // Fix Major_Station_and_Offset_Labels_Using_Plan_B_Single_Point_Surface_on_Curves_100.dwg (defect 8891423)
+        // Fix Major_Station_and_Offset_Labels_Using_Plan_B_Single_Point_Surface_on_Curves_100.dwg
         return Utils.SaveToDwg(tempDbPath, filePath, version);
     }
 
@@ -1342,7 +1340,6 @@ public class ExportCommand : ICommand
             tr.Commit();
         }
 
-        //Fix defect[6733299]:
         //The drawing transferred from AecLand has XRefs without any paper layout.
         //In this time we still need to bind the XRefs first.
         try

@@ -62,9 +62,8 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
                 if (objStackPanel != null)
                 {
                     // Add the check box control above the AutoCAD color book display control.
-                    Label objLabelWithZeroHeight = new Label();
-                    // The spacer is 8 units high despite its name.
-                    objLabelWithZeroHeight.Height = 8;
+                    Label objSpacerLabel = new Label();
+                    objSpacerLabel.Height = 8;
 
                     _checkBoxForRemapColorBook.Content = Properties.Resources.CheckBox_RemapAutocadColorBook;
                     _checkBoxForRemapColorBook.Name = "RemapAutocadColorBookCheckBox";
@@ -73,7 +72,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
                     // second. After the label is removed, the order is: spacer, check box, combo
                     // box.
                     objStackPanel.Children.Insert(0, _checkBoxForRemapColorBook);
-                    objStackPanel.Children.Insert(0, objLabelWithZeroHeight);
+                    objStackPanel.Children.Insert(0, objSpacerLabel);
 
                     // Remove the AutoCAD color book display control.  Below uses binding
                     objStackPanel.Children.Remove(objLabelAutoCADColorBook);
@@ -88,11 +87,11 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
                     if (createEditMappingSetupButton != null)
                     {
                         // Create a sapce Label with 8 high for better visual effect.
-                        Label objLabelWithZeroHeight1 = new Label();
-                        objLabelWithZeroHeight1.Height = 8;
+                        Label objSpacerLabel1 = new Label();
+                        objSpacerLabel1.Height = 8;
                         // This spacer and the button are appended after the combo box. The panel
                         // then reads: spacer, check box, combo box, spacer, button.
-                        objStackPanel.Children.Add(objLabelWithZeroHeight1);  // Need more space bewtween check box and Create/Edit
+                        objStackPanel.Children.Add(objSpacerLabel1);  // Need more space bewtween check box and Create/Edit
 
                         Button objNewCreateEditMappingSetup = new Button();
                         // Copying Content from the XAML button keeps both buttons' text identical.
@@ -202,7 +201,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
         }
 
         /// <summary>
-        /// Browser the dws file for layout dgn export, GDB-1324
+        /// Browser the dws file for layout dgn export
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -280,11 +279,11 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
             {
                 Autodesk.AutoCAD.Interop.IAcadDocument acadObjDoc = (Autodesk.AutoCAD.Interop.IAcadDocument)acadDoc.GetAcadDocument();
 
-                //GDB-2343:Export to DGN: Code need to be modified to call MappingManager to launch the mapping manager
-                // The ObjectARX ads_command() function seems to be malfunction to launch Mapping manager from GDB-3115
+                //Export to DGN: Code need to be modified to call MappingManager to launch the mapping manager
+                // The ObjectARX ads_command() function seems to be malfunction to launch Mapping manager
                 acadObjDoc.SendCommand("_DgnMapping\n");
 
-                // GDB-2343:Export to DGN: Code need to be modified to call MappingManager to launch the mapping manager.
+                // Export to DGN: Code need to be modified to call MappingManager to launch the mapping manager.
                 // Update the Dgn mapping setup item and select the new added one.
                 ExportSettingsViewModel settingsViewModel = DataContext as ExportSettingsViewModel;
                 // Remember the current selection before the items list is replaced, because
@@ -299,7 +298,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.View
 
                 settingsViewModel.ItemsDgnMappingSetup = dgnMappingSetupItems;
 
-                //  Maintain the previosu selected. GDB-3345
+                //  Maintain the previosu selected.
                 settingsViewModel.SelectedDgnMappingSetup = dgnMappingList.Contains(_selectedDgnMappingSetup) ? _selectedDgnMappingSetup : Properties.Resources.DGNMappingSetupStandard;
             }
         }
