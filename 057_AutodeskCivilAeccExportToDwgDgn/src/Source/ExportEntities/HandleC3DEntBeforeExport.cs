@@ -299,7 +299,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
         private void BuildContinuousObjIdsList(DBObjectCollection dbObjs, ref List<ObjectIdCollection> objIdsList)
         {
             // get all object ids by draw order
-            DrawOrderTable drawOrderTable = (DrawOrderTable)m_btr.DrawOrderTableId.GetObject(OpenMode.ForRead) as DrawOrderTable;
+            DrawOrderTable drawOrderTable = (DrawOrderTable)m_btr.DrawOrderTableId.GetObject(OpenMode.ForRead);
             ObjectIdCollection fullObbjIds = drawOrderTable.GetFullDrawOrder((byte)0);
 
             // The start value -100 keeps the first item from being treated as continuous. Even
@@ -408,7 +408,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                     ent.UpgradeOpen();
 
                     // Explode the block reference
-                    DBObjectCollection subDbObjCol = ExBlockReference.ExplodePointBlockReferenceLevel1(m_tr, m_btr, (Entity)ent as BlockReference);
+                    DBObjectCollection subDbObjCol = ExBlockReference.ExplodePointBlockReferenceLevel1(m_tr, m_btr, ent as BlockReference);
 
                     // iterate the exploded block contents...
                     for (int j = 0; j < subDbObjCol.Count; j++)
@@ -490,7 +490,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 
         public AeccDrawOrderInfo_continuous(BlockTableRecord btr)
         {
-            m_drawOrderTable = (DrawOrderTable)btr.DrawOrderTableId.GetObject(OpenMode.ForRead) as DrawOrderTable;
+            m_drawOrderTable = (DrawOrderTable)btr.DrawOrderTableId.GetObject(OpenMode.ForRead);
             // Entities appended after this count are treated as new; the count must be taken
             // before anything is appended.
             m_iOldEntCount = m_drawOrderTable.GetFullDrawOrder((byte)0).Count;
@@ -537,7 +537,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 
         public AeccDrawOrderInfo(BlockTableRecord btr)
         {
-            m_drawOrderTable = (DrawOrderTable)btr.DrawOrderTableId.GetObject(OpenMode.ForRead) as DrawOrderTable;
+            m_drawOrderTable = (DrawOrderTable)btr.DrawOrderTableId.GetObject(OpenMode.ForRead);
             // The baseline count is taken once and then advanced by each move, so the same
             // instance can be reused for every entity in a list.
             m_iOldEntCount = m_drawOrderTable.GetFullDrawOrder((byte)0).Count;
