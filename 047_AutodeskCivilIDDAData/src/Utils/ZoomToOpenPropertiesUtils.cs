@@ -78,9 +78,7 @@ public static class ZoomToOpenPropertiesUtils
                 // The object looked up is the inflow's destination, not the inflow itself.
                 var destinationId = waterInflow.Value.DestinationReference.ObjectId.Id;
 
-                var hasValue = apsDrainageSystemReader.ObjectIdLookup.GetObjectIdFromGuid(destinationId);
-
-                return hasValue;
+                return apsDrainageSystemReader.ObjectIdLookup.GetObjectIdFromGuid(destinationId);
             }
 
         }

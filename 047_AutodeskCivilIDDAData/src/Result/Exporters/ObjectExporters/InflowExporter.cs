@@ -635,7 +635,7 @@ namespace Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters
                 DrainageSiteUnitMap.ConvertToTargetUnit(swmmDetails.PerviousDepressionDepth, dimensionsMap["perviousDepressionDepth"]),
                 swmmDetails.PerviousManningsRoughness,
                 InfiltrationMethod(swmmDetails.InfiltrationMethod),
-                IsModified(swmmDetails.InfiltrationMethod),
+                InfiltrationModifiedLabel(swmmDetails.InfiltrationMethod),
                 horton != null ? UnitConversion.ConvertValueToInchesPerHour(horton.MaxInfiltrationRate) : string.Empty,
                 horton != null ? UnitConversion.ConvertValueToInchesPerHour(horton.MinInfiltrationRate) : string.Empty,
                 horton != null ? DrainageSiteUnitMap.ConvertToTargetUnit(horton.MaxInfiltrationVolume, dimensionsMap["maxInfiltrationVolume"]) : string.Empty,
@@ -679,7 +679,7 @@ namespace Autodesk.Civil.IDDA.Data.Result.Exporters.ObjectExporters
         /// Only Horton and Green-Ampt carry a modified flag. SCS curve number, null and unknown
         /// methods always report standard.
         /// </summary>
-        private static string IsModified(InfiltrationMethod_infoObj_base infiltrationMethod)
+        private static string InfiltrationModifiedLabel(InfiltrationMethod_infoObj_base infiltrationMethod)
         {
             switch (infiltrationMethod)
             {
