@@ -33,9 +33,7 @@ public class AnalysisCriteriaRepository : IAnalysisCriteriaRepository
     /// </summary>
     public IEnumerable<string> GetRainfallSelection()
     {
-        IEnumerable<string> result = WithTransaction(() => storage.ReadRainfallSelection());
-
-        return result;
+        return WithTransaction(() => storage.ReadRainfallSelection());
     }
 
     public OutfallData GetOutfalls()

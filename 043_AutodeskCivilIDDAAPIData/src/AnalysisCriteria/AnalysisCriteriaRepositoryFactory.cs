@@ -8,8 +8,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
         public static AnalysisCriteriaRepository Create()
         {
             var storage = AnalysisCriteriaStorageFactory.Create();
-            var repository = new AnalysisCriteriaRepository(storage);
-            return repository;
+            return new AnalysisCriteriaRepository(storage);
         }
     }
 }

@@ -11,8 +11,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
         {
             var acRepo = AnalysisCriteriaRepositoryFactory.Create();
             var rainfallRepo = RainfallRepositoryFactory.Create();
-            var repository = new AnalysisCriteriaService(acRepo, rainfallRepo);
-            return repository;
+            return new AnalysisCriteriaService(acRepo, rainfallRepo);
         }
     }
 }

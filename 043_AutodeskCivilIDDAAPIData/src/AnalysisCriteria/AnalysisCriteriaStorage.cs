@@ -54,8 +54,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
         public OutfallData ReadOutfalls()
         {
             // A missing entry yields a fresh OutfallData instead of null.
-            OutfallData newOutfallsData = LoadDataFromNod<OutfallData>(storageKeys.GetOutfallsKey()) ?? new OutfallData();
-            return newOutfallsData;
+            return LoadDataFromNod<OutfallData>(storageKeys.GetOutfallsKey()) ?? new OutfallData();
         }
 
         public void DeleteOutfalls() {

@@ -6,8 +6,7 @@ namespace Autodesk.Civil.IDDA.API.Data.AnalysisCriteria
         {
             // Every storage instance shares the single StorageKeys instance, so they all read and
             // write the same entries.
-            var storage = new AnalysisCriteriaStorage(Utils.StorageKeys.Instance);
-            return storage;
+            return new AnalysisCriteriaStorage(Utils.StorageKeys.Instance);
         }
     }
 }
