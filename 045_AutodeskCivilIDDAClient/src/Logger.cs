@@ -47,8 +47,6 @@ public static class Logger
   /// </summary>
   public static bool IsLogEnabled()
   {
-    bool result = Convert.ToInt32(Application.GetSystemVariable("QAFLAGS")) == 399;
-
-    return result;
+    return Convert.ToInt32(Application.GetSystemVariable("QAFLAGS")) == 399;
   }
 }
