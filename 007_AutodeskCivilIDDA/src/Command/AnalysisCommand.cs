@@ -597,11 +597,9 @@ namespace Autodesk.Civil.IDDA.Command
                 // Get rid of any previously stashed outfall types
                 var stashError = Utils.WithDocumentLock(() =>
                 {
-                    // Despite its name, this variable holds the outfall overrides returned by
-                    // GetOutfalls.
-                    var rainfalls = acRepository.GetOutfalls();
-                    rainfalls.outfallStash.Clear();
-                    acRepository.UpsertOutfalls(rainfalls);
+                    var outfalls = acRepository.GetOutfalls();
+                    outfalls.outfallStash.Clear();
+                    acRepository.UpsertOutfalls(outfalls);
                 }, Utils.ReturnIPCError(Data.IPCCode.GetFailed, "No active document"));
 
                 if (stashError is { Length: > 0 })

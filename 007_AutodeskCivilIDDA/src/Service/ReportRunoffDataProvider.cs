@@ -304,9 +304,7 @@ namespace Autodesk.Civil.IDDA.Service
         {
             var drawingUnits = Data.Utils.UnitConversion.GetDrawingUnit();
             // Only Feet drawings get the ft³/s label. Every other drawing unit is labelled L/s.
-            var metricUnitFlowString = drawingUnits != Autodesk.Civil.DrawingUnitType.Feet ? Resources.Resources.FLOW_L_PER_SECOND : Resources.Resources.FLOW_FT3_PER_SECOND;
-
-            return metricUnitFlowString;
+            return drawingUnits != Autodesk.Civil.DrawingUnitType.Feet ? Resources.Resources.FLOW_L_PER_SECOND : Resources.Resources.FLOW_FT3_PER_SECOND;
         }
 
         private static List<double> GetTimeValues(double sampleInterval, double runTime)
