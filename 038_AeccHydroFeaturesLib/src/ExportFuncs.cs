@@ -182,7 +182,7 @@ namespace AeccHydroFeaturesLib
                 var pointId = 1;
                 if (!isAlignReversed)
                 {
-                    for (var i = 0; i <= Information.UBound((Array)ReachCoords, 1); i += 4)
+                    for (var i = 0; i <= Information.UBound(ReachCoords, 1); i += 4)
                     {
                         Microsoft.VisualBasic.FileSystem.PrintLine(FileNumber, "Endpoint: " + Conversions.ToString(ReachCoords[i]) + ", " + Conversions.ToString(ReachCoords[i + 1]) + ", " + Conversions.ToString(ReachCoords[i + 2]) + ", " + Conversions.ToString(pointId));
                         pointId++;
@@ -193,7 +193,7 @@ namespace AeccHydroFeaturesLib
                     // When reversed, the loop starts at the last index and steps back one record
                     // at a time, reading [i-3..i]. This writes the records in reverse order, so
                     // the network runs the other way.
-                    for (var i = Information.UBound((Array)ReachCoords, 1); i >= 0; i += -4)
+                    for (var i = Information.UBound(ReachCoords, 1); i >= 0; i += -4)
                     {
                         Microsoft.VisualBasic.FileSystem.PrintLine(FileNumber, "Endpoint: " + Conversions.ToString(ReachCoords[i - 3]) + ", " + Conversions.ToString(ReachCoords[i - 2]) + ", " + Conversions.ToString(ReachCoords[i - 1]) + ", " + Conversions.ToString(pointId));
                         pointId++;
@@ -214,7 +214,7 @@ namespace AeccHydroFeaturesLib
 
                 if (isAlignReversed == false)
                 {
-                    for (var i = 0; i <= Information.UBound((Array)ReachCoords, 1); i += 4)
+                    for (var i = 0; i <= Information.UBound(ReachCoords, 1); i += 4)
                     {
                         // The centerline writes all four values of each record, including the
                         // fourth, where the endpoint list writes only three plus an ID.
@@ -224,7 +224,7 @@ namespace AeccHydroFeaturesLib
                 }
                 else
                 {
-                    for (var i = Information.UBound((Array)ReachCoords, 1); i >= 0; i += -4)
+                    for (var i = Information.UBound(ReachCoords, 1); i >= 0; i += -4)
                     {
                         Microsoft.VisualBasic.FileSystem.PrintLine(FileNumber, Conversions.ToString(ReachCoords[i - 3]) + ", " + Conversions.ToString(ReachCoords[i - 2]) + ", " + Conversions.ToString(ReachCoords[i - 1]) + ", " + Conversions.ToString(ReachCoords[i]));
                     }

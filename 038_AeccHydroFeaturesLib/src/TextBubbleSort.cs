@@ -16,7 +16,7 @@ namespace AeccHydroFeaturesLib
 
             checked
             {
-                var idx = Microsoft.VisualBasic.Information.UBound((Array)TextList, 1);
+                var idx = Microsoft.VisualBasic.Information.UBound(TextList, 1);
 
                 ReturnText = (string[])TextList;
 
