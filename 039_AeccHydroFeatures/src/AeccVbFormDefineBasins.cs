@@ -548,11 +548,11 @@ namespace AeccHydroFeatures
                     AeccC3DCOM aeccC3DCOM = new AeccC3DCOM();
                     if (aeccC3DCOM != null)
                     {
-                        bool arg_63_0 = this.CheckBox2.Checked;
+                        bool changeLayer = this.CheckBox2.Checked;
                         // The temporary layer is created before its name is passed to
                         // GetSurfaceContours.
                         CoreStuff.EnsureLayer(AeccHydroFeatures.My.Resources.Resources.AeccHF_TempPlines);
-                        aeccC3DCOM.GetSurfaceContours(sSrfcName, true, true, arg_63_0, AeccHydroFeatures.My.Resources.Resources.AeccHF_TempPlines, ref list);
+                        aeccC3DCOM.GetSurfaceContours(sSrfcName, true, true, changeLayer, AeccHydroFeatures.My.Resources.Resources.AeccHF_TempPlines, ref list);
                     }
                 }
             }
@@ -603,11 +603,11 @@ namespace AeccHydroFeatures
                         AeccC3DCOM aeccC3DCOM = new AeccC3DCOM();
                         if (aeccC3DCOM != null)
                         {
-                            bool arg_6A_0 = this.CheckBox2.Checked;
+                            bool changeLayer = this.CheckBox2.Checked;
                             CoreStuff.EnsureLayer(AeccHydroFeatures.My.Resources.Resources.AeccHF_TempPlines);
                             // Unlike the extract button, this call passes false as the third flag
                             // and keeps the returned success value.
-                            flag = aeccC3DCOM.GetSurfaceContours(text, true, false, arg_6A_0, AeccHydroFeatures.My.Resources.Resources.AeccHF_TempPlines, ref list);
+                            flag = aeccC3DCOM.GetSurfaceContours(text, true, false, changeLayer, AeccHydroFeatures.My.Resources.Resources.AeccHF_TempPlines, ref list);
                         }
                     }
                     else if (sMessage.Length > 0)
