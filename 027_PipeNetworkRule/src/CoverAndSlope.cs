@@ -73,10 +73,10 @@ namespace PipeNetworkRule
 					
 	                // Slope limits are stored as percentages and divided by 100 to compare with
 	                // Pipe.Slope. For example, 0.5 becomes 0.005.
-	                slopeMin = (double)pc.Value(slopeMinId) / 100;
-	                slopeMax = (double)pc.Value(slopeMaxId) / 100;
-	                minCover = (double)pc.Value(minCoverId);
-	                maxCover = (double)pc.Value(maxCoverId);
+	                slopeMin = pc.Value(slopeMinId) / 100;
+	                slopeMax = pc.Value(slopeMaxId) / 100;
+	                minCover = pc.Value(minCoverId);
+	                maxCover = pc.Value(maxCoverId);
 					
 					
 					string msg;
@@ -153,7 +153,7 @@ namespace PipeNetworkRule
 				}
 				else
 				{
-					nDropType = 2L;
+					nDropType = StructureDrop.c_DROP_CENTER;
 				}
 				
 				if (Utilities.DoubleMapContainsKey(upStreamStructure.ParamsDouble, "132"))

@@ -9,23 +9,23 @@ namespace PipeNetworkRule
 	/// </summary>
 	public sealed class PipeElevationModifer
 	{
-		public static double get_startElevation(Pipe oPipe)
+		public static double GetStartElevation(Pipe oPipe)
 		{
 			return oPipe.StartPoint.Z;
 		}
 
-		public static void set_startElevation(Pipe oPipe, double value)
+		public static void SetStartElevation(Pipe oPipe, double value)
 		{
 			Point3d p = oPipe.StartPoint;
 			oPipe.StartPoint = new Point3d(p.X, p.Y, value);
 		}
 
-		public static double get_endElevation(Pipe oPipe)
+		public static double GetEndElevation(Pipe oPipe)
 		{
 			return oPipe.EndPoint.Z;
 		}
 
-		public static void set_endElevation(Pipe oPipe, double value)
+		public static void SetEndElevation(Pipe oPipe, double value)
 		{
 			Point3d p = oPipe.EndPoint;
 			oPipe.EndPoint = new Point3d(p.X, p.Y, value);

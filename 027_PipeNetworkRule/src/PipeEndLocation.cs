@@ -71,11 +71,11 @@ namespace PipeNetworkRule
 
 							oPipe.AdjustEndpoint(ConnectorPositionType.StartConnector, 
 							                    (Autodesk.Civil.DatabaseServices.PipeEndLocation)Conversions.ToInteger(dblStartLoc), 
-							                    (double)dblStartStructureDistance);
+							                    dblStartStructureDistance);
 							if (preserveElevationFlag)
 							{
 								// In preserveElevationFlag, we need to fix our elevations.
-								PipeElevationModifer.set_startElevation(oPipe , startElevationCheck);
+								PipeElevationModifer.SetStartElevation(oPipe , startElevationCheck);
 							}
 						}
 						
@@ -92,11 +92,11 @@ namespace PipeNetworkRule
 							                                
 							oPipe.AdjustEndpoint(ConnectorPositionType.EndConnector, 
 							                    (Autodesk.Civil.DatabaseServices.PipeEndLocation)Conversions.ToInteger(dblEndLoc), 
-							                    (double)dblEndStructureDistance);
+							                    dblEndStructureDistance);
 							if (preserveElevationFlag)
 							{
 								// In preserveElevationFlag, we need to fix our elevations.
-								PipeElevationModifer.set_endElevation(oPipe, endElevationCheck);
+								PipeElevationModifer.SetEndElevation(oPipe, endElevationCheck);
 							}
 						}
 					}

@@ -36,7 +36,7 @@ namespace PipeNetworkRule
 					// in 3.46.
 					if (oPipe.Length3DCenterToCenter > dblMaxLength)
 					{
-                        double dblLengthViolation = (double)oPipe.Length3DCenterToCenter - dblMaxLength;
+                        double dblLengthViolation = oPipe.Length3DCenterToCenter - dblMaxLength;
                         dblLengthViolation = Conversions.ToDouble(Strings.Format(dblLengthViolation, "#.00"));
 						string msg = null;
                         msg = networkState.RuleResourceString("150") + Conversions.ToString(dblLengthViolation);;
@@ -47,7 +47,7 @@ namespace PipeNetworkRule
 					if (oPipe.Length3DCenterToCenter < dblMinLength)
 					{
 
-                        double dblLengthViolation = dblMinLength - (double)oPipe.Length3DCenterToCenter;
+                        double dblLengthViolation = dblMinLength - oPipe.Length3DCenterToCenter;
                         dblLengthViolation = Conversions.ToDouble(Strings.Format(dblLengthViolation, "#.00"));
 						string msg = null;
                         msg = "Exceeds the minimum pipe length by " + Conversions.ToString(dblLengthViolation);;

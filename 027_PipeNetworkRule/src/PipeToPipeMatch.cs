@@ -85,10 +85,10 @@ namespace PipeNetworkRule
 
 		                        // how do we compute the center of each pipe
 	                            double dblMinPipeRadiusMatch;
-		                        dblMinPipeRadiusMatch = ( (double)oMatchPipe.OuterHeight - ((Part)oMatchPipe).WallThickness  * 2) / 2;
+		                        dblMinPipeRadiusMatch = ( oMatchPipe.OuterHeight - ((Part)oMatchPipe).WallThickness  * 2) / 2;
 
 	                            double dblMinPipeRadius;
-		                        dblMinPipeRadius = ( (double)oPipe.OuterHeight - ((Part)oPipe).WallThickness  * 2) / 2;
+		                        dblMinPipeRadius = ( oPipe.OuterHeight - ((Part)oPipe).WallThickness  * 2) / 2;
 
 		                        double dblPipeSlope;
 		                        dblPipeSlope = oPipe.Slope;
@@ -100,20 +100,20 @@ namespace PipeNetworkRule
 									// from StartPoint.Z. For example, end Z 10.0, match half
 									// height 0.5, own 0.4 and offset 0.1 give 10.5, then 10.0.
 									double value = oMatchPipe.EndPoint.Z + dblMinPipeRadiusMatch;
-			                        PipeElevationModifer.set_startElevation(oPipe, value);
-			                        PipeElevationModifer.set_startElevation(oPipe, oPipe.StartPoint.Z - dblMinPipeRadius - dblPipeTopFixedSurfaceHeight);
+			                        PipeElevationModifer.SetStartElevation(oPipe, value);
+			                        PipeElevationModifer.SetStartElevation(oPipe, oPipe.StartPoint.Z - dblMinPipeRadius - dblPipeTopFixedSurfaceHeight);
 								}
 								
 								if (matchCriteria == 1d) // Match Invert
 	                            {
-			                        PipeElevationModifer.set_startElevation(oPipe, oMatchPipe.EndPoint.Z - dblPipeTopFixedSurfaceHeight);
+			                        PipeElevationModifer.SetStartElevation(oPipe, oMatchPipe.EndPoint.Z - dblPipeTopFixedSurfaceHeight);
 								}
 								
 								if (matchCriteria == 2d) //  Match Center
 	                            {
 									double value2 = oMatchPipe.EndPoint.Z - dblMinPipeRadiusMatch;
-			                        PipeElevationModifer.set_startElevation(oPipe, value2);
-			                        PipeElevationModifer.set_startElevation(oPipe, oPipe.StartPoint.Z + dblMinPipeRadius - dblPipeTopFixedSurfaceHeight);
+			                        PipeElevationModifer.SetStartElevation(oPipe, value2);
+			                        PipeElevationModifer.SetStartElevation(oPipe, oPipe.StartPoint.Z + dblMinPipeRadius - dblPipeTopFixedSurfaceHeight);
 								}
 								
 								// Detect weird slope match vs vertical match anomaly
@@ -123,13 +123,13 @@ namespace PipeNetworkRule
 	                            	// other end, the slope read before matching, and the 2D
 	                            	// length. For example, end 9.0, slope 0.01 and length 50 give
 	                            	// 8.5.
-	                            	PipeElevationModifer.set_startElevation(oPipe, oPipe.EndPoint.Z - dblPipeSlope * oPipe.Length2DCenterToCenter);
+	                            	PipeElevationModifer.SetStartElevation(oPipe, oPipe.EndPoint.Z - dblPipeSlope * oPipe.Length2DCenterToCenter);
 	                            	// The next pipe's drop in layout mode starts from this stored
 	                            	// upstream elevation.
 	                            	networkState.LastPipeElevation = oPipe.StartPoint.Z;
 								} else if (oPipe.FlowDirection == FlowDirectionType.End_To_Start)
 								{
-	                            	PipeElevationModifer.set_endElevation(oPipe, oPipe.StartPoint.Z - dblPipeSlope * oPipe.Length2DCenterToCenter);
+	                            	PipeElevationModifer.SetEndElevation(oPipe, oPipe.StartPoint.Z - dblPipeSlope * oPipe.Length2DCenterToCenter);
 	                            	networkState.LastPipeElevation = oPipe.EndPoint.Z;
 								}
 

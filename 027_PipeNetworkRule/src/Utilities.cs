@@ -161,13 +161,13 @@ namespace PipeNetworkRule
 		{
 			if (reversed)
 			{
-				PipeElevationModifer.set_endElevation(oPipe, upElevation);
-				PipeElevationModifer.set_startElevation(oPipe, downElevation);
+				PipeElevationModifer.SetEndElevation(oPipe, upElevation);
+				PipeElevationModifer.SetStartElevation(oPipe, downElevation);
 			}
 			else
 			{
-				PipeElevationModifer.set_startElevation(oPipe, upElevation);
-				PipeElevationModifer.set_endElevation(oPipe, downElevation);
+				PipeElevationModifer.SetStartElevation(oPipe, upElevation);
+				PipeElevationModifer.SetEndElevation(oPipe, downElevation);
 			}
 			networkState.LastPipeElevation = downElevation;
 		}
