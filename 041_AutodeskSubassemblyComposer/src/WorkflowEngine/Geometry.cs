@@ -141,15 +141,15 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 if (path.Contains(link))
                     continue;
                 Point next;
-                if (SamePlace(link.StartPoint, openEnd))
+                if (GeometryUtility.FuzzyEqual(link.StartPoint, openEnd))
                     next = link.EndPoint;
-                else if (SamePlace(link.EndPoint, openEnd))
+                else if (GeometryUtility.FuzzyEqual(link.EndPoint, openEnd))
                     next = link.StartPoint;
                 else
                     continue;
 
                 path.Add(link);
-                if (SamePlace(next, ringStart))
+                if (GeometryUtility.FuzzyEqual(next, ringStart))
                 {
                     var key = string.Join("|", path.Select(l => links.IndexOf(l)).OrderBy(n => n));
                     if (keys.Add(key))
@@ -161,11 +161,6 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine
                 }
                 path.RemoveAt(path.Count - 1);
             }
-        }
-
-        private static bool SamePlace(Point a, Point b)
-        {
-            return GeometryUtility.FuzzyEqual(a.X, b.X, GeometryUtility.DefaultDoubleTolerance) && GeometryUtility.FuzzyEqual(a.Y, b.Y, GeometryUtility.DefaultDoubleTolerance);
         }
 
         public void RemoveDummyShapes()
