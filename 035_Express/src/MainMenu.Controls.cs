@@ -30,10 +30,10 @@ namespace Express
 			SectionBut = new RadioButton[21];
 			BUTTON = new Button[6];
 			TaskBut = new Control[6];
-			XLeftLabel = (double)4;
+			XLeftLabel = 4;
 			XLeftValue = 21.5;
 			XRightLabel = 46.5;
-			XRightValue = (double)64;
+			XRightValue = 64;
 			// Gives Pic2 a non-null list while InitializeComponent runs; the list is replaced once
 			// the designer has run.
 			Pic2 = new List<System.Windows.Forms.PictureBox>();
