@@ -14,6 +14,15 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
         public event PropertyChangedEventHandler PropertyChanged;
 
         private string _linkName = string.Empty;
+
+        /// <summary>
+        /// A stored name is taken as it is, unchecked, so that it is never lost.
+        /// </summary>
+        public LinkItem(string name)
+        {
+            _linkName = name;
+        }
+
         public string Name
         {
             get

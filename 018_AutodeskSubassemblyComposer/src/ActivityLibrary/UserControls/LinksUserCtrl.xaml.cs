@@ -108,12 +108,10 @@ namespace Autodesk.SubassemblyComposer.ActivityLibrary.UserControls
                     if (!string.IsNullOrEmpty(name))
                     {
                         // No need to check whether name is valid because we don't want to lose name, so keeping all as is
-                        LinkItem item = new LinkItem();
-                        // PropertyChanged is attached only after Name is set. This keeps the
-                        // initial assignment from firing ItemDataChanged and rewriting StringValue
-                        // during the rebuild.
+                        // The name goes to the constructor, not to the Name setter, which drops a
+                        // name that fits no pattern. No ItemDataChanged fires during the rebuild.
+                        LinkItem item = new LinkItem(name);
                         item.IsDuplicate += LinkNameIsExisted;
-                        item.Name = name;
                         item.PropertyChanged += ItemDataChanged;
                         dataSource.Add(item);
                     }
