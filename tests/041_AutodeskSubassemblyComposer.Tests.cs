@@ -315,6 +315,27 @@ namespace Tests
             Assert.Equal(-2, ground.getPointOnOffset(250).Y, 9);
         }
 
+        // A subassembly dll whose proxy already lies beside it, with no ProxyDllTemplate.tpl in the
+        // program's folder to rebuild it from, loads that proxy and draws through it.
+        [Fact]
+        public void SubassemblyDllUsesItsExistingProxyWithoutTheTemplate()
+        {
+            var folder = PktFileAccess.GenerateWorkingFolder("Test");
+            var proxy = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll" }, Path.Combine(folder, "KeptProxyLane_Proxy.dll"));
+            var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(proxy,
+                "namespace Autodesk.SubassemblyComposer.CivilRuntime { public class KeptProxyLane {" +
+                " public void Draw() { System.AppDomain.CurrentDomain.SetData(\"KeptProxyLane.Draw\", true); }" +
+                " public void GetLogicalNames() {} public void GetInputParameters() {} public void GetOutputParameters() {} } }");
+            Assert.False(built.Errors.HasErrors);
+
+            var dll = Path.Combine(folder, "KeptProxyLane.dll");
+            DllFileAccess.CreateSubassemblyDLL("KeptProxyLane", dll, "KeptProxyLane");
+            var lane = Activator.CreateInstance(System.Reflection.Assembly.LoadFrom(dll).GetType("Subassembly.KeptProxyLane", true));
+            lane.GetType().GetMethod("Draw").Invoke(lane, null);
+
+            Assert.Equal(true, AppDomain.CurrentDomain.GetData("KeptProxyLane.Draw"));
+        }
+
         // Codes exported to CSV (no header row) come back as rows of name, point, link, shape.
         [Fact]
         public void CodesExportToCsvAndReadBack()

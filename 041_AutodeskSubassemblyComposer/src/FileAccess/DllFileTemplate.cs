@@ -60,9 +60,8 @@ namespace Autodesk.SubassemblyComposer.FileAccess
 
         /// <summary>
         /// The generated class rebuilds the proxy dll only when it is missing or older than
-        /// ProxyDllTemplate.tpl. It returns before loading anything when the proxy exists but the
-        /// template does not, and it swallows load failures. In those cases the Invoke calls later
-        /// fail on null method fields.
+        /// ProxyDllTemplate.tpl; an existing proxy is loaded as it is when the template is absent.
+        /// It swallows load failures, and then the Invoke calls later fail on null method fields.
         /// </summary>
         private string _template = @"
            using System;
@@ -109,8 +108,7 @@ namespace Autodesk.SubassemblyComposer.FileAccess
                        }
                        else
                        {
-                            //what happen if templateFile doesn't exist?
-                            return;
+                            //without templateFile the existing proxy.dll is loaded as it is
                        }
 
                        if ( doRebuild )
