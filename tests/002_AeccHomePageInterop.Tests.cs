@@ -144,6 +144,33 @@ namespace Tests
         }
 
         [Fact]
+        public void FindsTheDriveWrapperWhileAnotherThreadDropsAndRebuildsIt()
+        {
+            string type = AeccBIM360DriveInterop.DriveType;
+            var stop = DateTime.UtcNow.AddSeconds(2);
+            var dropper = new System.Threading.Thread(() =>
+            {
+                while (DateTime.UtcNow < stop)
+                {
+                    ZalvoTixInterop.GetDesktopConnectorWrapperByDriveType(type);
+                    ZalvoTixInterop.RemoveDesktopConnectorWrapperByDriveType(type);
+                }
+            });
+            dropper.Start();
+            try
+            {
+                while (DateTime.UtcNow < stop)
+                    Assert.NotNull(ZalvoTixInterop.GetDesktopConnectorWrapperByDriveType(type));
+            }
+            finally
+            {
+                stop = DateTime.UtcNow;
+                dropper.Join();
+                ZalvoTixInterop.RemoveDesktopConnectorWrapperByDriveType(type);
+            }
+        }
+
+        [Fact]
         public void GivesTheHelpAddressWithATrailingSlash()
         {
             Assert.EndsWith("/", (string)Call("getHelpBaseUrl", "")["url"]);

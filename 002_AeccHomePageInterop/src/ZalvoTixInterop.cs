@@ -26,31 +26,29 @@ namespace AeccHomePageInterop
 
         public static ZalvoTixWrapper GetDesktopConnectorWrapperByDriveType(string driveType)
         {
-            // Unlocked check is the fast path; the second check inside the lock stops two threads
-            // from both building a wrapper for the same drive type.
-            if (!s_DesktopConnectorMapping.ContainsKey(driveType))
+            // The whole lookup holds the lock, as another thread may add or remove a wrapper
+            // meanwhile; the check inside it stops two threads from both building a wrapper for
+            // the same drive type.
+            lock (s_lock)
             {
-                lock (s_lock)
+                if (!s_DesktopConnectorMapping.ContainsKey(driveType))
                 {
-                    if (!s_DesktopConnectorMapping.ContainsKey(driveType))
+                    var wrapper = new ZalvoTixWrapper(driveType);
+                    if (wrapper.IsValid)
                     {
-                        var wrapper = new ZalvoTixWrapper(driveType);
-                        if (wrapper.IsValid)
-                        {
-                            s_DesktopConnectorMapping[driveType] = wrapper;
-                        }
-                        else
-                        {
-                            // Returns null rather than caching a wrapper whose Drive is null, so
-                            // callers must handle a missing drive.
-                            return null;
-                        }
+                        s_DesktopConnectorMapping[driveType] = wrapper;
+                    }
+                    else
+                    {
+                        // Returns null rather than caching a wrapper whose Drive is null, so
+                        // callers must handle a missing drive.
+                        return null;
                     }
                 }
-            }
 
-            // Reached only when the key was present or was just stored under the lock.
-            return s_DesktopConnectorMapping[driveType];
+                // Reached only when the key was present or was just stored under the lock.
+                return s_DesktopConnectorMapping[driveType];
+            }
         }
 
         /// <summary>
@@ -59,14 +57,11 @@ namespace AeccHomePageInterop
         /// </summary>
         public static void RemoveDesktopConnectorWrapperByDriveType(string driveType)
         {
-            if (s_DesktopConnectorMapping.ContainsKey(driveType))
+            lock (s_lock)
             {
-                lock (s_lock)
+                if (s_DesktopConnectorMapping.ContainsKey(driveType))
                 {
-                    if (s_DesktopConnectorMapping.ContainsKey(driveType))
-                    {
-                        s_DesktopConnectorMapping.Remove(driveType);
-                    }
+                    s_DesktopConnectorMapping.Remove(driveType);
                 }
             }
         }
