@@ -216,7 +216,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.Common.UI
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             // Key.Enter and Key.Return are the same value. Enter keeps the typed text; Escape
-            // restores the text recorded when editing started.
+            // restores the text recorded when editing started, before leaving edit mode raises
+            // TextChanged, so listeners see the text unchanged.
             if (e.Key == Key.Enter || e.Key == Key.Return)
             {
                 IsInEditMode = false;
@@ -224,8 +225,8 @@ namespace Autodesk.Aec.Content.CatalogEditor.Common.UI
             }
             else if (e.Key == Key.Escape)
             {
-                IsInEditMode = false;
                 Text = oldText;
+                IsInEditMode = false;
                 e.Handled = true;
             }
         }
