@@ -271,6 +271,32 @@ namespace Tests
             Assert.Equal(cleared, grid.Rows.Count <= 1);
         }
 
+        // Hiding with "Save and close" keeps the traverse when its Save As dialog is cancelled.
+        [Fact]
+        public void HidingKeepsTheTraverseWhenItsSaveAsIsCancelled()
+        {
+            var doc = NewDrawing();
+            var page = OpenPalette(doc);
+            page.LoadTraverseFile(TempFile(".trvx",
+                "TRVX\n1000,2000\nDMS\nScale\n1\nRotation\n0\nL,N45E,100,,,A,\nL,S45E,100,,,B,\n"));
+            var grid = (DataGridView)typeof(DataGridPage).GetField("dataEntryGrid", Private).GetValue(page);
+            typeof(DataGridPage).GetField("b_traverseChanged", Private).SetValue(page, true);
+            int rows = grid.Rows.Count;
+
+            Answering("Cancel", () => Answering("Save and close", () =>
+            {
+                using (var drawing = new Form { ShowInTaskbar = false })
+                {
+                    drawing.Show();
+                    drawing.Focus();
+                    TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
+                }
+            }));
+
+            Assert.Equal(rows, grid.Rows.Count);
+            Assert.NotEmpty(Polylines(doc));
+        }
+
         [Fact]
         public void BalanceHandsTheSavedTraverseToTheBalancePartByItsPathFile()
         {

@@ -285,10 +285,10 @@ namespace AeccTraverseEditor
 
                                 if (iResult == 0)
                                 {
-                                    // The save result is ignored, so a failed validation or a
-                                    // cancelled Save As dialog still lets the traverse be erased
-                                    // and reset below.
-                                    SaveTraverseFile();
+                                    // A failed validation or a cancelled Save As dialog keeps the
+                                    // traverse, as cancelling the hide does.
+                                    if (!SaveTraverseFile())
+                                        return;
                                 }
                             }
                             erasePreviousTraverseGraphics(Settings.Default.Option_EraseOnClosing);
@@ -565,8 +565,7 @@ namespace AeccTraverseEditor
                     return SaveAsTraverseFile();
                 }
             }
-            // True means either validation passed and the data was written, or the user was
-            // offered Save As.
+            // True means validation passed and the data was written in place.
             return true;
         }
 
@@ -598,8 +597,8 @@ namespace AeccTraverseEditor
         }
 
         /// <summary>
-        /// Returns false only when validation fails; cancelling the dialog still returns true, with
-        /// nothing written and the current file unchanged.
+        /// Returns false when validation fails or the dialog is cancelled; nothing is then written
+        /// and the current file is unchanged.
         /// </summary>
         private bool SaveAsTraverseFile()
         {
@@ -623,6 +622,8 @@ namespace AeccTraverseEditor
                     // place to this .trv2 path.
                     setCurrentFile(strFilePath);
                 }
+                else
+                    return false;
             }
             return true;
         }
