@@ -186,12 +186,32 @@ namespace Tests
             }
             var match = Runtime(new Dictionary<string, double> { { "125", 0.1 } }, new Dictionary<string, long> { { "124", 1 } })
                 .RunOnPipes(new PipeToPipeMatch(), n.NetworkId);
-            // P2 starts at S2 where P1 flows in at 97: the start is matched, then set again from
-            // the end and the slope read before matching (level), and S2 is resized by the pipes.
+            // P2 starts at S2 where P1 flows in at 97: the start is matched (97 - 0.1), the end
+            // follows it at the slope read before matching (level), and S2 is resized by the pipes.
             var p2 = n.Get<Pipe>(n.P2);
-            Assert.Equal(100, p2.StartPoint.Z, 9);
-            Assert.Equal(100, match[1].LastPipeElevation, 9);
-            Assert.Equal(97 - 0.25 - 0.2, n.Get<Structure>(n.S2).SumpElevation.Value, 9);
+            Assert.Equal(96.9, p2.StartPoint.Z, 9);
+            Assert.Equal(96.9, p2.EndPoint.Z, 9);
+            Assert.Equal(96.9, match[1].LastPipeElevation, 9);
+            Assert.Equal(96.9 - 0.25 - 0.2, n.Get<Structure>(n.S2).SumpElevation.Value, 9);
+        }
+
+        [Fact]
+        public void PipeToPipeMatch_KeepsTheMatchedStartAndTheGrade()
+        {
+            var n = new Net();
+            using (var tr = n.Db.TransactionManager.StartTransaction())
+            {
+                ((Structure)tr.GetObject(n.S2, OpenMode.ForWrite)).PartType = PartType.Structure3D;
+                ((Pipe)tr.GetObject(n.P1, OpenMode.ForWrite)).EndPoint = new Point3d(50, 0, 97);
+                ((Pipe)tr.GetObject(n.P2, OpenMode.ForWrite)).EndPoint = new Point3d(100, 0, 99.5);
+                tr.Commit();
+            }
+            Runtime(new Dictionary<string, double> { { "125", 0 } }, new Dictionary<string, long> { { "124", 1 } })
+                .RunOnPipes(new PipeToPipeMatch(), n.NetworkId);
+            // P2 falls 1 % over 50: its start takes P1's 97 and its end stays 0.5 below it.
+            var p2 = n.Get<Pipe>(n.P2);
+            Assert.Equal(97, p2.StartPoint.Z, 9);
+            Assert.Equal(96.5, p2.EndPoint.Z, 9);
         }
 
         /// <summary>A rule that only runs another rule's validation (a check of the drawing as it is).</summary>

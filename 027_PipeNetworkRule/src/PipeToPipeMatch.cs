@@ -119,11 +119,11 @@ namespace PipeNetworkRule
 								// Detect weird slope match vs vertical match anomaly
 								if (oPipe.FlowDirection == FlowDirectionType.Start_To_End)
 								{
-	                            	// Runs after the match. It sets the upstream end from the
-	                            	// other end, the slope read before matching, and the 2D
-	                            	// length. For example, end 9.0, slope 0.01 and length 50 give
-	                            	// 8.5.
-	                            	PipeElevationModifer.SetStartElevation(oPipe, oPipe.EndPoint.Z - dblPipeSlope * oPipe.Length2DCenterToCenter);
+	                            	// Runs after the match. It keeps the matched start and sets the
+	                            	// end from it, the slope read before matching, and the 2D
+	                            	// length. For example, start 9.0, slope -0.01 and length 50
+	                            	// give 8.5.
+	                            	PipeElevationModifer.SetEndElevation(oPipe, oPipe.StartPoint.Z + dblPipeSlope * oPipe.Length2DCenterToCenter);
 	                            	// The next pipe's drop in layout mode starts from this stored
 	                            	// upstream elevation.
 	                            	networkState.LastPipeElevation = oPipe.StartPoint.Z;
