@@ -188,6 +188,22 @@ namespace Tests
         }
 
         [Fact]
+        public void RehabReportsReadAgainKeepOneEntryAStation()
+        {
+            var (before, after, found) = ReadReports(MakeDrawing(), page =>
+            {
+                var report = RehabManager.Instance.CurrentRegionHasRehab.RegionReportCrossSlopeCorrection;
+                int count = report.RehabInfoAtStationList.Count;
+                typeof(RegionReportCrossSlopeCorrection).GetMethod("ForceReadRows", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(report, null);
+                return (count, report.RehabInfoAtStationList.Count, report.GetRehabInfoAtStation(50) == report.RehabInfoAtStationList[1]);
+            });
+            // Stations 0, 50 and 100, read twice: the second read replaces the first.
+            Assert.Equal(3, before);
+            Assert.Equal(3, after);
+            Assert.True(found);
+        }
+
+        [Fact]
         public void CrossSlopeCorrection_BreaksAndDifferencesMatchHandValues()
         {
             // Two left lanes (outer, then inner) and one right lane, slopes as fractions.

@@ -278,6 +278,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                 _overriddenStations.Clear();
             }
             _overriddenStations = new List<double>();
+            RehabInfoAtStationList.Clear();
             // Read-only transaction; it is never committed, so nothing read here is written back.
             using (Autodesk.AutoCAD.DatabaseServices.Transaction tran = AeccApi.CurDatabase.TransactionManager.StartTransaction())
             {
@@ -332,8 +333,7 @@ namespace Autodesk.Civil.BrileTra.ViewModel
 
                     RehabInfoAtStation rehabInfoAtStation = new RehabInfoAtStation(new AeccRegionStationData(station, this._rehabBaselineRegion, rehabSurface, curAlignment, curProfile));
                     // RehabInfoAtStationList gains an entry for every station, even ones whose row
-                    // is later dropped for having no lanes, and it is not cleared here, so
-                    // repeated reads append to it.
+                    // is later dropped for having no lanes; it is emptied when the read starts.
                     RehabInfoAtStationList.Add(rehabInfoAtStation);
 
                     SingleCrossSlope singleCrossSlope = new SingleCrossSlope();
