@@ -188,6 +188,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportingTwoSetsThatShareANewLabelRenamesTheSecond()
+        {
+            HostApplicationServices.WorkingDatabase = new Database(true, true);
+            const string idf = @"{ ""$typeid"": ""autodesk.aec.water:rainfall.idf-1.0.0"",
+                ""$value"": { ""guid"": ""{0}"", ""versionGUID"": ""{0}"", ""label"": ""City IDF"", ""stormDetails"": [] } }";
+            const string pattern = @"{ ""profileType"": ""MinCustom"", ""timeRains"": [] }";
+            string export = "{ \"rainfalls\": [ " + idf.Replace("{0}", "R1") + ", " + idf.Replace("{0}", "R2") + " ],"
+                + " \"customDistributions\": { \"D1\": " + pattern + ", \"D2\": " + pattern + " },"
+                + @" ""metadata"": { ""rainfalls"": { ""R1"": { }, ""R2"": { } },
+                    ""customDistributions"": { ""D1"": { ""label"": ""Storm"" }, ""D2"": { ""label"": ""Storm"" } } } }";
+
+            Autodesk.Civil.IDDA.API.Data.RainfallManagement.RainfallImportFactory.Create().ImportRainfallSets(export, false);
+
+            var repository = Autodesk.Civil.IDDA.API.Data.RainfallManagement.Repository.RainfallRepositoryFactory.Create();
+            Assert.Equal(new[] { "City IDF", "City IDF (1)" }, repository.GetRainfallSets().Select(s => s.rainfallLabel).ToArray());
+            Assert.Equal(new[] { "Storm", "Storm (1)" }, repository.GetAllTemporalPatterns().Select(p => p.label).ToArray());
+        }
+
+        [Fact]
         public void RemovingRainfallsFromSelectionDropsEveryOccurrenceInTheDrawing()
         {
             HostApplicationServices.WorkingDatabase = new Database(true, true);

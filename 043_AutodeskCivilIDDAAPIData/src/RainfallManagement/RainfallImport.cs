@@ -67,8 +67,8 @@ public class RainfallImport : IRainfallImport
                     // when its label is already taken, e.g. an import with a label already stored
                     // gets a new, unique label.
                     rainfallSet.rainfallLabel = LabelUtils.GetUniqueLabel(rainfallSet.rainfallLabel, newRainfallLabels, 126);
-                    newRainfallLabels.Add(rainfallSet.rainfallLabel);
                 }
+                newRainfallLabels.Add(rainfallSet.rainfallLabel);
             }
 
             // An empty list is not sent to the repository at all.
@@ -89,8 +89,8 @@ public class RainfallImport : IRainfallImport
                 if (newTemporalPatternLabels.Contains(temporalPattern.label))
                 {
                     temporalPattern.label = LabelUtils.GetUniqueLabel(temporalPattern.label, newTemporalPatternLabels, 126);
-                    newTemporalPatternLabels.Add(temporalPattern.label);
                 }
+                newTemporalPatternLabels.Add(temporalPattern.label);
             }
 
             if (newTemporalPatterns.Count > 0)
