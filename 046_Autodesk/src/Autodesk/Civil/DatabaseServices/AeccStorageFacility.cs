@@ -34,9 +34,9 @@ namespace Autodesk.Civil.DatabaseServices
 		{
 			get
 			{
-				// Elevation is read through the geometry length call, so it reports whatever that
+				// Elevation is read through the geometry elevation call, so it reports whatever that
 				// native call returns.
-				double result = Module1.GetGeometryLength((AeccLinearGeometry*)(void*)base.UnmanagedObject);
+				double result = Module1.GetGeometryElevation((AeccLinearGeometry*)(void*)base.UnmanagedObject);
 				// Keeps the wrapper alive until the native call returns, so finalization cannot
 				// free the geometry mid-call.
 				GC.KeepAlive(this);
