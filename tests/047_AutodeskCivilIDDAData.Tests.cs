@@ -205,5 +205,14 @@ namespace Tests
             }
             File.Delete(path);
         }
+
+        [Fact]
+        public void SpeedUnitsNameMillimetresPerHourApartFromInchesPerHour()
+        {
+            var matrix = typeof(GraphDataExport).Assembly.GetType("Autodesk.Civil.IDDA.Data.Utils.UnitConversionMatrices.SpeedConversionMatrix");
+            var from = (System.Collections.Frozen.FrozenDictionary<string, (string, System.Collections.Frozen.FrozenDictionary<string, double>)>)matrix.GetField("from").GetValue(null);
+            Assert.Equal("SPEED_UNIT_MILLIMETERPERHOUR", from["MillimeterPerHour"].Item1);
+            Assert.Equal("SPEED_UNIT_INCHPERHOUR", from["InchPerHour"].Item1);
+        }
     }
 }

@@ -454,6 +454,8 @@ internal static class Resources
 
     internal static string SPEED_UNIT_MILEPERHOUR => ResourceManager.GetString("SPEED_UNIT_MILEPERHOUR", Culture) ?? "SPEED_UNIT_MILEPERHOUR";
 
+    internal static string SPEED_UNIT_MILLIMETERPERHOUR => ResourceManager.GetString("SPEED_UNIT_MILLIMETERPERHOUR", Culture) ?? "SPEED_UNIT_MILLIMETERPERHOUR";
+
     internal static string TIME_AREA_RUNOFF => ResourceManager.GetString("TIME_AREA_RUNOFF", Culture) ?? "TIME_AREA_RUNOFF";
 
     internal static string TIME_OF_CONCENTRATION => ResourceManager.GetString("TIME_OF_CONCENTRATION", Culture) ?? "TIME_OF_CONCENTRATION";

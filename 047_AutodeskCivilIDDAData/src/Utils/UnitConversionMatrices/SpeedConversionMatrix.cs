@@ -90,7 +90,7 @@ internal static class SpeedConversionMatrix
             },
             {
                 "MillimeterPerHour",
-                (Resources.Resources.SPEED_UNIT_INCHPERHOUR, new Dictionary<string, double>() {
+                (Resources.Resources.SPEED_UNIT_MILLIMETERPERHOUR, new Dictionary<string, double>() {
                     { "MillimeterPerHour", 1 },
                     { "MeterPerHour", 0.001 },
                     { "MeterPerSec", 2.7777777777777776e-7 },
