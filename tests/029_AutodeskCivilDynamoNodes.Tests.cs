@@ -1,7 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
+using Autodesk.AutoCAD.DynamoApp.Services;
+using DynamoServices;
 using Xunit;
+using CivDb = Autodesk.Civil.DatabaseServices;
+using CivilDocument = Autodesk.Civil.ApplicationServices.CivilDocument;
+using Ds = Autodesk.DesignScript.Geometry;
+using HostApplication = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using Nodes = Autodesk.Civil.DynamoNodes;
 
 namespace Tests
 {
@@ -49,6 +56,71 @@ namespace Tests
             Node("cogo", Civil + "CogoPoint, Civil3DNodes", "ByGeometry", "{ \"point\": { \"Node\": \"pts\" } }"),
             Node("group", Civil + "CogoPointGroup, Civil3DNodes", "ByCogoPoints", "{ \"cogoPoints\": { \"Node\": \"cogo\" }, \"cogoPointGroupName\": \"Ground\" }"),
         };
+
+        // A new drawing for calling the node classes directly, as the graph runner calls them.
+        static Autodesk.AutoCAD.DatabaseServices.Database NewDrawing()
+        {
+            var document = HostApplication.DocumentManager.Add(null);
+            DocumentContext.StartupDocument = document;
+            TraceUtils.ClearAllKnownTLSKeys();
+            new Nodes.Civil3DObjectDescriptors().RegisterDescriptors();
+            return document.Database;
+        }
+
+        [Fact]
+        public void AThreeDDistancePropertyOfACogoPointIsReadAsStored()
+        {
+            var civil = CivilDocument.GetCivilDocument(NewDrawing());
+            var reach = new CivDb.UDPDouble { Name = "Reach", ClassificationName = "Survey", DataType = CivDb.AttributeTypeInfoDoubleDataType.Distance3d };
+            var survey = new CivDb.UDPClassification { Name = "Survey" };
+            survey.UDPs.Add(reach);
+            civil.PointUDPClassifications.Add(survey);
+            civil.PointUDPs.Add(reach);
+            var point = Nodes.CogoPoint.ByGeometry(Ds.Point.ByCoordinates(1, 2, 3));
+            ((CivDb.CogoPoint)point.InternalDBObject).SetUDPValue(reach, 12.5);
+
+            Assert.Equal(12.5, (double)point.UserDefinedProperties["Survey"]["Reach"], 9);
+        }
+
+        [Fact]
+        public void ASampleLineMovedToAnotherGroupDoesNotGetATakenNameBack()
+        {
+            NewDrawing();
+            var alignment = Nodes.Alignment.ByPoints(new[] { Ds.Point.ByCoordinates(0, 0, 0), Ds.Point.ByCoordinates(200, 0, 0) }.ToList(), "CL");
+            TraceUtils.ClearAllKnownTLSKeys();
+            var first = Nodes.SampleLineGroup.ByName("First", alignment);
+            TraceUtils.ClearAllKnownTLSKeys();
+            var second = Nodes.SampleLineGroup.ByName("Second", alignment);
+            TraceUtils.ClearAllKnownTLSKeys();
+            var firstId = first.InternalDBObject.ObjectId;
+
+            // The line made on the last run now sits in the second group, and the first group has
+            // another line named S1.
+            var line = Nodes.SampleLine.ByStationSwathWidths(first, "S1", 50, 10, 15);
+            ((CivDb.SampleLine)line.InternalDBObject).GroupId = second.InternalDBObject.ObjectId;
+            CivDb.SampleLine.Create("S1", firstId, new Autodesk.AutoCAD.Geometry.Point2dCollection
+                { new Autodesk.AutoCAD.Geometry.Point2d(80, 10), new Autodesk.AutoCAD.Geometry.Point2d(80, -10) });
+
+            Assert.Throws<InvalidOperationException>(() => Nodes.SampleLine.ByStationSwathWidths(first, "S1", 50, 10, 15));
+            var group = (CivDb.SampleLineGroup)first.InternalDBObject;
+            Assert.Single(group.GetSampleLineIds().Cast<Autodesk.AutoCAD.DatabaseServices.ObjectId>());
+        }
+
+        [Fact]
+        public void ContoursByRangeStartAtTheSnappedMinimum()
+        {
+            // An interval of 0.4 from 10.8 gives contours at 10.8, 11.2 and 11.6, and at 12 where
+            // the maximum is rounded up; none at 10.4, below the range.
+            var run = RunGraph("contours", null, GroundPoints.Concat(new[]
+            {
+                Node("surface", Civil + "TinSurface, Civil3DNodes", "ByCogoPointGroup", "{ \"cogoPointGroupName\": \"Ground\", \"surfaceName\": \"EG\" }"),
+                Node("contours", Civil + "Surface, Civil3DNodes", "ContoursByRange",
+                    "{ \"this\": { \"Node\": \"surface\" }, \"elevationInterval\": 0.4, \"minElevation\": 10.8, \"maxElevation\": 11.6 }", true),
+            }).ToArray());
+
+            Assert.Contains("SCRIPT_RUN_RESULT_WITH_WARNING 0", run.Output);
+            Assert.Equal(4, run.Count("PolyCurve(NumberOfCurves = 1)"));
+        }
 
         [Fact]
         public void AlignmentFromPolylinePointsGivesStationAndOffsetOfAPoint()

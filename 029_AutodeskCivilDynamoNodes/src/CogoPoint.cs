@@ -388,14 +388,11 @@ namespace Autodesk.Civil.DynamoNodes
                     switch (udpAngle.DataType)
                     {
                     case AttributeTypeInfoDoubleDataType.Angle:
-                    case AttributeTypeInfoDoubleDataType.Distance3d:
                     case AttributeTypeInfoDoubleDataType.MtoE_Direction:
                     case AttributeTypeInfoDoubleDataType.GeodeticAzimuth:
                     case AttributeTypeInfoDoubleDataType.Bearing:
                     case AttributeTypeInfoDoubleDataType.Azimuth:
                         // These double kinds are stored in radians and returned in degrees.
-                        // Distance3d falls into the same branch, so its value is converted the
-                        // same way.
                         return pt.GetUDPValue( udpAngle ).ToDeg();
                     case AttributeTypeInfoDoubleDataType.Slope:
                     case AttributeTypeInfoDoubleDataType.GradeDecimal:

@@ -138,12 +138,11 @@ namespace Autodesk.Civil.DynamoNodes
             (ctx, sampleLine, existing) =>
             {
               // A traced line that has moved to another group is renamed and rejected with false;
-              // the duplicate flag is cleared so that no error is raised after this branch.
+              // the duplicate flag is kept, so the create path still refuses a taken name.
               if (sampleLine.GroupId != slgObjectId)
               {
                 // if the sampline line does not belong in the group, delete it.
                 sampleLine.Name = "Delete_Me";
-                duplicateName = false;
                 return false;
               }
 

@@ -671,12 +671,10 @@ namespace Autodesk.Civil.DynamoNodes
             switch (this.TheSurface)
             {
                 case DatabaseServices.TinSurface tin:
-                    // The floor is applied again here, so a snapped minimum of 0.9 is passed to
-                    // the extraction as 0.
-                    contourIds = tin.ExtractContours(Math.Floor(minElevation), maxElevation, elevationInterval);
+                    contourIds = tin.ExtractContours(minElevation, maxElevation, elevationInterval);
                     break;
                 case DatabaseServices.GridSurface grid:
-                    contourIds = grid.ExtractContours(Math.Floor(minElevation), maxElevation, elevationInterval);
+                    contourIds = grid.ExtractContours(minElevation, maxElevation, elevationInterval);
                     break;
                 default:
                     throw new InvalidOperationException(Resources.Resources.EXCEPTION_MESSAGE_SURFACE_TYPE_NOT_SUPPORTED);
