@@ -27,21 +27,19 @@ namespace Autodesk.Civil.DynamoNodes
         }
 
         /// <summary>
-        /// Returns null when the parent id does not resolve to an alignment.
+        /// Returns null when the parent id does not resolve to an alignment. The alignment stays
+        /// open in the caller's context, which the caller disposes once its edits are done.
         /// </summary>
-        private DatabaseServices.Alignment OpenAlignment()
+        private DatabaseServices.Alignment OpenAlignment(DynamoApp.Services.DocumentContext ctx)
         {
-            using (var ctx = new DynamoApp.Services.DocumentContext(Alignment.InternalDBObject.Database))
+            var obj = ctx.Transaction.GetObject(TheSuperelevationCurve.ParentAlignmentId, OpenMode.ForWrite);
+
+            if (obj is DatabaseServices.Alignment align)
             {
-                var obj = ctx.Transaction.GetObject(TheSuperelevationCurve.ParentAlignmentId, OpenMode.ForWrite);
-
-                if (obj is DatabaseServices.Alignment align)
-                {
-                    return align;
-                }
-
-                return null;
+                return align;
             }
+
+            return null;
         }
 
         public Alignment Alignment
@@ -96,7 +94,8 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         public SuperelevationCurve SetName(string name)
         {
-            var align = OpenAlignment();
+            using var ctx = new DynamoApp.Services.DocumentContext(Alignment.InternalDBObject.Database);
+            var align = OpenAlignment(ctx);
 
             if (TheSuperelevationCurve.Name != name && align.SuperelevationCurves.Any(sc => sc.Name == name))
             {
@@ -121,7 +120,8 @@ namespace Autodesk.Civil.DynamoNodes
         public SuperelevationCurve AddCriticalStation(double station, string criticalStationType,
             string attainmentRegionType)
         {
-            var align = OpenAlignment();
+            using var ctx = new DynamoApp.Services.DocumentContext(Alignment.InternalDBObject.Database);
+            var align = OpenAlignment(ctx);
 
             if (!Enum.TryParse(typeof(SuperelevationCriticalStationType), criticalStationType, true, out var cstRaw))
             {
@@ -177,7 +177,8 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         public SuperelevationCriticalStation NearestCriticalStation(double station)
         {
-            var align = OpenAlignment();
+            using var ctx = new DynamoApp.Services.DocumentContext(Alignment.InternalDBObject.Database);
+            var align = OpenAlignment(ctx);
             var best = Double.MaxValue;
             SuperelevationCriticalStation rs = null;
 
@@ -204,7 +205,8 @@ namespace Autodesk.Civil.DynamoNodes
         /// </summary>
         public SuperelevationCurve RemoveCriticalStation(double station)
         {
-            var align = OpenAlignment();
+            using var ctx = new DynamoApp.Services.DocumentContext(Alignment.InternalDBObject.Database);
+            var align = OpenAlignment(ctx);
             align.UpgradeOpen();
 
             var critStats = align.SuperelevationCriticalStations;
@@ -237,7 +239,8 @@ namespace Autodesk.Civil.DynamoNodes
 
         public override string ToString()
         {
-            OpenAlignment();
+            using var ctx = new DynamoApp.Services.DocumentContext(Alignment.InternalDBObject.Database);
+            OpenAlignment(ctx);
             return "SuperelevationCurve(Name = " + Name + ")";
         }
     }
