@@ -87,6 +87,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ARerunIntoAnotherBlockMovesTheLineOutOfModelSpace()
+        {
+            var document = NewDrawing();
+            var block = Block.ByName("MARK");
+
+            NewCall(() => NodeLine.ByTwoPoints(P(0, 0), P(5, 0)));
+            NodeLine.ByTwoPoints(P(0, 0), P(5, 0), block: block);
+
+            Assert.Single(block.Objects);
+            using (var tr = document.Database.TransactionManager.StartTransaction())
+            {
+                var model = (BlockTableRecord)tr.GetObject(document.Database.CurrentSpaceId, OpenMode.ForRead);
+                Assert.Empty(model.Cast<ObjectId>());
+            }
+        }
+
+        [Fact]
         public void DocumentListsLayersAndChangesTheCurrentOne()
         {
             NewDrawing();

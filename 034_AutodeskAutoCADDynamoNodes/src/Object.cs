@@ -75,8 +75,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                         try
                         {
                             // A cached entity that now lives in a different block is not reused;
-                            // it is dropped and later left for erasure rather than having its id
-                            // swapped onto the new entity.
+                            // it is dropped and erased once the new entity is made, rather than
+                            // having its id swapped onto the new entity.
                             if (oldEnt.BlockId!=blockTableId)
                             {
                                 ent = null;
@@ -158,6 +158,11 @@ namespace Autodesk.AutoCAD.DynamoNodes
                     // This runs only when a cached entity existed, was replaced, and stayed in the
                     // same block.
                     oldEnt.SwapIdWith(newEntId, true, true);
+                    oldEnt.Erase();
+                }
+                else if (toBeErased)
+                {
+                    // A cached entity left in another block is erased without an id swap.
                     oldEnt.Erase();
                 }
 
