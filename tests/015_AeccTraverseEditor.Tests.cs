@@ -297,6 +297,33 @@ namespace Tests
             Assert.NotEmpty(Polylines(doc));
         }
 
+        // A middle Line without its distance stops the save with the invalid-row warning.
+        [Fact]
+        public void SaveWithAnInvalidMiddleRowWarnsAndKeepsTheFile()
+        {
+            var doc = NewDrawing();
+            var page = OpenPalette(doc);
+            string path = TempFile(".trv2", Square);
+            page.LoadTraverseFile(path);
+            var grid = (DataGridView)typeof(DataGridPage).GetField("dataEntryGrid", Private).GetValue(page);
+            grid.Rows[2].Cells[3].Value = "";
+            string warned = null;
+            EventHandler seen = (s, e) => warned = warned ?? System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal)?.Text;
+            System.Windows.Forms.Application.Idle += seen;
+            try
+            {
+                Answering("OK", () => Click(page, "ButtonSave"));
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= seen;
+            }
+
+            Assert.Equal("Traverse Editor", warned);
+            Assert.Equal(Square, File.ReadAllText(path));
+            Assert.Equal("", grid.Rows[2].Cells[3].Value);
+        }
+
         [Fact]
         public void BalanceHandsTheSavedTraverseToTheBalancePartByItsPathFile()
         {

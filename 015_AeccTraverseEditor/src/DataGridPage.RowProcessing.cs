@@ -55,7 +55,7 @@ namespace AeccTraverseEditor
                 string sMessage;
 
                 sMessage = string.Format(Resources.AECCGP_STR_INVALID_ROW,
-                    iFirstInvalidRow + 1);
+                    iFirstInvalidRow + 1, dataEntryGrid.Rows[iFirstInvalidRow].Cells[0].Value);
                 MessageBox.Show(sMessage, Resources.AECCCGP_STR_COGO_EDITOR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
