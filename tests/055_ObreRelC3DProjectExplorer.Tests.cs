@@ -811,6 +811,135 @@ namespace Tests
             Assert.Matches(@"CL\s.*0\+000\.00\s+0\+100\.00\s+100\.0000", File.ReadAllText(file));
         }
 
+        // The code set dialog in its options mode, given link code "Top" and point code "Crown",
+        // gives both back when OK is pressed without a change.
+        [Fact]
+        public void CodeSetDialogForOptionsGivesBackTheLinkAndPointCodesItWasGiven()
+        {
+            string path = Path.Combine(NewFolder(), "codes.dwg");
+            new Database(true, true).SaveAs(path, DwgVersion.Current);
+            var database = CoreApp.DocumentManager.Open(path).Database;
+            ObjectId styleId = CivilDocument.GetCivilDocument(database).Styles.CodeSetStyles["Standard"];
+            using (var tr = database.TransactionManager.StartTransaction())
+            {
+                var style = (Autodesk.Civil.DatabaseServices.Styles.CodeSetStyle)tr.GetObject(styleId, OpenMode.ForWrite);
+                style.Add(Autodesk.Civil.DatabaseServices.Styles.SubassemblySubentityStyleType.LinkType, "Top");
+                style.Add(Autodesk.Civil.DatabaseServices.Styles.SubassemblySubentityStyleType.MarkerType, "Crown");
+                style.Add(Autodesk.Civil.DatabaseServices.Styles.SubassemblySubentityStyleType.ShapeType, "Pave");
+                tr.Commit();
+            }
+            using (var form = (Form)New("CodeSetStyleForm", New("PreferencesStyle"), New("LayoutStyle"), styleId, Enum.Parse(PartType("CodeSetStyleFormMode"), "ForOptions"), "Top,Crown"))
+            {
+                // Mono keeps the selection of a list only once it has its window, which Windows
+                // does not wait for: the lists get theirs before the dialog shows.
+                foreach (string list in new[] { "lvLinkCodes", "lvPointCodes", "lvShapeCodes" })
+                    Assert.NotEqual(IntPtr.Zero, ((ListView)form.GetType().GetField(list, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Handle);
+                form.Show();
+                Call(form, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal("Top,Crown", form.GetType().GetField("myDelimitedString", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+            }
+        }
+
+        // A catchment's row is written by the catchment columns, whatever the parcel columns hold.
+        [Fact]
+        public void CatchmentRowIsWrittenWithNoParcelColumnChecked()
+        {
+            string outputFolder = NewFolder();
+            MakeDrawingWithSets(outputFolder, "GenerateReportToTextFile", db =>
+            {
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var catchment = new Catchment { Name = "C-1", Description = "Hillside runoff" };
+                    catchment.SetBoundary(new[] { new Point3d(0, 0, 0), new Point3d(20, 0, 0), new Point3d(20, 10, 0) });
+                    ObjectId id = ((BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForWrite)).AppendEntity(catchment);
+                    tr.AddNewlyCreatedDBObject(catchment, true);
+                    tr.Commit();
+                    return id;
+                }
+            }, "unused");
+            var database = CoreApp.DocumentManager.MdiActiveDocument.Database;
+            IList items = ListOf(PartType("CvxObjectSetItem"));
+            using (var tr = database.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(database), OpenMode.ForRead);
+                items.Add(New("CvxObjectSetItem", space.Cast<ObjectId>().Single(id => tr.GetObject(id, OpenMode.ForRead) is Catchment), string.Empty));
+            }
+            object layoutStyle = New("LayoutStyle");
+            ((DataColumnCollection)layoutStyle.GetType().GetProperty("ParcelDataColumns").GetValue(layoutStyle)).DataColumns.ForEach(column => column.IsChecked = false);
+            object reportStyle = New("ReportStyle");
+            Call(reportStyle, "InitializeListVariables");
+            string file = Path.Combine(outputFolder, "Report.txt");
+            object[] args = { layoutStyle, reportStyle, items, file, "Report", 1, "Report", Enum.Parse(PartType("ReportOutputType"), "TxtFile"),
+                new System.Collections.Generic.List<int[]>(), new System.Windows.Forms.Timer() };
+
+            Assert.True((bool)Call(PartType("CvxOutputTools"), "GenerateReportToFile", args));
+            Assert.Contains("Hillside runoff", File.ReadAllText(file));
+        }
+
+        /// <summary>
+        /// Opens the explorer on a drawing of the named report sets, each holding alignment "CL",
+        /// and brings its object sets tab forward, whose lists fill on timers.
+        /// </summary>
+        private static Form ExplorerOnObjectSets(params string[] setNames)
+        {
+            string output = ProjectExplorer055Tests.Run(MakeDrawingWithReportSets(NewFolder(), setNames), "ProjectExplorer\n");
+            Form form = WinApp.OpenForms.Cast<Form>().LastOrDefault(f => f.Name == "AeccC3dProjectExplorerForm" && f.Visible && !f.IsDisposed);
+            Assert.True(form != null, output);
+            ((TabControl)form.Controls.Find("tCtrlExplorerForm", true).Single()).SelectedTab = (TabPage)form.Controls.Find("tPageObjectSets", true).Single();
+            for (int i = 0; i < 40; i++)
+            {
+                WinApp.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return form;
+        }
+
+        // The first set's alignment, compared with nothing, is shown with its set.
+        [Fact]
+        public void ObjectSetsTabShowsASetsAlignmentComparedWithNothing()
+        {
+            try
+            {
+                Form form = ExplorerOnObjectSets("A");
+                ListViewItem row = Assert.Single(((ListView)form.Controls.Find("lvObjectSetItems", true).Single()).Items.Cast<ListViewItem>());
+                Assert.Contains("CL", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
+            }
+            finally
+            {
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
+            }
+        }
+
+        // Set "C" copied and pasted below "A" twice: both pastes clone "C", though the first moved
+        // it down the list.
+        [Fact]
+        public void SecondPasteOfACopiedSetClonesItAfterAPasteAboveIt()
+        {
+            try
+            {
+                Form form = ExplorerOnObjectSets("A", "B", "C");
+                const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+                var sets = (ListView)form.Controls.Find("lvObjectSets", true).Single();
+                string[] Names() => ((IList)form.GetType().GetField("objectSetsCollection", Any).GetValue(form)).Cast<object>()
+                    .Select(set => (string)set.GetType().GetProperty("Name", Any).GetValue(set)).ToArray();
+                void Click(string handler, string setName)
+                {
+                    sets.SelectedItems.Clear();
+                    sets.Items.Cast<ListViewItem>().Single(row => (int)row.Tag == Array.IndexOf(Names(), setName)).Selected = true;
+                    form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Click("click_ObjectSetsMenuItem_Copy", "C");
+                Click("click_ObjectSetsMenuItem_Paste", "A");
+                Click("click_ObjectSetsMenuItem_Paste", "A");
+                Assert.Equal(5, Names().Length);
+                Assert.Equal(new[] { "A", "B" }, Names().Where(name => !name.StartsWith("C")).ToArray());
+            }
+            finally
+            {
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
+            }
+        }
+
         private sealed class Deleting : IDisposable
         {
             private readonly string file;

@@ -173,13 +173,13 @@ namespace ObreRel.C3D.ProjectExplorer
             }
 
             // The three blocks run in order links, points, shapes; in ForOptions mode all three
-            // flags stay true, so the shapes tab ends up selected and the label shows only the
-            // ticked shape codes, since each block overwrites the label text.
+            // flags stay true, so the shapes tab ends up selected and the label shows the ticked
+            // codes of all three lists.
             if (blShowShapes)
             {
                 tCtrlCodeSetStyle.SelectedTab = tPageShapes;
                 preSelectListItemsByListItemText(myDelimitedString, lvShapeCodes);
-                lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvShapeCodes);
+                lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvLinkCodes, lvPointCodes, lvShapeCodes);
             }
 
             // Handlers are attached only after the pre-ticking above, so ticking items during load
@@ -307,17 +307,18 @@ namespace ObreRel.C3D.ProjectExplorer
         }
 
         /// <summary>
-        /// Joins the texts of checked items in their current list order with "," and no spaces,
-        /// e.g. checked "Top", "Datum" gives "Top,Datum"; no checked items gives an empty string.
-        /// Moving rows up or down therefore changes the order of the result.
+        /// Joins the texts of checked items of the lists, list after list in their current order,
+        /// with "," and no spaces, each text once, e.g. checked "Top", "Datum" gives "Top,Datum";
+        /// no checked items gives an empty string. Moving rows up or down therefore changes the
+        /// order of the result. Lists without check boxes have no checked items.
         /// </summary>
-        private static string _buildDelimitedStringFromCheckedItems(ListView myContentLv)
+        private static string _buildDelimitedStringFromCheckedItems(params ListView[] myContentLvs)
         {
             List<string> myStringList = new List<string>();
 
-            foreach (ListViewItem myLvi in myContentLv.Items)
+            foreach (ListViewItem myLvi in myContentLvs.SelectMany(myContentLv => myContentLv.Items.Cast<ListViewItem>()))
             {
-                if (myLvi.Checked)
+                if (myLvi.Checked && !myStringList.Contains(myLvi.Text))
                     myStringList.Add(myLvi.Text);
             }
 
@@ -330,23 +331,22 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void lvLinkCodes_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvLinkCodes);
+            lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvLinkCodes, lvPointCodes, lvShapeCodes);
         }
 
         private void lvPointCodes_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvPointCodes);
+            lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvLinkCodes, lvPointCodes, lvShapeCodes);
         }
 
         private void lvShapeCodes_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvShapeCodes);
+            lbDelimitedString.Text = _buildDelimitedStringFromCheckedItems(lvLinkCodes, lvPointCodes, lvShapeCodes);
         }
 
         /// <summary>
-        /// The result is taken from the label, not rebuilt from a list, so it always reflects the
-        /// last list whose check state was shown there. Cancel leaves the incoming string
-        /// unchanged.
+        /// The result is taken from the label, not rebuilt from the lists, so it always reflects
+        /// the check state last shown there. Cancel leaves the incoming string unchanged.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {

@@ -508,8 +508,8 @@ namespace ObreRel.C3D.ProjectExplorer
             return;
         }
         /// <summary>
-        /// The object table for catchments is gated by ParcelDataColumns, not by a catchment column
-        /// set. Flow path segments and boundary points each depend on their own column set.
+        /// The object table for catchments is gated by CatchmentDataColumns. Flow path segments and
+        /// boundary points each depend on their own column set.
         /// </summary>
         private static void getCatchmentReportContent(CvxObjectSetItem cvxItem, LayoutStyle lStyle, Transaction ts, Catchment c3dCatchment, ref List<List<string>> objectTableContent, out List<string[]> subObjectRows)
         {
@@ -520,7 +520,7 @@ namespace ObreRel.C3D.ProjectExplorer
 
 
             // Object Data
-            if (cvxItem.UseObjectTable && lStyle.ParcelDataColumns.HasCheckedColumns)
+            if (cvxItem.UseObjectTable && lStyle.CatchmentDataColumns.HasCheckedColumns)
             {
                 // The name of the parent catchment group becomes part of the catchment's detail
                 // row.

@@ -184,7 +184,7 @@ internal partial class ExplorerForm : Form
         if (selSetIndex >= this.objectSetsCollection.Count) { return; }
 
         Clipboard.Clear();
-        Clipboard.SetData(this.clipboardName, selSetIndex);
+        Clipboard.SetData(this.clipboardName, this.objectSetsCollection[selSetIndex].Name);
     }
 
     /// <summary>
@@ -203,8 +203,9 @@ internal partial class ExplorerForm : Form
 
         if (Clipboard.ContainsData(this.clipboardName))
         {
-            // get the original object set, from the clipboard-stored index.
-            int copiedIndex = (int)Clipboard.GetData(this.clipboardName);
+            // get the original object set, from the clipboard-stored name.
+            int copiedIndex = this.objectSetsCollection.FindIndex(x => x.Name == (string)Clipboard.GetData(this.clipboardName));
+            if (copiedIndex < 0) { return -1; }
             CvxObjectSet copiedSet = this.objectSetsCollection[copiedIndex];
 
             // clean-up the naming from previous clones.

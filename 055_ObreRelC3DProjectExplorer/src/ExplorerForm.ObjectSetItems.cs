@@ -353,9 +353,10 @@ namespace ObreRel.C3D.ProjectExplorer
 
         private void UpdateObjectSetItemCompareToButton(ToolStripDropDownButton ddButtton, CvxObjectSet cvxObjectSet, bool hasComparedObjectSupport, List<ObjectId> comparedIds)
         {
-            // The button only names a single compared object; zero or several ids, an exporting
-            // set, or an item type without compare support all fall through to the reset below.
-            if (comparedIds.Count == 1 && (cvxObjectSet.IsExportingAction == false) && hasComparedObjectSupport)
+            // The button only names a single compared object; zero or several ids, a null or
+            // erased id, an exporting set, or an item type without compare support all fall
+            // through to the reset below.
+            if (comparedIds.Count == 1 && NetApi.IsValidObjectId(comparedIds[0]) && (cvxObjectSet.IsExportingAction == false) && hasComparedObjectSupport)
             {
                 using (Transaction ts = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
                 {
