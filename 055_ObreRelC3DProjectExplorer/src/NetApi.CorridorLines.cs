@@ -611,6 +611,7 @@ internal static partial class NetApi
               }
 
               c3dAlignment = ts.GetObject(c3dOffsetBaseline.AlignmentId, OpenMode.ForRead) as Alignment;
+            }
 
               int mapCounter = -1;
 
@@ -697,7 +698,6 @@ internal static partial class NetApi
               {
                 c3dAlignment.Dispose();
               }
-            }
           }
 
           return fpList;
