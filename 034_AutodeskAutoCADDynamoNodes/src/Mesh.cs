@@ -49,8 +49,8 @@ namespace Autodesk.AutoCAD.DynamoNodes
                 (ctx) => new Autodesk.AutoCAD.DatabaseServices.SubDMesh(),
                 (ctx, aMesh, existing) =>
                 {
-                    // A mesh that already exists is left unchanged when the graph re-runs. Later
-                    // changes to the input mesh are not applied to it.
+                    // A mesh that already exists is not edited when the graph re-runs: false makes
+                    // CommonConstruct build a new mesh from the input in its place.
                     if (existing)
                     {
                         return false;

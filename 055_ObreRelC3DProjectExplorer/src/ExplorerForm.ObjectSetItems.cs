@@ -174,8 +174,8 @@ namespace ObreRel.C3D.ProjectExplorer
                         lvObjectSetItemDetails.KeyDown += new KeyEventHandler(this.lvGeneric_KeyDown);
                         lvObjectSetItemDetails.KeyUp += new KeyEventHandler(this.lvGeneric_KeyUp);
 
-                        // Subassemblies are listed in the object-set items view, and their
-                        // parameters in the details view.
+                        // The assembly is read from the object-set items view, and its
+                        // subassemblies fill the details view.
                         fillSubAssembliesListView(rebuildColumns: rebuildColumns, myParentLv: lvObjectSetItems, myContentLv: lvObjectSetItemDetails, statusStrip: ssObjectSetItemDetails, selectedObjectHandles: new string[] { }, lStyle: lStyle, isEditable: showEditableParametersForObjectSets);
 
                         //NOTE: We could build this via GetAssemblySubassemblyCids, and retrieving the ids and the counts of the collection using
