@@ -84,6 +84,17 @@ namespace Tests
             }
         }
 
+        // Hidden from the drawing's window: a palette that still holds the focus ignores the hide.
+        static void HidePalette(Document doc)
+        {
+            using (var drawing = new Form { ShowInTaskbar = false })
+            {
+                drawing.Show();
+                drawing.Focus();
+                TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
+            }
+        }
+
         static List<Entity> Entities(Document doc)
         {
             using (var tr = doc.Database.TransactionManager.StartTransaction())
@@ -253,15 +264,7 @@ namespace Tests
             Answering(button, () =>
             {
                 if (hide)
-                {
-                    // Hidden from the drawing's window: a palette that still holds the focus ignores the hide.
-                    using (var drawing = new Form { ShowInTaskbar = false })
-                    {
-                        drawing.Show();
-                        drawing.Focus();
-                        TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
-                    }
-                }
+                    HidePalette(doc);
                 else
                     Click(page, "ButtonNew");
             });
@@ -283,15 +286,7 @@ namespace Tests
             typeof(DataGridPage).GetField("b_traverseChanged", Private).SetValue(page, true);
             int rows = grid.Rows.Count;
 
-            Answering("Cancel", () => Answering("Save and close", () =>
-            {
-                using (var drawing = new Form { ShowInTaskbar = false })
-                {
-                    drawing.Show();
-                    drawing.Focus();
-                    TraverseDocsMgr.Instance().GetPaletteSet(doc).Visible = false;
-                }
-            }));
+            Answering("Cancel", () => Answering("Save and close", () => HidePalette(doc)));
 
             Assert.Equal(rows, grid.Rows.Count);
             Assert.NotEmpty(Polylines(doc));
