@@ -95,6 +95,45 @@ namespace Tests
         }
 
         [Fact]
+        public void ExplodesACatchmentOnALayoutIntoThatLayoutWhenTheConverterFails()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp" + Path.GetRandomFileName())).FullName;
+            string path = Path.Combine(folder, "catchment.dwg");
+            using (var db = new Database(true, true))
+            {
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var blocks = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+                    var paper = (BlockTableRecord)tr.GetObject(blocks[BlockTableRecord.PaperSpace], OpenMode.ForWrite);
+                    var catchment = new Autodesk.Civil.DatabaseServices.Catchment();
+                    catchment.SetBoundary(new[] { new Point3d(0, 0, 0), new Point3d(4, 0, 0), new Point3d(4, 3, 0) });
+                    paper.AppendEntity(catchment);
+                    tr.AddNewlyCreatedDBObject(catchment, true);
+                    tr.Commit();
+                }
+                db.SaveAs(path, DwgVersion.Current);
+            }
+            var doc = CoreApp.DocumentManager.Open(path);
+            new ExportCommand(new ExportViewModel());
+
+            // The fallback of the model-space export explodes catchments and COGO points before the
+            // drawing is exploded by command.
+            var type = typeof(ExportCommand).Assembly.GetType("Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities.HandleC3DEntBeforeExport");
+            var handler = System.Activator.CreateInstance(type, doc.Database);
+            type.GetMethod("DoExport").Invoke(handler, null);
+
+            using (var tr = doc.Database.TransactionManager.StartTransaction())
+            {
+                var blocks = (BlockTable)tr.GetObject(doc.Database.BlockTableId, OpenMode.ForRead);
+                var paper = (BlockTableRecord)tr.GetObject(blocks[BlockTableRecord.PaperSpace], OpenMode.ForRead);
+                var onPaper = paper.Cast<ObjectId>().Select(id => tr.GetObject(id, OpenMode.ForRead)).ToList();
+                Assert.Contains(onPaper, o => o is Polyline3d);
+                Assert.DoesNotContain(onPaper, o => o is Autodesk.Civil.DatabaseServices.Catchment);
+            }
+            Assert.DoesNotContain(ModelEntities(doc.Database), e => e is Polyline3d);
+        }
+
+        [Fact]
         public void ExportsToDesignFileThroughTheBuiltInConverterWhenNoDgnProgramIsInstalled()
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "exp" + Path.GetRandomFileName())).FullName;

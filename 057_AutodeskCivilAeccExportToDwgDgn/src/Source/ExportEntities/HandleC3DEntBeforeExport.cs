@@ -261,8 +261,8 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                 //
                 using (m_tr = m_dbCur.TransactionManager.StartTransaction())
                 {
-                    // Exploded pieces are appended to model space, which is opened for write once
-                    // and shared by the helpers through m_btr and m_tr.
+                    // Model space is opened for write once and shared by the helpers through m_btr
+                    // and m_tr; exploded pieces are appended to the block that owned their source.
                     m_btr = (BlockTableRecord)m_tr.GetObject(m_bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
                     // Labels are exploded one level further than catchments, since their block
                     // references are broken down as well. Both lists have their source entities
@@ -327,23 +327,25 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
 
         private void ExplodeDbObjsLevel1(DBObjectCollection dbObjs, bool explodeBlockRef, bool eraseOldEntity)
         {
-            // Created before any explode, so it captures the draw-order count against which added
-            // entities are measured.
-            AeccDrawOrderInfo aeccDrawOrderInfo = new AeccDrawOrderInfo(m_btr);
             foreach (DBObject dbObj in dbObjs)
             {
-                aeccDrawOrderInfo.SetBaseObjId(dbObj.ObjectId);
-
                 ObjectId ownerId = ObjectId.Null;
                 // Passing false leaves the source entity in place; it is erased below only when
                 // eraseOldEntity is set.
                 DBObjectCollection dbObjCol = Utils.ExplodeEntityAtCurDB(dbObj.ObjectId, ref ownerId, false);
 
+                // The pieces go to the block that owned the source (model space, a layout or a
+                // block definition). Created before anything is appended there, so it captures
+                // that block's draw-order count against which added entities are measured.
+                BlockTableRecord ownerBtr = (BlockTableRecord)m_tr.GetObject(ownerId, OpenMode.ForWrite);
+                AeccDrawOrderInfo aeccDrawOrderInfo = new AeccDrawOrderInfo(ownerBtr);
+                aeccDrawOrderInfo.SetBaseObjId(dbObj.ObjectId);
+
                 for (int i = 0; i < dbObjCol.Count; i++)
                 {
                     Entity ent = (Entity)dbObjCol[i];
 
-                    m_btr.AppendEntity(ent);
+                    ownerBtr.AppendEntity(ent);
                     m_tr.AddNewlyCreatedDBObject(ent, true);
 
                     if (explodeBlockRef)
@@ -352,7 +354,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                         {
                             BlockReference blkRef = (BlockReference)ent;
                             blkRef.UpgradeOpen();
-                            ExBlockReference.ExplodeBlockReferenceLevel1(m_tr, m_btr, blkRef);
+                            ExBlockReference.ExplodeBlockReferenceLevel1(m_tr, ownerBtr, blkRef);
                         }
                     }
                 }
@@ -387,7 +389,10 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
             if (dbObjIds == null || dbObjIds.Count == 0)
                 return;
 
-            AeccDrawOrderInfo_continuous aeccDrawOrderInfo = new(m_btr);
+            // The points of a group sit next to each other in one block (model space, a layout or
+            // a block definition), and their pieces go to that block.
+            BlockTableRecord ownerBtr = (BlockTableRecord)m_tr.GetObject(((Entity)m_tr.GetObject(dbObjIds[0], OpenMode.ForRead)).BlockId, OpenMode.ForWrite);
+            AeccDrawOrderInfo_continuous aeccDrawOrderInfo = new(ownerBtr);
             // The last id of the group is the anchor, so the pieces of every point in the group
             // end up above the whole group.
             aeccDrawOrderInfo.SetLastBaseObjId(dbObjIds[dbObjIds.Count - 1]);
@@ -401,14 +406,14 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                 {
                     Entity ent = (Entity)dbObjCol[i];
 
-                    m_btr.AppendEntity(ent);
+                    ownerBtr.AppendEntity(ent);
                     m_tr.AddNewlyCreatedDBObject(ent, true);
 
                     // The reference must be open for write before it is exploded further.
                     ent.UpgradeOpen();
 
                     // Explode the block reference
-                    DBObjectCollection subDbObjCol = ExBlockReference.ExplodePointBlockReferenceLevel1(m_tr, m_btr, ent as BlockReference);
+                    DBObjectCollection subDbObjCol = ExBlockReference.ExplodePointBlockReferenceLevel1(m_tr, ownerBtr, ent as BlockReference);
 
                     // iterate the exploded block contents...
                     for (int j = 0; j < subDbObjCol.Count; j++)
@@ -444,7 +449,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                                 if (hasObjId == false)
                                 {
                                     DBPoint point = new DBPoint(br.Position);
-                                    m_btr.AppendEntity(point);
+                                    ownerBtr.AppendEntity(point);
                                     m_tr.AddNewlyCreatedDBObject(point, true);
 
                                     br.UpgradeOpen();
@@ -463,7 +468,7 @@ namespace Autodesk.Civil.AeccExportToDwgDgn.Source.ExportEntities
                                 blkRef.UpgradeOpen();
                                 // Later nested block references, such as label blocks, are
                                 // exploded one more level.
-                                ExBlockReference.ExplodeBlockReferenceLevel1(m_tr, m_btr, blkRef);
+                                ExBlockReference.ExplodeBlockReferenceLevel1(m_tr, ownerBtr, blkRef);
                             }
                         }
                     }
