@@ -258,12 +258,14 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
                 //将所有的文件冲突信息，记录在字典中，以备导出时判断用
                 switch (resultAction)
                 {
-                    // Both choices leave an entry with an empty value, so the export skips the
-                    // output. CancelExport does not end this loop.
+                    // An entry with an empty value makes the export skip the output.
                     case View.FileConflictsTaskDialog.FileConflictsOption.DonotExport:
-                    case View.FileConflictsTaskDialog.FileConflictsOption.CancelExport:
                         Utils.OriginalNameResolvedName_Map[conflictedFileName] = string.Empty;
                         break;
+                    // Cancelling ends the whole export before anything is exported.
+                    case View.FileConflictsTaskDialog.FileConflictsOption.CancelExport:
+                        IsEnabled = true;
+                        return;
                     case View.FileConflictsTaskDialog.FileConflictsOption.ExportAndReplace:
                         Utils.OriginalNameResolvedName_Map[conflictedFileName] = conflictedFileName;
                         break;
