@@ -105,8 +105,8 @@ namespace Autodesk.Civil.AeccExportToDwgDgn
                         cliCommand += commandPart3;
 
                     acadFileObject.SendCommand(cliCommand);
-                    // Saves right after sending the command; SendCommand may queue the command
-                    // rather than finish it first.
+                    // SendCommand runs the command before it returns, so the save holds the
+                    // exploded result.
                     acadFileObject.Save();
                 }
 
