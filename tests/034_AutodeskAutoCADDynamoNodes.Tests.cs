@@ -361,6 +361,68 @@ namespace Tests
         }
 
         [Fact]
+        public void AFlatArcStartingAtAQuarterTurnKeepsItsQuarter()
+        {
+            var quarter = new AcGe.CircularArc2d(new AcGe.Point2d(0, 0), 1, Math.PI / 2, Math.PI, AcGe.Vector2d.XAxis, false);
+
+            var arc = quarter.ToArc();
+
+            Assert.Equal(Math.PI / 2, arc.Length, 9);
+            Assert.Equal(-1.0, arc.EndPoint.X, 9);
+        }
+
+        [Fact]
+        public void AnArcStartingAtAQuarterTurnKeepsItsQuarter()
+        {
+            var quarter = new AcGe.CircularArc3d(AcGe.Point3d.Origin, AcGe.Vector3d.ZAxis, AcGe.Vector3d.XAxis, 1, Math.PI / 2, Math.PI);
+
+            var arc = AutoCADToDynamo.ToArc(quarter);
+
+            Assert.Equal(Math.PI / 2, arc.Length, 9);
+            Assert.Equal(-1.0, arc.EndPoint.X, 9);
+        }
+
+        [Fact]
+        public void APolylineOfLinesAndArcsHoldsNoSolids()
+        {
+            var polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
+            polyline.AddVertexAt(0, new AcGe.Point2d(0, 0), 0, 0, 0);
+            polyline.AddVertexAt(1, new AcGe.Point2d(4, 0), 1, 0, 0);
+            polyline.AddVertexAt(2, new AcGe.Point2d(4, 4), 0, 0, 0);
+            var solids = new List<Solid3d>();
+
+            AutoCADToDynamo.ExtractSolids(polyline, solids);
+
+            Assert.Empty(solids);
+        }
+
+        [Fact]
+        public void AnImportOverAnInsertedBlockRedefinesItsInserts()
+        {
+            string source = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dyn034_" + Path.GetRandomFileName())).FullName, "trees.dwg");
+            using (var db = new Database(true, true))
+            {
+                using (var tr = db.TransactionManager.StartTransaction())
+                {
+                    var btr = new BlockTableRecord { Name = "TREE" };
+                    ((BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForWrite)).Add(btr);
+                    btr.AppendEntity(new Autodesk.AutoCAD.DatabaseServices.Circle(AcGe.Point3d.Origin, AcGe.Vector3d.ZAxis, 2.5));
+                    tr.Commit();
+                }
+                db.SaveAs(source, DwgVersion.Current);
+            }
+            NewDrawing();
+            var old = Block.ByName("TREE");
+            NewCall(() => Autodesk.AutoCAD.DynamoNodes.Circle.ByGeometry(Ds.Circle.ByCenterPointRadius(P(0, 0), 1), block: old));
+            NewCall(() => Autodesk.AutoCAD.DynamoNodes.BlockReference.ByPoint(old, P(10, 0)));
+
+            var block = Block.Import(source, "TREE", overwrite: true);
+
+            Assert.Single(block.BlockReferences);
+            Assert.Equal(2.5, ((Ds.Circle)block.Objects.Single().Geometry).Radius, 9);
+        }
+
+        [Fact]
         public void AHandMadeGraphRunByTheCommandMakesTheLinesOnceAndReadsTheirLengths()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dyn034_" + Path.GetRandomFileName())).FullName;

@@ -412,7 +412,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             Autodesk.DesignScript.Geometry.Arc solution = null;
             using (var p1 = acadArc.StartPoint.ToDyn())
             using (var dparam = acadArc.GetInterval())
-            using (var p2 = acadArc.EvaluatePoint(dparam.Length / 2.00).ToDyn())
+            using (var p2 = acadArc.EvaluatePoint(dparam.LowerBound + dparam.Length / 2.00).ToDyn())
             using (var p3 = acadArc.EndPoint.ToDyn())
             {
                 solution = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(p1, p2, p3);
@@ -426,7 +426,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             Autodesk.DesignScript.Geometry.Arc solution = null;
             using (var p1 = acadArc.StartPoint.ToDyn())
             using (var dparam = acadArc.GetInterval())
-            using (var p2 = acadArc.EvaluatePoint(dparam.Length / 2.00).ToDyn())
+            using (var p2 = acadArc.EvaluatePoint(dparam.LowerBound + dparam.Length / 2.00).ToDyn())
             using (var p3 = acadArc.EndPoint.ToDyn())
             {
                 solution = Autodesk.DesignScript.Geometry.Arc.ByThreePoints(p1, p2, p3);
@@ -1102,7 +1102,7 @@ namespace Autodesk.AutoCAD.DynamoNodes
             var ent = obj as Entity;
 
             // Solids are collected as they are; any other entity is exploded and its pieces
-            // searched recursively.
+            // searched recursively, and one that does not explode (a line, point or text) holds none.
             if (ent is Solid3d)
             {
                 output.Add((Solid3d) obj);
@@ -1111,11 +1111,21 @@ namespace Autodesk.AutoCAD.DynamoNodes
 
             var col = new DBObjectCollection();
             // A non-Entity object leaves ent null, so Explode throws here.
-            ent.Explode(col);
+            try
+            {
+                ent.Explode(col);
+            }
+            catch (Autodesk.AutoCAD.Runtime.Exception e) when (e.ErrorStatus == Autodesk.AutoCAD.Runtime.ErrorStatus.NotApplicable)
+            {
+                return;
+            }
 
             foreach (var o in col)
             {
                 ExtractSolids((DBObject)o, output);
+                // The pieces are temporary; only the solids handed out are kept.
+                if (!(o is Solid3d))
+                    ((DBObject)o).Dispose();
             }
         }
 
