@@ -127,16 +127,11 @@ namespace Autodesk.AutoCAD.DynamoNodes
             if ((otherTransaction.GetObject(db.BlockTableId, OpenMode.ForRead) is BlockTable otherDrawingBlockTable)
                 && (otherDrawingBlockTable.Has(blockName)))
             {
-                // The existing definition is erased before cloning so the copy from the other
-                // drawing takes its place under the same name.
-                var currentBlockTable = dc.Transaction.GetObject(dc.Database.BlockTableId, OpenMode.ForWrite) as BlockTable;
-                if (currentBlockTable != null && currentBlockTable.Has(blockName))
-                    (dc.Transaction.GetObject(currentBlockTable[blockName], OpenMode.ForWrite) as BlockTableRecord)?.Erase();
-
                 var objectIds = new ObjectIdCollection { otherDrawingBlockTable[blockName] };
                 var idMap = new IdMapping();
-                // Replace resolves name clashes for nested blocks, layers and styles brought along
-                // with the definition in favour of the source drawing.
+                // Replace resolves name clashes for the definition itself, and for nested blocks,
+                // layers and styles brought along with it, in favour of the source drawing; an
+                // existing definition keeps its id, so its inserts show the imported one.
                 db.WblockCloneObjects(objectIds, dc.Database.BlockTableId, idMap,
                     DuplicateRecordCloning.Replace, false);
 

@@ -213,9 +213,19 @@ namespace Autodesk.AutoCAD.DatabaseServices
                             mapping.Add(new IdPair(sourceId, existing, false, true, true));
                             continue;
                         }
-                        if (!existing.IsNull)
-                            destination.Find(existing.OldId).isErased = true;
+                        var replaced = existing.IsNull ? null : destination.Find(existing.OldId);
+                        if (replaced != null)
+                            replaced.isErased = true;
                         cloneId = table.Add((SymbolTableRecord)record.Clone());
+                        // A replacing clone takes the replaced record's id, so what referred to that record
+                        // (a block's inserts) now refers to the clone; a replaced block's entities go with it.
+                        if (replaced != null)
+                        {
+                            destination.SwapIds(replaced, destination.Find(cloneId.OldId));
+                            cloneId = existing;
+                            foreach (var e in (replaced as BlockTableRecord)?.Entities().ToList() ?? new List<Entity>())
+                                e.isErased = true;
+                        }
                         // A block definition brings its entities along.
                         if (record is BlockTableRecord sourceBlock && destination.Find(cloneId.OldId) is BlockTableRecord targetBlock)
                         {
