@@ -357,10 +357,9 @@ namespace Autodesk.Aec.Content.CatalogEditor.AddPartWizard.ViewModel
                         // Part family name
                         if ((null != xmlPart.ModelProperties) && (xmlPart.ModelProperties.Count > 0))
                         {
-                            // This throws when the model properties contain no part family name
-                            // entry, even though other properties are present.
-                            var partFamilyNameProperty = xmlPart.ModelProperties.First(obj => string.Equals(obj.Name, ConstStringDefinition.PARTFAMILYNAME_COL, StringComparison.Ordinal));
-                            string partFamilyNameKeyValue = partFamilyNameProperty.Value;
+                            // Without a part family name entry the name is left for the part type page to pick.
+                            var partFamilyNameProperty = xmlPart.ModelProperties.FirstOrDefault(obj => string.Equals(obj.Name, ConstStringDefinition.PARTFAMILYNAME_COL, StringComparison.Ordinal));
+                            string partFamilyNameKeyValue = partFamilyNameProperty?.Value;
                             if (!string.IsNullOrEmpty(partFamilyNameKeyValue))
                             {
                                 pageData.PartFamilyName = partFamilyNameKeyValue;
