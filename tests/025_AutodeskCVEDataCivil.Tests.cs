@@ -167,5 +167,28 @@ namespace Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        private class CountingLink : CivSubassemblyLink
+        {
+            public int Disposals;
+
+            protected override void Dispose(bool disposing)
+            {
+                Disposals++;
+                base.Dispose(disposing);
+            }
+        }
+
+        [Fact]
+        public void DisposingASubassemblyShapeDisposesItsLinks()
+        {
+            var link = new CountingLink();
+            var shape = new CivSubassemblyShape();
+            shape.Links.Add(link);
+
+            shape.Dispose();
+
+            Assert.Equal(1, link.Disposals);
+        }
     }
 }

@@ -106,8 +106,7 @@ namespace Autodesk.CVE.Data.Civil
     #region Dispose
 
     /// <summary>
-    /// Clear() runs first and empties _links, so the loop that follows finds no links and disposes
-    /// none of them.
+    /// The links are disposed before Clear() empties their list.
     /// </summary>
     protected override void Dispose(bool disposing)
     {
@@ -115,11 +114,11 @@ namespace Autodesk.CVE.Data.Civil
       {
         if (disposing)
         {
-          Clear();
           foreach (CivSubassemblyLink link in _links)
           {
             link.Dispose();
           }
+          Clear();
         }
 
         Disposed = true;
