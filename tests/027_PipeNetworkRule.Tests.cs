@@ -214,6 +214,28 @@ namespace Tests
             Assert.Equal(96.5, p2.EndPoint.Z, 9);
         }
 
+        [Fact]
+        public void PipeToPipeMatch_MatchesInvertsOrCentresOfPipesOfDifferentSize()
+        {
+            double MatchedStart(long matchType)
+            {
+                var n = new Net();
+                using (var tr = n.Db.TransactionManager.StartTransaction())
+                {
+                    ((Structure)tr.GetObject(n.S2, OpenMode.ForWrite)).PartType = PartType.Structure3D;
+                    ((Pipe)tr.GetObject(n.P1, OpenMode.ForWrite)).EndPoint = new Point3d(50, 0, 97);
+                    ((Pipe)tr.GetObject(n.P2, OpenMode.ForWrite)).OuterHeight = 0.9;
+                    tr.Commit();
+                }
+                Runtime(new Dictionary<string, double> { { "125", 0 } }, new Dictionary<string, long> { { "124", matchType } })
+                    .RunOnPipes(new PipeToPipeMatch(), n.NetworkId);
+                return n.Get<Pipe>(n.P2).StartPoint.Z;
+            }
+            // P1 (inside radius 0.25) ends at 97, its invert at 96.75; P2's inside radius is 0.4.
+            Assert.Equal(96.75 + 0.4, MatchedStart(1), 9);
+            Assert.Equal(97, MatchedStart(2), 9);
+        }
+
         /// <summary>A rule that only runs another rule's validation (a check of the drawing as it is).</summary>
         private sealed class CheckOnly : RuleTemplate
         {

@@ -104,12 +104,12 @@ namespace PipeNetworkRule
 			                        PipeElevationModifer.SetStartElevation(oPipe, oPipe.StartPoint.Z - dblMinPipeRadius - dblPipeTopFixedSurfaceHeight);
 								}
 								
-								if (matchCriteria == 1d) // Match Invert
+								if (matchCriteria == 2d) // Match Center
 	                            {
 			                        PipeElevationModifer.SetStartElevation(oPipe, oMatchPipe.EndPoint.Z - dblPipeTopFixedSurfaceHeight);
 								}
 								
-								if (matchCriteria == 2d) //  Match Center
+								if (matchCriteria == 1d) //  Match Invert
 	                            {
 									double value2 = oMatchPipe.EndPoint.Z - dblMinPipeRadiusMatch;
 			                        PipeElevationModifer.SetStartElevation(oPipe, value2);
