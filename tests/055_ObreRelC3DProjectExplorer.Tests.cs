@@ -191,6 +191,49 @@ namespace Tests
         }
 
         [Fact]
+        public void StructuresTabShowsConeAndFrameHeightFromTheirOwnFields()
+        {
+            // S-1 is given its sizes once the drawing is open, before the command: cone 1.25, frame 0.3.
+            Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventHandler size = (s, e) =>
+            {
+                using (var tr = e.Document.Database.TransactionManager.StartTransaction())
+                {
+                    var fields = Named<Structure>(tr, e.Document.Database, "S-1").PartData.Fields;
+                    fields.Add(new PartDataField { Context = PartContextType.ConeHeight, Value = 1.25 });
+                    fields.Add(new PartDataField { Context = PartContextType.RectangularOpeningHeight, Value = 0.3 });
+                    tr.Commit();
+                }
+            };
+            CoreApp.DocumentManager.DocumentActivated += size;
+            string output;
+            try
+            {
+                output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");
+            }
+            finally
+            {
+                CoreApp.DocumentManager.DocumentActivated -= size;
+            }
+            try
+            {
+                Form form = Explorer();
+                Assert.True(form != null, output);
+                OpenTab(form, "tPagePipeNetworks");
+                var networks = Find<ListView>(form, "lvPipeNetworks");
+                networks.SelectedIndices.Add(Row(networks, "Storm").Index);
+                Find<TabControl>(form, "tCtrlPipeNetworks").SelectedTab = Find<TabPage>(form, "tPageStructures");
+                OpenTab(form, "tPagePipeNetworks");
+                var structures = Find<ListView>(form, "lvStructures");
+                Assert.Equal("1.250", Cell(structures, "S-1", "Cone Height"));
+                Assert.Equal("0.300", Cell(structures, "S-1", "LAYS_Frame_Height"));
+            }
+            finally
+            {
+                ProjectExplorer055Tests.Run(null, "AeccCloseProjectExplorer\n");
+            }
+        }
+
+        [Fact]
         public void RenameInTheAlignmentsGridWritesTheNameToTheDrawing()
         {
             string output = ProjectExplorer055Tests.Run(MakeDrawing(), "ProjectExplorer\n");

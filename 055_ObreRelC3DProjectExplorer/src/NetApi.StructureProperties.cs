@@ -458,9 +458,9 @@ namespace ObreRel.C3D.ProjectExplorer
 		private static String getStructureConeHeight(Transaction ts, string strElevationFormat, Autodesk.Civil.DatabaseServices.PartDataRecord myRecord, Autodesk.Civil.DatabaseServices.PartContextType[] myContextTypes)
 		{
 			String retVal = string.Empty;
-			if (myContextTypes.Contains(Autodesk.Civil.DatabaseServices.PartContextType.RectangularOpeningHeight))//Cone Height
+			if (myContextTypes.Contains(Autodesk.Civil.DatabaseServices.PartContextType.ConeHeight))//Cone Height
 			{
-				Autodesk.Civil.DatabaseServices.PartDataField myField = myRecord.GetDataFieldBy(Autodesk.Civil.DatabaseServices.PartContextType.RectangularOpeningHeight);
+				Autodesk.Civil.DatabaseServices.PartDataField myField = myRecord.GetDataFieldBy(Autodesk.Civil.DatabaseServices.PartContextType.ConeHeight);
 				retVal = GetPartDataFieldCurrentValue(ts, myField, strElevationFormat);
 			}
 			return retVal;
@@ -468,9 +468,9 @@ namespace ObreRel.C3D.ProjectExplorer
 		private static String getStructureFrameHeight(Transaction ts, string strElevationFormat, Autodesk.Civil.DatabaseServices.PartDataRecord myRecord, Autodesk.Civil.DatabaseServices.PartContextType[] myContextTypes)
 		{
 			string retVal = string.Empty;
-			if (myContextTypes.Contains(Autodesk.Civil.DatabaseServices.PartContextType.ConeHeight))//Frame Height
+			if (myContextTypes.Contains(Autodesk.Civil.DatabaseServices.PartContextType.RectangularOpeningHeight))//Frame Height
 			{
-				Autodesk.Civil.DatabaseServices.PartDataField myField = myRecord.GetDataFieldBy(Autodesk.Civil.DatabaseServices.PartContextType.ConeHeight);
+				Autodesk.Civil.DatabaseServices.PartDataField myField = myRecord.GetDataFieldBy(Autodesk.Civil.DatabaseServices.PartContextType.RectangularOpeningHeight);
 				retVal = GetPartDataFieldCurrentValue(ts, myField, strElevationFormat);
 			}
 			return retVal;
