@@ -547,6 +547,25 @@ namespace Tests
             Assert.DoesNotContain("Error in command", output);
         }
 
+        // A closed polyline whose closing segment is an arc is written to the 2D drawing with that arc.
+        [Fact]
+        public void DwgExportKeepsTheClosingArcOfAClosedPolyline()
+        {
+            var source = new Polyline { Closed = true };
+            var corners = new[] { new Point2d(0, 0), new Point2d(20, 0), new Point2d(20, 10), new Point2d(0, 10) };
+            for (int i = 0; i < corners.Length; i++)
+                source.AddVertexAt(i, corners[i], i == 3 ? 0.5 : 0, 0, 0);
+            object exported = Call(PartType("CvxOutputTools"), "ExportPolylinePoints", New("ExportDisplayStyle"), source);
+
+            var db = new Database(true, true);
+            using (var tr = db.TransactionManager.StartTransaction())
+            {
+                var space = (BlockTableRecord)tr.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForWrite);
+                var id = (ObjectId)Call(PartType("CvxOutputTools"), "CreatePolyline2d", tr, space, db, exported, New("DwgExportContainer", Enum.Parse(PartType("DwgOutputMode"), "Export2d")));
+                Assert.Equal(0.5, ((Polyline)tr.GetObject(id, OpenMode.ForRead)).GetBulgeAt(3));
+            }
+        }
+
         [Fact]
         public void ModelSpaceTableActionInsertsATableWithTheSetsRows()
         {

@@ -228,17 +228,18 @@ namespace ObreRel.C3D.ProjectExplorer
 
             ObjectId linetypeId = CreateLinetypeByName(tm, db, xStyle.Linetype, exportContainer);
 
-            // Arcs are only broken up when there is exactly one bulge per open segment. Any other
-            // count leaves the vertices as they are, so the arcs come out as straight chords. This
-            // changes exportPolyline.Points in place.
-            if (exportPolyline.Bulges.Count == (exportPolyline.Points.Count - 1))
+            // Arcs are only broken up when there is exactly one bulge per segment, the closing
+            // segment of a closed polyline included. Any other count leaves the vertices as they
+            // are, so the arcs come out as straight chords. This changes exportPolyline.Points in
+            // place.
+            if (exportPolyline.Bulges.Count == (exportPolyline.IsClosed ? exportPolyline.Points.Count : exportPolyline.Points.Count - 1))
             {
                 for (int i = exportPolyline.Bulges.Count - 1; i >= 0; i--)
                 {
                     // Segments are walked from last to first so that inserting points after vertex
                     // i never shifts the indices of the earlier vertices and bulges still waiting
                     // to be processed.
-                    List<Point3d> tessellated = TessellateBulge(exportPolyline.Points[i], exportPolyline.Points[i + 1], exportPolyline.Bulges[i]);
+                    List<Point3d> tessellated = TessellateBulge(exportPolyline.Points[i], exportPolyline.Points[(i + 1) % exportPolyline.Points.Count], exportPolyline.Bulges[i]);
                     // Inserting each point at i + 1 in reverse order leaves the tessellated points
                     // in their original order between vertex i and vertex i + 1.
                     for (int j = tessellated.Count - 1; j >= 0; j--)
@@ -304,16 +305,16 @@ namespace ObreRel.C3D.ProjectExplorer
                 ConstantWidth = pLine.ConstantWidth
             };
 
-            // Bulges are recorded for the open segments only, so a closed polyline's closing
-            // segment loses its bulge. This count is what CreatePolyline3d expects before it
-            // tessellates.
+            // One bulge is recorded per segment: a closed polyline's closing segment, from the
+            // last vertex back to the first, has its bulge too. This count is what
+            // CreatePolyline3d expects before it tessellates.
             int numVertices = pLine.NumberOfVertices;
             for (int i = 0; i < numVertices; i++)
             {
                 exportPolyline.Points.Add(pLine.GetPoint3dAt(i));
             }
 
-            for (int i = 0; i < (numVertices - 1); i++)
+            for (int i = 0; i < (pLine.Closed ? numVertices : numVertices - 1); i++)
             {
                 exportPolyline.Bulges.Add(pLine.GetBulgeAt(i));
             }
