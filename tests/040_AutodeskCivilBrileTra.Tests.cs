@@ -203,6 +203,57 @@ namespace Tests
             Assert.True(found);
         }
 
+        /// <summary>Sets, as the grid's edit does, the accepted slope of the left lane (lane 0) at station 50, then reads that lane's ideal slope in the corridor there.</summary>
+        private static double EditLeftAcceptedSlopeAt50(params double[] slopes)
+        {
+            var report = RehabManager.Instance.CurrentRegionHasRehab.RegionReportCrossSlopeCorrection;
+            var edit = typeof(RegionReportCrossSlopeCorrection).GetMethod("ValidateAndSetAcceptedSlope", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                null, new[] { typeof(double), typeof(int), typeof(double?), typeof(AcceptedCrossSlopeChangeRelatedCells) }, null);
+            foreach (double slope in slopes)
+                edit.Invoke(report, new object[] { 50.0, 0, slope, new AcceptedCrossSlopeChangeRelatedCells() });
+            ObjectId corridorId = RehabManager.Instance.CurrentCorridor.CorridorId;
+            using (var tr = corridorId.Database.TransactionManager.StartTransaction())
+            {
+                var corridor = (Corridor)tr.GetObject(corridorId, OpenMode.ForRead);
+                var applied = corridor.Baselines["BL"].BaselineRegions["R1"].AppliedAssemblies.GetItemAt(50).GetAppliedSubassemblies()[0];
+                return applied.GetParameter<double>("LeftDefaultSlope").Value;
+            }
+        }
+
+        // The crown subassembly keeps each side's ideal slope under its own key.
+        [Fact]
+        public void RehabReportsAcceptedSlopeOfACrownLaneOverridesThatSidesIdealSlope()
+        {
+            Assert.Equal(-0.025, ReadReports(MakeDrawing(), _ => EditLeftAcceptedSlopeAt50(-0.025)), 10);
+        }
+
+        // Edited to -2.5 %, then back to its ideal -2 %: the corridor holds -2 % again.
+        [Fact]
+        public void RehabReportsAcceptedSlopeEditedBackToTheIdealSlopeLeavesNoEarlierOverride()
+        {
+            Assert.Equal(-0.02, ReadReports(MakeDrawing(), _ => EditLeftAcceptedSlopeAt50(-0.025, -0.02)), 10);
+        }
+
+        // The assembly loses its subassembly after the read: rebuilding station 50 skips the lane.
+        [Fact]
+        public void RehabReportsStationRebuiltWithoutTheLanesSubassemblySkipsTheLane()
+        {
+            var rebuilt = ReadReports(MakeDrawing(), _ =>
+            {
+                ObjectId corridorId = RehabManager.Instance.CurrentCorridor.CorridorId;
+                using (var tr = corridorId.Database.TransactionManager.StartTransaction())
+                {
+                    var corridor = (Corridor)tr.GetObject(corridorId, OpenMode.ForRead);
+                    ObjectId assemblyId = corridor.Baselines["BL"].BaselineRegions["R1"].AppliedAssemblies.GetItemAt(50).AssemblyId;
+                    ((Assembly)tr.GetObject(assemblyId, OpenMode.ForWrite)).SubassemblyIds.Clear();
+                    tr.Commit();
+                }
+                var report = RehabManager.Instance.CurrentRegionHasRehab.RegionReportCrossSlopeCorrection;
+                return (RehabInfoAtStation)typeof(RegionReportCrossSlopeCorrection).GetMethod("NewRehabInfoAtStation", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(report, new object[] { 50.0 });
+            });
+            Assert.Equal(50, rebuilt.AeccStationdata.Station);
+        }
+
         [Fact]
         public void CrossSlopeCorrection_BreaksAndDifferencesMatchHandValues()
         {

@@ -23,8 +23,8 @@ namespace Autodesk.Civil.BrileTra.ViewModel
 
         /// <summary>
         /// Parameter key names looked up on applied subassemblies. DefaultSlope is the key
-        /// overwritten for ordinary lanes; medians, barriers and curbs use the Left/Right variants
-        /// instead.
+        /// overwritten for ordinary lanes; crown subassemblies, medians, barriers and curbs use the
+        /// Left/Right variants instead.
         /// </summary>
         public static readonly string ParamKeyCrownOffset = "CrownOffset";
         public static readonly string ParamKeyDefaultSlope = "DefaultSlope";
@@ -163,9 +163,12 @@ namespace Autodesk.Civil.BrileTra.ViewModel
 
                 foreach (var laneInfo in _laneIndices)
                 {
-                    // Unlike ForceReadRows, there is no bounds check on SubAssemblyIndex here, so
-                    // the station's assembly must have at least as many subassemblies as the lane
-                    // indices expect.
+                    // As in ForceReadRows, a lane whose subassembly the station's assembly lacks is
+                    // skipped.
+                    if (appliedSubassemblyCollection == null || laneInfo.SubAssemblyIndex >= appliedSubassemblyCollection.Count)
+                    {
+                        continue;
+                    }
                     AppliedSubassembly subassembly = appliedSubassemblyCollection[laneInfo.SubAssemblyIndex];
 
                     ObjectId subAsmObjectId = subassembly.SubassemblyId;
@@ -852,12 +855,15 @@ namespace Autodesk.Civil.BrileTra.ViewModel
 
                             string keyIdealSlope = ParamKeyDefaultSlope;
                             string overlaySlopeOption = "OverlaySlopeOptions";
-                            // Medians, barriers and curbs carry separate left and right
-                            // parameters, so the key depends on the lane side; other lanes use the
-                            // shared keys.
+                            // Crown subassemblies, medians, barriers and curbs carry separate left
+                            // and right parameters, so the key depends on the lane side; other lanes
+                            // use the shared keys.
                             if (lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stConfigurableMedian
                                 || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stConfigurableBarrier
-                                || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stCurb)
+                                || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stCurb
+                                || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.RehabMillCrown
+                                || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.RehabLevelAndMillCrown
+                                || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.RehabLevelCrown)
                             {
                                 keyIdealSlope = lane.LaneSide == LaneSideType.LeftSide ? ParamKeyDefaultLeftSlope : ParamKeyDefaultRightSlope;
                                 overlaySlopeOption = lane.LaneSide == LaneSideType.LeftSide ? "LeftOverlaySlopeOptions" : "RightOverlaySlopeOptions";
@@ -1015,7 +1021,10 @@ namespace Autodesk.Civil.BrileTra.ViewModel
                         var lane = item.Item1;
                         if (lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stConfigurableMedian
                             || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stConfigurableBarrier
-                            || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stCurb)
+                            || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.stCurb
+                            || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.RehabMillCrown
+                            || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.RehabLevelAndMillCrown
+                            || lane.RehabSubassemblyData.SubAssemblyType == SubAssemblyTypeEnum.RehabLevelCrown)
                         {
                             keyIdealSlope = lane.LaneSide == LaneSideType.LeftSide ? ParamKeyDefaultLeftSlope : ParamKeyDefaultRightSlope;
                             overlaySlopeOption = lane.LaneSide == LaneSideType.LeftSide ? "LeftOverlaySlopeOptions" : "RightOverlaySlopeOptions";
@@ -1025,10 +1034,12 @@ namespace Autodesk.Civil.BrileTra.ViewModel
 
                         double currentslope = item.Item2;
                         // The ideal-slope parameter is written only when the value differs from
-                        // the lane's ideal slope, so unchanged lanes get no new override.
-                        if (!DoubleExtensions.EqualTo(lane.IdealSlope, currentslope))
+                        // the lane's ideal slope or an earlier edit overrode it, so unchanged lanes
+                        // get no new override and a lane edited back to its ideal slope keeps no
+                        // earlier value.
+                        AppliedSubassemblyParam<double> param = appliedsubassembly.GetParameter<double>(keyIdealSlope);
+                        if (!DoubleExtensions.EqualTo(lane.IdealSlope, currentslope) || param.IsOverriden)
                         {
-                            AppliedSubassemblyParam<double> param = appliedsubassembly.GetParameter<double>(keyIdealSlope);
                             param.Value = currentslope;
                         }
 
