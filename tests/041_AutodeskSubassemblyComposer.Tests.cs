@@ -188,6 +188,25 @@ namespace Tests
             Assert.DoesNotContain("asaa:CutOrFillCondition", upgraded);
         }
 
+        // A first-version point and link written without a Name: the upgrade goes on and gives
+        // them no number.
+        [Fact]
+        public void FirstVersionPointAndLinkWithoutANameUpgrade()
+        {
+            var xaml = "<Activity x:Class=\"Lane\" xmlns=\"http://schemas.microsoft.com/netfx/2009/xaml/activities\" " +
+                "xmlns:asa=\"clr-namespace:Autodesk.SubassemblyComposer.ActivityLibrary;assembly=Subassembly.ActivityLibrary\" " +
+                "xmlns:x=\"http://schemas.microsoft.com/winfx/2006/xaml\"><x:Members></x:Members><Sequence>" +
+                "<asa:CreatePoint Name=\"P1\" /><asa:CreatePoint /><asa:CreateLink StartPoint=\"[SubassemblyGeometry.GetPoint(&quot;P1&quot;)]\" />" +
+                "</Sequence></Activity>";
+
+            var upgraded = UpgradeWorkflow(Version.TechPreview1, xaml);
+
+            Assert.Contains("PointNumber=\"P1\"", upgraded);
+            Assert.Contains("<asa:CreatePoint ApplyAOR=\"False\" SubassemblyErrorCenter=", upgraded);
+            Assert.Contains("<asa:CreateLink ApplyAOR=\"False\" StartPoint=\"P1\"", upgraded);
+            Assert.DoesNotContain("LinkNumber", upgraded);
+        }
+
         // A lane edge 3.6 out at -2% from an origin at offset 100, elevation 50.
         [Fact]
         public void PointFromSlopeHasOffsetElevationAndLinkSlope()

@@ -28,10 +28,9 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
         private void ReplaceNameAttribute(XmlNode node, XmlAttribute attributePointName, XmlAttribute attributeLinkName)
         {
             // Exact name match, so only the asa prefix is handled, unlike the suffix matching in
-            // RenameCodes.
-            if (node.Name == "asa:CreatePoint")
+            // RenameCodes; as there, an element without the attribute is left as it is.
+            if (node.Name == "asa:CreatePoint" && node.Attributes["Name"] != null)
             {
-                // Expects a Name attribute on every asa:CreatePoint element.
                 var nodeName = node.Attributes["Name"];
                 XmlAttribute newAttribute = (attributePointName.Clone()) as XmlAttribute;
                 newAttribute.Value = nodeName.Value;
@@ -41,7 +40,7 @@ namespace Autodesk.SubassemblyComposer.WorkflowEngine.Migration.TechPreview1To2
                 node.Attributes.InsertBefore(newAttribute, nodeName);
                 node.Attributes.Remove(nodeName);
             }
-            else if (node.Name == "asa:CreateLink")
+            else if (node.Name == "asa:CreateLink" && node.Attributes["Name"] != null)
             {
                 var nodeName = node.Attributes["Name"];
                 XmlAttribute newAttribute = (attributeLinkName.Clone()) as XmlAttribute;
