@@ -223,8 +223,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         {
                             destination.SwapIds(replaced, destination.Find(cloneId.OldId));
                             cloneId = existing;
-                            foreach (var e in (replaced as BlockTableRecord)?.Entities().ToList() ?? new List<Entity>())
-                                e.isErased = true;
+                            if (replaced is BlockTableRecord replacedBlock)
+                                foreach (var e in replacedBlock.Entities().ToList())
+                                    e.isErased = true;
                         }
                         // A block definition brings its entities along.
                         if (record is BlockTableRecord sourceBlock && destination.Find(cloneId.OldId) is BlockTableRecord targetBlock)
