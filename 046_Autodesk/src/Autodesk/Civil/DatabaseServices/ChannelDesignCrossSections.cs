@@ -61,7 +61,7 @@ namespace Autodesk.Civil.DatabaseServices
             {
                 // The native getter receives the trapezoidal-typed pointer; the cast is valid only
                 // because the factory picks this class by type.
-                double var = Module1.GetTrapezoidalSlope(GetImpObj_Trapezoidal());
+                double var = Module1.GetTrapezoidalBottom(GetImpObj_Trapezoidal());
                 GC.KeepAlive(this);
                 return var;
             }
@@ -77,7 +77,7 @@ namespace Autodesk.Civil.DatabaseServices
             {
                 // Uses the base pointer cast directly to the trapezoidal type, which is equivalent
                 // to GetImpObj_Trapezoidal.
-                double var = Module1.GetTrapezoidalDepth((AeccChannelDesignCrossSectionDataTrapezoidal*)GetImpObj());
+                double var = Module1.GetTrapezoidalSlope((AeccChannelDesignCrossSectionDataTrapezoidal*)GetImpObj());
                 GC.KeepAlive(this);
                 return var;
             }
@@ -91,7 +91,7 @@ namespace Autodesk.Civil.DatabaseServices
         {
             get
             {
-                double var = Module1.GetTrapezoidalBottom(GetImpObj_Trapezoidal());
+                double var = Module1.GetTrapezoidalDepth(GetImpObj_Trapezoidal());
                 GC.KeepAlive(this);
                 return var;
             }
@@ -130,7 +130,7 @@ namespace Autodesk.Civil.DatabaseServices
             // with no caching.
             get
             {
-                double var = Module1.GetRectangularDepth(GetImpObj_Rectangular());
+                double var = Module1.GetRectangularWidth(GetImpObj_Rectangular());
                 GC.KeepAlive(this);
                 return var;
             }
@@ -144,7 +144,7 @@ namespace Autodesk.Civil.DatabaseServices
         {
             get
             {
-                double var = Module1.GetRectangularWidth(GetImpObj_Rectangular());
+                double var = Module1.GetRectangularDepth(GetImpObj_Rectangular());
                 GC.KeepAlive(this);
                 return var;
             }
@@ -182,7 +182,7 @@ namespace Autodesk.Civil.DatabaseServices
             // side.
             get
             {
-                double var = Module1.GetTriangularWidth(GetImpObj_Triangular());
+                double var = Module1.GetTriangularDepth(GetImpObj_Triangular());
                 GC.KeepAlive(this);
                 return var;
             }
@@ -196,7 +196,7 @@ namespace Autodesk.Civil.DatabaseServices
         {
             get
             {
-                double var = Module1.GetTriangularDepth(GetImpObj_Triangular());
+                double var = Module1.GetTriangularSlope(GetImpObj_Triangular());
                 GC.KeepAlive(this);
                 return var;
             }
