@@ -1730,7 +1730,7 @@ namespace Autodesk.CS.Civil3d.Services
             {
                 Database tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
                 {
-                    using (tr.TransactionManager.StartTransaction())
+                    using (Transaction trSurfaces = tr.TransactionManager.StartTransaction())
                     {
                         // Fills the cache only if it is empty. A cache left pointing at another
                         // database, for example by SetCivilDocument(db), is used as it is.
@@ -1746,6 +1746,8 @@ namespace Autodesk.CS.Civil3d.Services
                                 if (surf is TinSurface)
                                     tinSurfs.Add((TinSurface)surf);
                         }
+                        // Committed, so the returned surfaces pass to the caller's transaction.
+                        trSurfaces.Commit();
                     }
                 }
             }
@@ -1813,7 +1815,7 @@ namespace Autodesk.CS.Civil3d.Services
                 {
                     Database tr = doc.Database;
                     {
-                        using (tr.TransactionManager.StartTransaction())
+                        using (Transaction trSites = tr.TransactionManager.StartTransaction())
                         {
                             // Only feature lines that belong to sites are collected, through each
                             // site's feature line IDs.
@@ -1826,6 +1828,9 @@ namespace Autodesk.CS.Civil3d.Services
                                     flList.Add(fl);
                                 }
                             }
+                            // Committed, so the returned feature lines pass to the caller's
+                            // transaction.
+                            trSites.Commit();
                         }
                     }
                 }
